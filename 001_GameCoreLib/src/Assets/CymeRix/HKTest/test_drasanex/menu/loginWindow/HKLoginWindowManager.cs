@@ -1,0 +1,38 @@
+using UnityEngine;
+
+namespace Assets.CymeRix.HKTest.test_drasanex.menu.loginWindow
+{
+    public class HKLoginWindowManager : HKSingletonMonoBehaviour<HKLoginWindowManager>
+    {
+        public GameObject window;
+
+        public bool isDestroy = false;
+
+        public void Open()
+        {
+            HKDebug.Log("打开窗口", "g", "HKDEBUG");
+            var res = Resources.Load("DrasanexTest/loginwindow");
+            if (res != null)
+            {
+                // The panel is parented under the object named "UIRoot"; if the resource is
+                // missing, window keeps its previous value.
+                window = NGUITools.AddChild(GameObject.Find("UIRoot"), res as GameObject);
+            }
+        }
+
+        public void Close()
+        {
+            HKDebug.Log("销毁.........", "g", "HKDEBUG");
+            // isDestroy is never reset in this class, so Close destroys the window at most once,
+            // even if Open runs again.
+            if(isDestroy == true)
+            {
+                return;
+            }
+            HKDebug.Log("销毁11111111111.........", "g", "HKDEBUG");
+            DestroyImmediate(window.gameObject,true);
+            isDestroy = true;
+        }
+    }
+
+}

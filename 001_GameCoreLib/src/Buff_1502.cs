@@ -1,0 +1,58 @@
+using UnityEngine;
+
+/// <summary>
+/// Stun effect. It plays the stun action and blocks movement, medicine, spells and turning until it
+/// is removed.
+/// </summary>
+public class Buff_1502 : HKBuffL
+{
+    public Buff_1502(table_buff _buffData)
+        : base(_buffData)
+    {
+    }
+
+    public override void Execute(HKSpriteL _spriteL, HKSpriteL _caster)
+    {
+        base.Execute(_spriteL, _caster);
+        // Clears P_STUN_END before the stun starts, so a true value left by an earlier Delete does
+        // not carry into this one.
+        if (_spriteL.ActionPlayAction != null)
+        {
+            if (null != _spriteL.HKAnimator)
+            {
+                _spriteL.HKAnimator.SetBool("P_STUN_END", false);
+            }
+            _spriteL.ActionPlayAction.PlayActionByName("STATE_DEBUFF.stun");
+        }
+    }
+
+    /// <summary>
+    /// Only Run, MEDICINE, SPELL and ROTATE are blocked. Every other action is still allowed.
+    /// </summary>
+    public override bool isDisableAction(HKSpriteDefine.HKDisableAction action)
+    {
+        switch (action)
+        {
+            case HKSpriteDefine.HKDisableAction.Run:
+                return true;
+            case HKSpriteDefine.HKDisableAction.MEDICINE:
+                return true;
+            case HKSpriteDefine.HKDisableAction.SPELL:
+                return true;
+            case HKSpriteDefine.HKDisableAction.ROTATE:
+                return true;
+            default:
+                break;
+        }
+        return false;
+    }
+
+    public override void Delete(HKSpriteL _spriteL)
+    {
+        base.Delete(_spriteL);
+        if (null != _spriteL)
+        {
+            _spriteL.HKAnimator.SetBool("P_STUN_END", true);
+        }
+    }
+}

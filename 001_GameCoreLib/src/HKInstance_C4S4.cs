@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class HKInstance_C4S4 : HKInstance_Base
+{
+    public HKInstance_C4S4(string _sceneName) : base(_sceneName)
+    {
+    }
+
+    /// <summary>
+    /// Calls the base first and then sets a fixed camera pose for this level, which overrides
+    /// whatever the base set.
+    /// </summary>
+    public override void MainCameraExecute(Camera _mainCamera)
+    {
+        base.MainCameraExecute(_mainCamera);
+        HKSingletonMonoBehaviour<HKCameraManager>.GetInstance().GetMainCameraGameObject().transform.position = new Vector3(-187.5604f, 30.39832f, 497.9279f);
+        HKSingletonMonoBehaviour<HKCameraManager>.GetInstance().GetMainCameraGameObject().transform.localEulerAngles = new Vector3(30.96373f, 130f, 0);
+    }
+}

@@ -1,0 +1,9 @@
+using HKDefineAll;
+using UnityEngine;
+/// <summary>
+/// Declares no members of its own and only adds a singleton type.
+/// </summary>
+public class HKMainCityPool : SingletonMonoBehaviour<HKMainCityPool>
+{
+
+}

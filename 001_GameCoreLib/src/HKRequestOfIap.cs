@@ -1,0 +1,12 @@
+using GameCoreLib;
+using JetBrains.Annotations;
+
+public class HKRequestOfIap
+{
+    /// <summary>
+    /// Static entry point for a purchase request named by a product string.
+    /// </summary>
+    public static void RequestBuyProduct(string _productStr)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+using GameCoreLib;
+
+/// <summary>
+/// Has no members or behaviour of its own.
+/// </summary>
+public class HKUIResultBase
+{
+    public HKUIResultBase()
+    {
+    }
+}

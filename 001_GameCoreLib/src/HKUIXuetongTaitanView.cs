@@ -1,0 +1,10 @@
+public class HKUIXuetongTaitanView : HKUIXuetongViewBase
+{
+    /// <summary>
+    /// Only defers to the base hook, which does nothing.
+    /// </summary>
+    public override void RefershData()
+    {
+        base.RefershData();
+    }
+}

@@ -1,0 +1,16 @@
+using LitJson;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using CatLib;
+using LinqLite;
+
+/// <summary>
+/// Pairs the cache key with its content, so confirmed entries can be deleted.
+/// </summary>
+public class IAPSendContent {
+      public string iapSendKey;
+      public IAPContent iapSendValue;
+    public IAPSendContent() {
+    }
+}

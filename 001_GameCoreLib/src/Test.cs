@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour; attaching it adds nothing.
+/// </summary>
+public class Test : MonoBehaviour
+{
+}

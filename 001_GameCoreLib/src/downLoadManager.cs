@@ -1,0 +1,5 @@
+/// <summary>
+/// Empty singleton component; it adds no members beyond the base.
+/// </summary>
+public class downLoadManager : HKSingletonMonoBehaviour<downLoadManager> {	
+}
