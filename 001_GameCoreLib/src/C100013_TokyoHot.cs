@@ -1,4 +1,3 @@
-using HKGameEngine;
 using VelbeLio;
 using ElnoDex;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using HotFix_Project;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using HKGameEngine;
 using ElnoDex;
 using VelbeLio;
 

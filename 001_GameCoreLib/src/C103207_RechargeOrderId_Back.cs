@@ -1,5 +1,4 @@
 using System;
-using HotFix_Project;
 using UnityEngine;
 
 /// <summary>

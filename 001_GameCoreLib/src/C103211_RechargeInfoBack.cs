@@ -1,4 +1,3 @@
-using HotFix_Project;
 using UnityEngine;
 
 /// <summary>

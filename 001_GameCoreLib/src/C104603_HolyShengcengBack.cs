@@ -1,4 +1,3 @@
-using HKUnity;
 
 [VelbeLio.HKMessageBackAttribute(cmdId = 104603)]
 public class C104603_HolyShengcengBack

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ElnoDex;
-using HKLogicCore;
 using VelbeLio;
 
 /// <summary>

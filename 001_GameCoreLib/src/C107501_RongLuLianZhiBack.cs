@@ -1,4 +1,3 @@
-using HKItemData;
 using VelbeLio;
 
 public class C107501_RongLuLianZhiBack

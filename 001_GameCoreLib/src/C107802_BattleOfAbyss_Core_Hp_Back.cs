@@ -1,5 +1,4 @@
 using CatLib;
-using HKGameEngine;
 using ElnoDex;
 using VelbeLio;
 

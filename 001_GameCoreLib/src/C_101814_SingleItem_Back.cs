@@ -1,4 +1,3 @@
-using LocalModels;
 using VelbeLio;
 
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using XLua;
 using UnityEngine;
-using HKDataDefine;
 using VelbeLio;
 
 [Hotfix]

@@ -1,6 +1,5 @@
 using XLua;
 using UnityEngine;
-using HKDataDefine;
 using VelbeLio;
 
 [Hotfix]

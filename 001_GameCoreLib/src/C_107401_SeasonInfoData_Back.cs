@@ -1,4 +1,3 @@
-using EnumerateUtility;
 using VelbeLio;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 
-using Utils;
 using CatLib;
-using LF;
 
 /// <summary>
 /// Developer panel: each button builds a text command and sends it to the server with a "#" prefix.

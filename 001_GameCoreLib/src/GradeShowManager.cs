@@ -1,6 +1,5 @@
 using GameCoreLib;
 using UnityEngine;
-using com.ootii.Messages;
 using System.Collections.Generic;
 using CatLib;
 

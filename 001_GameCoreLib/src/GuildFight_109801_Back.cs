@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using XLua;
 using HKProtocol;
 using UnityEngine;
-using HKLua;
-using HKDataDefine;
 using HKUI;
 using VelbeLio;
 

@@ -1,8 +1,6 @@
 using XLua;
 using HKProtocol;
 using UnityEngine;
-using HKLua;
-using HKDataDefine;
 using HKUI;
 using VelbeLio;
 

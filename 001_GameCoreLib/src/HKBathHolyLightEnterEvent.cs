@@ -1,4 +1,3 @@
-using KKSG;
 using UnityEngine;
 using XLua;
 

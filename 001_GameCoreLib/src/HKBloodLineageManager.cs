@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using XBLiedAPI;
 
 /// <summary>
 /// 血统数据管理

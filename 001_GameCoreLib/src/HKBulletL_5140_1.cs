@@ -1,12 +1,5 @@
-using HKDataModel;
-using PigeonCoopToolkit.Utillities;
-using ProtoBuf;
-using Assets.Script.SpellAndCollision;
-using HKDataContractSerializeDiff;
-using SuperScrollView;
 using UnityEngine;
 using UnityEngine.UI;
-using HK;
 
 /// <summary>
 /// Bullet名称：冰封空气子弹

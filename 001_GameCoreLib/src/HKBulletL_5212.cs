@@ -1,9 +1,3 @@
-using HKDataModel;
-using PigeonCoopToolkit.Utillities;
-using ProtoBuf;
-using Assets.Script.SpellAndCollision;
-using HKDataContractSerializeDiff;
-using SuperScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 

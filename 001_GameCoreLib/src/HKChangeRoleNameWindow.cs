@@ -1,9 +1,6 @@
 using CatLib;
-using Framework.WindowsSys.API;
 using GameCoreLib;
-using HKDialogue;
 using ElnoDex;
-using ProtoBuf;
 using System;
 using System.Text.RegularExpressions;
 using UnityEngine;

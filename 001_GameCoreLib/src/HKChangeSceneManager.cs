@@ -1,5 +1,4 @@
 using CatLib;
-using Utils;
 using GameCoreLib;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using models;
-using proto;
 using CatLib;
 
 /// <summary>

@@ -5,7 +5,6 @@ using LitJson;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
-using HKMoba;
 using CatLib;
 using CatLibExit;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using uLua;
 
 using CatLib;
 

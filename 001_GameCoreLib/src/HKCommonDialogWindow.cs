@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Assets.Scripts.GameLogic.HK.RequestSystem;
-using Vectrosity;
 using GameCoreLib;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.CommonDialogWindow,LayerType = WindowLayerType.ModalWindow)]

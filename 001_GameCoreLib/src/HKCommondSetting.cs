@@ -1,4 +1,3 @@
-using DosEnumData;
 using ElnoDex;
 using UnityEngine;
 

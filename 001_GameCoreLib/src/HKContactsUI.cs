@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CatLib;
 using XLua;
-using protocol;
 
 /// <summary>
 /// Contact picker with Recent, Friend and Guild tabs; choosing a contact broadcasts the

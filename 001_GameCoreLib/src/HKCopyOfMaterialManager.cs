@@ -1,5 +1,4 @@
 using CatLib;
-using HKMiniJSON;
 using System;
 using System.Collections.Generic;
 using System.Linq;

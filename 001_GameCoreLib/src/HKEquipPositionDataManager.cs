@@ -1,5 +1,3 @@
-using HKGameLibLua;
-using HKProto.Role;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,7 +1,5 @@
-using Assets.Scripts.GameSystem;
 using System;
 using System.Collections.Generic;
-using tabtoy;
 
 [DataManager("fashion_refine", null)]
 public class HKFashionRefineDataManager : DataBaseManager<HKFashionRefineDataManager, table_fashion_refine>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using tabtoy;
 
 [DataManager("fashion_suit", null)]
 public class HKFashionSuitDataManager : DataBaseManager<HKFashionSuitDataManager, table_fashion_suit>

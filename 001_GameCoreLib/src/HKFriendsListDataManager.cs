@@ -1,4 +1,3 @@
-using SGF.HotfixWrapper;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SGF.HotfixWrapper;
 using UnityEngine;
 
 public class HKGatherEquipDataManager : HKSingletonMonoBehaviour<HKGatherEquipDataManager> {

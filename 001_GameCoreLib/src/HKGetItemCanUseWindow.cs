@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 
 using GameCoreLib;
-using com.ootii.Messages;
-using HotFixBase;
 
 [HKUITypeDefine( WindowType = HKUIDefine.WindowType.GetItemCanUseWindow, LayerType = WindowLayerType.PrimaryWindow)]
 public class HKGetItemCanUseWindow : HKUIWindowBase

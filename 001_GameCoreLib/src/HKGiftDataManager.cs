@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SGF.HotfixWrapper;
 using System;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using GameCoreLib;
 using CatLib;
-using SGF.Utilities;
-using SGF;
 
 public class HKGodBookManager : HKSingletonMonoBehaviour<HKGodBookManager>
 {

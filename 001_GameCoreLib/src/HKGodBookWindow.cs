@@ -1,6 +1,4 @@
 using GameCoreLib;
-using HKUIDefine;
-using com.ootii.Messages;
 
 /// <summary>
 /// Binds this class to WindowType.GodBookWindow and places it on the modal window layer.

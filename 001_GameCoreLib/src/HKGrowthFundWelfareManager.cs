@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Assets.Scripts.GameSystem;
 using UnityEngine;
-using tabtoy;
 
 [DataManager("growth_fund_welfare", null)]
 public class HKGrowthFundWelfareManager : DataBaseManager<HKGrowthFundWelfareManager, table_growth_fund_welfare>

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Assets.Scripts.GameSystem;
 using UnityEngine;
-using tabtoy;
 
 [DataManager("guide_evaluate", null)]
 public class HKGuideEvaluateDataManager : DataBaseManager<HKGuideEvaluateDataManager, table_guide_evaluate>

@@ -1,6 +1,4 @@
-using Assets.Scripts.GameSystem;
 using System.Collections.Generic;
-using tabtoy;
 
 [DataManager("guide_explain", null)]
 public class HKGuideExplainModelDataManager : DataBaseManager<HKGuideExplainModelDataManager, table_guide_explain>

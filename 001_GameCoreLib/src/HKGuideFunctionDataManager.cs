@@ -1,7 +1,5 @@
-using Assets.Scripts.GameSystem;
 using System;
 using System.Collections.Generic;
-using tabtoy;
 
 [DataManager("guide_function", null)]
 public class HKGuideFunctionDataManager : DataBaseManager<HKGuideFunctionDataManager, table_guide_function>

@@ -1,5 +1,3 @@
-using FYG;
-using Payment;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

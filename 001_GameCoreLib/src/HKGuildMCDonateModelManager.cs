@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Script.Common;
 using XLua;
 
 [Hotfix]

@@ -1,5 +1,3 @@
-using Assets.Scripts.GameLogic;
-using Google.ProtocolBuffers;
 using XLua;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using proto;
 using CatLib;
 using Random = UnityEngine.Random;
 

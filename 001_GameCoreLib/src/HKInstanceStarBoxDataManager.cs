@@ -1,4 +1,3 @@
-using LuaFramework;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

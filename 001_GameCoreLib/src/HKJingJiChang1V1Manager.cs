@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using BestHTTP;
-using BestHTTP.Cookies;
 using CatLib;
 using DG.Tweening;
 using HKGameDataProtocol;
 using HKJingJiChang1V1Define;
-using JsonFx.Json;
 using Protocol.GameLogServer.CBClient;
 using Protocol.GameLogServer.PacketType;
 using Protocol.Server.CBClient;

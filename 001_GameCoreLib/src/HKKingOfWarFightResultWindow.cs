@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using GameCoreLib;
 using XLua;
-using HKCharacterCoreLib;
-using HKEventResp;
 using HKEventSystem;
-using Data;
 
 [Hotfix]
 [LuaCallCSharp]

@@ -1,10 +1,8 @@
-using com.xxx.soupsup;
 using GameCoreLib;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
-using com.proto;
 
 [HKUITypeDefine(WindowType=HKUIDefine.WindowType.KingOfWarFightUI, LayerType=WindowLayerType.Permanent)]
 public class HKKingOfWarFightUIWindow : HKUIWindowBase

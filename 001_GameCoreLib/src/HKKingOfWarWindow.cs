@@ -2,7 +2,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using GameCoreLib;
-using GF.ProtoBuf;
 using System.Linq;
 using System;
 

@@ -1,6 +1,4 @@
-using Config;
 using DG.Tweening;
-using Game;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

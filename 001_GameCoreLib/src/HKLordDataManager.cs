@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using GameCoreLib;
-using LogUtility;
 
 public class HKLordDataManager : HKSingletonMonoBehaviour<HKLordDataManager>
 {

@@ -1,9 +1,6 @@
-using Spine;
-using Spine.Unity;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using vp_Utility;
 using GameCoreLib;
 using AC.AI;
 

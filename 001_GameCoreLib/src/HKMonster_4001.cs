@@ -1,5 +1,4 @@
 using UnityEngine;
-using HKMiniJson;
 
 /// <summary>
 /// 地裂小怪

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HKMiniJson;
 
 /// <summary>
 /// 冰川1所有boss使用

@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using SimpleJSON;
 using vp_Util;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using XLua;
-using SimpleJSON;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using SimpleJSON;
 
 /// <summary>
 /// Treats the animator integer "dice" as a state flag: 0 means rolling, any other value holds the

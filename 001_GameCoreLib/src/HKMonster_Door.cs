@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
-using SimpleJSON;
 using vp_Util;
 
 /// <summary>

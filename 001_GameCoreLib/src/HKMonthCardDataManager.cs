@@ -1,5 +1,4 @@
 using GameCoreLib;
-using GameDefine;
 using System;
 using System.Collections.Generic;
 

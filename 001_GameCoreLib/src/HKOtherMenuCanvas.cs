@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using FastBuf;
 using GameCoreLib;
-using optical_action;
 
 public class HKOtherMenuCanvas: MonoBehaviour {
 

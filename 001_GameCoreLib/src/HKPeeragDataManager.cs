@@ -3,7 +3,6 @@ using System;
 using LuaInterface;
 using XLua;
 using LitJson;
-using fogs.proto.msg;
 /// <summary>
 /// 軍銜数据管理器
 /// </summary>

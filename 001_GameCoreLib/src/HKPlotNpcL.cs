@@ -1,6 +1,5 @@
 using ui;
 using UnityEngine;
-using HK.Framework.EventSystem;
 
 
 /// <summary>

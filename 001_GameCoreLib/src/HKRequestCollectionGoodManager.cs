@@ -1,4 +1,3 @@
-using lg;
 using System.Runtime.CompilerServices;
 
 public class HKRequestCollectionGoodManager

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using HKDataDefine;
 using VelbeLio;
 using HKUI;
 using XLua;

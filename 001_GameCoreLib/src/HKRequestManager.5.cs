@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using VelbeLio;
-using SimpleJson;
 
 public partial class HKRequestManager:IHKRequestManager
 {

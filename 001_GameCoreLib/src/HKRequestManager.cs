@@ -8,7 +8,6 @@ using XLua;
 using HKMessagePackResponse;
 using HKLogicDebugHelper;
 using XLuaTest;
-using HKSocialDefine;
 using HKUIPath;
 
 /// <summary>

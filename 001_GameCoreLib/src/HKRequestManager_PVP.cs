@@ -3,7 +3,6 @@ using UnityEngine;
 using XLua;
 using VelbeLio;
 using LuaInterface;
-using UnityStandardAssets.ImageEffects;
 
 public partial class HKRequestManager : IHKRequestManager
 {

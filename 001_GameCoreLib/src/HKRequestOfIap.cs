@@ -1,5 +1,4 @@
 using GameCoreLib;
-using JetBrains.Annotations;
 
 public class HKRequestOfIap
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ClientServerCommon;
 
 public class HKRongLuDefine
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LITJson;
 using UnityEngine;
 using HKDebug;
 using GameCoreLib;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ExpressionSpell;
-using HK;
 
 public class HKSpell_6009 : HKSpellDataL
 {

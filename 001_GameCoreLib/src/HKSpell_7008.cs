@@ -1,5 +1,4 @@
 using System;
-using DigitalOpus.MB.Core;
 using DG.Tweening;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CoreLib;
 using GameCoreLib;
 using System;
 using System.Text.RegularExpressions;

@@ -1,6 +1,5 @@
 using CatLib;
 using System.Collections.Generic;
-using GameCore.Data;
 using UnityEngine;
 using GameCoreLib;
 using XLua;

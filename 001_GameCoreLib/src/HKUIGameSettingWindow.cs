@@ -2,7 +2,6 @@ using UnityEngine;
 using GameCoreLib;
 using UnityEngine.SceneManagement;
 using Proto;
-using LuaDll;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using GameCoreLib;
 using UnityEngine;
-using HKDataEvent;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.GiftChangeView, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIGiftExchangeView : HKUIWindowBase

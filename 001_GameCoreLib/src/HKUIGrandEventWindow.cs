@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using CoreLib;
 using System.Runtime.InteropServices;
 using HKProtocol;
 using GameCoreLib;

@@ -1,4 +1,3 @@
-using Blue.Protocol.Guild;
 using GameCoreLib;
 using GameCoreLib.Data.RedPoint;
 using NGUIText = GameCoreLib.NGUIText;
@@ -7,8 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using XLua;
-using VGame.Data;
-using Blue.Protocol.Guild.Response;
 
 /// <summary>
 /// Registers this class as the guild details window, opened on the modal window layer.

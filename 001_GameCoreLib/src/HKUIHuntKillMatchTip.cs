@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Timers;
-using Apprentice;
-using Apprentice.Client;
 using UnityEngine;
-using vp_Utility;
 using XLua;
 /// <summary>
 /// Description: 开拓者猎杀 - 匹配

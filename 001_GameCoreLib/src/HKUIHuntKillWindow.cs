@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using LuaInterface;
-using LocalModels.Bean;
 using GameCoreLib;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.HuntKillWindow, LayerType = GameCoreLib.WindowLayerType.ModalWindow)]

@@ -1,6 +1,4 @@
 using GameCoreLib;
-using Capstones.LuaExt;
-using Capstones.LuaWrap;
 using DG.Tweening;
 using LuaInterface;
 using UnityEngine;

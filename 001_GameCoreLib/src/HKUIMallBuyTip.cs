@@ -1,10 +1,8 @@
 using UnityEngine;
 using GameCore;
-using GameCore.Utility;
 using System;
 using System.Text.RegularExpressions;
 using GameCoreLib;
-using HKC;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.MallBuyTip, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIMallBuyTip : HKUIWindowBase ,HKGuideCommpant

@@ -8,17 +8,7 @@ using UnityEngine;
 using Assets.CymeRix.HKModel.HKUI.L;
 using CatLib;
 using ElnoDex;
-using GameExtend;
-using GameProtocol;
-using HKBakeryLighting;
-using GameMsg;
-using GameShoppingMall;
-using GJCommon;
-using GJGameCommon;
-using GJLogicCommon;
-using Role;
 using XLua;
-using Logic;
 using LitJson;
 
 /// <summary>

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Apprentice;
-using Apprentice.Client;
 using LinqLite;
 using UnityEngine;
-using vp_Utility;
 using XLua;
 /// <summary>
 /// Description:   开拓者猎杀 - 匹配成功界面

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using HKModuleDefine;
 /// <summary>
 /// Static helpers for menu item lists. Null items are skipped or ignored.
 /// </summary>

@@ -1,4 +1,3 @@
-using FormulaBase;
 using GameCoreLib;
 using System;
 using System.Collections.Generic;

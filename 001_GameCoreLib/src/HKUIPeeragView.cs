@@ -1,4 +1,3 @@
-using Google.ProtocolBuffers;
 using GameCoreLib;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using GameCoreLib;
-using Capstones.LuaExt;
 using DG.Tweening;
 using LuaInterface;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using GameCoreLib;
-using Capstones.LuaExt;
 using DG.Tweening;
 using LuaInterface;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using GameCore.Data;
 using System.Collections.Generic;
 using CatLib;
 using UnityEngine;

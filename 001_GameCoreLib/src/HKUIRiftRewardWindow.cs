@@ -1,6 +1,4 @@
-using Data;
 using GameCoreLib;
-using PriraLio;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GameCoreLib;
-using HKPBMessage;
-using HKPProto;
 using UnityEngine;
 using CatLib;
 using table;

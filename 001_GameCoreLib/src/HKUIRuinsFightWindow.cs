@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GameCoreLib;
-using Hotfix;
 using UnityEngine;
 
 /// <summary>

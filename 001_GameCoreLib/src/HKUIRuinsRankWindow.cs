@@ -1,5 +1,4 @@
 using GameCoreLib;
-using HK;
 using HKProtocol;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Text;
-using Hotfix;
 
 public class HKUIRuinsRewardItem : BaseListItem
 {

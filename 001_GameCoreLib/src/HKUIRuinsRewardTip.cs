@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Hotfix;
 using UnityEngine;
 
 public class HKUIRuinsRewardTip : MonoBehaviour

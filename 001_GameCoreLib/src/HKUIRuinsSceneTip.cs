@@ -1,5 +1,4 @@
 using GameCoreLib;
-using Hotfix;
 
 /// <summary>
 /// Modal container for the reward log and guide tips; each open and close starts with every

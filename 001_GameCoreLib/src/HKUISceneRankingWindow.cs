@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using DR;
 using System.Collections.Generic;
 using GameCoreLib;
 

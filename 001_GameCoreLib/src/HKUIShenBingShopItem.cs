@@ -1,6 +1,4 @@
 using UnityEngine;
-using map;
-using fogs.proto.msg;
 
 public class HKUIShenBingShopItem : MonoBehaviour {
     

@@ -1,6 +1,4 @@
-using Assets.CymeRix.HKModel.HKUI.C;
 using Assets.CymeRix.HKModel.HKUI.L;
-using Assets.CymeRix.HKModel.HKUI;
 using UnityEngine;
 
 /// <summary>

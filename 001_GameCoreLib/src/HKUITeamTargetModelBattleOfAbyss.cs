@@ -1,4 +1,3 @@
-using Hotfix;
 /// <summary>
 /// HK UI team target type model battle of abyss.
 /// </summary>

@@ -1,4 +1,3 @@
-using Hotfix;
 
 public class HKUITeamTargetModelGuildBoss : HKUITeamTargetModel
 {

@@ -1,5 +1,4 @@
 using System;
-using Hotfix;
 
 public class HKUITeamTargetModelRiftInfernal : HKUITeamTargetModel
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Hotfix;
 using System.Collections.Generic;
 
 public partial class HKUITeamTargetTip : MonoBehaviour

@@ -1,6 +1,5 @@
 using GameCoreLib;
 using UnityEngine;
-using HKDataEvent;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.FightPowerGiftView, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIWealFightPowerGiftView : HKUIWindowBase

@@ -1,4 +1,3 @@
-using HKUnitySDK.HKUpdateResource;
 using UnityEngine;
 using UnityEngine.UI;
 

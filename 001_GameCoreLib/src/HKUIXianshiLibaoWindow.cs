@@ -1,8 +1,5 @@
 using UnityEngine;
 using GameCore;
-using GameCore.AvatarSystem;
-using GameCore.Xml;
-using GameCore.ResLoad;
 using CatLib;
 using XLua;
 using GameCoreLib;

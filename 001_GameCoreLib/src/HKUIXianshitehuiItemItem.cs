@@ -1,5 +1,4 @@
 using GameCore;
-using GameLogic;
 using UnityEngine;
 
 public class HKUIXianshitehuiItemItem : MonoBehaviour

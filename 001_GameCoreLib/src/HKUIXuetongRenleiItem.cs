@@ -1,4 +1,3 @@
-using DarkTonic.MasterAudio;
 using GameCoreLib;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Assets.Scripts.GameSystem;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using DG.Tweening;
-using HKMessage_CsToGm;
-using HKMessage_GmToCs;
 using System.Net.NetworkInformation;
 using HKWorldBossDefine;
 using System;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using proto;
 
 public class InstanceBestPass
 {

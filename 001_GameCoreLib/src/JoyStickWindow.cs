@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameCoreLib;
-using HK;
 
 /// <summary>
 /// Closing and hiding both reset the stick, idle the hero and clear the shared angle, so the hero

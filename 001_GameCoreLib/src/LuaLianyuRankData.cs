@@ -1,5 +1,4 @@
 using CatLib;
-using HKUnityPlugin;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using HK;
 using UnityEngine;
 
 /// <summary>

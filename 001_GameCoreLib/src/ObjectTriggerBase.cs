@@ -1,4 +1,3 @@
-using LanriTia;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DR;
 
 public class QueRomGrade : MonoBehaviour
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using HKFramework.UISystem;
-using HKFramework.Util;
 using CatLib;
 using GameCoreLib;
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using HKFramework.Util;
-using HKFramework.UISystem;
 
 /// <summary>
 /// Form selection button: shows the icon, the stage frame, unlock progress and a red alert dot for

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using HKFramework.Util;
 using System;
-using HKFramework.UISystem;
 
 /// <summary>
 /// Skill slot button: shows the skill's name, icon, level or unlock condition, and a red dot.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using LanriTia;
 
 #region 条件说明
 /// <summary>

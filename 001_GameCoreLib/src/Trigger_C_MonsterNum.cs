@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using LanriTia;
 
 #region 说明
 /// <summary>

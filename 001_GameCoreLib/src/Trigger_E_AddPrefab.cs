@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LanriTia;
 
 #region 说明
 /// <summary>

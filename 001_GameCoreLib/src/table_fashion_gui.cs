@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CatLib;
-using Assets.Scripts.GameSystem;
-using tabtoy;
 
 [Serializable]
 public class table_fashion_gui : HKDataModelInterface

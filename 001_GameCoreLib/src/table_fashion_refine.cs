@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CatLib;
-using tabtoy;
 
 [Serializable]
 public class table_fashion_refine : HKDataModelInterface

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using CatLib;
-using tabtoy;
 
 [Serializable]
 public class table_fashion_suit : HKDataModelInterface

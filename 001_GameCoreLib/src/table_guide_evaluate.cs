@@ -1,6 +1,5 @@
 using System;
 using CatLib;
-using tabtoy;
 
 [Serializable]
 public class table_guide_evaluate : HKDataModelInterface

@@ -1,5 +1,4 @@
 using System;
-using FYG;
 using FYDataModel;
 using XLua;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using pririlor;
 
 
 [global::System.Serializable]

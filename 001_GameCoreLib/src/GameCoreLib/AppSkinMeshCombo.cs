@@ -1,7 +1,6 @@
 namespace GameCoreLib
 {
     using CatLib;
-    using Unity.Linq;
     using ElnoDex;
     using System.Collections.Generic;
     using System.Linq;

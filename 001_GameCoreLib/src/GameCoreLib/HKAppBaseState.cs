@@ -1,4 +1,3 @@
-using RSG;
 
 namespace GameCoreLib
 {

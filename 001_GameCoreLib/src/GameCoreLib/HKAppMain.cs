@@ -1,12 +1,10 @@
 using System;
 using UnityEngine;
 using XLua;
-using RSG;
 using System.Text;
 using CatLib;
 using ElnoDex;
 using LinqLite;
-using LZMAUtility;
 using UnityEngine.Networking;
 using LocalConfigAttribute = global::LocalConfigAttribute;
 using Object = UnityEngine.Object;

@@ -1,8 +1,6 @@
 using CatLib;
-using LZMAUtility;
 using UnityEngine;
 using UnityEngine.Networking;
-using RSG;
 using ElnoDex;
 using LocalConfigAttribute = global::LocalConfigAttribute;
 using System.Diagnostics;

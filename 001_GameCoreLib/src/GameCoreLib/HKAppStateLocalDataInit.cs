@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using CatLib;
 using ElnoDex;
-using RSG;
 
 namespace GameCoreLib
 {

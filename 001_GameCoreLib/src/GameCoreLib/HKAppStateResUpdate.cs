@@ -1,4 +1,3 @@
-using RSG;
 using CatLib;
 using XLua;
 

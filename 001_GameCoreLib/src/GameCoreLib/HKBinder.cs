@@ -1,6 +1,5 @@
 using CatLib;
 using ElnoDex;
-using SuperScrollView;
 using UnityEngine;
 using XLua;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using HKProtocol;
-using CommonTools;
 
 namespace GameCoreLib
 {

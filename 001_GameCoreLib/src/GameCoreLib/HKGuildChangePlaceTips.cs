@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using HKProtocol;
-using CommonTools;
 
 namespace GameCoreLib
 {

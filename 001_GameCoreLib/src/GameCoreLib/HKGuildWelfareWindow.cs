@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using HKProtocol;
-using CommonTools;
 namespace GameCoreLib
 {
     /// <summary>

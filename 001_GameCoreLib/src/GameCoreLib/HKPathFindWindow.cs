@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameCore.Protocol;
 using System;
 using DG.Tweening;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameCore.Protocol;
 
 namespace GameCoreLib
 {

@@ -1,11 +1,7 @@
 using UnityEngine;
 using System.Linq;
 using System.Collections.Generic;
-using ProtoBuf;
-using Protocol;
 using System;
-using HKNetwork;
-using HKTool;
 using XLua;
 
 namespace GameCoreLib

@@ -5,8 +5,6 @@
 
 using UnityEngine;
 using GameCoreLib;
-using Protocol;
-using HKTool;
 using XLua;
 
 namespace GameCoreLib

@@ -1,4 +1,3 @@
-using HKWeb;
 using System.Collections.Generic;
 using UnityEngine;
 

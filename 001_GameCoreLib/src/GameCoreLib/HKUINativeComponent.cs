@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanuchDll.Engine;
 using UnityEngine;
 using Utilities;
 

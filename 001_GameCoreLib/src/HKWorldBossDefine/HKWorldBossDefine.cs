@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
-using HKMessage_CsToGm;
-using HKMessage_GmToCs;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
-using Assets.Script.Events;
-using Assets.Script.HKScripts.Manager;
 
 namespace HKWorldBossDefine
 {

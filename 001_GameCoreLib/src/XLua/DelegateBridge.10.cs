@@ -5,33 +5,24 @@ namespace XLua
 	using System.Collections.Generic;
 	using UnityEngine;
 	using CatLib.API;
-	using PJSpace;
-	using DataSpace;
 	using CatLib.API.Config;
 	using CatLib.API.Encrypter;
-	using HKGame;
 	using CatLib.API.Events;
-	using StateMachine;
 	using CatLib.API.Html;
 	using CatLib.API.Html5FS;
-	using HotUpdate;
 	using CatLib.API.Kernel;
 	using CatLib.API.MiddlewareNet;
 	using CatLib.API.Timer;
 	using CatLib.API.Console;
 	using CatLib.API.Cookie;
 	using CatLib.API.Crontab;
-	using StageSys;
 	using CatLib.API.Debugger;
-	using OpSys;
 	using CatLib.API.Directory;
 	using CatLib.API.FileSystem;
 	using CatLib.API.Json;
-	using GameSys;
 	using CatLib.API.Loader;
 	using CatLib.API.Routing;
 	using CatLib.API.Serializer;
-	using VipSys;
 	using RealStatePtr = System.IntPtr;
     public partial class DelegateBridge : DelegateBridgeBase
     {

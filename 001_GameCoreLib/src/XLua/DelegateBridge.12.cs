@@ -2,7 +2,6 @@ using System;
 using XLua;
 using System.Collections.Generic;
 using UnityEngine;
-using HotFix_Project;
 using RealStatePtr = System.IntPtr;
 using LuaAPI = XLua.LuaDLL.Lua;
 

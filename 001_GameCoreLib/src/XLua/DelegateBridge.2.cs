@@ -1,5 +1,4 @@
 using LuaAPI = XLua.LuaDLL.Lua;
-using AOT;
 using UnityEngine;
 using System.Collections.Generic;
 

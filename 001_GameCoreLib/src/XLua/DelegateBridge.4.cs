@@ -3,7 +3,6 @@ using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 using GameCoreLib;
-using HKCustomDefine;
 
 namespace XLua
 {

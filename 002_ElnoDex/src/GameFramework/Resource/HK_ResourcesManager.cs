@@ -1,11 +1,8 @@
 using System;
-using UnityEditor;
 using UnityEngine;
 using GameFramework.Resource;
 using GameFramework;
 using XEditor;
-using Mono.Data.Sqlite;
-using XAsset.Editor;
 using ElnoDex;
 using GameFramework.XLua;
 
