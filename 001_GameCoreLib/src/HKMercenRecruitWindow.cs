@@ -5,9 +5,7 @@ using GameCoreLib;
 using AC.AI;
 
 using XLua;
-using LuaInterface;
 
-using vp_Library;
 
 [GameCoreLib.HKUITypeDefine(WindowType = HKUIDefine.WindowType.MercenRecruitWindow, LayerType = GameCoreLib.WindowLayerType.ModalWindow)]
 [Hotfix]

@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using vp_Util;
 
 /// <summary>
 /// Every override here only forwards to the base class, so this type behaves exactly like

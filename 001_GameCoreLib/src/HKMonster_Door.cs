@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
-using vp_Util;
 
 /// <summary>
 /// Base for breakable scene objects: the live object is static-batched, and on death a separate

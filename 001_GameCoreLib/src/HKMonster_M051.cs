@@ -1,5 +1,4 @@
 using UnityEngine;
-using vp_Util;
 using XLua;
 [Hotfix]
 public class HKMonster_M051 : HKSpriteMonsterL

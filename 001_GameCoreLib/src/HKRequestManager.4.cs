@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using VelbeLio;
 using XLua;
 using CatLib;
-using CatLib.API.Config;
 
 public partial class HKRequestManager : IHKRequestManager
 {

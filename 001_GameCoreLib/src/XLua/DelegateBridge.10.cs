@@ -5,24 +5,8 @@ namespace XLua
 	using System.Collections.Generic;
 	using UnityEngine;
 	using CatLib.API;
-	using CatLib.API.Config;
-	using CatLib.API.Encrypter;
-	using CatLib.API.Events;
-	using CatLib.API.Html;
-	using CatLib.API.Html5FS;
-	using CatLib.API.Kernel;
-	using CatLib.API.MiddlewareNet;
 	using CatLib.API.Timer;
-	using CatLib.API.Console;
-	using CatLib.API.Cookie;
-	using CatLib.API.Crontab;
-	using CatLib.API.Debugger;
-	using CatLib.API.Directory;
-	using CatLib.API.FileSystem;
-	using CatLib.API.Json;
-	using CatLib.API.Loader;
 	using CatLib.API.Routing;
-	using CatLib.API.Serializer;
 	using RealStatePtr = System.IntPtr;
     public partial class DelegateBridge : DelegateBridgeBase
     {

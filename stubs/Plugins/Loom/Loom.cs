@@ -1,0 +1,6 @@
+// Stand-in for Loom (UnityGems thread helper): only named (by the script bridge).
+using UnityEngine;
+
+public partial class Loom : MonoBehaviour
+{
+}
