@@ -14,6 +14,9 @@ namespace UnityEngine
         public bool applyRootMotion { get; set; }
         public float speed { get; set; } = 1f;
         public bool isInitialized { get { return runtimeAnimatorController != null; } }
+        // The controller's layers aren't here: only the base layer.
+        public int layerCount { get { return 1; } }
+        public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : null; }
 
         public static int StringToHash(string name) { return name == null ? 0 : Hash(name); }
 

@@ -28,6 +28,7 @@ namespace UnityEngine
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
         public float depth { get; set; }
+        public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
         public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = Color.black;
         public float aspect { get { return (float)Screen.width / Screen.height; } }

@@ -27,7 +27,7 @@ namespace UnityEngine
 
         public int GetInstanceID() { return m_id; }
 
-        public override string ToString() { return m_name + " (" + GetType().FullName + ")"; }
+        public override string ToString() { return name + " (" + GetType().FullName + ")"; }
         public override int GetHashCode() { return m_id; }
         public override bool Equals(object other) { return other is Object o ? this == o : (other == null && !Alive(this)); }
 

@@ -14,6 +14,9 @@ namespace UnityEngine
         public bool loop { get; set; } = true;
         public float playbackSpeed { get; set; } = 1f;
         public ParticleSystemScalingMode scalingMode { get; set; }
+        public float startSpeed { get; set; } = 5f;
+        public float startSize { get; set; } = 1f;
+        public float gravityModifier { get; set; }
 
         public void Play() { Play(true); }
         public void Play(bool withChildren) { Each(withChildren, p => { p.m_playing = true; p.m_paused = false; }); }

@@ -86,8 +86,11 @@ namespace UnityEngine
                 return new Texture2D(1, 1) { name = name };
             if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
             {
-                ScriptableObject so = ScriptableObject.CreateInstance(type);
+                var so = (ScriptableObject)Activator.CreateInstance(type, true);
                 so.name = name;
+                Fill(null, so, 0);
+                Messages.Call(so, "Awake");
+                Messages.Call(so, "OnEnable");
                 return so;
             }
             if (type == typeof(GameObject) || type == typeof(Object) || typeof(Component).IsAssignableFrom(type))
@@ -114,7 +117,7 @@ namespace UnityEngine
             return go;
         }
 
-        static void Fill(GameObject go, Component c, int depth)
+        static void Fill(GameObject go, Object c, int depth)
         {
             for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -125,6 +128,7 @@ namespace UnityEngine
                     if (ft == typeof(string)) f.SetValue(c, "");
                     else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                    else if (go == null) continue;
                     else if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(Component))
                     {
                         var child = new GameObject(f.Name, true);
@@ -141,8 +145,19 @@ namespace UnityEngine
                 }
         }
 
+        static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
+
         // A class of this name, deriving from `baseType`, in any loaded assembly.
         internal static Type FindType(string name, Type baseType)
+        {
+            string key = baseType.FullName + "|" + name;
+            lock (s_types)
+            {
+                if (!s_types.TryGetValue(key, out Type found)) s_types[key] = found = Search(name, baseType);
+                return found;
+            }
+        }
+        static Type Search(string name, Type baseType)
         {
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {

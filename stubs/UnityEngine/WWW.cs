@@ -69,6 +69,7 @@ namespace UnityEngine
                 return m_bundle;
             }
         }
+        public ThreadPriority threadPriority { get; set; } = ThreadPriority.Normal;
         public Texture2D texture { get { return new Texture2D(1, 1); } }
 
         public void Dispose() { }
