@@ -1,0 +1,147 @@
+// Stand-in for the xLua runtime: LuaEnv, one Lua state (native Lua 5.4 through KeraLua) with its
+// object translator, the lock the generated bridge takes, DoString, and custom loaders for require.
+using System;
+using System.Collections.Generic;
+using System.Text;
+using KeraLua;
+using KLua = KeraLua.Lua;
+
+namespace XLua
+{
+    public class LuaEnv
+    {
+        /// <summary>
+        /// Gives the bytes of the Lua module named filepath, or null when this loader has no such
+        /// module. It may change filepath to the name the chunk is reported under.
+        /// </summary>
+        public delegate byte[] CustomLoader(ref string filepath);
+
+        public IntPtr rawL;
+        public ObjectTranslator translator;
+        public readonly object luaEnvLock = new object();
+        internal int errorFuncRef;
+
+        readonly KLua lua;
+        readonly List<CustomLoader> customLoaders = new List<CustomLoader>();
+
+        // The searcher that package.searchers calls; it finds its LuaEnv by the main state.
+        static readonly LuaFunction customLoaderSearcher = SearchCustomLoaders;
+        static readonly Dictionary<IntPtr, LuaEnv> envs = new Dictionary<IntPtr, LuaEnv>();
+
+        public LuaEnv()
+        {
+            lua = new KLua(true);
+            lua.Encoding = Encoding.UTF8;
+            rawL = lua.Handle;
+            lock (envs)
+            {
+                envs[rawL] = this;
+            }
+            translator = new ObjectTranslator(this, rawL);
+
+            // Errors raised in calls from C# come back with a stack traceback.
+            lua.GetGlobal("debug");
+            lua.GetField(-1, "traceback");
+            errorFuncRef = lua.Ref(LuaRegistry.Index);
+            lua.Pop(1);
+
+            // The custom loaders are asked right after package.preload, before the file searchers.
+            lua.GetGlobal("package");
+            lua.GetField(-1, "searchers");
+            int count = (int)lua.RawLen(-1);
+            for (int i = count; i >= 2; i--)
+            {
+                lua.RawGetInteger(-1, i);
+                lua.RawSetInteger(-2, i + 1);
+            }
+            lua.PushCFunction(customLoaderSearcher);
+            lua.RawSetInteger(-2, 2);
+            lua.Pop(2);
+        }
+
+        public void AddLoader(CustomLoader loader)
+        {
+            customLoaders.Add(loader);
+        }
+
+        /// <summary>
+        /// Runs chunk and returns what it returns; a Lua error is thrown with its traceback.
+        /// </summary>
+        public object[] DoString(string chunk, string chunkName = "chunk")
+        {
+            lock (luaEnvLock)
+            {
+                int oldTop = lua.GetTop();
+                lua.RawGetInteger(LuaRegistry.Index, errorFuncRef);
+                int errFunc = lua.GetTop();
+                if (lua.LoadString(chunk, chunkName) != LuaStatus.OK
+                    || lua.PCall(0, -1 /* LUA_MULTRET */, errFunc) != LuaStatus.OK)
+                {
+                    string message = lua.ToString(-1, false) ?? "error object is not a string";
+                    lua.SetTop(oldTop);
+                    throw new Exception("lua error: " + message);
+                }
+                int top = lua.GetTop();
+                object[] results = new object[top - errFunc];
+                for (int i = 0; i < results.Length; i++)
+                {
+                    results[i] = translator.GetObject(rawL, errFunc + 1 + i, typeof(object));
+                }
+                lua.SetTop(oldTop);
+                return results;
+            }
+        }
+
+        // package.searchers entry: gives the loaded chunk of the first custom loader that has the
+        // module (and its name), or the lines require adds to its "module not found" error. A
+        // loader that throws counts as not having it (its message is kept), so no C# exception
+        // crosses the Lua frames.
+        static int SearchCustomLoaders(IntPtr L)
+        {
+            KLua s = KLua.FromIntPtr(L);
+            LuaEnv env;
+            lock (envs)
+            {
+                envs.TryGetValue(s.MainThread.Handle, out env);
+            }
+            string moduleName = s.ToString(1, false);
+            StringBuilder notFound = new StringBuilder();
+            if (env != null && moduleName != null)
+            {
+                foreach (CustomLoader loader in env.customLoaders)
+                {
+                    string filepath = moduleName;
+                    byte[] bytes;
+                    try
+                    {
+                        bytes = loader(ref filepath);
+                    }
+                    catch (Exception e)
+                    {
+                        notFound.Append("custom loader failed for '" + moduleName + "': " + e.Message + "\n\t");
+                        continue;
+                    }
+                    if (bytes == null)
+                    {
+                        continue;
+                    }
+                    if (s.LoadBuffer(bytes, "@" + filepath) != LuaStatus.OK)
+                    {
+                        // require gets a loader that raises the load error, as it does for a
+                        // broken module file, but from Lua code rather than through this C# frame.
+                        string message = s.ToString(-1, false);
+                        s.Pop(1);
+                        s.LoadString("local _, message = ...; error(message, 0)", "=customloader");
+                        s.PushString("error loading module '" + moduleName + "' from custom loader:\n\t" + message);
+                        return 2;
+                    }
+                    s.PushString(filepath);
+                    return 2;
+                }
+            }
+            notFound.Append("no module '" + moduleName + "' in custom loaders");
+            s.PushString(notFound.ToString());
+            return 1;
+        }
+    }
+}
