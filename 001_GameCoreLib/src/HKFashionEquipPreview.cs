@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using GameCore;
-using LuaInterface;
 
 /// <summary>
 /// Shows a 3D preview of the hero with the chosen fashion weapon, coat and wings over the normal

@@ -3,7 +3,6 @@ using UnityEngine;
 using GameCoreLib;
 using AC.AI;
 using XLua;
-using LuaInterface;
 
 [Hotfix]
 public class HKMercenRecruitTenDetail : MonoBehaviour

@@ -3,7 +3,6 @@ using GameCoreLib;
 using AC.AI;
 
 using XLua;
-using LuaInterface;
 
 [Hotfix]
 public class HKMercenRecruitTenItem : MonoBehaviour

@@ -5,7 +5,6 @@ using GameCoreLib;
 using AC.AI;
 
 using XLua;
-using LuaInterface;
 
 using vp_Library;
 

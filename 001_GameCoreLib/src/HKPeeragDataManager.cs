@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using LuaInterface;
 using XLua;
 using LitJson;
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using XLua;
 using VelbeLio;
-using LuaInterface;
 
 public partial class HKRequestManager : IHKRequestManager
 {

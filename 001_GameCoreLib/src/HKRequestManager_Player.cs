@@ -3,7 +3,6 @@ using System;
 
 using XLua;
 using VelbeLio;
-using LuaInterface;
 
 public partial class HKRequestManager : IHKRequestManager
 {

@@ -4,7 +4,6 @@ using System;
 
 using XLua;
 using VelbeLio;
-using LuaInterface;
 
 public partial class HKRequestManager : IHKRequestManager
 {

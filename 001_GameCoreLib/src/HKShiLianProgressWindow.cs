@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameCore;
 using GameCoreLib;
-using LuaInterface;
 
 [HKUITypeDefineAttribute(WindowType = HKUIDefine.WindowType.ShiLianProgressWindow, LayerType = GameCoreLib.WindowLayerType.Permanent)]
 public class HKShiLianProgressWindow:HKUIWindowBase, HKGuideCommpant

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using LuaInterface;
 
 using CatLib;
 using GameCoreLib;

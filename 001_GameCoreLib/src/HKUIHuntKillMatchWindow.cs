@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LuaInterface;
 
 /// <summary>
 /// Match view with a one-second tick timer and team slots keyed by index starting at 1.

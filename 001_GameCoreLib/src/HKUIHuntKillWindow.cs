@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using LuaInterface;
 using GameCoreLib;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.HuntKillWindow, LayerType = GameCoreLib.WindowLayerType.ModalWindow)]

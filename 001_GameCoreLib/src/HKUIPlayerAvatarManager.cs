@@ -1,7 +1,6 @@
 using System;
 using GameCoreLib;
 using DG.Tweening;
-using LuaInterface;
 using UnityEngine;
 using XLua;
 using Math = System.Math;

@@ -1,6 +1,5 @@
 using GameCoreLib;
 using DG.Tweening;
-using LuaInterface;
 using UnityEngine;
 using XLua;
 

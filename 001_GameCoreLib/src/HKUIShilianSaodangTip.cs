@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using GameCore;
 using GameCoreLib;
-using LuaInterface;
 
 [HKUITypeDefineAttribute(WindowType = HKUIDefine.WindowType.ShiLianSaodangTip, LayerType = GameCoreLib.WindowLayerType.ModalWindow)]
 public class HKUIShilianSaodangTip : HKUIWindowBase

@@ -2,7 +2,6 @@ namespace XLua
 {
     using System;
     using System.Collections.Generic;
-    using LuaInterface;
 
     public partial class DelegateBridge : DelegateBridgeBase
     {
