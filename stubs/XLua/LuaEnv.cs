@@ -24,9 +24,10 @@ namespace XLua
         readonly KLua lua;
         readonly List<CustomLoader> customLoaders = new List<CustomLoader>();
 
-        // The searcher that package.searchers calls; it finds its LuaEnv by the main state.
+        // The searcher that package.searchers calls; it finds its LuaEnv by the main state. The
+        // delegate is static so it outlives every state; the map holds no LuaEnv alive.
         static readonly LuaFunction customLoaderSearcher = SearchCustomLoaders;
-        static readonly Dictionary<IntPtr, LuaEnv> envs = new Dictionary<IntPtr, LuaEnv>();
+        static readonly Dictionary<IntPtr, WeakReference<LuaEnv>> envs = new Dictionary<IntPtr, WeakReference<LuaEnv>>();
 
         public LuaEnv()
         {
@@ -35,7 +36,7 @@ namespace XLua
             rawL = lua.Handle;
             lock (envs)
             {
-                envs[rawL] = this;
+                envs[rawL] = new WeakReference<LuaEnv>(this);
             }
             translator = new ObjectTranslator(this, rawL);
 
@@ -99,10 +100,14 @@ namespace XLua
         static int SearchCustomLoaders(IntPtr L)
         {
             KLua s = KLua.FromIntPtr(L);
-            LuaEnv env;
+            LuaEnv env = null;
             lock (envs)
             {
-                envs.TryGetValue(s.MainThread.Handle, out env);
+                WeakReference<LuaEnv> entry;
+                if (envs.TryGetValue(s.MainThread.Handle, out entry))
+                {
+                    entry.TryGetTarget(out env);
+                }
             }
             string moduleName = s.ToString(1, false);
             StringBuilder notFound = new StringBuilder();

@@ -19,8 +19,13 @@ namespace XLua
         readonly Dictionary<int, object> objects = new Dictionary<int, object>();
         int nextObjectIndex = 1;
 
+        // __gc of object userdata; static so it outlives every state (it runs while a state closes).
         static readonly LuaFunction collectObject = CollectObject;
-        static readonly Dictionary<IntPtr, ObjectTranslator> translators = new Dictionary<IntPtr, ObjectTranslator>();
+        static readonly Dictionary<int, WeakReference<ObjectTranslator>> translators = new Dictionary<int, WeakReference<ObjectTranslator>>();
+        static int lastTranslatorId;
+
+        // An object userdata's block holds this id, then the object's index.
+        readonly int translatorId;
         static Type delegateBridgeType;
 
         public ObjectTranslator(LuaEnv luaEnv, IntPtr L)
@@ -28,7 +33,8 @@ namespace XLua
             this.luaEnv = luaEnv;
             lock (translators)
             {
-                translators[L] = this;
+                translatorId = ++lastTranslatorId;
+                translators[translatorId] = new WeakReference<ObjectTranslator>(this);
             }
             KLua s = LuaDLL.Lua.State(L);
             s.NewMetaTable(ObjectMetaTable);
@@ -70,8 +76,9 @@ namespace XLua
                 index = nextObjectIndex++;
                 objects[index] = o;
             }
-            IntPtr block = s.NewUserData(sizeof(int));
-            Marshal.WriteInt32(block, index);
+            IntPtr block = s.NewUserData(2 * sizeof(int));
+            Marshal.WriteInt32(block, translatorId);
+            Marshal.WriteInt32(block, sizeof(int), index);
             s.SetMetaTable(ObjectMetaTable);
         }
 
@@ -158,7 +165,7 @@ namespace XLua
             }
             lock (objects)
             {
-                objects.TryGetValue(Marshal.ReadInt32(block), out object o);
+                objects.TryGetValue(Marshal.ReadInt32(block, sizeof(int)), out object o);
                 return o;
             }
         }
@@ -211,24 +218,36 @@ namespace XLua
             return bridge.GetDelegateByType(delegateType);
         }
 
-        // __gc of an object userdata: the translator lets go of the object.
+        // __gc of an object userdata: the translator lets go of the object. It also runs while a
+        // collected LuaEnv's state is closed, when KeraLua's wrapper for the state is gone, so it
+        // reads the block through the C API directly and finds its translator by the id there.
         static int CollectObject(IntPtr L)
         {
-            KLua s = KLua.FromIntPtr(L);
-            IntPtr block = s.ToUserData(1);
-            ObjectTranslator translator;
+            IntPtr block = lua_touserdata(L, 1);
+            if (block == IntPtr.Zero)
+            {
+                return 0;
+            }
+            ObjectTranslator translator = null;
             lock (translators)
             {
-                translators.TryGetValue(s.MainThread.Handle, out translator);
+                WeakReference<ObjectTranslator> entry;
+                if (translators.TryGetValue(Marshal.ReadInt32(block), out entry))
+                {
+                    entry.TryGetTarget(out translator);
+                }
             }
-            if (translator != null && block != IntPtr.Zero)
+            if (translator != null)
             {
                 lock (translator.objects)
                 {
-                    translator.objects.Remove(Marshal.ReadInt32(block));
+                    translator.objects.Remove(Marshal.ReadInt32(block, sizeof(int)));
                 }
             }
             return 0;
         }
+
+        [DllImport("lua54", CallingConvention = CallingConvention.Cdecl)]
+        static extern IntPtr lua_touserdata(IntPtr L, int index);
     }
 }
