@@ -2,9 +2,7 @@ using System;
 using UnityEngine;
 using GameFramework.Resource;
 using GameFramework;
-using XEditor;
 using ElnoDex;
-using GameFramework.XLua;
 
 namespace GameFramework.Resource
 {

@@ -1,0 +1,10 @@
+namespace GameCoreLib
+{
+    /// <summary>
+    /// The kind of a dynamic property id.
+    /// </summary>
+    public enum DynamicPropertyType
+    {
+        Property,
+    }
+}

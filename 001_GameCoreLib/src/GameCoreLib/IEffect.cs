@@ -1,0 +1,11 @@
+using ElnoDex;
+
+namespace GameCoreLib
+{
+    /// <summary>
+    /// An effect entity.
+    /// </summary>
+    public interface IEffect : IEntity
+    {
+    }
+}

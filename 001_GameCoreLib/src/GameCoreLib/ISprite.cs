@@ -1,0 +1,11 @@
+using ElnoDex;
+
+namespace GameCoreLib
+{
+    /// <summary>
+    /// A character entity (SpriteEntity).
+    /// </summary>
+    public interface ISprite : IEntity
+    {
+    }
+}

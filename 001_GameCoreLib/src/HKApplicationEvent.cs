@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// App-wide state the login and SDK flow share.
+/// </summary>
+public class HKApplicationEvent
+{
+    /// <summary>
+    /// Parent of the pooled objects made at start (the "HKCommonPool" object).
+    /// </summary>
+    public static Transform commonPoolTransform;
+
+    public static int GameServerId_from_Server;
+
+    public static string sdkUserId;
+}

@@ -1,0 +1,26 @@
+using System;
+using ElnoDex;
+
+/// <summary>
+/// The UI's own event bus, apart from the framework's global one: same rules (one listener per
+/// owner and event; an enum and its int name the same event).
+/// </summary>
+public class HKEventController : HKSingletonMonoBehaviour<HKEventController>
+{
+    private readonly IEventComponent events = new EventComponent();
+
+    public void AddGlobleEventListener(object _owner, object _eventName, Action<object> _callback)
+    {
+        events.AddGlobleEventListener(_owner, _eventName, _callback);
+    }
+
+    public void RemoveGlobleEventListener(object _owner, object _eventName)
+    {
+        events.RemoveGlobleEventListener(_owner, _eventName);
+    }
+
+    public void SendGlobleEvent(object _eventName, object _args = null)
+    {
+        events.SendGlobleEvent(_eventName, _args);
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Loads the game's assets by name from a folder under Resources, as the kind given
+/// (AssetBundleType) asks.
+/// </summary>
+public class HKResLoad : HKSingletonMonoBehaviour<HKResLoad>
+{
+    private readonly Dictionary<string, UnityEngine.Object> cachedAssets = new Dictionary<string, UnityEngine.Object>();
+
+    /// <summary>
+    /// Loads _name from the folder _path ("HKOther" or "HKUI/Prefab/Guild/"; none for a name that
+    /// is a whole path). With _isInstantiate a loaded GameObject comes back as a new copy in the
+    /// scene, else the asset itself. With _isCache the asset is kept, so later loads of it don't
+    /// go to Resources again. Null when nothing of that kind is there.
+    /// </summary>
+    public UnityEngine.Object Load(string _name, bool _isInstantiate = false, AssetBundleType _type = AssetBundleType.Prefab, string _path = "", bool _isCache = false)
+    {
+        if (string.IsNullOrEmpty(_name))
+        {
+            return null;
+        }
+        string assetPath = string.IsNullOrEmpty(_path) ? _name : _path.TrimEnd('/') + "/" + _name;
+
+        UnityEngine.Object asset;
+        if (!cachedAssets.TryGetValue(assetPath, out asset) || asset == null)
+        {
+            asset = Resources.Load(assetPath, TypeOf(_type));
+            if (asset == null)
+            {
+                HKDebug.Error("HKResLoad: no " + _type + " at " + assetPath, GameConst.LOG_TAG_HKDEBUG);
+                return null;
+            }
+            if (_isCache)
+            {
+                cachedAssets[assetPath] = asset;
+            }
+        }
+
+        if (_isInstantiate && asset is GameObject)
+        {
+            return Instantiate(asset);
+        }
+        return asset;
+    }
+
+    private static Type TypeOf(AssetBundleType _type)
+    {
+        switch (_type)
+        {
+            case AssetBundleType.Texture:
+                return typeof(Texture);
+            case AssetBundleType.Controller:
+                return typeof(RuntimeAnimatorController);
+            case AssetBundleType.json:
+                return typeof(TextAsset);
+            default:
+                return typeof(GameObject);
+        }
+    }
+}

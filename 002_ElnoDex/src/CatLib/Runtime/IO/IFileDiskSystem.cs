@@ -1,0 +1,10 @@
+namespace CatLib.Runtime.IO
+{
+    /// <summary>
+    /// The disk folder downloaded resources live under.
+    /// </summary>
+    public interface IFileDiskSystem
+    {
+        string GetDiskPath();
+    }
+}
