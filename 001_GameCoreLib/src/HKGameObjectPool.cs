@@ -2,7 +2,6 @@ using Com.Zallatia.Pool;
 using Com.Zallatia.Pool.U3D;
 using UnityEngine;
 using CatLib.Core;
-using HKDebug;
 
 
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GameCoreLib;
 using XLua;
-using HKEventSystem;
 
 [Hotfix]
 [LuaCallCSharp]
@@ -52,7 +51,7 @@ public class HKKingOfWarFightResultWindow: HKUIWindowBase
 		UIButton btn = UIButton.current;
 		if (btn == knowBtn)
 		{
-			HKEventSystem.HKEventSystem.getInstance().broadcastEvent((int)HKEventDefine.HK_EventDefine.INT_EVENT_KING_OF_WAR_FIGHT_RESULT_KNOW, null);
+			HKEventSystem.getInstance().broadcastEvent((int)HKEventDefine.HK_EventDefine.INT_EVENT_KING_OF_WAR_FIGHT_RESULT_KNOW, null);
 		}
 		else
 		{

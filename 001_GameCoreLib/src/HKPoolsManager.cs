@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using HKDebug;
 
 public class HKPoolsManager : HKSingletonMonoBehaviour<HKPoolsManager>
 {
@@ -81,7 +80,7 @@ public class HKPoolsManager : HKSingletonMonoBehaviour<HKPoolsManager>
         HKGameObjectPool gameObjectPool = this.CreatePool(_rawGameObject,_parentTransform, _preloadNumber, _maxNumber);
         if (gameObjectPool == null)
         {
-            HKDebug.HKDebug.Error("内存池创建失败" + _rawGameObject.name);
+            HKDebug.Error("内存池创建失败" + _rawGameObject.name);
             return null;
         }
         return gameObjectPool.Take();
@@ -101,7 +100,7 @@ public class HKPoolsManager : HKSingletonMonoBehaviour<HKPoolsManager>
         HKGameObjectPool gameObjectPool = CreatePool(_name, _path, _parentTransform,_preloadNumber, _maxNumber);
         if(gameObjectPool == null)
         {
-            HKDebug.HKDebug.Log("内存池创建失败 = " + _path + "/" + _name);
+            HKDebug.Log("内存池创建失败 = " + _path + "/" + _name);
             return null;
         }
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GameCoreLib;
-using HKDebug;
 using UnityEngine;
 /// <summary>
 /// 法师-技能-无明杖

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using HKDebug;
 using UnityEngine;
 
 public class StoneInfo
@@ -41,7 +40,7 @@ public class HKSpriteBuff
         var t_data = HKBuffDataManager.GetInstance().GetBuffDataById(_buffId, _buffLevel);
         if (t_data == null)
         {
-            HKDebug.HKDebug.Log("Buff数据为空，无法添加", "g", "HKDEBUG");
+            HKDebug.Log("Buff数据为空，无法添加", "g", "HKDEBUG");
             return null;
         }
 
@@ -49,7 +48,7 @@ public class HKSpriteBuff
         // buffs go on to the checks below.
         if (spriteL.IsDisableAction(HKSpriteDefine.HKDisableAction.BUFF))
         {
-            HKDebug.HKDebug.Log("当前状态禁止添加减益BUFF", "g", "HKDEBUG");
+            HKDebug.Log("当前状态禁止添加减益BUFF", "g", "HKDEBUG");
 
             if (t_data.isFriend == 1)
             {
@@ -140,7 +139,7 @@ public class HKSpriteBuff
     {
         if (_alreadyBuff.data.time_type != 3)
         {
-            HKDebug.HKDebug.Log("不是持续型buff， 不需要处理叠加", "g", "HKDEBUG");
+            HKDebug.Log("不是持续型buff， 不需要处理叠加", "g", "HKDEBUG");
             return null;
         }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HKDebug;
 
 public class HKUICommonMaterialInstanceItem : MonoBehaviour
 {

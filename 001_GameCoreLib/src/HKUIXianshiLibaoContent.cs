@@ -89,8 +89,8 @@ public class HKUIXianshiLibaoContent : MonoBehaviour
             buyBtn.gameObject.transform.localPosition = new Vector3(18f, -145f, 0);
         }
         
-        this.bgTex.mainTexture = HKResLoad.GetInstance().Load(this.mData.back_img, true, GameCore.AssetBundleType.Texture, "HKAtlas_N/Pics") as Texture;
-        this.girlTex.mainTexture = HKResLoad.GetInstance().Load(this.mData.gril_img, true, GameCore.AssetBundleType.Texture, "HKAtlas_N/Pics") as Texture;
+        this.bgTex.mainTexture = HKResLoad.GetInstance().Load(this.mData.back_img, true, AssetBundleType.Texture, "HKAtlas_N/Pics") as Texture;
+        this.girlTex.mainTexture = HKResLoad.GetInstance().Load(this.mData.gril_img, true, AssetBundleType.Texture, "HKAtlas_N/Pics") as Texture;
     }
 
     private void SetRewardItems()

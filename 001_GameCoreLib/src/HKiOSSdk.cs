@@ -1,5 +1,4 @@
 using System;
-using HKDebug;
 using UnityEngine;
 using LitJson;
 
@@ -44,7 +43,7 @@ public class HKiOSSdk : MonoBehaviour
 	{
 
 		HKSingletonInst<HKSDKUtils>.GetInstance().DeviceTokenStr = deviceToken;
-		HKDebug.HKDebug.Log("HKiOSSdk : getDeviceTokenFromOC , deviceToken : " + deviceToken,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getDeviceTokenFromOC , deviceToken : " + deviceToken,"g","HKDEBUG");
 	}
 
 
@@ -54,7 +53,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="_paramsStr">Parameters string, formated json.</param>
 	public void getInfoParamsFromOC(string _paramsStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk: getInfoParamsFromOC , _paramsStr : " + _paramsStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk: getInfoParamsFromOC , _paramsStr : " + _paramsStr,"g","HKDEBUG");
 
 		// The payload must be a JSON object with string values for all four keys. A missing key,
 		// or a value that is not a string, throws before anything is stored.
@@ -63,7 +62,7 @@ public class HKiOSSdk : MonoBehaviour
 		string _serverTypeStr = (string)_JsonData["serverType"];
         string _systemPlatformStr = (string)_JsonData["systemPlatform"];
 		string _loginType = (string)_JsonData ["loginType"];
-		HKDebug.HKDebug.Log("HKiOSSdk: getInfoParamsFromOC , channelName : " + _channelNameStr +", serverType : " + _serverTypeStr + ", systemPlatform : " + _systemPlatformStr + ", loginType : " + _loginType,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk: getInfoParamsFromOC , channelName : " + _channelNameStr +", serverType : " + _serverTypeStr + ", systemPlatform : " + _systemPlatformStr + ", loginType : " + _loginType,"g","HKDEBUG");
 
 		// These three fields are assigned before loginType is parsed. If loginType is not an
 		// integer, int.Parse throws and leaves them updated while LoginType keeps its old value.
@@ -82,7 +81,7 @@ public class HKiOSSdk : MonoBehaviour
 	{
 
 		HKSingletonInst<HKSDKUtils>.GetInstance().GameUpdateVersion = gameUpdateVersion;
-		HKDebug.HKDebug.Log("HKiOSSdk : getGameUpdateVersionFromOC, gameUpdateVersion :  " + gameUpdateVersion,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getGameUpdateVersionFromOC, gameUpdateVersion :  " + gameUpdateVersion,"g","HKDEBUG");
 
 	}
 
@@ -94,7 +93,7 @@ public class HKiOSSdk : MonoBehaviour
 	public void getiOSSpecificModels(string deviceModelStr)
 	{
 		HKSingletonInst<HKSDKUtils>.GetInstance().IOSSpecificModelsStr = deviceModelStr;
-		HKDebug.HKDebug.Log("HKiOSSdk : getiOSSpecificModels, deviceModelStr : " + deviceModelStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getiOSSpecificModels, deviceModelStr : " + deviceModelStr,"g","HKDEBUG");
 	}
 
 
@@ -104,7 +103,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="serverGaeaData">渠道玩家配置【GaeaAppID_platformStr_channelName_deviceID（udidStr）_（此时为空）_deviceID2（idfa）_ipStr（ip）_appVersion（appversion）_iosDeviceType（ipad 1   iphone 0）_(typeptr)（typeptr_Type为device）_（typeptr_version）】</param>
 	public void getServersForGaeaData(string serverGaeaData)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , serverGaeaData : " + serverGaeaData,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , serverGaeaData : " + serverGaeaData,"g","HKDEBUG");
 		string _serverGaeaData = serverGaeaData;
 		// This expects at least eight '_'-separated fields. Index 4 is never read and index 7 is
 		// the last one used. Fewer fields throw IndexOutOfRangeException partway through the
@@ -121,16 +120,16 @@ public class HKiOSSdk : MonoBehaviour
 		HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID2 = _Data[5];
 		HKSingletonInst<HKSDKUtils>.GetInstance().IpStr = _Data[6];
         HKSingletonInst<HKSDKUtils>.GetInstance().AppVersion = _Data[7];
-        HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , appID : " + HKSingletonInst<HKSDKUtils>.GetInstance().GaeaAppID,"g","HKDEBUG");
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , platformStr : " + HKSingletonInst<HKSDKUtils>.GetInstance().PlatformStr,"g","HKDEBUG");
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , channelName : " + HKSingletonInst<HKSDKUtils>.GetInstance().ChannelName,"g","HKDEBUG");
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , deviceID : " + HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID,"g","HKDEBUG");
+        HKDebug.Log("HKiOSSdk : getServersForGaeaData , appID : " + HKSingletonInst<HKSDKUtils>.GetInstance().GaeaAppID,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , platformStr : " + HKSingletonInst<HKSDKUtils>.GetInstance().PlatformStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , channelName : " + HKSingletonInst<HKSDKUtils>.GetInstance().ChannelName,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , deviceID : " + HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID,"g","HKDEBUG");
 		// DeviceID1 is not assigned in this method, so this line logs whatever value it already
 		// held.
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , deviceID1 : " + HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID1,"g","HKDEBUG");
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , deviceID2 : " + HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID2,"g","HKDEBUG");
-		HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , ipStr : " + HKSingletonInst<HKSDKUtils>.GetInstance().IpStr,"g","HKDEBUG");
-        HKDebug.HKDebug.Log("HKiOSSdk : getServersForGaeaData , appVersion : " + HKSingletonInst<HKSDKUtils>.GetInstance().AppVersion,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , deviceID1 : " + HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID1,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , deviceID2 : " + HKSingletonInst<HKSDKUtils>.GetInstance().DeviceID2,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServersForGaeaData , ipStr : " + HKSingletonInst<HKSDKUtils>.GetInstance().IpStr,"g","HKDEBUG");
+        HKDebug.Log("HKiOSSdk : getServersForGaeaData , appVersion : " + HKSingletonInst<HKSDKUtils>.GetInstance().AppVersion,"g","HKDEBUG");
 	}
 
 
@@ -146,7 +145,7 @@ public class HKiOSSdk : MonoBehaviour
 
 	public static void px_SDKGaeaLogin(string gaeaId, string loginType)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : px_SDKGaeaLogin , gaeaID :【 " + gaeaId + " 】,  loginType : 【 " + loginType + " 】", "g", "HKDEBUG");
+		HKDebug.Log("HKiOSSdk : px_SDKGaeaLogin , gaeaID :【 " + gaeaId + " 】,  loginType : 【 " + loginType + " 】", "g", "HKDEBUG");
 		SDKGaeaPlatformLogin(gaeaId, loginType);
 	}
 
@@ -160,7 +159,7 @@ public class HKiOSSdk : MonoBehaviour
 
 	public static void px_SDKGaeaCreateRole(string accountId, string serverId)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : px_SDKGaeaCreateRole , accountId :【  " + accountId + " 】,  serverId :【  " + serverId + " 】", "g", "HKDEBUG");
+		HKDebug.Log("HKiOSSdk : px_SDKGaeaCreateRole , accountId :【  " + accountId + " 】,  serverId :【  " + serverId + " 】", "g", "HKDEBUG");
 		SDKGaeaRoleCreate(accountId, serverId);
 	}
 
@@ -174,7 +173,7 @@ public class HKiOSSdk : MonoBehaviour
 
 	public static void px_SDKGaeaRoleSetLevel(int level, string accountID)
 	{	
-		HKDebug.HKDebug.Log("HKiOSSdk : px_SDKGaeaRoleSetLevel , level :[ " + level + " ], accountID :[ " + accountID + " ]", "g", "HKDEBUG");
+		HKDebug.Log("HKiOSSdk : px_SDKGaeaRoleSetLevel , level :[ " + level + " ], accountID :[ " + accountID + " ]", "g", "HKDEBUG");
 		SDKGaeaRoleSetLevel(level, accountID);
 	}
 
@@ -189,7 +188,7 @@ public class HKiOSSdk : MonoBehaviour
 
 	public static void px_SDKGaeaRoleLogin(string accountId, string serverId, int levelId)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : px_SDKGaeaRoleLogin , accountId : 【 " + accountId + " 】,  serverId  :【 " + serverId + " 】,  levelId : 【 "+ levelId + "】", "g", "HKDEBUG");
+		HKDebug.Log("HKiOSSdk : px_SDKGaeaRoleLogin , accountId : 【 " + accountId + " 】,  serverId  :【 " + serverId + " 】,  levelId : 【 "+ levelId + "】", "g", "HKDEBUG");
 		SDKGaeaRoleLogin(accountId, serverId, levelId);
 	}
 
@@ -202,7 +201,7 @@ public class HKiOSSdk : MonoBehaviour
 
 	public static void px_SDKGaeaAutoEvent(string identifier)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : px_SDKGaeaAutoEvent , identifier : [ " + identifier + " ]", "g", "HKDEBUG");
+		HKDebug.Log("HKiOSSdk : px_SDKGaeaAutoEvent , identifier : [ " + identifier + " ]", "g", "HKDEBUG");
 		SDKGaeaAutoEvent(identifier);
 	}
 	#endregion
@@ -215,7 +214,7 @@ public class HKiOSSdk : MonoBehaviour
 	public void getServerTypeFromOC(string serverType)
 	{
 		HKSingletonInst<HKSDKUtils>.GetInstance().ServerTypeStr = serverType;
-		HKDebug.HKDebug.Log("HKiOSSdk : getServerTypeFromOC , serverType : " + serverType,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getServerTypeFromOC , serverType : " + serverType,"g","HKDEBUG");
 	}
 
 
@@ -230,7 +229,7 @@ public class HKiOSSdk : MonoBehaviour
 	private static extern long GetFreeStorage();
 	public static long getFreeStorageSpace()
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : getFreeStoreSpaceL.","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : getFreeStoreSpaceL.","g","HKDEBUG");
 		// The -1 is always overwritten by the native result, so the caller sees exactly what
 		// GetFreeStorage returns.
 		long freeStorageSpace=-1;
@@ -251,7 +250,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="goAppstoreURL">app store url地址</param>
 	public static void px_Go2AppStore(string goAppstoreURL)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : Go2AppStore","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : Go2AppStore","g","HKDEBUG");
 		Go2Appstore(goAppstoreURL);
 	}
 	#endregion
@@ -264,13 +263,13 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public void appWillResignActive()
 	{ 
-		HKDebug.HKDebug.Log("HKiOSSdk : appWillResignActive","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : appWillResignActive","g","HKDEBUG");
 		HKSingletonInst<HKSDKUtils>.GetInstance().appWillResignActive ();
 	}
 
 	public void appWillEnterForeground()
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : appWillEnterForeground","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : appWillEnterForeground","g","HKDEBUG");
 		HKSingletonInst<HKSDKUtils>.GetInstance().appWillEnterForeground ();
 	}
 
@@ -282,7 +281,7 @@ public class HKiOSSdk : MonoBehaviour
 
 	public static void LoginSDK()
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : LoginSDK","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : LoginSDK","g","HKDEBUG");
 		// Auto-login decision. If the key is absent (first run), log in. A value of 1 (set after a
 		// successful login) logs in. A value of 0 (set by ChangeAccount) logs out instead. Any
 		// other stored value does nothing.
@@ -326,7 +325,7 @@ public class HKiOSSdk : MonoBehaviour
 		// auto-login flag never run.
 		IsShowToolbarSDK (true);
 
-		HKDebug.HKDebug.Log("HKiOSSdk : LoginSuccessfulCallback","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : LoginSuccessfulCallback","g","HKDEBUG");
 
 		JsonData _jsonData = JsonMapper.ToObject(backStr);
 		string userIdStr = (string)(_jsonData["userId"]);
@@ -364,7 +363,7 @@ public class HKiOSSdk : MonoBehaviour
 
 		// The session token is masked in the log. Only the ext string, app id and channel name are
 		// printed.
-		HKDebug.HKDebug.Log("---- userId : " + userIdStr + " loginToken ："+ "***" + "  loginExt : " + HKSingletonInst<HKSDKUtils>.GetInstance().ChannelLoginExtStr + "  channelAppID : " + HKSingletonInst<HKSDKUtils>.GetInstance().ChannelAppID + "  channelName : " + HjChannelNameStr,"g","HKDEBUG");
+		HKDebug.Log("---- userId : " + userIdStr + " loginToken ："+ "***" + "  loginExt : " + HKSingletonInst<HKSDKUtils>.GetInstance().ChannelLoginExtStr + "  channelAppID : " + HKSingletonInst<HKSDKUtils>.GetInstance().ChannelAppID + "  channelName : " + HjChannelNameStr,"g","HKDEBUG");
 
 		// The game is notified before the auto-login flag is set to 1. If the game callback
 		// throws, the flag is not updated.
@@ -381,7 +380,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="backStr">Back string.</param>
 	public void LoginFailedCallback(string backStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : LoginFailedCallback, backStr is : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : LoginFailedCallback, backStr is : " + backStr,"g","HKDEBUG");
 		HKSingletonInst<HKSDKUtils>.GetInstance().LoginFailedCallback(backStr);
 	}
 
@@ -391,7 +390,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public static void LogoutSDK()
     {
-		HKDebug.HKDebug.Log("HKiOSSdk : LogoutSDK","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : LogoutSDK","g","HKDEBUG");
     }
 
 
@@ -405,7 +404,7 @@ public class HKiOSSdk : MonoBehaviour
 		// The toolbar is hidden before the game handles the logout.
 		IsShowToolbarSDK (false);
 
-		HKDebug.HKDebug.Log("HKiOSSdk : LogoutSuccessfulCallback, backStr : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : LogoutSuccessfulCallback, backStr : " + backStr,"g","HKDEBUG");
 
 		HKSingletonInst<HKSDKUtils>.GetInstance().LogoutSuccessfulCallback(backStr);
 	}
@@ -417,7 +416,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="backStr">Back string.</param>
 	public void LogoutFailedCallback(string backStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : LogoutFailedCallback, backStr : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : LogoutFailedCallback, backStr : " + backStr,"g","HKDEBUG");
 
 		HKSingletonInst<HKSDKUtils>.GetInstance().LogoutFailedCallback(backStr);
 	}
@@ -427,7 +426,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public static void UserCenter(string gamerInfo)
     {
-		HKDebug.HKDebug.Log("HKiOSSdk : UserCenter","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : UserCenter","g","HKDEBUG");
 		HJSDKConnector.hkHJ_UserCenter(gamerInfo);
 		
     }
@@ -438,7 +437,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="backStr">Back string.</param>
 	public void closeWindowCallback(string backStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : closeWindowCallback, backStr : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : closeWindowCallback, backStr : " + backStr,"g","HKDEBUG");
 
 		HKSingletonInst<HKSDKUtils>.GetInstance().closeWindowCallback(backStr);
 	}
@@ -448,7 +447,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public static void ChangeAccount()
     {
-		HKDebug.HKDebug.Log("HKiOSSdk : ChangeAccount","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : ChangeAccount","g","HKDEBUG");
 
 		// This is set to 0 before the account switch, so a later LoginSDK call logs out instead of
 		// logging in, until a successful login sets it back to 1.
@@ -463,7 +462,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="showFlag">Show flag.</param>
 	public static void IsShowToolbarSDK (bool showFlag)
 	{	
-		HKDebug.HKDebug.Log("HKiOSSdk : IsShowToolbarSDK","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : IsShowToolbarSDK","g","HKDEBUG");
 
 		HJSDKConnector.hkHJ_IsShowToolbar(showFlag);
 	}
@@ -473,7 +472,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public static void ShowToolBarSDK()
 	{
-		HKDebug.HKDebug.Log("HKiOSSDK: ShowToolBarSDK","g","HKDEBUG");
+		HKDebug.Log("HKiOSSDK: ShowToolBarSDK","g","HKDEBUG");
 
 		HJSDKConnector.hkHJ_ShowToolBar();
 	}
@@ -494,7 +493,7 @@ public class HKiOSSdk : MonoBehaviour
     public static void PaySDK(string payInfo)
     {
 
-		HKDebug.HKDebug.Log("HKiOSSdk : PaySDK. " + payInfo,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : PaySDK. " + payInfo,"g","HKDEBUG");
 		HJSDKConnector.hkHJ_Pay(payInfo);
     }
 
@@ -506,7 +505,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="backStr">Back string.</param>
 	public void PaySuccessfulCallback(string backStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : paySuccessfulCallback, backStr : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : paySuccessfulCallback, backStr : " + backStr,"g","HKDEBUG");
 		HKSingletonInst<HKSDKUtils>.GetInstance().PaySuccessfulCallback(backStr);
 	}
 
@@ -517,7 +516,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="backStr">Back string.</param>
 	public void PayFailedCallback(string backStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : payFailedCallback, backStr : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : payFailedCallback, backStr : " + backStr,"g","HKDEBUG");
 		HKSingletonInst<HKSDKUtils>.GetInstance().payFailedCallback(backStr);
 	}
 
@@ -529,7 +528,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// <param name="backStr">Back string.</param>
 	public void PayCancelCallback(string backStr)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : payCancelCallback, backStr : " + backStr,"g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : payCancelCallback, backStr : " + backStr,"g","HKDEBUG");
 		HKSingletonInst<HKSDKUtils>.GetInstance().PayCancelCallback(backStr);
 	}
 
@@ -539,7 +538,7 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public static void ShowFBActivity()
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : ShowFBActivity.","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : ShowFBActivity.","g","HKDEBUG");
 		HJSDKConnector.hkHJ_ShowFBActivity ();
 	}
 
@@ -548,13 +547,13 @@ public class HKiOSSdk : MonoBehaviour
 	/// </summary>
 	public static void CheckFBActivityCount(string userInfo)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : CheckFBActivityCount.","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : CheckFBActivityCount.","g","HKDEBUG");
 		HJSDKConnector.hkHJ_CheckFBActivityCount (userInfo);
 	}
 
 	public static void FiveStartsActivity()
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : FiveStartsActivity","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : FiveStartsActivity","g","HKDEBUG");
 		HJSDKConnector.hkHJ_FiveStartsActivity ();
 	}
 
@@ -564,7 +563,7 @@ public class HKiOSSdk : MonoBehaviour
 	//1.1传递的具体json数据，验证支付信息是否有效（选）
 	public static void PayAnalyse(string payInfo)
 	{
-		HKDebug.HKDebug.Log("HKiOSSdk : PayAnalyse","g","HKDEBUG");
+		HKDebug.Log("HKiOSSdk : PayAnalyse","g","HKDEBUG");
 		HJSDKConnector.hkHJ_PayAnalyse (payInfo);
 	}
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Utilities;
-using HKDebug;
 
 /// <summary>
 /// A guide-radar target: the transform an arrow points at, and that arrow's type.

@@ -149,7 +149,7 @@ namespace GameCoreLib
                 }
                 else
                 {
-                    HKWeb.HKDebug.Log("额外奖励钻石数为0，不应该显示这个按钮");
+                    HKDebug.Log("额外奖励钻石数为0，不应该显示这个按钮");
                 }
             }
         }

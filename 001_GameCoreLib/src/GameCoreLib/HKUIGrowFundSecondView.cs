@@ -88,7 +88,7 @@ namespace GameCoreLib
             }
             else
             {
-                HKWeb.HKDebug.Log("item count is not equal data count!");
+                HKDebug.Log("item count is not equal data count!");
             }
         }
 

@@ -1,6 +1,4 @@
 using CatLib.API.Routing;
-using ElnoDex.Facades;
-using ElnoDex.Defer;
 using ElnoDex;
 
 namespace GameCoreLib
