@@ -44,7 +44,7 @@ namespace CatLib
 
         public static TService Make<TService>(params object[] userParams)
         {
-            return (TService)Handler.Make(Container.Normalize(typeof(TService)), userParams);
+            return (TService)Handler.Make(typeof(TService), userParams);
         }
 
         public static object Make(string service, params object[] userParams)

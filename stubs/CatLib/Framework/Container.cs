@@ -98,6 +98,17 @@ namespace CatLib.Framework
 
         public object Make(string service, params object[] userParams)
         {
+            return Resolve(service, null, userParams);
+        }
+
+        public object Make(Type type, params object[] userParams)
+        {
+            return Resolve(Normalize(type), type, userParams);
+        }
+
+        // An unbound service is built from the type the caller named, else from a type of that name.
+        private object Resolve(string service, Type type, object[] userParams)
+        {
             service = AliasToService(service);
             object instance;
             if (instances.TryGetValue(service, out instance))
@@ -107,7 +118,7 @@ namespace CatLib.Framework
 
             BindData bindData;
             binds.TryGetValue(service, out bindData);
-            Type concrete = bindData != null ? bindData.Concrete : FindType(service);
+            Type concrete = bindData != null ? bindData.Concrete : (type != null && Normalize(type) == service ? type : FindType(service));
             if (concrete == null)
             {
                 throw new InvalidOperationException("Unresolvable service [" + service + "]: nothing is bound under that name.");
@@ -132,11 +143,6 @@ namespace CatLib.Framework
                 OnShared(instance);
             }
             return instance;
-        }
-
-        public object Make(Type type, params object[] userParams)
-        {
-            return Make(Normalize(type), userParams);
         }
 
         private string AliasToService(string service)
