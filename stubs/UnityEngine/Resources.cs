@@ -140,7 +140,9 @@ namespace UnityEngine
                         var child = new GameObject(f.Name, true);
                         child.transform.SetParent(go.transform, false);
                         Component cc = child.AddComponent(ft);
-                        if (cc != null) { f.SetValue(c, cc); Fill(child, cc, depth + 1); }
+                        if (cc == null) continue;
+                        f.SetValue(c, cc);
+                        if (!ft.IsInstanceOfType(c)) Fill(child, cc, depth + 1);
                     }
                 }
         }
