@@ -9,8 +9,6 @@ namespace UnityEngine
         internal AndroidJavaObject() { }
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return default(T); }
-        public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
         public T Get<T>(string fieldName) { return default(T); }
         public T GetStatic<T>(string fieldName) { return default(T); }
         public IntPtr GetRawObject() { return IntPtr.Zero; }

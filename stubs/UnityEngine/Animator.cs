@@ -13,7 +13,6 @@ namespace UnityEngine
         public Avatar avatar { get; set; }
         public bool applyRootMotion { get; set; }
         public float speed { get; set; } = 1f;
-        public bool isInitialized { get { return runtimeAnimatorController != null; } }
         // The controller's layers aren't here: only the base layer.
         public int layerCount { get { return 1; } }
         public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : null; }
@@ -45,8 +44,6 @@ namespace UnityEngine
         public int GetInteger(int id) { return m_params.TryGetValue(id, out object v) && v is int i ? i : 0; }
         public void SetTrigger(string name) { m_params[Hash(name)] = true; }
         public void SetTrigger(int id) { m_params[id] = true; }
-        public void ResetTrigger(string name) { m_params.Remove(Hash(name)); }
-        public void ResetTrigger(int id) { m_params.Remove(id); }
 
         public void Play(string stateName) { Play(stateName, -1, 0f); }
         public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
@@ -56,7 +53,6 @@ namespace UnityEngine
         public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer, 0f); }
         public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
         public void CrossFade(int stateNameHash, float transitionDuration, int layer = -1, float normalizedTime = 0f) { Play(stateNameHash, layer, normalizedTime); }
-        public void Rebind() { m_params.Clear(); m_state = 0; }
         public void Update(float deltaTime) { }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(m_state, m_stateTime); }
@@ -72,8 +68,6 @@ namespace UnityEngine
         public bool IsName(string name) { return Animator.StringToHash(name) == m_hash; }
         public bool IsTag(string tag) { return false; }
         public int nameHash { get { return m_hash; } }
-        public int fullPathHash { get { return m_hash; } }
-        public int shortNameHash { get { return m_hash; } }
         public float normalizedTime { get { return m_time; } }
         public float length { get { return 0f; } }
         public bool loop { get { return false; } }
@@ -92,47 +86,19 @@ namespace UnityEngine
         public WrapMode wrapMode { get; set; }
     }
 
-    public partial class Animation : Behaviour, System.Collections.IEnumerable
+    public partial class Animation : Behaviour
     {
         string m_playing;
         public AnimationClip clip { get; set; }
         public WrapMode wrapMode { get; set; }
         public bool isPlaying { get { return m_playing != null; } }
         public bool Play() { m_playing = clip != null ? clip.name : ""; return true; }
-        public bool Play(string animation) { m_playing = animation; return true; }
-        public void CrossFade(string animation) { m_playing = animation; }
-        public bool IsPlaying(string name) { return m_playing == name; }
         public void Stop() { m_playing = null; }
-        public System.Collections.IEnumerator GetEnumerator() { return new object[0].GetEnumerator(); }
     }
 
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
 
-    // A curve of keys, evaluated by straight lines between them.
+    // A curve as data: nothing here evaluates it.
     [System.Serializable]
-    public partial class AnimationCurve
-    {
-        public Keyframe[] keys = new Keyframe[0];
-        public AnimationCurve() { }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
-        public float Evaluate(float time)
-        {
-            if (keys.Length == 0) return 0f;
-            if (time <= keys[0].time) return keys[0].value;
-            for (int i = 1; i < keys.Length; i++)
-                if (time <= keys[i].time)
-                {
-                    float span = keys[i].time - keys[i - 1].time;
-                    return Mathf.LerpUnclamped(keys[i - 1].value, keys[i].value, span > 0f ? (time - keys[i - 1].time) / span : 1f);
-                }
-            return keys[keys.Length - 1].value;
-        }
-    }
-
-    [System.Serializable]
-    public partial struct Keyframe
-    {
-        public float time, value;
-        public Keyframe(float time, float value) { this.time = time; this.value = value; }
-    }
+    public partial class AnimationCurve { }
 }

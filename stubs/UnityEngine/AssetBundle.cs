@@ -19,10 +19,6 @@ namespace UnityEngine
             }
         }
 
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-        public Object LoadAsset(string name, Type type) { return Resources.Load(name, type); }
-
         public void Unload(bool unloadAllLoadedObjects)
         {
             if (unloadAllLoadedObjects && Object.Alive(m_main)) DestroyImmediate(m_main);
@@ -30,6 +26,5 @@ namespace UnityEngine
         }
 
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return new AssetBundleCreateRequest(new AssetBundle("AssetBundle")); }
-        public static AssetBundle LoadFromMemory(byte[] binary) { return new AssetBundle("AssetBundle"); }
     }
 }

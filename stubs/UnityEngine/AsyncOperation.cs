@@ -20,20 +20,16 @@ namespace UnityEngine
         }
 
         public bool isDone { get { return m_done; } }
-        public float progress { get { return m_done ? 1f : allowSceneActivation ? 0f : 0.9f; } }
-        public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-        public event Action<AsyncOperation> completed;
+        public float progress { get { return m_done ? 1f : 0f; } }
 
         internal static void CompleteDue()
         {
             foreach (AsyncOperation op in s_pending.ToArray())
             {
-                if (op.m_startFrame >= Time.frameCount || !op.allowSceneActivation) continue;
+                if (op.m_startFrame >= Time.frameCount) continue;
                 s_pending.Remove(op);
                 op.m_done = true;
                 op.m_onDone?.Invoke();
-                op.completed?.Invoke(op);
             }
         }
         internal static void Clear() { s_pending.Clear(); }

@@ -29,8 +29,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class AddComponentMenu : Attribute
     {
-        public AddComponentMenu(string menuName) { componentMenu = menuName; }
-        public string componentMenu { get; }
+        public AddComponentMenu(string menuName) { }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
@@ -43,9 +42,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed partial class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
+        public readonly Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
     }
 }

@@ -6,7 +6,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
     }
 
     public partial class BoxCollider : Collider
@@ -32,7 +31,6 @@ namespace UnityEngine
     public partial class MeshCollider : Collider
     {
         public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
     }
 
     // Moves its object by the asked motion; there is nothing to bump into.
@@ -41,42 +39,23 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public float slopeLimit { get; set; } = 45f;
-        public float stepOffset { get; set; } = 0.3f;
-        public bool isGrounded { get; private set; }
-        public Vector3 velocity { get; private set; }
 
         public CollisionFlags Move(Vector3 motion)
         {
             transform.position += motion;
-            velocity = Time.deltaTime > 0f ? motion / Time.deltaTime : Vector3.zero;
-            isGrounded = false;
             return CollisionFlags.None;
-        }
-        public bool SimpleMove(Vector3 speed)
-        {
-            Move(new Vector3(speed.x, 0f, speed.z) * Time.deltaTime);
-            return false;
         }
     }
 
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+    public enum CollisionFlags { None = 0 }
 
     public partial class Rigidbody : Component
     {
         public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public Vector3 velocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public void AddForce(Vector3 force) { }
     }
 
-    public partial class Collision
-    {
-        public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-    }
+    // What a collision reports; nothing collides here.
+    public partial class Collision { }
 
     public partial class Collider2D : Behaviour
     {
@@ -93,10 +72,6 @@ namespace UnityEngine
     public partial class NavMeshAgent : Behaviour
     {
         public Vector3 destination { get; set; }
-        public float speed { get; set; } = 3.5f;
-        public float stoppingDistance { get; set; }
-        public bool updateRotation { get; set; } = true;
-        public bool isStopped { get; set; }
         public Vector3 nextPosition { get { return transform.position; } set { transform.position = value; } }
         public bool SetDestination(Vector3 target) { destination = target; return false; }
     }

@@ -31,14 +31,11 @@ namespace UnityEngine
         public void GetComponentsInChildren<T>(List<T> result) { m_gameObject.GetComponentsInChildren(result); }
         public Component GetComponentInParent(Type t) { return m_gameObject.GetComponentInParent(t); }
         public T GetComponentInParent<T>() { return m_gameObject.GetComponentInParent<T>(); }
-        public Component[] GetComponentsInParent(Type t, bool includeInactive = false) { return m_gameObject.GetComponentsInParent(t, includeInactive); }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return m_gameObject.GetComponentsInParent<T>(includeInactive); }
 
         public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { m_gameObject.SendMessage(methodName, options); }
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_gameObject.BroadcastMessage(methodName, parameter, options); }
     }
 
     // A component that can be switched on and off; an enabled one on a live object gets OnEnable/OnDisable.

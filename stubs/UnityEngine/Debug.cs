@@ -5,21 +5,15 @@ namespace UnityEngine
 {
     public static partial class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
-
         public static void Log(object message) { Write("", message); }
         public static void Log(object message, Object context) { Write("", message); }
-        public static void LogFormat(string format, params object[] args) { Write("", string.Format(format, args)); }
         public static void LogWarning(object message) { Write("Warning: ", message); }
         public static void LogWarning(object message, Object context) { Write("Warning: ", message); }
-        public static void LogWarningFormat(string format, params object[] args) { Write("Warning: ", string.Format(format, args)); }
         public static void LogError(object message) { Write("Error: ", message); }
         public static void LogError(object message, Object context) { Write("Error: ", message); }
         public static void LogErrorFormat(string format, params object[] args) { Write("Error: ", string.Format(format, args)); }
         public static void LogException(Exception exception) { Write("Exception: ", exception); }
         public static void LogException(Exception exception, Object context) { Write("Exception: ", exception); }
-        public static void Assert(bool condition) { if (!condition) Write("Assertion failed", ""); }
-        public static void Assert(bool condition, object message) { if (!condition) Write("Assertion failed: ", message); }
 
         public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
@@ -27,7 +21,6 @@ namespace UnityEngine
         public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
-        public static void Break() { }
 
         static readonly object s_lock = new object();
 

@@ -104,8 +104,7 @@ namespace UnityEngine
             }
             if (type == typeof(Transform)) return go.m_transform;
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && go.GetComponent(t) == null) AddComponent(go, t);
+                if (req.m_Type0 != null && go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0);
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(go, c);
             if (c is MonoBehaviour mb && go.m_live) Wake(mb);

@@ -108,20 +108,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
-        public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
-        {
-            var l = new List<Component>();
-            for (Transform t = m_transform; t != null; t = t.m_parent)
-                if (includeInactive || t.m_gameObject.activeInHierarchy) t.m_gameObject.Collect(type, l, false, true);
-            return l.ToArray();
-        }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            var l = new List<T>();
-            for (Transform t = m_transform; t != null; t = t.m_parent)
-                if (includeInactive || t.m_gameObject.activeInHierarchy) t.m_gameObject.Collect(l, false, true);
-            return l.ToArray();
-        }
 
         void Collect(Type type, List<Component> into, bool deep, bool includeInactive)
         {
@@ -147,11 +133,6 @@ namespace UnityEngine
                 if (c is MonoBehaviour mb && Alive(mb)) any |= Messages.Send(mb, methodName, value);
             if (!any && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
-            foreach (Transform ch in m_transform.m_children.ToArray()) ch.m_gameObject.BroadcastMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
         }
 
         // ---- finding ----

@@ -38,12 +38,5 @@ namespace UnityEngine
                 return free;
             }
         }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? s_names[layer] ?? "" : ""; }
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
-            return mask;
-        }
     }
 }

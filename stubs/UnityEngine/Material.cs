@@ -31,10 +31,7 @@ namespace UnityEngine
         public void SetTexture(string name, Texture value) { m_props[name] = value; }
         public Texture GetTexture(string name) { return m_props.TryGetValue(name, out object v) ? v as Texture : null; }
         public void SetVector(string name, Vector4 value) { m_props[name] = value; }
-        public Vector4 GetVector(string name) { return m_props.TryGetValue(name, out object v) && v is Vector4 x ? x : Vector4.zero; }
-        public bool HasProperty(string name) { return m_props.ContainsKey(name); }
         public void SetTextureOffset(string name, Vector2 value) { m_props[name + "_ST_Offset"] = value; }
-        public Vector2 GetTextureOffset(string name) { return m_props.TryGetValue(name + "_ST_Offset", out object v) && v is Vector2 o ? o : Vector2.zero; }
     }
 
     public sealed partial class Shader : Object
@@ -48,6 +45,5 @@ namespace UnityEngine
             if (!s_shaders.TryGetValue(name, out Shader s) || !Alive(s)) s_shaders[name] = s = new Shader { name = name };
             return s;
         }
-        public bool isSupported { get { return true; } }
     }
 }

@@ -43,10 +43,6 @@ namespace UnityEngine
         public static Matrix4x4 zero { get { return new Matrix4x4(); } }
         public static Matrix4x4 identity { get { return new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f }; } }
 
-        public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
-        public Vector4 GetRow(int i) { return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]); }
-        public void SetColumn(int i, Vector4 v) { this[0, i] = v.x; this[1, i] = v.y; this[2, i] = v.z; this[3, i] = v.w; }
-        public void SetRow(int i, Vector4 v) { this[i, 0] = v.x; this[i, 1] = v.y; this[i, 2] = v.z; this[i, 3] = v.w; }
 
         public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
         {
@@ -58,19 +54,6 @@ namespace UnityEngine
                 m20 = r.z, m21 = u.z, m22 = f.z, m23 = pos.z,
                 m33 = 1f
             };
-        }
-        public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
-        public static Matrix4x4 Translate(Vector3 v) { return TRS(v, Quaternion.identity, Vector3.one); }
-        public static Matrix4x4 Scale(Vector3 v) { return TRS(Vector3.zero, Quaternion.identity, v); }
-
-        public Vector3 MultiplyPoint(Vector3 p)
-        {
-            float x = m00 * p.x + m01 * p.y + m02 * p.z + m03;
-            float y = m10 * p.x + m11 * p.y + m12 * p.z + m13;
-            float z = m20 * p.x + m21 * p.y + m22 * p.z + m23;
-            float w = m30 * p.x + m31 * p.y + m32 * p.z + m33;
-            w = w == 0f ? 1f : 1f / w;
-            return new Vector3(x * w, y * w, z * w);
         }
         public Vector3 MultiplyPoint3x4(Vector3 p)
         {
@@ -96,11 +79,6 @@ namespace UnityEngine
                 m.m10 * v.x + m.m11 * v.y + m.m12 * v.z + m.m13 * v.w,
                 m.m20 * v.x + m.m21 * v.y + m.m22 * v.z + m.m23 * v.w,
                 m.m30 * v.x + m.m31 * v.y + m.m32 * v.z + m.m33 * v.w);
-        }
-
-        public Matrix4x4 transpose
-        {
-            get { var r = new Matrix4x4(); for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) r[i, j] = this[j, i]; return r; }
         }
 
         // The inverse by cofactors; zero where the matrix has none.

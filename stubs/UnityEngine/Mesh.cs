@@ -10,7 +10,6 @@ namespace UnityEngine
 
         public Vector3[] vertices { get { return (Vector3[])m_vertices.Clone(); } set { m_vertices = value != null ? (Vector3[])value.Clone() : new Vector3[0]; } }
         public int[] triangles { get { return (int[])m_triangles.Clone(); } set { m_triangles = value != null ? (int[])value.Clone() : new int[0]; } }
-        public int vertexCount { get { return m_vertices.Length; } }
         public Bounds bounds { get; set; }
 
         public void Clear() { m_vertices = new Vector3[0]; m_triangles = new int[0]; bounds = default(Bounds); }
@@ -21,7 +20,6 @@ namespace UnityEngine
             foreach (Vector3 v in m_vertices) b.Encapsulate(v);
             bounds = b;
         }
-        public void RecalculateNormals() { }
 
         public void CombineMeshes(CombineInstance[] combine)
         {

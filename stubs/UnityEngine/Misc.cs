@@ -24,7 +24,6 @@ namespace UnityEngine
     public static partial class QualitySettings
     {
         static int s_level = 2;
-        public static int GetQualityLevel() { return s_level; }
         public static void SetQualityLevel(int index) { s_level = index; }
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_level = index; }
     }

@@ -10,8 +10,6 @@ namespace UnityEngine
         internal bool m_awoken, m_started, m_enabledCalled;
         internal readonly List<Coroutine> m_coroutines = new List<Coroutine>();
 
-        public bool useGUILayout { get; set; } = true;
-
         public static void print(object message) { Debug.Log(message); }
 
         // ---- coroutines ----

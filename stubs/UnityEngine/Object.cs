@@ -96,11 +96,5 @@ namespace UnityEngine
             for (int i = 0; i < all.Length; i++) r[i] = (T)all[i];
             return r;
         }
-        public static Object FindObjectOfType(Type type)
-        {
-            Object[] all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
     }
 }

@@ -6,13 +6,6 @@ namespace UnityEngine
         bool m_playing, m_paused;
 
         public bool isPlaying { get { return m_playing && !m_paused; } }
-        public bool isPaused { get { return m_paused; } }
-        public bool isStopped { get { return !m_playing; } }
-        public int particleCount { get { return 0; } }
-        public float time { get; set; }
-        public float duration { get; set; } = 5f;
-        public bool loop { get; set; } = true;
-        public float playbackSpeed { get; set; } = 1f;
         public ParticleSystemScalingMode scalingMode { get; set; }
         public float startSpeed { get; set; } = 5f;
         public float startSize { get; set; } = 1f;
@@ -21,13 +14,11 @@ namespace UnityEngine
         public void Play() { Play(true); }
         public void Play(bool withChildren) { Each(withChildren, p => { p.m_playing = true; p.m_paused = false; }); }
         public void Stop() { Stop(true); }
-        public void Stop(bool withChildren) { Each(withChildren, p => { p.m_playing = false; p.m_paused = false; p.time = 0f; }); }
+        public void Stop(bool withChildren) { Each(withChildren, p => { p.m_playing = false; p.m_paused = false; }); }
         public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { Each(withChildren, p => p.m_paused = true); }
         public void Clear() { }
         public void Clear(bool withChildren) { }
-        public void Simulate(float t) { time = t; }
-        public bool IsAlive() { return isPlaying; }
 
         void Each(bool withChildren, System.Action<ParticleSystem> act)
         {
@@ -44,7 +35,5 @@ namespace UnityEngine
     public partial struct ParticleCollisionEvent
     {
         public Vector3 intersection { get; set; }
-        public Vector3 normal { get; set; }
-        public Vector3 velocity { get; set; }
     }
 }

@@ -3,8 +3,6 @@ namespace UnityEngine
 {
     public static partial class Physics
     {
-        public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
         static readonly bool[,] s_ignored = new bool[32, 32];
 
         public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
@@ -19,15 +17,12 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
 
         public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
         {
             s_ignored[layer1 & 31, layer2 & 31] = s_ignored[layer2 & 31, layer1 & 31] = ignore;
         }
-        public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return s_ignored[layer1 & 31, layer2 & 31]; }
     }
 
     public partial struct Ray
@@ -36,7 +31,6 @@ namespace UnityEngine
         public Ray(Vector3 origin, Vector3 direction) { m_origin = origin; m_direction = direction.normalized; }
         public Vector3 origin { get { return m_origin; } set { m_origin = value; } }
         public Vector3 direction { get { return m_direction; } set { m_direction = value.normalized; } }
-        public Vector3 GetPoint(float distance) { return m_origin + m_direction * distance; }
         public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", m_origin, m_direction); }
     }
 
@@ -47,6 +41,5 @@ namespace UnityEngine
         public float distance { get; set; }
         public Collider collider { get; set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.GetComponent<Rigidbody>() : null; } }
     }
 }

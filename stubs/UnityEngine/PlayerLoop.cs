@@ -26,7 +26,6 @@ namespace UnityEngine
             Engine.RunMessage("LateUpdate");
             Engine.RunCoroutines(true);
             Engine.FlushDestroyed(false);
-            Input.EndFrame();
             if (QuitRequested) Engine.SendToAll("OnApplicationQuit");
         }
 

@@ -130,7 +130,6 @@ namespace UnityEngine
                 return m < 1e-12f ? identity : new Quaternion(x / m, y / m, z / m, w / m);
             }
         }
-        public void Normalize() { this = normalized; }
 
         public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return LerpUnclamped(a, b, Mathf.Clamp01(t)); }
         public static Quaternion LerpUnclamped(Quaternion a, Quaternion b, float t)
@@ -148,12 +147,6 @@ namespace UnityEngine
             float wa = (float)(Math.Sin((1 - t) * theta) / sin), wb = (float)(Math.Sin(t * theta) / sin);
             return new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb).normalized;
         }
-        public static Quaternion RotateTowards(Quaternion from, Quaternion to, float maxDegreesDelta)
-        {
-            float angle = Angle(from, to);
-            return angle == 0f ? to : SlerpUnclamped(from, to, Math.Min(1f, maxDegreesDelta / angle));
-        }
-
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
             return new Quaternion(

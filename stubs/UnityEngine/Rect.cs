@@ -12,7 +12,6 @@ namespace UnityEngine
         public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
 
         public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
-        public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax) { return new Rect(xmin, ymin, xmax - xmin, ymax - ymin); }
 
         public float x { get { return m_x; } set { m_x = value; } }
         public float y { get { return m_y; } set { m_y = value; } }
@@ -35,7 +34,6 @@ namespace UnityEngine
         public void Set(float x, float y, float width, float height) { m_x = x; m_y = y; m_width = width; m_height = height; }
         public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
         public bool Contains(Vector3 p) { return Contains((Vector2)p); }
-        public bool Overlaps(Rect o) { return o.xMax > xMin && o.xMin < xMax && o.yMax > yMin && o.yMin < yMax; }
 
         public static bool operator ==(Rect a, Rect b) { return a.Equals(b); }
         public static bool operator !=(Rect a, Rect b) { return !a.Equals(b); }

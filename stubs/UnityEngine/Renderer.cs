@@ -7,9 +7,7 @@ namespace UnityEngine
         bool m_enabled = true;
 
         public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
-        public bool isVisible { get { return false; } }
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material sharedMaterial

@@ -50,8 +50,6 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(Load(path, type)); }
 
         public static T GetBuiltinResource<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
         static Object Pick(Object asset, Type type)
         {

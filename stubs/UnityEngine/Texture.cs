@@ -7,8 +7,6 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
     }
 
     public sealed partial class Texture2D : Texture
@@ -34,16 +32,7 @@ namespace UnityEngine
         }
 
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_w && y < m_h) m_pixels[y * m_w + x] = color; }
-        public Color GetPixel(int x, int y) { return m_pixels[Mathf.Clamp(y, 0, m_h - 1) * m_w + Mathf.Clamp(x, 0, m_w - 1)]; }
         public Color[] GetPixels() { return (Color[])m_pixels.Clone(); }
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-        {
-            var r = new Color[blockWidth * blockHeight];
-            for (int j = 0; j < blockHeight; j++)
-                for (int i = 0; i < blockWidth; i++) r[j * blockWidth + i] = GetPixel(x + i, y + j);
-            return r;
-        }
-        public void SetPixels(Color[] colors) { Array.Copy(colors, m_pixels, Math.Min(colors.Length, m_pixels.Length)); }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
 
@@ -77,6 +66,4 @@ namespace UnityEngine
     }
 
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
 }

@@ -9,35 +9,27 @@ namespace UnityEngine
 
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static float timeSinceLevelLoad { get { return time - s_levelLoadTime; } }
         public static int frameCount { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float fixedDeltaTime { get; internal set; } = 0.02f;
         public static float fixedTime { get; internal set; }
-        public static float smoothDeltaTime { get { return deltaTime; } }
         public static float timeScale
         {
             get { return s_timeScale; }
             set { s_timeScale = Math.Max(0f, value); }
         }
-        static float s_levelLoadTime;
 
         internal static void Advance(float dt)
         {
             frameCount++;
-            unscaledDeltaTime = dt;
-            unscaledTime += dt;
             realtimeSinceStartup += dt;
             deltaTime = dt * s_timeScale;
             time += deltaTime;
         }
-        internal static void LevelLoaded() { s_levelLoadTime = time; }
 
         internal static void Clear()
         {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = realtimeSinceStartup = fixedTime = s_levelLoadTime = 0f;
+            time = deltaTime = realtimeSinceStartup = fixedTime = 0f;
             frameCount = 0;
             s_timeScale = 1f;
             fixedDeltaTime = 0.02f;

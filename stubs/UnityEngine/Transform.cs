@@ -15,11 +15,9 @@ namespace UnityEngine
 
         internal Transform() { }
 
-        public bool hasChanged { get; set; }
-
-        public Vector3 localPosition { get { return m_localPosition; } set { m_localPosition = value; hasChanged = true; } }
-        public Quaternion localRotation { get { return m_localRotation; } set { m_localRotation = value; hasChanged = true; } }
-        public Vector3 localScale { get { return m_localScale; } set { m_localScale = value; hasChanged = true; } }
+        public Vector3 localPosition { get { return m_localPosition; } set { m_localPosition = value; } }
+        public Quaternion localRotation { get { return m_localRotation; } set { m_localRotation = value; } }
+        public Vector3 localScale { get { return m_localScale; } set { m_localScale = value; } }
         public Vector3 localEulerAngles { get { return m_localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
         public Matrix4x4 localToWorldMatrix
@@ -58,9 +56,6 @@ namespace UnityEngine
         public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
         public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-        public Vector3 TransformVector(Vector3 v) { return localToWorldMatrix.MultiplyVector(v); }
-        public Vector3 InverseTransformVector(Vector3 v) { return worldToLocalMatrix.MultiplyVector(v); }
 
         public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
         public void Translate(Vector3 translation, Space relativeTo)
@@ -90,12 +85,6 @@ namespace UnityEngine
             if (relativeTo == Space.Self) localRotation = m_localRotation * q;
             else rotation = q * rotation;
         }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
 
         public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
         public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
@@ -105,8 +94,6 @@ namespace UnityEngine
             Vector3 dir = worldPosition - position;
             if (dir.sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation(dir, worldUp);
         }
-
-        public void SetPositionAndRotation(Vector3 position, Quaternion rotation) { this.position = position; this.rotation = rotation; }
 
         // ---- hierarchy ----
         public Transform parent
@@ -148,25 +135,6 @@ namespace UnityEngine
         }
         public int childCount { get { return m_children.Count; } }
         public Transform GetChild(int index) { return m_children[index]; }
-        public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.m_children.IndexOf(this); }
-        public void SetSiblingIndex(int index)
-        {
-            if (m_parent == null) return;
-            List<Transform> l = m_parent.m_children;
-            l.Remove(this);
-            l.Insert(Math.Max(0, Math.Min(index, l.Count)), this);
-        }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void DetachChildren()
-        {
-            foreach (Transform ch in m_children.ToArray()) ch.SetParent(null, true);
-        }
-        public bool IsChildOf(Transform parent)
-        {
-            for (Transform t = this; t != null; t = t.m_parent) if (t == parent) return true;
-            return false;
-        }
 
         // Finds a child by name, or by a path of names split by '/'; inactive children count.
         public Transform Find(string name)

@@ -50,7 +50,7 @@ namespace UnityEngine
             }
         }
         public byte[] bytes { get { return isDone && !m_task.IsFaulted ? m_task.Result : new byte[0]; } }
-        public int bytesDownloaded { get { return bytes.Length; } }
+        public int size { get { return bytes.Length; } }
         public string text
         {
             get

@@ -1,49 +1,34 @@
 // Stand-in for the Unity engine: SceneManager; loading a scene replaces the scene's objects (but those kept by DontDestroyOnLoad).
-using System;
-
 namespace UnityEngine.SceneManagement
 {
     public static partial class SceneManager
     {
-        static Scene s_active = new Scene("", 0);
-
-        public static event Action<Scene, LoadSceneMode> sceneLoaded;
+        static Scene s_active = new Scene("");
 
         public static Scene GetActiveScene() { return s_active; }
 
-        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-        public static void LoadScene(int sceneBuildIndex) { Switch(new Scene("", sceneBuildIndex), LoadSceneMode.Single); }
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { Switch(new Scene(sceneName, -1), mode); }
+        public static void LoadScene(string sceneName) { Switch(new Scene(sceneName)); }
 
-        public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
+        // Done on the next frame.
+        public static AsyncOperation LoadSceneAsync(string sceneName)
         {
-            var scene = new Scene(sceneName, -1);
-            return new AsyncOperation(() => Switch(scene, mode));
+            var scene = new Scene(sceneName);
+            return new AsyncOperation(() => Switch(scene));
         }
 
         // The scene's content isn't here: a loaded scene is empty.
-        static void Switch(Scene scene, LoadSceneMode mode)
+        static void Switch(Scene scene)
         {
-            if (mode == LoadSceneMode.Single)
-            {
-                Engine.UnloadScene();
-                s_active = scene;
-                Time.LevelLoaded();
-            }
-            sceneLoaded?.Invoke(scene, mode);
+            Engine.UnloadScene();
+            s_active = scene;
         }
 
-        internal static void Clear() { s_active = new Scene("", 0); sceneLoaded = null; }
+        internal static void Clear() { s_active = new Scene(""); }
     }
-
-    public enum LoadSceneMode { Single = 0, Additive = 1 }
 
     public partial struct Scene
     {
-        internal Scene(string name, int buildIndex) { this.name = name; this.buildIndex = buildIndex; }
+        internal Scene(string name) { this.name = name; }
         public string name { get; }
-        public int buildIndex { get; }
-        public bool isLoaded { get { return true; } }
     }
 }
