@@ -17,6 +17,7 @@ namespace UnityEngine
         public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
         public static Color cyan { get { return new Color(0f, 1f, 1f, 1f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
+        public static Color grey { get { return gray; } }
         public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
         public float this[int i]

@@ -25,6 +25,10 @@ namespace UnityEngine
         public static float Max(params float[] values) { float m = values[0]; foreach (float v in values) if (v > m) m = v; return m; }
         public static int Max(int a, int b) { return a > b ? a : b; }
         public static int Max(params int[] values) { int m = values[0]; foreach (int v in values) if (v > m) m = v; return m; }
+        public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+        public static float Exp(float p) { return (float)Math.Exp(p); }
+        public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
+        public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
         public static float Floor(float f) { return (float)Math.Floor(f); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
@@ -32,6 +36,13 @@ namespace UnityEngine
         public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
         public static int Clamp(int value, int min, int max) { return value < min ? min : value > max ? max : value; }
         public static float Clamp01(float value) { return Clamp(value, 0f, 1f); }
+        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+        public static float LerpAngle(float a, float b, float t)
+        {
+            float delta = Repeat(b - a, 360f);
+            if (delta > 180f) delta -= 360f;
+            return a + delta * Clamp01(t);
+        }
         public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0f, length); }
         public static bool Approximately(float a, float b)
         {
