@@ -42,7 +42,8 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed partial class RequireComponent : Attribute
     {
-        public readonly Type m_Type0;
+        public readonly Type m_Type0, m_Type1;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
 }

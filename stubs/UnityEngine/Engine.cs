@@ -104,7 +104,8 @@ namespace UnityEngine
             }
             if (type == typeof(Transform)) return go.m_transform;
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                if (req.m_Type0 != null && go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0);
+                foreach (Type t in new[] { req.m_Type0, req.m_Type1 })
+                    if (t != null && go.GetComponent(t) == null) AddComponent(go, t);
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(go, c);
             if (c is MonoBehaviour mb && go.m_live) Wake(mb);
