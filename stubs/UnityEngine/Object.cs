@@ -89,6 +89,12 @@ namespace UnityEngine
             }
             return list.ToArray();
         }
+        public static Object FindObjectOfType(Type type)
+        {
+            Object[] all = FindObjectsOfType(type);
+            return all.Length > 0 ? all[0] : null;
+        }
+        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             Object[] all = FindObjectsOfType(typeof(T));
