@@ -272,12 +272,13 @@ namespace UnityEngine
     // Finds and calls a script's messages by name, at any access level, as the engine does.
     internal static class Messages
     {
-        static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo[]> s_cache = new Dictionary<KeyValuePair<Type, string>, MethodInfo[]>();
+        static readonly Dictionary<(Type, string), MethodInfo[]> s_cache = new Dictionary<(Type, string), MethodInfo[]>();
 
         static MethodInfo[] Find(Type type, string name)
         {
-            var key = new KeyValuePair<Type, string>(type, name);
-            if (s_cache.TryGetValue(key, out MethodInfo[] found)) return found;
+            var key = (type, name);
+            MethodInfo[] found;
+            lock (s_cache) if (s_cache.TryGetValue(key, out found)) return found;
             var list = new List<MethodInfo>();
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -285,7 +286,7 @@ namespace UnityEngine
                         && !list.Exists(x => x.GetBaseDefinition() == m.GetBaseDefinition()))
                         list.Add(m);
             found = list.ToArray();
-            s_cache[key] = found;
+            lock (s_cache) s_cache[key] = found;
             return found;
         }
 
@@ -305,7 +306,8 @@ namespace UnityEngine
                 if (ps.Length == 1 && (arg == null ? !ps[0].ParameterType.IsValueType || ps[0].HasDefaultValue : ps[0].ParameterType.IsInstanceOfType(arg))) pick = pick ?? m;
             }
             if (pick == null) pick = ms[0];
-            object[] args = pick.GetParameters().Length == 0 ? null : new[] { arg ?? (pick.GetParameters()[0].HasDefaultValue ? pick.GetParameters()[0].DefaultValue : null) };
+            ParameterInfo[] pp = pick.GetParameters();
+            object[] args = pp.Length == 0 ? null : new[] { arg ?? (pp[0].HasDefaultValue ? pp[0].DefaultValue : null) };
             try { return pick.Invoke(target, args); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
             catch (ArgumentException e) { Debug.LogException(e); }
