@@ -8,7 +8,7 @@ namespace UnityEngine
 {
     internal static class Engine
     {
-        static readonly List<GameObject> s_objects = new List<GameObject>();
+        static readonly HashSet<GameObject> s_objects = new HashSet<GameObject>(ReferenceEqualityComparer.Instance);
         internal static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
         static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly List<Invocation> s_invokes = new List<Invocation>();
@@ -29,7 +29,7 @@ namespace UnityEngine
         internal static List<GameObject> SceneObjects()
         {
             var list = new List<GameObject>();
-            foreach (GameObject go in s_objects.ToArray())
+            foreach (GameObject go in new List<GameObject>(s_objects))
                 if (go.m_transform.m_parent == null && !go.m_isAsset && !go.m_destroyed) AddTree(go, list);
             return list;
         }
@@ -253,7 +253,7 @@ namespace UnityEngine
         // Destroys every object, the scene's and the assets', and forgets pending work.
         internal static void DestroyAll()
         {
-            foreach (GameObject go in s_objects.ToArray())
+            foreach (GameObject go in new List<GameObject>(s_objects))
                 if (!go.m_destroyed && go.m_transform.m_parent == null) DestroyNow(go);
             s_objects.Clear();
             s_behaviours.Clear();
@@ -264,7 +264,7 @@ namespace UnityEngine
         // Destroys the scene's roots but those kept with DontDestroyOnLoad (a scene load).
         internal static void UnloadScene()
         {
-            foreach (GameObject go in s_objects.ToArray())
+            foreach (GameObject go in new List<GameObject>(s_objects))
                 if (!go.m_destroyed && go.m_transform.m_parent == null && !go.m_isAsset && !go.m_dontDestroy) DestroyNow(go);
         }
     }
