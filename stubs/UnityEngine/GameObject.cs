@@ -28,6 +28,7 @@ namespace UnityEngine
             m_transform.m_gameObject = this;
             m_components.Add(m_transform);
             Engine.Register(this);
+            if (!asset) Engine.Refresh(this);
         }
 
         public Transform transform { get { return m_transform; } }
