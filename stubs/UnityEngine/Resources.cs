@@ -38,11 +38,19 @@ namespace UnityEngine
             path = Normalize(path);
             Type type = systemTypeInstance ?? typeof(Object);
             if (s_provided.TryGetValue(path, out Object given) && Object.Alive(given)) return Pick(given, type);
-            string key = type.FullName + "|" + path;
-            if (s_cache.TryGetValue(key, out Object cached) && Object.Alive(cached)) return cached;
-            Object made = Make(path, type);
-            if (made != null) s_cache[key] = made;
-            return made;
+            bool prefab = type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
+            if (type == typeof(Object)) prefab = FindFile(path) == null;
+            string key = prefab ? "prefab|" + path : type.FullName + "|" + path;
+            if (!s_cache.TryGetValue(key, out Object asset) || !Object.Alive(asset))
+            {
+                asset = prefab ? Placeholder(LastPart(path), FindType(LastPart(path), typeof(MonoBehaviour)), 0) : Make(path, type);
+                if (asset == null) return null;
+                s_cache[key] = asset;
+            }
+            // One prefab a path: a load that names a component it lacks adds that component to it.
+            if (asset is GameObject go && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && go.GetComponent(type) == null)
+                Fill(go, go.AddComponent(type), 0);
+            return Pick(asset, type);
         }
 
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
@@ -91,12 +99,6 @@ namespace UnityEngine
                 Messages.Call(so, "OnEnable");
                 return so;
             }
-            if (type == typeof(GameObject) || type == typeof(Object) || typeof(Component).IsAssignableFrom(type))
-            {
-                Type comp = typeof(Component).IsAssignableFrom(type) && !type.IsAbstract ? type : FindType(name, typeof(MonoBehaviour));
-                GameObject go = Placeholder(name, comp, 0);
-                return Pick(go, type);
-            }
             if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
             {
                 var o = (Object)Activator.CreateInstance(type);
@@ -111,7 +113,7 @@ namespace UnityEngine
         internal static GameObject Placeholder(string name, Type comp, int depth)
         {
             var go = new GameObject(name, true);
-            if (comp != null) Fill(go, comp == typeof(Transform) ? go.transform : go.AddComponent(comp), depth);
+            if (comp != null) Fill(go, go.AddComponent(comp), depth);
             return go;
         }
 
