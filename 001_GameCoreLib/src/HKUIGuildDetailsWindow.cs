@@ -1,6 +1,5 @@
 using GameCoreLib;
 using GameCoreLib.Data.RedPoint;
-using NGUIText = GameCoreLib.NGUIText;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,32 @@
+// Stand-in for NGUI: TweenRotation, tweens the local rotation of its object through Euler angles.
+using UnityEngine;
+
+public class TweenRotation : UITweener
+{
+	public Vector3 from;
+	public Vector3 to;
+
+	public Quaternion value
+	{
+		get { return transform.localRotation; }
+		set { transform.localRotation = value; }
+	}
+
+	protected override void OnUpdate(float factor, bool isFinished)
+	{
+		value = Quaternion.Euler(new Vector3(
+			Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor)));
+	}
+
+	public static TweenRotation Begin(GameObject go, float duration, Quaternion rot)
+	{
+		TweenRotation comp = Begin<TweenRotation>(go, duration);
+		comp.from = comp.value.eulerAngles;
+		comp.to = rot.eulerAngles;
+		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		return comp;
+	}
+
+	public override void SetStartToCurrentValue() { from = value.eulerAngles; }
+	public override void SetEndToCurrentValue() { to = value.eulerAngles; }
+}
