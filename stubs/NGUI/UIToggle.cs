@@ -33,9 +33,7 @@ public class UIToggle : MonoBehaviour
 	void Start()
 	{
 		mStarted = true;
-		bool on = startsActive;
-		mIsActive = !on;
-		Set(on);
+		if (startsActive) Set(true);
 	}
 
 	void OnClick()
