@@ -6,15 +6,14 @@ public class InvGameItem
 
 	public Quality quality = Quality.Sturdy;
 	public int itemLevel = 1;
-	readonly int mBaseItemID;
+	public readonly int baseItemID;
 	readonly InvBaseItem mBaseItem;
 
 	public InvGameItem(int id, InvBaseItem bi)
 	{
-		mBaseItemID = id;
+		baseItemID = id;
 		mBaseItem = bi;
 	}
 
-	public int baseItemID { get { return mBaseItemID; } }
 	public InvBaseItem baseItem { get { return mBaseItem; } }
 }

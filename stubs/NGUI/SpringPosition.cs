@@ -5,9 +5,6 @@ public class SpringPosition : MonoBehaviour
 {
 	public delegate void OnFinished();
 
-	// The spring whose onFinished is running.
-	public static SpringPosition current;
-
 	public Vector3 target = Vector3.zero;
 	public float strength = 10f;
 	public bool worldSpace;
@@ -22,10 +19,7 @@ public class SpringPosition : MonoBehaviour
 		if (worldSpace) transform.position = pos; else transform.localPosition = pos;
 		if (!arrived) return;
 		enabled = false;
-		if (onFinished == null) return;
-		current = this;
-		try { onFinished(); }
-		finally { current = null; }
+		if (onFinished != null) onFinished();
 	}
 
 	public static SpringPosition Begin(GameObject go, Vector3 pos, float strength)

@@ -20,8 +20,6 @@ public class UIButtonColor : MonoBehaviour
 		set { Init(); mDefaultColor = value; if (mState == State.Normal) ApplyColor(value); }
 	}
 
-	public State state { get { return mState; } set { SetState(value, false); } }
-
 	protected void Init()
 	{
 		if (mInitDone) return;

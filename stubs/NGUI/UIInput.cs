@@ -6,9 +6,6 @@ public class UIInput : MonoBehaviour
 {
 	public delegate char OnValidate(string text, int charIndex, char addedChar);
 
-	// The input whose onChange or onSubmit list is running.
-	public static UIInput current;
-
 	public UILabel label;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 	public List<EventDelegate> onSubmit = new List<EventDelegate>();
@@ -33,22 +30,14 @@ public class UIInput : MonoBehaviour
 			if (mValue == value) return;
 			mValue = value;
 			UpdateLabel();
-			Run(onChange);
+			EventDelegate.Execute(onChange);
 		}
 	}
 
 	void Start() { UpdateLabel(); }
 
 	// Submits the current value, as pressing Enter does.
-	public void Submit() { Run(onSubmit); }
-
-	void Run(List<EventDelegate> list)
-	{
-		UIInput previous = current;
-		current = this;
-		try { EventDelegate.Execute(list); }
-		finally { current = previous; }
-	}
+	public void Submit() { EventDelegate.Execute(onSubmit); }
 
 	void UpdateLabel()
 	{
