@@ -50,8 +50,6 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest(Load(path, type)); }
 
         public static T GetBuiltinResource<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
         static Object Pick(Object asset, Type type)
         {
@@ -140,7 +138,9 @@ namespace UnityEngine
                         var child = new GameObject(f.Name, true);
                         child.transform.SetParent(go.transform, false);
                         Component cc = child.AddComponent(ft);
-                        if (cc != null) { f.SetValue(c, cc); Fill(child, cc, depth + 1); }
+                        if (cc == null) continue;
+                        f.SetValue(c, cc);
+                        if (!ft.IsInstanceOfType(c)) Fill(child, cc, depth + 1);
                     }
                 }
         }
