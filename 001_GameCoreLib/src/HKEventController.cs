@@ -14,6 +14,18 @@ public class HKEventController : HKSingletonMonoBehaviour<HKEventController>
         events.AddGlobleEventListener(_owner, _eventName, _callback);
     }
 
+    /// <summary>
+    /// Hands the listener the event's argument as a T (default(T) when the event carries none).
+    /// </summary>
+    public void AddGlobleEventListener<T>(object _owner, object _eventName, Action<T> _callback)
+    {
+        if (null == _callback)
+        {
+            return;
+        }
+        events.AddGlobleEventListener(_owner, _eventName, _o => _callback(null == _o ? default(T) : (T)_o));
+    }
+
     public void RemoveGlobleEventListener(object _owner, object _eventName)
     {
         events.RemoveGlobleEventListener(_owner, _eventName);

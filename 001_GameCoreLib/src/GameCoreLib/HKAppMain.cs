@@ -4,8 +4,6 @@ using XLua;
 using System.Text;
 using CatLib;
 using ElnoDex;
-using LinqLite;
-using UnityEngine.Networking;
 using LocalConfigAttribute = global::LocalConfigAttribute;
 using Object = UnityEngine.Object;
 

@@ -1,6 +1,5 @@
 using CatLib;
 using UnityEngine;
-using UnityEngine.Networking;
 using ElnoDex;
 using LocalConfigAttribute = global::LocalConfigAttribute;
 using System.Diagnostics;
