@@ -7,6 +7,11 @@ using System;
 /// </summary>
 public class DataManagerAttribute : Attribute
 {
+    // Table names of the instance managers; each loads the rows of table_<name>.
+    public const string Instance_Model = "instance_model";
+    public const string Instance_Stars = "instance_stars";
+    public const string Instance_Stars_Box = "instance_stars_box";
+
     public string tableName = string.Empty; //数据表名称
     public string tableTypeName = string.Empty; //数据表所在类名（通过反射得到表数据对应的数据结构类）
     public DataManagerAttribute(string _tableName, string _tableTypeName = null)

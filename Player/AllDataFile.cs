@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Microsoft.Data.Sqlite;
+
+/// <summary>
+/// The game's table database, StreamingAssets/all_data.db, as a Unity build ships it for
+/// TelsaNex.HKDatabaseSqliteAdapter. Its schema is read from the game assembly: each
+/// [DataManager("name")] manager gets the table "name" with its row class's columns, and each
+/// other row class table_X gets the table X (the names the code's own SQL uses: "item_model" for
+/// table_item_model). A column is a public field, as the adapter fills them. The tables are empty:
+/// the game's content is not part of the code.
+/// </summary>
+public static class AllDataFile
+{
+    public const string FileName = "all_data.db";
+
+    /// <summary>
+    /// Writes the file at path unless it is there.
+    /// </summary>
+    public static void MakeIfMissing(string path, Assembly game)
+    {
+        if (!File.Exists(path))
+        {
+            Make(path, game);
+        }
+    }
+
+    public static void Make(string path, Assembly game)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+        SqliteConnectionStringBuilder builder = new SqliteConnectionStringBuilder { DataSource = path, Pooling = false };
+        using (SqliteConnection connection = new SqliteConnection(builder.ToString()))
+        {
+            connection.Open();
+            using (SqliteTransaction transaction = connection.BeginTransaction())
+            {
+                foreach (KeyValuePair<string, Type> table in Tables(game))
+                {
+                    CreateTable(connection, transaction, table.Key, table.Value);
+                }
+                transaction.Commit();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Table name and row class of every table the game reads.
+    /// </summary>
+    public static SortedDictionary<string, Type> Tables(Assembly game)
+    {
+        Type[] types;
+        try
+        {
+            types = game.GetTypes();
+        }
+        catch (ReflectionTypeLoadException e)
+        {
+            types = Array.FindAll(e.Types, t => t != null);
+        }
+
+        SortedDictionary<string, Type> tables = new SortedDictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+        foreach (Type type in types)
+        {
+            DataManagerAttribute attr = (DataManagerAttribute)Attribute.GetCustomAttribute(type, typeof(DataManagerAttribute), false);
+            if (attr == null || string.IsNullOrEmpty(attr.tableName))
+            {
+                continue;
+            }
+            Type row = RowTypeOf(type) ?? game.GetType(attr.tableTypeName);
+            if (row != null)
+            {
+                tables[attr.tableName] = row;
+            }
+        }
+        foreach (Type type in types)
+        {
+            if (type.IsClass && !type.IsAbstract && type.Name.StartsWith("table_", StringComparison.Ordinal)
+                && typeof(HKDataModelInterface).IsAssignableFrom(type))
+            {
+                string name = type.Name.Substring("table_".Length);
+                if (!tables.ContainsKey(name))
+                {
+                    tables[name] = type;
+                }
+            }
+        }
+        return tables;
+    }
+
+    /// <summary>
+    /// The row class of a DataBaseManager&lt;Manager, Row&gt; subclass.
+    /// </summary>
+    private static Type RowTypeOf(Type manager)
+    {
+        for (Type t = manager.BaseType; t != null; t = t.BaseType)
+        {
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(DataBaseManager<,>))
+            {
+                return t.GetGenericArguments()[1];
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The columns the adapter fills: public instance fields of the row class itself, or with
+    /// its base classes' when it carries [DataExtendParent]; fields of other types are not
+    /// columns.
+    /// </summary>
+    public static List<KeyValuePair<string, string>> Columns(Type row)
+    {
+        BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
+        if (row.GetCustomAttributes(typeof(DataExtendParentAttribute), false).Length == 0)
+        {
+            flags |= BindingFlags.DeclaredOnly;
+        }
+        List<KeyValuePair<string, string>> columns = new List<KeyValuePair<string, string>>();
+        HashSet<string> seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        foreach (FieldInfo field in row.GetFields(flags))
+        {
+            string sqlType = SqlType(field.FieldType);
+            if (sqlType != null && seen.Add(field.Name))
+            {
+                columns.Add(new KeyValuePair<string, string>(field.Name, sqlType));
+            }
+        }
+        return columns;
+    }
+
+    private static string SqlType(Type type)
+    {
+        if (type == typeof(int) || type == typeof(short) || type == typeof(byte) || type == typeof(long) || type == typeof(bool))
+        {
+            return "INTEGER";
+        }
+        if (type == typeof(float) || type == typeof(double))
+        {
+            return "REAL";
+        }
+        if (type == typeof(string))
+        {
+            return "TEXT";
+        }
+        return null;
+    }
+
+    private static void CreateTable(SqliteConnection connection, SqliteTransaction transaction, string table, Type row)
+    {
+        List<KeyValuePair<string, string>> columns = Columns(row);
+        if (columns.Count == 0)
+        {
+            return;
+        }
+        List<string> defs = columns.ConvertAll(c => Quote(c.Key) + " " + c.Value);
+        using (SqliteCommand command = connection.CreateCommand())
+        {
+            command.Transaction = transaction;
+            command.CommandText = "CREATE TABLE IF NOT EXISTS " + Quote(table) + " (" + string.Join(", ", defs) + ")";
+            command.ExecuteNonQuery();
+        }
+    }
+
+    private static string Quote(string name)
+    {
+        return "\"" + name.Replace("\"", "\"\"") + "\"";
+    }
+}
