@@ -15,9 +15,11 @@ public class HKMsgPressDefine
     public static Dictionary<int, HKHixFixPressHandler> cmmdMap = new Dictionary<int, HKHixFixPressHandler>();
 
     /// <summary>
-    /// The hot-fix script asked first for a command's parser (its getMsgPress).
+    /// The hot-fix script's item (HKHotFixItem), asked first for a command's parser through its
+    /// getMsgPress; used only while HKHotFixManager holds a Lua env. Typed late, since the hot-fix
+    /// item class belongs to the hot-fix part.
     /// </summary>
-    public HKHotFixItem hotFixItem;
+    public dynamic hotFixItem;
 
     private static readonly Regex CommandIdInName = new Regex(@"(?<![0-9])([0-9]{6})(?![0-9])");
 
