@@ -38,14 +38,6 @@ public class table_item_model : HKDataModelInterface
     public int use_cycle_count_limit;
 
     /// <summary>
-    /// The body slot of an equipment item, from equipment_position.
-    /// </summary>
-    public HKItemDefine.装备部位 e_pos
-    {
-        get { return (HKItemDefine.装备部位)equipment_position; }
-    }
-
-    /// <summary>
     /// Kind 18 is equipment (HKShopBuyItemTips: "kind == 18，装备").
     /// </summary>
     public bool IsEquip()
