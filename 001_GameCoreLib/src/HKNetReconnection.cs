@@ -40,7 +40,7 @@ public class HKNetReconnection : HKSingletonMonoBehaviour<HKNetReconnection>
 
     /// <summary>
     /// Drops the old connection and opens a new one to the configured server. On success the
-    /// lost-connection report is cleared; on failure the player is told and sent to login.
+    /// lost-connection report is cleared; a failure is logged and the report stays.
     /// </summary>
     public void startNetReconnection(int _reason)
     {
@@ -61,7 +61,7 @@ public class HKNetReconnection : HKSingletonMonoBehaviour<HKNetReconnection>
         }
         else
         {
-            HKGuidePopUpManager.GetInstance().OpenReconnectDialogWin(HKUIReconnectDialogDefine.ReconnectDialogType.lianjieshibai);
+            Debug.LogError("reconnect to " + ServerIP + ":" + ServerPort + " failed: " + ret);
         }
     }
 }

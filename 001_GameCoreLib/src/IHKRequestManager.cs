@@ -31,11 +31,13 @@ public class IHKRequestManager
     }
 
     /// <summary>
-    /// Reports a lost connection: the player is asked to reconnect.
+    /// Reports a lost connection once and connects again, as the reconnect prompt's OK does
+    /// (with the same reason, 3).
     /// </summary>
     public static void sendMsgFail()
     {
         isNetCloseed = true;
-        HKGuidePopUpManager.GetInstance().OpenReconnectDialogWin(HKUIReconnectDialogDefine.ReconnectDialogType.wangluoduankai);
+        UnityEngine.Debug.LogError("connection to the game server lost");
+        HKSingletonMonoBehaviour<HKNetReconnection>.GetInstance().startNetReconnection(3);
     }
 }
