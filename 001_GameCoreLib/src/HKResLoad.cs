@@ -11,31 +11,45 @@ public class HKResLoad : HKSingletonMonoBehaviour<HKResLoad>
     private readonly Dictionary<string, UnityEngine.Object> cachedAssets = new Dictionary<string, UnityEngine.Object>();
 
     /// <summary>
+    /// Loads _name (a whole path) as whatever asset is there: a prefab, a text or any other.
+    /// </summary>
+    public UnityEngine.Object Load(string _name, bool _isInstantiate = false)
+    {
+        return Load(_name, _isInstantiate, null, null, false);
+    }
+
+    /// <summary>
     /// Loads _name from the folder _path ("HKOther" or "HKUI/Prefab/Guild/"; none for a name that
     /// is a whole path). With _isInstantiate a loaded GameObject comes back as a new copy in the
     /// scene, else the asset itself. With _isCache the asset is kept, so later loads of it don't
     /// go to Resources again. Null when nothing of that kind is there.
     /// </summary>
-    public UnityEngine.Object Load(string _name, bool _isInstantiate = false, AssetBundleType _type = AssetBundleType.Prefab, string _path = "", bool _isCache = false)
+    public UnityEngine.Object Load(string _name, bool _isInstantiate, AssetBundleType _type, string _path = "", bool _isCache = false)
+    {
+        return Load(_name, _isInstantiate, TypeOf(_type), _path, _isCache);
+    }
+
+    private UnityEngine.Object Load(string _name, bool _isInstantiate, Type _assetType, string _path, bool _isCache)
     {
         if (string.IsNullOrEmpty(_name))
         {
             return null;
         }
         string assetPath = string.IsNullOrEmpty(_path) ? _name : _path.TrimEnd('/') + "/" + _name;
+        string cacheKey = (null == _assetType ? "" : _assetType.Name) + "|" + assetPath;
 
         UnityEngine.Object asset;
-        if (!cachedAssets.TryGetValue(assetPath, out asset) || asset == null)
+        if (!cachedAssets.TryGetValue(cacheKey, out asset) || asset == null)
         {
-            asset = Resources.Load(assetPath, TypeOf(_type));
+            asset = null == _assetType ? Resources.Load(assetPath) : Resources.Load(assetPath, _assetType);
             if (asset == null)
             {
-                HKDebug.Error("HKResLoad: no " + _type + " at " + assetPath, GameConst.LOG_TAG_HKDEBUG);
+                HKDebug.Error("HKResLoad: nothing at " + assetPath, GameConst.LOG_TAG_HKDEBUG);
                 return null;
             }
             if (_isCache)
             {
-                cachedAssets[assetPath] = asset;
+                cachedAssets[cacheKey] = asset;
             }
         }
 

@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using ElnoDex;
+using UnityEngine;
+using Xunit;
+
+// Global events (IEventComponent), the UI's event bus (HKEventController) and the numbered
+// events (HKEventSystem) reach their listeners.
+[Collection("Engine")]
+public class EventTests
+{
+    private enum Ev
+    {
+        Opened = 7,
+    }
+
+    [Fact]
+    public void AnEnumAndItsNumberNameTheSameEvent()
+    {
+        IEventComponent events = new EventComponent();
+        var got = new List<object>();
+        object owner = new object();
+        events.AddGlobleEventListener(owner, Ev.Opened, got.Add);
+
+        events.SendGlobleEvent(7, "by number");
+        events.SendGlobleEvent(Ev.Opened, "by name");
+        events.RemoveGlobleEventListener(owner, 7);
+        events.SendGlobleEvent(Ev.Opened, "after remove");
+
+        Assert.Equal(new object[] { "by number", "by name" }, got);
+    }
+
+    [Fact]
+    public void AnOwnerListensOnceAndOthersKeepListening()
+    {
+        IEventComponent events = new EventComponent();
+        var got = new List<string>();
+        object a = new object(), b = new object();
+        events.AddGlobleEventListener(a, "hp", o => got.Add("a1"));
+        events.AddGlobleEventListener(a, "hp", o => got.Add("a2"));
+        events.AddGlobleEventListener(b, "hp", o => got.Add("b"));
+
+        events.SendGlobleEvent("hp");
+        events.RemoveGlobleEventListener(a, "hp");
+        events.SendGlobleEvent("hp");
+
+        Assert.Equal(new[] { "a2", "b", "b" }, got);
+    }
+
+    [Fact]
+    public void UiBusHandsTypedArgumentsAndNumberedEventsReachTheirListeners()
+    {
+        PlayerLoop.Reset();
+        HKEventController bus = HKSingletonMonoBehaviour<HKEventController>.GetInstance();
+        Assert.Same(bus, HKEventController.Instance);
+        int level = -1;
+        bus.AddGlobleEventListener<int>(this, "vip", v => level = v);
+        bus.SendGlobleEvent("vip", 5);
+        Assert.Equal(5, level);
+        bus.SendGlobleEvent("vip");
+        Assert.Equal(0, level);
+
+        HKEventSystem.getInstance().init();
+        object seen = null;
+        HKEventSystem.getInstance().addEventListener(1123, o => seen = o);
+        HKEventSystem.getInstance().broadcastEvent(1123, "ruins");
+        HKEventSystem.getInstance().broadcastEvent(1124, "other");
+        Assert.Equal("ruins", seen);
+    }
+}
