@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         /// <summary>Set by Application.Quit; the host stops running frames when it sees it.</summary>
         public static bool QuitRequested { get; internal set; }
+        static bool s_quitSent;
 
         /// <summary>Runs one frame of `deltaTime` seconds: starts, fixed updates, updates, invokes,
         /// coroutines, late updates, end-of-frame coroutines, then the destroys that are due.</summary>
@@ -13,6 +14,8 @@ namespace UnityEngine
             Time.Advance(deltaTime);
             AsyncOperation.CompleteDue();
             Engine.RunStarts();
+            // As the engine does, a long frame runs at most a third of a second of fixed steps.
+            if (Time.time - Time.fixedTime > 1f / 3f) Time.fixedTime = Time.time - 1f / 3f;
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time)
             {
                 Time.fixedTime += Time.fixedDeltaTime;
@@ -26,7 +29,11 @@ namespace UnityEngine
             Engine.RunMessage("LateUpdate");
             Engine.RunCoroutines(true);
             Engine.FlushDestroyed(false);
-            if (QuitRequested) Engine.SendToAll("OnApplicationQuit");
+            if (QuitRequested && !s_quitSent)
+            {
+                s_quitSent = true;
+                Engine.SendToAll("OnApplicationQuit");
+            }
         }
 
         /// <summary>Destroys every object and asset and sets time and state back to the start.</summary>
@@ -37,7 +44,7 @@ namespace UnityEngine
             AsyncOperation.Clear();
             SceneManagement.SceneManager.Clear();
             Time.Clear();
-            QuitRequested = false;
+            QuitRequested = s_quitSent = false;
         }
     }
 }
