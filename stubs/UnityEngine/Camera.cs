@@ -43,6 +43,7 @@ namespace UnityEngine
     {
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1f;
+        public int cullingMask { get; set; } = -1;
     }
 
     public sealed partial class Font : Object

@@ -11,6 +11,7 @@ namespace UnityEngine
         public Vector3[] vertices { get { return (Vector3[])m_vertices.Clone(); } set { m_vertices = value != null ? (Vector3[])value.Clone() : new Vector3[0]; } }
         public int[] triangles { get { return (int[])m_triangles.Clone(); } set { m_triangles = value != null ? (int[])value.Clone() : new int[0]; } }
         public Bounds bounds { get; set; }
+        public int subMeshCount { get { return 1; } }
 
         public void Clear() { m_vertices = new Vector3[0]; m_triangles = new int[0]; bounds = default(Bounds); }
         public void RecalculateBounds()
