@@ -109,7 +109,8 @@ namespace UnityEngine
         }
 
         // A blank prefab: a GameObject out of the scene carrying `comp`, whose serialized fields that hold
-        // a component or GameObject point to blank children; arrays and lists are empty, strings "".
+        // a component or GameObject point to blank children; arrays and lists are empty, strings "",
+        // [Serializable] classes new, as the engine reads them from an asset.
         internal static GameObject Placeholder(string name, Type comp, int depth)
         {
             var go = new GameObject(name, true);
@@ -117,7 +118,7 @@ namespace UnityEngine
             return go;
         }
 
-        static void Fill(GameObject go, Object c, int depth)
+        static void Fill(GameObject go, object c, int depth)
         {
             for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -128,6 +129,14 @@ namespace UnityEngine
                     if (ft == typeof(string)) f.SetValue(c, "");
                     else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                    else if (ft.IsClass && ft.IsSerializable && !ft.IsAbstract && !typeof(Object).IsAssignableFrom(ft) && !typeof(Delegate).IsAssignableFrom(ft)
+                             && !typeof(IEnumerable).IsAssignableFrom(ft)
+                             && ft.GetConstructor(Type.EmptyTypes) != null && depth < 3)
+                    {
+                        object plain = Activator.CreateInstance(ft);
+                        f.SetValue(c, plain);
+                        Fill(null, plain, depth + 1);
+                    }
                     else if (go == null) continue;
                     else if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(Component))
                     {
