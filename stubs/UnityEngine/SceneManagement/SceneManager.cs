@@ -7,9 +7,9 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() { return s_active; }
 
-        public static void LoadScene(string sceneName) { Switch(new Scene(sceneName)); }
+        // As in the engine, the scene changes on the next frame, not during the caller's.
+        public static void LoadScene(string sceneName) { LoadSceneAsync(sceneName); }
 
-        // Done on the next frame.
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             var scene = new Scene(sceneName);
