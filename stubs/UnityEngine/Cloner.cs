@@ -131,7 +131,7 @@ namespace UnityEngine
                 }
                 return copy;
             }
-            if (vt.IsSerializable && !typeof(Delegate).IsAssignableFrom(vt) && !(v is IEnumerable))
+            if (Engine.Serializable(vt))
             {
                 object copy = vt.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
                     ? Activator.CreateInstance(vt, true) : RuntimeHelpers.GetUninitializedObject(vt);

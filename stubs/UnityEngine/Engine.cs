@@ -23,6 +23,14 @@ namespace UnityEngine
 
         internal static void Register(GameObject go) { s_objects.Add(go); }
 
+        // A plain class the engine serializes by value: the project's own [Serializable] classes.
+        internal static bool Serializable(Type t)
+        {
+            return t.IsClass && t.IsSerializable && !typeof(Object).IsAssignableFrom(t) && !typeof(Delegate).IsAssignableFrom(t)
+                && !typeof(IEnumerable).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly
+                && !(t.Namespace ?? "").StartsWith("System");
+        }
+
         internal static bool InScene(GameObject go) { return !go.transform.root.gameObject.m_isAsset; }
 
         // Every GameObject in the scene (not assets), parents before their children.

@@ -129,9 +129,7 @@ namespace UnityEngine
                     if (ft == typeof(string)) f.SetValue(c, "");
                     else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
-                    else if (ft.IsClass && ft.IsSerializable && !ft.IsAbstract && !typeof(Object).IsAssignableFrom(ft) && !typeof(Delegate).IsAssignableFrom(ft)
-                             && !typeof(IEnumerable).IsAssignableFrom(ft)
-                             && ft.GetConstructor(Type.EmptyTypes) != null && depth < 3)
+                    else if (Engine.Serializable(ft) && !ft.IsAbstract && ft.GetConstructor(Type.EmptyTypes) != null && depth < 3)
                     {
                         object plain = Activator.CreateInstance(ft);
                         f.SetValue(c, plain);
