@@ -96,7 +96,7 @@ public static class AllDataFile
     {
         for (Type t = manager.BaseType; t != null; t = t.BaseType)
         {
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(DataBaseManager<,>))
+            if (t.IsGenericType && t.GetGenericTypeDefinition().Name == "DataBaseManager`2")
             {
                 return t.GetGenericArguments()[1];
             }
