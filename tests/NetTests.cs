@@ -163,7 +163,9 @@ public class NetTests : IDisposable
     public void RequestWithoutAConnectionIsNotSent()
     {
         HKNetManager.GetInstance().closeServer();
-        Assert.Equal(0, HKRequestManager.SendHeartBeat());
+        HKMessageBean bean = HKMessageBean.Instance(102000);
+        bean.add(102000);
+        Assert.Equal(0, HKNetManager.GetInstance().SendMessage(bean));
         Assert.False(HKNetManager.GetInstance().getConnectState());
     }
 
