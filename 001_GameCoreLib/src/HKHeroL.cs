@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 主角（本机玩家操控的英雄）：技能快捷键、冷却、寻路、自动战斗，攻击包定时发给服务器
+/// </summary>
+public class HKHeroL : HKPlayerL
+{
+    /// <summary>
+    /// 快捷键上的技能（同一键上可以有多个技能，如普攻连招）
+    /// </summary>
+    protected Dictionary<HKSpellDefine.SpellShortKey, List<HKSpellDataL>> spellShortKeys = new Dictionary<HKSpellDefine.SpellShortKey, List<HKSpellDataL>>();
+    /// <summary>
+    /// 默认攻击距离（自动战斗找目标）
+    /// </summary>
+    public float DefaultAttackDistance = 3;
+    /// <summary>
+    /// 摄像机跟随点
+    /// </summary>
+    public Transform cameraAnchor;
+    /// <summary>
+    /// 技能界面上展示的技能：技能id -> 等级
+    /// </summary>
+    public Dictionary<int, int> playerSkillItems;
+    /// <summary>
+    /// 是否正在寻路
+    /// </summary>
+    public bool m_navToTarget;
+    private Vector3 navTarget;
+    private float navStopDistance;
+
+    public override void Init(HKSpriteData _spriteData, string _localId)
+    {
+        base.Init(_spriteData, _localId);
+        power = HKSpriteDefine.HKSpritePower.Self;
+        spellShortKeys.Clear();
+    }
+
+    public override void Update()
+    {
+        base.Update();
+        UpdateSpellCD();
+        if (m_navToTarget)
+        {
+            UpdateNav();
+        }
+        if (null != Behavior)
+        {
+            Behavior.Process();
+        }
+    }
+
+    #region 技能
+    /// <summary>
+    /// 已装载的技能
+    /// </summary>
+    public HKSpellDataL GetSpellDataById(int _spellId)
+    {
+        HKSpellDataL spell;
+        installedWithIdSpells.TryGetValue(_spellId, out spell);
+        return spell;
+    }
+
+    /// <summary>
+    /// 快捷键上的全部技能
+    /// </summary>
+    public List<HKSpellDataL> GetSpellGroupByGroupIndex(HKSpellDefine.SpellShortKey _key)
+    {
+        List<HKSpellDataL> list;
+        spellShortKeys.TryGetValue(_key, out list);
+        return list;
+    }
+
+    /// <summary>
+    /// 快捷键上的第一个技能
+    /// </summary>
+    public HKSpellDataL GetFirtSpellByGroupIndex(HKSpellDefine.SpellShortKey _key)
+    {
+        List<HKSpellDataL> list = GetSpellGroupByGroupIndex(_key);
+        return (null != list && list.Count > 0) ? list[0] : null;
+    }
+
+    /// <summary>
+    /// 按快捷键释放技能：普攻按连招顺序轮流，其它键释放第一个不在冷却中的技能
+    /// </summary>
+    public HKSpellDataL SpellByShortKey(HKSpellDefine.SpellShortKey _key)
+    {
+        List<HKSpellDataL> list = GetSpellGroupByGroupIndex(_key);
+        if (null == list || list.Count == 0)
+        {
+            return null;
+        }
+        HKSpellDataL spell = null;
+        if (_key == HKSpellDefine.SpellShortKey.NormalAttack)
+        {
+            int index = list.IndexOf(currentSpellDataL);
+            spell = list[(index + 1) % list.Count];
+        }
+        else
+        {
+            foreach (HKSpellDataL item in list)
+            {
+                if (item.IsCdZero || item.cdRts <= 0)
+                {
+                    spell = item;
+                    break;
+                }
+            }
+        }
+        if (null == spell)
+        {
+            return null;
+        }
+        HKSpellDataL played = PlaySpell(spell.Data.id);
+        if (null != played && !played.IsCdZero && played.RunTimeCD > 0)
+        {
+            played.cdRts = played.RunTimeCD;
+        }
+        return played;
+    }
+
+    /// <summary>
+    /// 在技能界面上演示技能
+    /// </summary>
+    public void PlaySpellOnSpellLayer(int _spellId, float _transition)
+    {
+        PlaySpell(_spellId, _transition);
+    }
+
+    /// <summary>
+    /// 清除全部技能冷却
+    /// </summary>
+    public void ClearAllSpellCD()
+    {
+        foreach (HKSpellDataL spell in installedWithIdSpells.Values)
+        {
+            spell.cdRts = 0;
+        }
+    }
+
+    private void UpdateSpellCD()
+    {
+        foreach (HKSpellDataL spell in installedWithIdSpells.Values)
+        {
+            if (spell.cdRts > 0)
+            {
+                spell.cdRts = Mathf.Max(0, spell.cdRts - Time.deltaTime);
+            }
+        }
+    }
+    #endregion
+
+    #region 寻路与AI
+    /// <summary>
+    /// 寻路到目标点，到_stopDistance以内停下
+    /// </summary>
+    public void NavToTargetPosition(Vector3 _target, float _stopDistance)
+    {
+        navTarget = _target;
+        navStopDistance = _stopDistance;
+        m_navToTarget = true;
+        Run();
+    }
+
+    public void StopNavTarget()
+    {
+        if (!m_navToTarget)
+        {
+            return;
+        }
+        m_navToTarget = false;
+        Idle();
+    }
+
+    private void UpdateNav()
+    {
+        Vector3 dir = navTarget - HKTransform.position;
+        dir.y = 0;
+        float distance = dir.magnitude;
+        if (distance <= navStopDistance || IsDead())
+        {
+            StopNavTarget();
+            return;
+        }
+        if (IsDisableAction(HKSpriteDefine.HKDisableAction.Run))
+        {
+            return;
+        }
+        float step = Mathf.Min(distance, (null != data ? data.move_speed : 0) * Time.deltaTime);
+        HKTransform.rotation = Quaternion.LookRotation(dir);
+        HKTransform.position += dir / distance * step;
+    }
+
+    /// <summary>
+    /// 转向摇杆角度
+    /// </summary>
+    public void Rotate(float _angleY, bool _immediately)
+    {
+        if (IsDisableAction(HKSpriteDefine.HKDisableAction.ROTATE))
+        {
+            return;
+        }
+        HKTransform.rotation = Quaternion.Euler(0, _angleY, 0);
+    }
+
+    /// <summary>
+    /// 去掉AI
+    /// </summary>
+    public void ClearAi()
+    {
+        if (null != Behavior)
+        {
+            Behavior.Enable = false;
+            Behavior.RemoveAllSubNodes();
+        }
+        Behavior = null;
+    }
+
+    /// <summary>
+    /// 副本中开始自动战斗
+    /// </summary>
+    public void ToAutoFightInInstance()
+    {
+        if (null == Behavior)
+        {
+            Behavior = new HKAi_Behavior(this);
+        }
+        Behavior.Enable = true;
+        Behavior.Enter();
+    }
+    #endregion
+}

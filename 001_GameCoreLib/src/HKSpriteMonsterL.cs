@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 怪物精灵：敌方阵营，出生时播放出生特效，死亡后从精灵管理器中移除
+/// </summary>
+public class HKSpriteMonsterL : HKSpriteL
+{
+    /// <summary>
+    /// 死亡后多久移除
+    /// </summary>
+    public float deadRemoveDelay = 2f;
+    /// <summary>
+    /// 不在冷却中、可以释放的技能id
+    /// </summary>
+    public List<int> freeSpells = new List<int>();
+
+    public override void Init(HKSpriteData _spriteData, string _localId)
+    {
+        base.Init(_spriteData, _localId);
+        power = HKSpriteDefine.HKSpritePower.Enemy;
+        freeSpells.Clear();
+    }
+
+    public override void Update()
+    {
+        base.Update();
+        if (null != Behavior && HKAi_Behavior.MonsterAi)
+        {
+            Behavior.Process();
+        }
+    }
+
+    public override void Birth()
+    {
+        BirthEffect();
+        base.Birth();
+    }
+
+    /// <summary>
+    /// 死亡动作结束后，延迟deadRemoveDelay秒从管理器中移除并销毁
+    /// </summary>
+    public override void DeadActionEnd()
+    {
+        base.DeadActionEnd();
+        string id = localId;
+        StartCoroutine(RemoveAfter(id));
+    }
+
+    private System.Collections.IEnumerator RemoveAfter(string _localId)
+    {
+        yield return new WaitForSeconds(deadRemoveDelay);
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().RemoveSpriteById(_localId, true);
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Sprites made through HKSpriteManager fighting through the spells' own attack path
+/// (PackageAttackParams + CallInjuredFunction -> SpriteInjured -> InjuredDam).
+/// </summary>
+[Collection("Engine")]
+public class SpriteCombatTests : IDisposable
+{
+    public SpriteCombatTests()
+    {
+        PlayerLoop.Reset();
+    }
+
+    public void Dispose()
+    {
+        PlayerLoop.Reset();
+    }
+
+    private static HKSpriteManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance(); }
+    }
+
+    private static HKPlayerL AddPlayer(int _id, int _attack, int _defence, long _hp, Vector3 _position)
+    {
+        var data = new HKSpriteData { id = _id, attack = _attack, defence = _defence, HP = _hp, hp_max = _hp };
+        return Manager.AddPlayerEnterMap(data, _position, false, false, "player_" + _id);
+    }
+
+    private static HKSpriteMonsterL AddMonster(int _attack, int _defence, long _hp, Vector3 _position)
+    {
+        var data = new HKSpriteData { id = 2, attack = _attack, defence = _defence, hp_max = _hp };
+        return Manager.AddMonsterEnterMap(data, _position, Vector3.zero, -1, false);
+    }
+
+    [Fact]
+    public void MonsterSpellKeyFrameHitsThePlayerInFront()
+    {
+        // Spell 5905 only strikes the sprite whose data id is 10000, in a 30 degree cone of radius 2.
+        HKPlayerL player = AddPlayer(10000, 0, 10, 500, new Vector3(0, 0, 1.5f));
+        HKSpriteMonsterL monster = AddMonster(70, 0, 100, Vector3.zero);
+        monster.InstallSpell(new HKSpell_5905(new table_skill { id = 5905 }, monster));
+
+        HKSpellDataL spell = monster.PlaySpell(5905);
+        spell.AttackKeyFrame();
+
+        Assert.Equal(440, player.Data.HP);
+        Assert.Same(spell, monster.CurrentSpellDataL);
+    }
+
+    [Fact]
+    public void ThePlayersHitIsKeptForTheServerBySkillAndTarget()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 5, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+
+        Assert.Equal(75, monster.Data.HP);
+        Assert.Single(player.heroAttackPackageList[1001][monster.Data.id]);
+    }
+
+    [Fact]
+    public void ADeadTargetTakesNoMoreHits()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        monster.Dead();
+
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+
+        Assert.True(monster.IsDead());
+        Assert.Empty(player.heroAttackPackageList);
+    }
+
+    [Fact]
+    public void AKillingBlowKillsTheMonsterAndTheManagerDropsItAfterItsDeath()
+    {
+        HKPlayerL player = AddPlayer(1, 500, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+
+        Assert.Equal(0, monster.Data.HP);
+        Assert.True(monster.IsDead());
+        Assert.True(monster.IsDisableAction(HKSpriteDefine.HKDisableAction.SPELL));
+        Assert.Same(monster, Manager.FindSpriteByLocalId(monster.LocalId));
+        for (int i = 0; i < 25; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Null(Manager.FindSpriteByLocalId(monster.LocalId));
+    }
+
+    [Fact]
+    public void AnInvincibleSpriteLosesNoHP()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        monster.AddDisableAction(HKSpriteStateDisableActionDefine.SpellStart_WuDi);
+
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        Assert.Equal(100, monster.Data.HP);
+
+        monster.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_WuDi);
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        Assert.Equal(70, monster.Data.HP);
+    }
+
+    [Fact]
+    public void EnemiesAreFoundOnlyInTheConeAndNotAmongAllies()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        AddPlayer(3, 0, 0, 500, new Vector3(0, 0, 2));
+        HKSpriteMonsterL inFront = AddMonster(0, 0, 100, new Vector3(0, 0, 3));
+        AddMonster(0, 0, 100, new Vector3(0, 0, -3));
+        AddMonster(0, 0, 100, new Vector3(0, 0, 9));
+
+        var found = Manager.FindSpritesByTransform(player.HKTransform, 5, 90, player, HKSpriteDefine.HKSpritePower.Enemy);
+
+        Assert.Equal(new HKSpriteL[] { inFront }, found.ToArray());
+    }
+}
