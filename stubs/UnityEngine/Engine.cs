@@ -8,7 +8,7 @@ namespace UnityEngine
 {
     internal static class Engine
     {
-        static readonly List<GameObject> s_objects = new List<GameObject>();
+        static readonly HashSet<GameObject> s_objects = new HashSet<GameObject>(ReferenceEqualityComparer.Instance);
         internal static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
         static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly List<Invocation> s_invokes = new List<Invocation>();
@@ -29,7 +29,7 @@ namespace UnityEngine
         internal static List<GameObject> SceneObjects()
         {
             var list = new List<GameObject>();
-            foreach (GameObject go in s_objects.ToArray())
+            foreach (GameObject go in new List<GameObject>(s_objects))
                 if (go.m_transform.m_parent == null && !go.m_isAsset && !go.m_destroyed) AddTree(go, list);
             return list;
         }
@@ -104,7 +104,7 @@ namespace UnityEngine
             }
             if (type == typeof(Transform)) return go.m_transform;
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                foreach (Type t in new[] { req.m_Type0, req.m_Type1 })
                     if (t != null && go.GetComponent(t) == null) AddComponent(go, t);
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(go, c);
@@ -253,7 +253,7 @@ namespace UnityEngine
         // Destroys every object, the scene's and the assets', and forgets pending work.
         internal static void DestroyAll()
         {
-            foreach (GameObject go in s_objects.ToArray())
+            foreach (GameObject go in new List<GameObject>(s_objects))
                 if (!go.m_destroyed && go.m_transform.m_parent == null) DestroyNow(go);
             s_objects.Clear();
             s_behaviours.Clear();
@@ -264,7 +264,7 @@ namespace UnityEngine
         // Destroys the scene's roots but those kept with DontDestroyOnLoad (a scene load).
         internal static void UnloadScene()
         {
-            foreach (GameObject go in s_objects.ToArray())
+            foreach (GameObject go in new List<GameObject>(s_objects))
                 if (!go.m_destroyed && go.m_transform.m_parent == null && !go.m_isAsset && !go.m_dontDestroy) DestroyNow(go);
         }
     }
@@ -272,12 +272,13 @@ namespace UnityEngine
     // Finds and calls a script's messages by name, at any access level, as the engine does.
     internal static class Messages
     {
-        static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo[]> s_cache = new Dictionary<KeyValuePair<Type, string>, MethodInfo[]>();
+        static readonly Dictionary<(Type, string), MethodInfo[]> s_cache = new Dictionary<(Type, string), MethodInfo[]>();
 
         static MethodInfo[] Find(Type type, string name)
         {
-            var key = new KeyValuePair<Type, string>(type, name);
-            if (s_cache.TryGetValue(key, out MethodInfo[] found)) return found;
+            var key = (type, name);
+            MethodInfo[] found;
+            lock (s_cache) if (s_cache.TryGetValue(key, out found)) return found;
             var list = new List<MethodInfo>();
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -285,7 +286,7 @@ namespace UnityEngine
                         && !list.Exists(x => x.GetBaseDefinition() == m.GetBaseDefinition()))
                         list.Add(m);
             found = list.ToArray();
-            s_cache[key] = found;
+            lock (s_cache) s_cache[key] = found;
             return found;
         }
 
@@ -305,7 +306,8 @@ namespace UnityEngine
                 if (ps.Length == 1 && (arg == null ? !ps[0].ParameterType.IsValueType || ps[0].HasDefaultValue : ps[0].ParameterType.IsInstanceOfType(arg))) pick = pick ?? m;
             }
             if (pick == null) pick = ms[0];
-            object[] args = pick.GetParameters().Length == 0 ? null : new[] { arg ?? (pick.GetParameters()[0].HasDefaultValue ? pick.GetParameters()[0].DefaultValue : null) };
+            ParameterInfo[] pp = pick.GetParameters();
+            object[] args = pp.Length == 0 ? null : new[] { arg ?? (pp[0].HasDefaultValue ? pp[0].DefaultValue : null) };
             try { return pick.Invoke(target, args); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
             catch (ArgumentException e) { Debug.LogException(e); }
