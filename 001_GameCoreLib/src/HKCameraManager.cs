@@ -72,6 +72,71 @@ public class HKCameraManager : HKSingletonMonoBehaviour<HKCameraManager>
     }
 
     /// <summary>
+    /// 主摄像机的跟随组件
+    /// </summary>
+    public HKSmoothFollow GetSmoothFollow()
+    {
+        GameObject cameraObject = GetMainCameraGameObject();
+        HKSmoothFollow follow = cameraObject.GetComponent<HKSmoothFollow>();
+        if (follow == null)
+        {
+            follow = cameraObject.AddComponent<HKSmoothFollow>();
+        }
+        return follow;
+    }
+
+    /// <summary>
+    /// 改变跟随的高度阻尼
+    /// </summary>
+    public void ModifyHeightDamping(float _heightDamping)
+    {
+        GetSmoothFollow().heightDamping = _heightDamping;
+    }
+
+    /// <summary>
+    /// 镜头特写：在_moveTime秒内移到目标旁（目标朝向下的_offset处）看向目标（加_lookOffset），
+    /// 停留_stayTime秒，再在_backTime秒后恢复跟随；_keepFocus为true时不恢复跟随
+    /// </summary>
+    public void FoCus(Transform _target, Vector3 _offset, Vector3 _lookOffset, float _stayTime, float _moveTime, float _backTime, bool _keepFocus)
+    {
+        if (_target == null)
+        {
+            return;
+        }
+        StartCoroutine(Focus(_target, _offset, _lookOffset, _stayTime, _moveTime, _backTime, _keepFocus));
+    }
+
+    private IEnumerator Focus(Transform _target, Vector3 _offset, Vector3 _lookOffset, float _stayTime, float _moveTime, float _backTime, bool _keepFocus)
+    {
+        HKSmoothFollow follow = GetSmoothFollow();
+        Transform cameraTransform = GetMainCamera().transform;
+        follow.isEnable = false;
+        Vector3 from = cameraTransform.position;
+        float start = Time.time;
+        while (_target != null)
+        {
+            float t = _moveTime > 0 ? Mathf.Clamp01((Time.time - start) / _moveTime) : 1f;
+            cameraTransform.position = Vector3.Lerp(from, _target.position + _target.rotation * _offset, t);
+            cameraTransform.LookAt(_target.position + _lookOffset);
+            if (t >= 1f)
+            {
+                break;
+            }
+            yield return null;
+        }
+        yield return new WaitForSeconds(_stayTime);
+        if (_keepFocus)
+        {
+            yield break;
+        }
+        if (_backTime > 0)
+        {
+            yield return new WaitForSeconds(_backTime);
+        }
+        follow.isEnable = true;
+    }
+
+    /// <summary>
     /// 改变视野档位
     /// </summary>
     public void ChangeCamerFieldOfView(int _type)
