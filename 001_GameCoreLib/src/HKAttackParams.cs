@@ -58,8 +58,4 @@ public class HKAttackParams
     /// 受击特效
     /// </summary>
     public List<HKEffectDataBase> hitEffectDatas = new List<HKEffectDataBase>();
-    /// <summary>
-    /// 受击音效
-    /// </summary>
-    public List<HKAudioDataBase> hitAudioDatas = new List<HKAudioDataBase>();
 }

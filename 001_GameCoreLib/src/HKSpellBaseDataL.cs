@@ -156,23 +156,6 @@ public class HKSpellBaseDataL
     }
     #endregion
 
-    /// <summary>
-    /// 本技能正在播放的音效名
-    /// </summary>
-    protected List<string> playingAudios = new List<string>();
-
-    /// <summary>
-    /// 停止本技能正在播放的音效
-    /// </summary>
-    public void StopAllAduio()
-    {
-        foreach (string audioName in playingAudios)
-        {
-            HKAudio.Stop(audioName);
-        }
-        playingAudios.Clear();
-    }
-
     #region 攻击
     /// <summary>
     /// 自动找目标：技能攻击距离内最近的敌人，找到后释放者转向它

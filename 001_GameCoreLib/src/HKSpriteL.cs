@@ -21,10 +21,6 @@ public class HKSpriteL : MonoBehaviour
     /// </summary>
     public HKSpriteDefine.HKSpritePower power = HKSpriteDefine.HKSpritePower.Enemy;
     /// <summary>
-    /// 头顶信息（名字、血条、飘字）
-    /// </summary>
-    public HKSpriteUI ui;
-    /// <summary>
     /// AI
     /// </summary>
     public HKAi_Behavior Behavior;
@@ -358,7 +354,6 @@ public class HKSpriteL : MonoBehaviour
     /// </summary>
     public virtual bool InjuredDam(HKAttackParams _attackParams)
     {
-        ShowDamInfo(_attackParams.dam);
         if (null != Behavior && null != _attackParams.source)
         {
             Behavior.Hatred.Add(_attackParams.source);
@@ -385,17 +380,6 @@ public class HKSpriteL : MonoBehaviour
             return false;
         }
         return true;
-    }
-
-    /// <summary>
-    /// 头顶显示伤害数字
-    /// </summary>
-    public void ShowDamInfo(HKDamage.DamHandle _dam)
-    {
-        if (null != ui && null != _dam)
-        {
-            ui.ShowAttackNum(_dam);
-        }
     }
 
     /// <summary>
@@ -444,14 +428,6 @@ public class HKSpriteL : MonoBehaviour
 
     public virtual void InjuredSound(HKAttackParams _attackParams)
     {
-        if (null == _attackParams.hitAudioDatas)
-        {
-            return;
-        }
-        foreach (HKAudioDataBase audio in _attackParams.hitAudioDatas)
-        {
-            HKAudio.Play(audio.name, audio.vol);
-        }
     }
 
     /// <summary>
