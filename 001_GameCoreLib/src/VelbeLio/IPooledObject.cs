@@ -1,7 +1,7 @@
 namespace VelbeLio
 {
     /// <summary>
-    /// An object HKObjectPool keeps, pooled by its command id.
+    /// An object that HKObjectPool lends out and takes back, pooled by its command id.
     /// </summary>
     public interface IPooledObject
     {
