@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using VelbeLio;
-using HKUI;
 //***************************
 //所有邮件数据返回
 //*********************

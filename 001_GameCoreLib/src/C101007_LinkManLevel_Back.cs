@@ -1,6 +1,5 @@
 using UnityEngine;
 using VelbeLio;
-using HKUI;
 //***************************
 //联系人等级返回
 //*********************

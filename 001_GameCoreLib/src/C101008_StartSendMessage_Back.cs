@@ -1,6 +1,5 @@
 using UnityEngine;
 using VelbeLio;
-using HKUI;
 //***************************
 //发起会话请求
 //*********************

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using VelbeLio;
-using HKUI;
 //***************************
 //聊天消息返回
 //*********************

@@ -1,4 +1,5 @@
 using UnityEngine;
+using CatLib;
 using ElnoDex;
 using VelbeLio;
 using System;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using HKUI;
 
 /// <summary>
 /// Door visual in three stages: objs[0] opening, objs[1] open, objs[2] closing.

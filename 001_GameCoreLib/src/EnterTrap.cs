@@ -1,5 +1,4 @@
 using UnityEngine;
-using HKUI;
 using System;
 
 /// <summary>

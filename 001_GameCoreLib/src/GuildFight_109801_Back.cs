@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using XLua;
 using HKProtocol;
 using UnityEngine;
-using HKUI;
 using VelbeLio;
 
 [Hotfix]

@@ -1,7 +1,6 @@
 using XLua;
 using HKProtocol;
 using UnityEngine;
-using HKUI;
 using VelbeLio;
 
 [Hotfix]

@@ -1,3 +1,4 @@
+using CatLib;
 using ElnoDex;
 using UnityEngine;
 

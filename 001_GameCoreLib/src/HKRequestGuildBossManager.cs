@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using VelbeLio;
-using HKUI;
 using XLua;
 
 [Hotfix]

@@ -1,6 +1,5 @@
 using GameCoreLib;
 using ElnoDex;
-using HKUI;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ElnoDex;
-using HKUI;
 using UnityEngine;
 
 public class HKUIRiftKilledLogTip : HKUIRiftTipBase

@@ -1,7 +1,6 @@
 using CatLib;
 using GameCoreLib;
 using ElnoDex;
-using HKUI;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CatLib;
 using ElnoDex;
 using UnityEngine;
 using XLua;

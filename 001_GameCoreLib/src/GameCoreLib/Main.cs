@@ -1,4 +1,5 @@
 using CatLib.API.Routing;
+using CatLib;
 using ElnoDex;
 
 namespace GameCoreLib
