@@ -1,6 +1,7 @@
 namespace GameCoreLib
 {
     using CatLib;
+    using Unity.Linq;
     using ElnoDex;
     using System.Collections.Generic;
     using System.Linq;
