@@ -8,6 +8,7 @@ namespace ElnoDex
     /// IConfigManager kept in the player's prefs: each value is stored as invariant text under
     /// its key and read back as the type asked for.
     /// </summary>
+    [HKSingletonTag]
     public class ConfigManager : IConfigManager
     {
         public T Get<T>(string key, T def)
