@@ -2,7 +2,6 @@ using DG.Tweening;
 using ElnoDex;
 using VelbeLio;
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// 星星泳池返回
 /// </summary>

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using HKRuinsDefine;
+using static HKRuinsDefine;
 
 public class C_106206_Back
 {

@@ -2,10 +2,7 @@ using CatLib;
 using DG.Tweening;
 using GameCoreLib;
 using ElnoDex;
-using ElnoDex.Data;
-using ElnoDex.Table;
 using UnityEngine;
-using HKProtocol;
 
 /// <summary>
 /// 打开通用商店界面（猎杀商店，虚空商店等共有商店用这个界面打开）

@@ -1,5 +1,4 @@
 using GameCoreLib;
-using GameModel;
 using System.Collections.Generic;
 using UnityEngine;
 

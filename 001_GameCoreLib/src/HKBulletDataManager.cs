@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Data.Spv;
-using SPLite;
 
 /// <summary>
 /// Indexes bullet rows by id for lookup.

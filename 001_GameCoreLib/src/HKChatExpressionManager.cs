@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Data.Spv;
-using SPLite;
 using UnityEngine;
 
 /// <summary>

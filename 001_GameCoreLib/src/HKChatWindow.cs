@@ -1,12 +1,10 @@
 using GameCoreLib;
 using ElnoDex;
-using HKMIniJSON;
 using LitJson;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 using CatLib;
-using CatLibExit;
 
 /// <summary>
 /// Chat panel that swaps one shared chat area between the world, guild, team and private channels,

@@ -1,6 +1,5 @@
 using CatLib;
 using GameCoreLib;
-using LinqLite;
 using UnityEngine;
 using XLua;
 

@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using HKUtils;
 using UnityEngine;
 
 public class HKDarkTowerShopBuyUI : MonoBehaviour

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GameCoreLib;
-using GameModel;
 using UnityEngine;
 
 /// <summary>

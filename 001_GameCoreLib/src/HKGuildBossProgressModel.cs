@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Utilities;
 
 /// <summary>
 /// Progress of one chapter. The two lists hold level ids that are being challenged and that have

@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using System.Linq;
 using ElnoDex;
-using UnityEngine.UI;
 using CatLib;
 
 

@@ -1,10 +1,8 @@
 using System;
 using LitJson;
 using UnityEngine;
-using UnityEngine.UI;
 using DG.Tweening;
 using CatLib;
-using LinqLite;
 
 /// <summary>
 /// Builds one sample purchase record in the same shape the store callback produces. This lets the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LinqLite;
 using Object = UnityEngine.Object;
 
 public class HKInstance_C5S5 : HKInstance_Base

@@ -1,5 +1,4 @@
 using System;
-using LinqLite;
 using UnityEngine;
 
 public class HKKuafuzhanDefine

@@ -1,4 +1,3 @@
-using HKMIniJSON;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;

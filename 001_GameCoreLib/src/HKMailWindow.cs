@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using GameCoreLib;
-using DoNotNet;
 using System;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.MailWindow, LayerType = WindowLayerType.ModalWindow)]

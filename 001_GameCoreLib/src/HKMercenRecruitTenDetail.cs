@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using GameCoreLib;
-using AC.AI;
 using XLua;
 
 [Hotfix]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 using UnityEngine.SceneManagement;
-using Utilities;
 
 /// <summary>
 /// 系统触发器

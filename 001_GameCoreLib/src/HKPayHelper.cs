@@ -5,7 +5,6 @@ using System.IO;
 using LinqLite;
 using LitJson;
 using UnityEngine;
-using UnityEngine.UI;
 using CatLib;
 
 /// <summary>

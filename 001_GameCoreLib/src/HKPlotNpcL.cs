@@ -1,4 +1,3 @@
-using ui;
 using UnityEngine;
 
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using HKRiftDefine;
+using static HKRiftDefine;
 using UnityEngine;
 
 public class HKRequestRiftManager

@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameCoreLib;
 using CatLib;
-using LinqLite;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using table;
 /// <summary>
 /// Shows reward widgets a page of viewCount at a time: scroll to the page, then fade each item in
 /// turn.

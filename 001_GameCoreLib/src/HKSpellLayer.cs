@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
-using UnityEngine.UI;
 
 [Hotfix]
 [AddComponentMenu("")]

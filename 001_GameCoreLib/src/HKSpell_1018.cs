@@ -1,4 +1,3 @@
-using Avalon;
 using UnityEngine;
 
 // 嗜魂突袭 1018

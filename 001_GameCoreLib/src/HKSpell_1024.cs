@@ -1,7 +1,5 @@
 using UnityEngine;
 using Assets.HKBaseRes.HKArtScripts;
-using Avalon;
-using UnityEngine.Networking;
 
 // 冰冠雪原1024 雪球滚动和冲刺
 // 防止自动寻路卡死脚本

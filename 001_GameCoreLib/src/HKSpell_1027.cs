@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using Avalon;
-using UnityEngine.Networking;
 
 /// <summary>
 /// 狂暴回旋1027

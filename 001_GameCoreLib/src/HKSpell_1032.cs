@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Avalon;
 
 /// <summary>
 /// 苦痛之痕 1032

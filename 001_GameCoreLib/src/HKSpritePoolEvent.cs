@@ -1,4 +1,3 @@
-using HKDefineAll;
 using jaldatec.events;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using CatLib;
 using CatLib.API.Timer;
 using GameCoreLib;

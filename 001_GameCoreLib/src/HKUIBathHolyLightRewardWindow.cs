@@ -1,7 +1,6 @@
 using CatLib;
 using CatLib.API.Timer;
 using GameCoreLib;
-using LinqLite;
 
 /// <summary>
 /// 沐浴神光奖励界面.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UnityEngine.UI;
 
 public class HKUIFaguanZhulingView : HKUIFaguanBaseView {
 	public UIGrid zhulingGrid;//阵灵列表

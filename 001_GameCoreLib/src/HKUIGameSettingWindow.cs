@@ -2,7 +2,6 @@ using UnityEngine;
 using GameCoreLib;
 using UnityEngine.SceneManagement;
 using Proto;
-using UnityEngine.UI;
 
 /// <summary>
 /// Settings window with picture and audio tabs sharing one HKUIGameSetting_Quality panel, plus

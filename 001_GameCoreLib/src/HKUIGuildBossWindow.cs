@@ -1,7 +1,6 @@
 using CatLib;
 using GameCoreLib;
 using UnityEngine;
-using Utilities;
 
 /// <summary>
 /// This is a modal chapter list that shows eachPageNum chapters per page.

@@ -1,5 +1,4 @@
 using GameCoreLib;
-using GameCoreLib.Data.RedPoint;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using XLua;
 using CatLib;
-using LinqLite;
 
 /*** 开拓者活动-奖励条目ui
 */

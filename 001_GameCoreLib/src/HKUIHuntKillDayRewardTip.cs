@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using XLua;
-using LinqLite;
 using System.Linq;
 /*** 开拓者活动-奖励条目ui界面
 */

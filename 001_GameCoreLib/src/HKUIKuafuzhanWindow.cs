@@ -1,6 +1,5 @@
 using GameCoreLib;
 using UnityEngine;
-using LinqLite;
 
 /// <summary>
 /// Hosts one child window per tab, reparented under childContent.

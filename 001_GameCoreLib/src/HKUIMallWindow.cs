@@ -7,7 +7,6 @@ using ElnoDex.Table;
 using HKProtocol;
 using LitJson;
 using UnityEngine;
-using UnityEngine.UI;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.MallWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIMallWindow : HKUIWindowBase, HKGuideCommpant

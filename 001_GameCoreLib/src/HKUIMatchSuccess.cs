@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LinqLite;
 using UnityEngine;
 using XLua;
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 //得分为蓝
 //全员死亡为红

@@ -4,7 +4,6 @@ using System.Linq;
 using GameCoreLib;
 using UnityEngine;
 using CatLib;
-using table;
 
 #region 熔炉
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.RongLuWindow, LayerType = WindowLayerType.PrimaryWindow)]

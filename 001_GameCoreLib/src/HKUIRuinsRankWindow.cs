@@ -1,5 +1,4 @@
 using GameCoreLib;
-using HKProtocol;
 using System.Collections.Generic;
 using UnityEngine;
 

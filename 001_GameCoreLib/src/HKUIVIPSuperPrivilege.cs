@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using ClientServiceCommon;
 
 /// <summary>
 /// VIP超级特权

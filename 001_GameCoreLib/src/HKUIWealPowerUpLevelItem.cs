@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GameCoreLib;
 using Client.FuBen;
 using LitJson;
-using UnityEngine.UI;
 using DG.Tweening;
 
 public class HKUIWealPowerUpLevelItem : BaseListItem {

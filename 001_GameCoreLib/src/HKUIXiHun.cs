@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// A soul pickup that flies to the hero and reports on arrival. Instances come from the EZ pool and

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GameCoreLib;
 using UnityEngine;
-using UnityEngine.UI;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.YhlbWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIYhlbWindow : HKUIWindowBase

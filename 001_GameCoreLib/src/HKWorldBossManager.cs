@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using DG.Tweening;
-using System.Net.NetworkInformation;
 using HKWorldBossDefine;
 using System;
 using System.Globalization;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Data.Spv;
-using SPLite;
 using UnityEngine;
 
 //成就定国表

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Data.Spv;
-using SPLite;
 
 /// <summary>
 /// Indexes guide rows by id. Rows are added without checks, so a duplicate id or a null row throws

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Data.Spv;
-using SPLite;
 
 [DataManager("cbdg_task")]
 public class HKcbdgTaskDataManager : DataBaseManager<HKcbdgTaskDataManager, table_cbdg_task>

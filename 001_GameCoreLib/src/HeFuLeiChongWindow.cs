@@ -2,7 +2,6 @@ using GameCoreLib;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using UnityEngine.UI;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.HeFuLeiChongWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HeFuLeiChongWindow : HKUIWindowBase

@@ -1,9 +1,7 @@
 using LitJson;
 using UnityEngine;
-using UnityEngine.UI;
 using DG.Tweening;
 using CatLib;
-using LinqLite;
 
 /// <summary>
 /// Field names are the stored JSON keys; renaming one orphans cached values.

@@ -1,9 +1,7 @@
 using LitJson;
 using UnityEngine;
-using UnityEngine.UI;
 using DG.Tweening;
 using CatLib;
-using LinqLite;
 
 /// <summary>
 /// Pairs the cache key with its content, so confirmed entries can be deleted.

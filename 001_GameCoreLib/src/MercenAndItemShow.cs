@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using FastBuf;
-using UnityEngine.UI;
 using GameCoreLib;
 
 

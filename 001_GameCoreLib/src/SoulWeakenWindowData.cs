@@ -1,4 +1,3 @@
-using HKDefine;
 using HKSpriteDefine;
 using HKTurnedDefine;
 using System.Collections.Generic;

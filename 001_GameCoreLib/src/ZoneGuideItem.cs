@@ -1,5 +1,4 @@
 using UnityEngine;
-using Utilities;
 
 /// <summary>
 /// A guide-radar target: the transform an arrow points at, and that arrow's type.

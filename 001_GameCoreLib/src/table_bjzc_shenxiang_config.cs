@@ -1,6 +1,4 @@
 using System;
-using Data.Spv;
-using SPLite;
 using UnityEngine;
 using XLua;
 

@@ -1,5 +1,4 @@
 using System;
-using SPLite;
 
 /// <summary>
 ///     成就定国表引导数据

@@ -1,5 +1,4 @@
 using System;
-using SPLite;
 
 /// <summary>
 /// HKChatExpressionManager keeps these rows in table order.

@@ -1,5 +1,4 @@
 using System;
-using FYDataModel;
 using XLua;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Utilities;
 
 /// <summary>
 /// Public fields of this [Serializable] class are matched by name, so renaming one can stop

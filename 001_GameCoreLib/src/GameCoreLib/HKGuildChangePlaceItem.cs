@@ -1,5 +1,4 @@
 using UnityEngine;
-using HKProtocol;
 namespace GameCoreLib
 {
     public class HKGuildChangePlaceItem : MonoBehaviour

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CommonTools;
-using HKProtocol;
 namespace GameCoreLib
 {
     [HKUITypeDefine(WindowType = HKUIDefine.WindowType.GuildOfflineRewardsWindow, LayerType = WindowLayerType.ModalWindow)]

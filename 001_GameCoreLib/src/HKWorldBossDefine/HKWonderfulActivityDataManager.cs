@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 using System.Linq;
 using HKWorldBossDefine;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
-using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 
 namespace HKWorldBossDefine
