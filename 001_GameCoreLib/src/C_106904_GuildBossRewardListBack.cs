@@ -1,6 +1,7 @@
 using VelbeLio;
 using XLua;
 using System.Collections.Generic;
+using GameCore;
 
 
     [Hotfix]

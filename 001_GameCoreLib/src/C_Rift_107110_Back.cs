@@ -1,6 +1,7 @@
 using VelbeLio;
 using UnityEngine;
 using XLua;
+using static HKRiftDefine;
 
 public class C_Rift_107110_Back
 {

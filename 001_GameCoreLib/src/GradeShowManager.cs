@@ -2,6 +2,7 @@ using GameCoreLib;
 using UnityEngine;
 using System.Collections.Generic;
 using CatLib;
+using GameHotfix.Framework.HKScript;
 
 /// <summary>
 /// Data for the shared result screen. Each Show method fills only the fields its mode uses and

@@ -1,5 +1,7 @@
 using UnityEngine;
 using HKCustomDefine;
+using GameCoreLib;
+using GameHotfix.Framework.HKScript;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.DestinyBoxOpenWindow,
     LayerType = WindowLayerType.ModalWindow)]

@@ -2,6 +2,7 @@ using GameCoreLib;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using GameHotfix.Framework.HKScript;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.DestinyWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HKDestinyWindow : HKUIWindowBase, HKGuideCommpant

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Security;
 using CatLib;
 using Object = UnityEngine.Object;
+using GameHotfix.Framework.HKScript;
 
 /// <summary>
 /// 地牢数据类

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using GameCoreLib;
 
 /// <summary>
 /// Drives one item slot; every part is optional and each setter checks its widget for null first,

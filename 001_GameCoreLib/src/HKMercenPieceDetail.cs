@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using GameCoreLib;
 
 /// <summary>
 /// Mercenary shard detail: name, grade, power, element, skills and a draggable 3D model.

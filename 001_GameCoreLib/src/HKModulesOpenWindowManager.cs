@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using GameCoreLib;
 
 /// <summary>
 /// 各种模块打开窗口管理器

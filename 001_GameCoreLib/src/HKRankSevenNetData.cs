@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using XLuaTest;
 
 /// <summary>
 ///  活动排行数据缓存类

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using VelbeLio;
 using XLua;
+using GameCore;
 
 [Hotfix]
 [LuaCallCSharp]

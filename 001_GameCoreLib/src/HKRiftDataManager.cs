@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using static HKRiftDefine;
 
 /// <summary>
 /// Per-tier client state for the rift battlefields, keyed by RiftType. A tier with no data reads as

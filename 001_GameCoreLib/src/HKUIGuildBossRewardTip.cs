@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using XLua;
+using GameCore;
 
 /// <summary>
 /// Panel for the guild boss reward list. The list is filled asynchronously by the request callbacks

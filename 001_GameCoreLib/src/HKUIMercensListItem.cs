@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
+using GameHotfix.Framework.HKScript;
 
 /// <summary>
 /// 详情ui中佣兵列表的item展示

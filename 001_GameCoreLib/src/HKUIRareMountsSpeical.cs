@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
+using GameCoreLib;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.RareMountsSpeicalWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIRareMountsSpeical : HKUIWindowBase

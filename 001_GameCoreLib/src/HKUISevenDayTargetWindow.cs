@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using GameCoreLib;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.SevenDayTargetWindow, LayerType = WindowLayerType.PrimaryWindow)]
 public class HKUISevenDayTargetWindow : HKUIWindowBase

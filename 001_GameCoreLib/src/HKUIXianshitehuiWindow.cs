@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
+using GameCoreLib;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.XianshitehuiWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIXianshitehuiWindow : HKUIWindowBase

@@ -19,14 +19,14 @@ public class HKWonderfulActivityWindow : HKUIWindowBase
     public UIGrid tabGrid;
     public GameObject rightContent;
 
-    private List<ElnoDex.HKUIMenuItem> tabItemList;
+    private List<HKUIMenuItem> tabItemList;
     List<HKUIDefine.WindowType> childWindowList = new List<HKUIDefine.WindowType>();
 
     private void Awake()
     {
         // Tabs are found from the prefab hierarchy, so the tab order and set come from the scene,
         // not from code.
-        tabItemList = NGUITools.FindInChildren<ElnoDex.HKUIMenuItem>(gameObject);
+        tabItemList = NGUITools.FindInChildren<HKUIMenuItem>(gameObject);
 
         for (var i = 0; i < tabItemList.Count; i++)
         {

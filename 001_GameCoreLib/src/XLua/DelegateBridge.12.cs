@@ -11,7 +11,7 @@ namespace XLua
     {
         
         
-        public HotFix_Project.HKPlotNpcL __Gen_Delegate_Imp1298(object p0, int p1, UnityEngine.Vector3 p2, UnityEngine.Vector3 p3)
+        public HKPlotNpcL __Gen_Delegate_Imp1298(object p0, int p1, UnityEngine.Vector3 p2, UnityEngine.Vector3 p3)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -27,7 +27,7 @@ namespace XLua
             
             
             PCall(L, 4, 1, oldTop);
-            HotFix_Project.HKPlotNpcL __gen_ret = (HotFix_Project.HKPlotNpcL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKPlotNpcL));
+            HKPlotNpcL __gen_ret = (HKPlotNpcL)translator.GetObject(L, oldTop + 1, typeof(HKPlotNpcL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             

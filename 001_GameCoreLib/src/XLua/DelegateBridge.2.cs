@@ -1,6 +1,7 @@
 using LuaAPI = XLua.LuaDLL.Lua;
 using UnityEngine;
 using System.Collections.Generic;
+using GameHotfix.Framework.HKScript;
 
 
 

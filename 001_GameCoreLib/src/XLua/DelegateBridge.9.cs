@@ -28,7 +28,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKMercenario.HKMercenL __Gen_Delegate_Imp1155(object p0, object p1, CymeRix.HKModel.HKSprite.HKSpriteDefine.HKSpritePower p2, UnityEngine.Vector3 p3)
+        public HKMercenL __Gen_Delegate_Imp1155(object p0, object p1, CymeRix.HKModel.HKSprite.HKSpriteDefine.HKSpritePower p2, UnityEngine.Vector3 p3)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -44,7 +44,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 4, 1, errFunc);
-                CymeRix.HKModel.HKMercenario.HKMercenL __gen_ret = (CymeRix.HKModel.HKMercenario.HKMercenL)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKMercenario.HKMercenL));
+                HKMercenL __gen_ret = (HKMercenL)translator.GetObject(L, errFunc + 1, typeof(HKMercenL));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -52,7 +52,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderRankingRewardVo __Gen_Delegate_Imp1156(object p0, int p1)
+        public HKLadderRankingRewardVo __Gen_Delegate_Imp1156(object p0, int p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -66,7 +66,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 2, 1, errFunc);
-                CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderRankingRewardVo __gen_ret = (CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderRankingRewardVo)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderRankingRewardVo));
+                HKLadderRankingRewardVo __gen_ret = (HKLadderRankingRewardVo)translator.GetObject(L, errFunc + 1, typeof(HKLadderRankingRewardVo));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -74,7 +74,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderScoreRewardVo __Gen_Delegate_Imp1157(object p0, int p1)
+        public HKLadderScoreRewardVo __Gen_Delegate_Imp1157(object p0, int p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -88,7 +88,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 2, 1, errFunc);
-                CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderScoreRewardVo __gen_ret = (CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderScoreRewardVo)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKUI.HKLadderLevelInfo.HKLadderScoreRewardVo));
+                HKLadderScoreRewardVo __gen_ret = (HKLadderScoreRewardVo)translator.GetObject(L, errFunc + 1, typeof(HKLadderScoreRewardVo));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -233,7 +233,7 @@ namespace XLua
 #endif
         }
         
-        public System.Collections.Generic.List<CymeRix.HKModel.HKUI.HKRankingListData_New> __Gen_Delegate_Imp1164(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1)
+        public System.Collections.Generic.List<HKRankingListData_New> __Gen_Delegate_Imp1164(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -247,7 +247,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 2, 1, errFunc);
-                System.Collections.Generic.List<CymeRix.HKModel.HKUI.HKRankingListData_New> __gen_ret = (System.Collections.Generic.List<CymeRix.HKModel.HKUI.HKRankingListData_New>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<CymeRix.HKModel.HKUI.HKRankingListData_New>));
+                System.Collections.Generic.List<HKRankingListData_New> __gen_ret = (System.Collections.Generic.List<HKRankingListData_New>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<HKRankingListData_New>));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -477,7 +477,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKScene.HKInstance_Base __Gen_Delegate_Imp1175(object p0)
+        public HKInstance_Base __Gen_Delegate_Imp1175(object p0)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -490,7 +490,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 1, 1, errFunc);
-                CymeRix.HKModel.HKScene.HKInstance_Base __gen_ret = (CymeRix.HKModel.HKScene.HKInstance_Base)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKScene.HKInstance_Base));
+                HKInstance_Base __gen_ret = (HKInstance_Base)translator.GetObject(L, errFunc + 1, typeof(HKInstance_Base));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE

@@ -52,12 +52,12 @@ namespace XLuaTest
             // The glow is turned off first so that only the CanGet state leaves it running after a
             // refresh.
             m_cangetRewardFx.ShowEffect("FX/UI/FX_UI_ZB_Shaoguang_Chang", false);
-            int _rankRewardState = XLuaTest.HKSingletonMonoBehaviour<XLuaTest.HKRankSevenNetData>.GetInstance().GetRankRewardById(m_openRankReward.id);
+            int _rankRewardState = XLuaTest.HKSingletonMonoBehaviour<HKRankSevenNetData>.GetInstance().GetRankRewardById(m_openRankReward.id);
             string _getRewardButtonLabel = string.Empty;
             string _getRewardButtonSprite = string.Empty;
             switch (_rankRewardState)
             {
-                case (int)XLuaTest.HKRankSevenNetData.EnumRankRewardState.CannotGet:
+                case (int)HKRankSevenNetData.EnumRankRewardState.CannotGet:
                     {
                         _getRewardButtonLabel = "Claim";
                         _getRewardButtonSprite = "DC_UI_Com_Button_Blue";
@@ -67,7 +67,7 @@ namespace XLuaTest
                         break;
                     }
 
-                case (int)XLuaTest.HKRankSevenNetData.EnumRankRewardState.CanGet:
+                case (int)HKRankSevenNetData.EnumRankRewardState.CanGet:
                     {
                         _getRewardButtonLabel = "Claim";
                         _getRewardButtonSprite = "DC_UI_Com_Button_Gold";
@@ -75,7 +75,7 @@ namespace XLuaTest
                         CommonTools.SetBtnState(m_getRewardButton, true);
                         break;
                     }
-                case (int)XLuaTest.HKRankSevenNetData.EnumRankRewardState.HasGet:
+                case (int)HKRankSevenNetData.EnumRankRewardState.HasGet:
                     {
                         _getRewardButtonLabel = string.Empty;
                         _getRewardButtonSprite = "DC_UI_Com_yilingqu";
@@ -110,16 +110,16 @@ namespace XLuaTest
             if (m_openRankReward.rank_min == 0)
             {
                 string _rankLower = string.Empty;
-                table_server_open_rank _currentRankSetting = XLuaTest.DataBaseManager<XLuaTest.HKServerOpenRankManager, table_server_open_rank>.GetInstance().GetServeOpenRank(m_openRankReward.activity_rank_id);
+                table_server_open_rank _currentRankSetting = DataBaseManager<HKServerOpenRankManager, table_server_open_rank>.GetInstance().GetServeOpenRank(m_openRankReward.activity_rank_id);
                 // Top-up and arena rankings each use their own threshold text; every other ranking
                 // type uses the shared one.
-                if (_currentRankSetting.type_rank == (int)XLuaTest.HKRankSevenNetData.EnumServerOpenActivityType.ServerOpenTopUpRank)
+                if (_currentRankSetting.type_rank == (int)HKRankSevenNetData.EnumServerOpenActivityType.ServerOpenTopUpRank)
                 {
                     // The threshold value is wrapped in the highlight colour inside the base
                     // colour; the tags are the ones Selected in the menu item swaps.
                     _rankLower = "[99ADE5]" + HKI18NDefine.Translate_151.Replace("{0}", "[c7e9ef]" + _currentRankSetting.reward_limit_value.ToString() + "[-]") + "[-]";
                 }
-                else if (_currentRankSetting.type_rank == (int)XLuaTest.HKRankSevenNetData.EnumServerOpenActivityType.ServerOpenSmallPirateTheArenaRank)
+                else if (_currentRankSetting.type_rank == (int)HKRankSevenNetData.EnumServerOpenActivityType.ServerOpenSmallPirateTheArenaRank)
                 {
                     _rankLower = "[99ADE5]" + HKI18NDefine.Translate_195.Replace("{0}", "[c7e9ef]" + _currentRankSetting.reward_limit_value.ToString() + "[-]") + "[-]";
                 }
