@@ -49,10 +49,7 @@ namespace UnityEngine
     public sealed partial class Font : Object
     {
         public Font() { }
-        public Font(string name) { this.name = name; }
         public void RequestCharactersInTexture(string characters) { }
-        public void RequestCharactersInTexture(string characters, int size) { }
-        public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
     }
 
     public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }

@@ -25,7 +25,6 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public int direction { get; set; } = 1;
     }
 
     public partial class MeshCollider : Collider
