@@ -11,7 +11,7 @@ namespace UnityEngine
         bool m_done;
         Action m_onDone;
 
-        public AsyncOperation() : this(null) { }
+        internal AsyncOperation() : this(null) { }
         internal AsyncOperation(Action onDone)
         {
             m_onDone = onDone;
