@@ -24,13 +24,19 @@ namespace UnityEngine
 
         public void CombineMeshes(CombineInstance[] combine)
         {
+            CombineMeshes(combine, true, true);
+        }
+
+        // Submeshes are not kept apart here, so mergeSubMeshes changes nothing.
+        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
+        {
             var verts = new System.Collections.Generic.List<Vector3>();
             var tris = new System.Collections.Generic.List<int>();
             foreach (CombineInstance ci in combine)
             {
                 if (ci.mesh == null) continue;
                 int start = verts.Count;
-                foreach (Vector3 v in ci.mesh.m_vertices) verts.Add(ci.transform.MultiplyPoint3x4(v));
+                foreach (Vector3 v in ci.mesh.m_vertices) verts.Add(useMatrices ? ci.transform.MultiplyPoint3x4(v) : v);
                 foreach (int t in ci.mesh.m_triangles) tris.Add(start + t);
             }
             m_vertices = verts.ToArray();
