@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// App-wide state the login and SDK flow share.
 /// </summary>
-public class HKApplicationEvent
+public partial class HKApplicationEvent
 {
     /// <summary>
     /// Parent of the pooled objects made at start (the "HKCommonPool" object).
@@ -13,4 +13,9 @@ public class HKApplicationEvent
     public static int GameServerId_from_Server;
 
     public static string sdkUserId;
+
+    /// <summary>
+    /// The occupation chosen in the create-role window.
+    /// </summary>
+    public static HKSpriteDefine.HKPlayerState createState;
 }

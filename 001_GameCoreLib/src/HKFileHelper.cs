@@ -1,11 +1,10 @@
-using System;
 using System.IO;
-using SharpCompress.Compressors.LZMA;
+using SevenZip.Compression.LZMA;
 using UnityEngine;
 
 /// <summary>
-/// Files of the local (writable) folder, and the LZMA packing of downloaded bundles: 5 bytes of
-/// coder properties, the unpacked size as 8 bytes (little-endian), then the packed data.
+/// Files of the local (writable) folder, and the LZMA packing of downloaded bundles (the LZMA
+/// SDK's whole-file layout).
 /// </summary>
 public static class HKFileHelper
 {
@@ -31,24 +30,9 @@ public static class HKFileHelper
 
     public static void CompressFileLZMA(string _inFile, string _outFile)
     {
-        byte[] data = File.ReadAllBytes(_inFile);
+        byte[] packed = LZMA.Compress(File.ReadAllBytes(_inFile));
         CreateDirInfo(_outFile);
-        using (FileStream output = new FileStream(_outFile, FileMode.Create))
-        {
-            using (MemoryStream packed = new MemoryStream())
-            {
-                byte[] properties;
-                using (LzmaStream lzma = new LzmaStream(new LzmaEncoderProperties(), false, packed))
-                {
-                    properties = lzma.Properties;
-                    lzma.Write(data, 0, data.Length);
-                }
-                output.Write(properties, 0, properties.Length);
-                output.Write(BitConverter.GetBytes((long)data.Length), 0, 8);
-                byte[] body = packed.ToArray();
-                output.Write(body, 0, body.Length);
-            }
-        }
+        File.WriteAllBytes(_outFile, packed);
     }
 
     /// <summary>
@@ -56,15 +40,8 @@ public static class HKFileHelper
     /// </summary>
     public static void DecompressByteLZMA(byte[] _bytes, string _outFile)
     {
-        byte[] properties = new byte[5];
-        Array.Copy(_bytes, 0, properties, 0, 5);
-        long size = BitConverter.ToInt64(_bytes, 5);
+        byte[] data = LZMA.Decompress(_bytes);
         CreateDirInfo(_outFile);
-        using (MemoryStream input = new MemoryStream(_bytes, 13, _bytes.Length - 13))
-        using (LzmaStream lzma = new LzmaStream(properties, input, _bytes.Length - 13, size))
-        using (FileStream output = new FileStream(_outFile, FileMode.Create))
-        {
-            lzma.CopyTo(output);
-        }
+        File.WriteAllBytes(_outFile, data);
     }
 }

@@ -2,7 +2,7 @@
 /// What the platform SDK told the game about the device, channel and account. This build has no
 /// SDK, so each value stays as the game sets it (empty or 0 until then).
 /// </summary>
-public class HKSDKUtils
+public partial class HKSDKUtils
 {
     /// <summary>
     /// PlayerPrefs key: 1 when the SDK account logs in by itself, 0 when it doesn't.
@@ -41,5 +41,61 @@ public class HKSDKUtils
     public string GetAndroidID()
     {
         return string.Empty;
+    }
+
+    /// <summary>
+    /// The SDK logged the account in: the game keeps its user id for login and pay requests.
+    /// </summary>
+    public void LoginSuccessfulCallback(string _userId)
+    {
+        HKApplicationEvent.sdkUserId = _userId;
+        HKDebug.Log("HKSDKUtils : SDK login, user " + _userId, "g", "HKDEBUG");
+    }
+
+    public void LoginFailedCallback(string _backStr)
+    {
+        HKDebug.Error("HKSDKUtils : SDK login failed " + _backStr, "HKDEBUG");
+    }
+
+    public void LogoutFailedCallback(string _backStr)
+    {
+        HKDebug.Error("HKSDKUtils : SDK logout failed " + _backStr, "HKDEBUG");
+    }
+
+    public void closeWindowCallback(string _backStr)
+    {
+        HKDebug.Log("HKSDKUtils : SDK window closed " + _backStr, "g", "HKDEBUG");
+    }
+
+    /// <summary>
+    /// True when the SDK has no logout of its own, so the game logs out by going back to login;
+    /// with no SDK here that is always so.
+    /// </summary>
+    public bool hasNoSDKLogoutFunc()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Hands a pay order (json) to the SDK. No billing SDK is here, so the pay fails at once.
+    /// </summary>
+    public void PaySDK(string _order)
+    {
+        payFailedCallback("pay not available: " + _order);
+    }
+
+    public void PaySuccessfulCallback(string _backStr)
+    {
+        HKDebug.Log("HKSDKUtils : pay done " + _backStr, "g", "HKDEBUG");
+    }
+
+    public void payFailedCallback(string _backStr)
+    {
+        HKDebug.Error("HKSDKUtils : pay failed " + _backStr, "HKDEBUG");
+    }
+
+    public void PayCancelCallback(string _backStr)
+    {
+        HKDebug.Log("HKSDKUtils : pay cancelled " + _backStr, "g", "HKDEBUG");
     }
 }

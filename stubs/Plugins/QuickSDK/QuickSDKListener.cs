@@ -1,0 +1,9 @@
+// Stand-in for QuickSDK (channel login/pay SDK): the base of the object QuickSDK reports to.
+using UnityEngine;
+
+namespace quicksdk
+{
+    public abstract partial class QuickSDKListener : MonoBehaviour
+    {
+    }
+}
