@@ -60,6 +60,61 @@ public class HKResLoad : HKSingletonMonoBehaviour<HKResLoad>
         return asset;
     }
 
+    /// <summary>
+    /// The config table asset _name (under DataBaseTables/); a config is a ScriptableObject
+    /// asset named after its class. Null when no such class or asset is there.
+    /// </summary>
+    public UnityEngine.Object LoadConfig(string _name)
+    {
+        Type configType = string.IsNullOrEmpty(_name) ? null : typeof(HKResLoad).Assembly.GetType(_name);
+        if (null == configType || !typeof(ScriptableObject).IsAssignableFrom(configType))
+        {
+            return null;
+        }
+        return Load(_name, false, configType, "DataBaseTables", true);
+    }
+
+    /// <summary>
+    /// Gives every material of _root's renderers its shader again, found by name in this build
+    /// (a bundle's materials come with shaders of the build that packed them).
+    /// </summary>
+    public void RefreshMaterials(GameObject _root)
+    {
+        if (null == _root)
+        {
+            return;
+        }
+        foreach (Renderer renderer in _root.GetComponentsInChildren<Renderer>(true))
+        {
+            foreach (Material material in renderer.sharedMaterials)
+            {
+                if (null != material && null != material.shader)
+                {
+                    Shader shader = Shader.Find(material.shader.name);
+                    if (null != shader)
+                    {
+                        material.shader = shader;
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// No renderer under _root receives shadows any more.
+    /// </summary>
+    public void RemoveShadowReceives(GameObject _root)
+    {
+        if (null == _root)
+        {
+            return;
+        }
+        foreach (Renderer renderer in _root.GetComponentsInChildren<Renderer>(true))
+        {
+            renderer.receiveShadows = false;
+        }
+    }
+
     private static Type TypeOf(AssetBundleType _type)
     {
         switch (_type)

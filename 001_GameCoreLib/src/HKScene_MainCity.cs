@@ -1,17 +1,38 @@
 using System;
+using UnityEngine;
 
 /// <summary>
-/// State of the HKScene_MainCity scene: it has no setup of its own, so loading ends as soon as it is
-/// entered.
+/// State of the HKScene_MainCity scene: on entering, it finds the city's fixed spots by their
+/// object names (the holy light bath's effect, the statue the strongest player stands on); loading
+/// ends at once.
 /// </summary>
 public class HKScene_MainCity : HKSceneStateBaseModel
 {
+    /// <summary>
+    /// The holy light bath's effect; null outside the city or when the scene has none.
+    /// </summary>
+    public static GameObject BathHolyLightFX;
+
+    /// <summary>
+    /// Where the strongest player's model stands.
+    /// </summary>
+    public static GameObject StatusWishModel;
+
     public override void EnterScene(string _nextName = null, Action _loadEndEvent = null)
     {
         base.EnterScene(_nextName, _loadEndEvent);
+        BathHolyLightFX = GameObject.Find("BathHolyLightFX");
+        StatusWishModel = GameObject.Find("StatusWishModel");
         if (_loadEndEvent != null)
         {
             _loadEndEvent();
         }
+    }
+
+    public override void ExitScene()
+    {
+        BathHolyLightFX = null;
+        StatusWishModel = null;
+        base.ExitScene();
     }
 }

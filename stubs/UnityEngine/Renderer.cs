@@ -8,6 +8,7 @@ namespace UnityEngine
 
         public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
         public int sortingOrder { get; set; }
+        public bool receiveShadows { get; set; } = true;
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material sharedMaterial
