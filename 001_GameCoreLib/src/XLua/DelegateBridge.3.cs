@@ -1,5 +1,4 @@
 using LuaAPI = XLua.LuaDLL.Lua;
-using LinkData;
 
 namespace XLua
 {
@@ -51,7 +50,7 @@ namespace XLua
         /// <summary>
         /// Returns the script's result converted to a list of table_horse_ad records.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_horse_ad> __Gen_Delegate_Imp554(object p0)
+        public System.Collections.Generic.List<table_horse_ad> __Gen_Delegate_Imp554(object p0)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -66,7 +65,7 @@ namespace XLua
                     // GetObject converts the Lua value at the result slot to the requested list
                     // type, and the cast then narrows it. A nil result comes back as null rather
                     // than an empty list, so callers should check for null.
-                    System.Collections.Generic.List<LinkData_protobuf.table_horse_ad> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_horse_ad>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_horse_ad>));
+                    System.Collections.Generic.List<table_horse_ad> __gen_ret = (System.Collections.Generic.List<table_horse_ad>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_horse_ad>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -76,7 +75,7 @@ namespace XLua
         /// <summary>
         /// Returns the table_horse_ad records keyed by int, converted from the script's result.
         /// </summary>
-        public System.Collections.Generic.Dictionary<int,LinkData_protobuf.table_horse_ad> __Gen_Delegate_Imp555(object p0)
+        public System.Collections.Generic.Dictionary<int,table_horse_ad> __Gen_Delegate_Imp555(object p0)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -88,7 +87,7 @@ namespace XLua
                 PCall(L, 1, 1, errFunc);
                 
                 
-                    System.Collections.Generic.Dictionary<int,LinkData_protobuf.table_horse_ad> __gen_ret = (System.Collections.Generic.Dictionary<int,LinkData_protobuf.table_horse_ad>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int,LinkData_protobuf.table_horse_ad>));
+                    System.Collections.Generic.Dictionary<int,table_horse_ad> __gen_ret = (System.Collections.Generic.Dictionary<int,table_horse_ad>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int,table_horse_ad>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -99,7 +98,7 @@ namespace XLua
         /// Looks up a single table_horse_ad record from p0 and an integer key passed through to the
         /// script.
         /// </summary>
-        public LinkData_protobuf.table_horse_ad __Gen_Delegate_Imp556(object p0,int p1)
+        public table_horse_ad __Gen_Delegate_Imp556(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -112,7 +111,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_horse_ad __gen_ret = (LinkData_protobuf.table_horse_ad)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_horse_ad));
+                    table_horse_ad __gen_ret = (table_horse_ad)translator.GetObject(L, errFunc + 1, typeof(table_horse_ad));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -122,7 +121,7 @@ namespace XLua
         /// <summary>
         /// Returns the table_instance_config record chosen by p0 and the integer argument.
         /// </summary>
-        public LinkData_protobuf.table_instance_config __Gen_Delegate_Imp557(object p0,int p1)
+        public table_instance_config __Gen_Delegate_Imp557(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -135,7 +134,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_instance_config __gen_ret = (LinkData_protobuf.table_instance_config)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_instance_config));
+                    table_instance_config __gen_ret = (table_instance_config)translator.GetObject(L, errFunc + 1, typeof(table_instance_config));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -145,7 +144,7 @@ namespace XLua
         /// <summary>
         /// Returns a single table_instance_model record for the integer argument.
         /// </summary>
-        public LinkData_protobuf.table_instance_model __Gen_Delegate_Imp558(object p0,int p1)
+        public table_instance_model __Gen_Delegate_Imp558(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -158,7 +157,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_instance_model __gen_ret = (LinkData_protobuf.table_instance_model)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_instance_model));
+                    table_instance_model __gen_ret = (table_instance_model)translator.GetObject(L, errFunc + 1, typeof(table_instance_model));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -168,7 +167,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_instance_model records filtered by one integer.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_instance_model> __Gen_Delegate_Imp559(object p0,int p1)
+        public System.Collections.Generic.List<table_instance_model> __Gen_Delegate_Imp559(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -181,7 +180,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_instance_model> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_instance_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_instance_model>));
+                    System.Collections.Generic.List<table_instance_model> __gen_ret = (System.Collections.Generic.List<table_instance_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_instance_model>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -191,7 +190,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_instance_model records for two integer arguments.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_instance_model> __Gen_Delegate_Imp560(object p0,int p1,int p2)
+        public System.Collections.Generic.List<table_instance_model> __Gen_Delegate_Imp560(object p0,int p1,int p2)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -205,7 +204,7 @@ namespace XLua
                 PCall(L, 3, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_instance_model> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_instance_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_instance_model>));
+                    System.Collections.Generic.List<table_instance_model> __gen_ret = (System.Collections.Generic.List<table_instance_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_instance_model>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -215,7 +214,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_instance_model records from p0 alone.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_instance_model> __Gen_Delegate_Imp561(object p0)
+        public System.Collections.Generic.List<table_instance_model> __Gen_Delegate_Imp561(object p0)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -227,7 +226,7 @@ namespace XLua
                 PCall(L, 1, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_instance_model> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_instance_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_instance_model>));
+                    System.Collections.Generic.List<table_instance_model> __gen_ret = (System.Collections.Generic.List<table_instance_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_instance_model>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -237,7 +236,7 @@ namespace XLua
         /// <summary>
         /// Returns the table_instance_stars record for the integer argument.
         /// </summary>
-        public LinkData_protobuf.table_instance_stars __Gen_Delegate_Imp562(object p0,int p1)
+        public table_instance_stars __Gen_Delegate_Imp562(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -250,7 +249,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_instance_stars __gen_ret = (LinkData_protobuf.table_instance_stars)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_instance_stars));
+                    table_instance_stars __gen_ret = (table_instance_stars)translator.GetObject(L, errFunc + 1, typeof(table_instance_stars));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -314,7 +313,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_instance_stars_box records selected by three integers.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box> __Gen_Delegate_Imp565(object p0,int p1,int p2,int p3)
+        public System.Collections.Generic.List<table_instance_stars_box> __Gen_Delegate_Imp565(object p0,int p1,int p2,int p3)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -329,7 +328,7 @@ namespace XLua
                 PCall(L, 4, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box>));
+                    System.Collections.Generic.List<table_instance_stars_box> __gen_ret = (System.Collections.Generic.List<table_instance_stars_box>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_instance_stars_box>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -339,7 +338,7 @@ namespace XLua
         /// <summary>
         /// Returns the table_instance_stars_box lists keyed by int for two integer arguments.
         /// </summary>
-        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box>> __Gen_Delegate_Imp566(object p0,int p1,int p2)
+        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_instance_stars_box>> __Gen_Delegate_Imp566(object p0,int p1,int p2)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -353,7 +352,7 @@ namespace XLua
                 PCall(L, 3, 1, errFunc);
                 
                 
-                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_instance_stars_box>>));
+                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_instance_stars_box>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_instance_stars_box>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_instance_stars_box>>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -363,7 +362,7 @@ namespace XLua
         /// <summary>
         /// Returns a single table_instance_stars_box record for the integer argument.
         /// </summary>
-        public LinkData_protobuf.table_instance_stars_box __Gen_Delegate_Imp567(object p0,int p1)
+        public table_instance_stars_box __Gen_Delegate_Imp567(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -376,7 +375,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_instance_stars_box __gen_ret = (LinkData_protobuf.table_instance_stars_box)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_instance_stars_box));
+                    table_instance_stars_box __gen_ret = (table_instance_stars_box)translator.GetObject(L, errFunc + 1, typeof(table_instance_stars_box));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -415,7 +414,7 @@ namespace XLua
         /// Returns a table_item_composite record. The third argument is the 道具合成 enum value, passed
         /// between two integers.
         /// </summary>
-        public LinkData_protobuf.table_item_composite __Gen_Delegate_Imp569(object p0,int p1,HKCustomDefine.道具合成 p2,int p3)
+        public table_item_composite __Gen_Delegate_Imp569(object p0,int p1,HKCustomDefine.道具合成 p2,int p3)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -433,7 +432,7 @@ namespace XLua
                 PCall(L, 4, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_item_composite __gen_ret = (LinkData_protobuf.table_item_composite)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_item_composite));
+                    table_item_composite __gen_ret = (table_item_composite)translator.GetObject(L, errFunc + 1, typeof(table_item_composite));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -467,7 +466,7 @@ namespace XLua
         /// <summary>
         /// Returns a table_item_composite record for two integer arguments.
         /// </summary>
-        public LinkData_protobuf.table_item_composite __Gen_Delegate_Imp571(object p0,int p1,int p2)
+        public table_item_composite __Gen_Delegate_Imp571(object p0,int p1,int p2)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -481,7 +480,7 @@ namespace XLua
                 PCall(L, 3, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_item_composite __gen_ret = (LinkData_protobuf.table_item_composite)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_item_composite));
+                    table_item_composite __gen_ret = (table_item_composite)translator.GetObject(L, errFunc + 1, typeof(table_item_composite));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -491,7 +490,7 @@ namespace XLua
         /// <summary>
         /// Returns a table_item_composite record for one integer argument.
         /// </summary>
-        public LinkData_protobuf.table_item_composite __Gen_Delegate_Imp572(object p0,int p1)
+        public table_item_composite __Gen_Delegate_Imp572(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -504,7 +503,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_item_composite __gen_ret = (LinkData_protobuf.table_item_composite)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_item_composite));
+                    table_item_composite __gen_ret = (table_item_composite)translator.GetObject(L, errFunc + 1, typeof(table_item_composite));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -515,7 +514,7 @@ namespace XLua
         /// Returns table_item_composite lists keyed by int, converted from the script's result for
         /// p0.
         /// </summary>
-        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>> __Gen_Delegate_Imp573(object p0)
+        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>> __Gen_Delegate_Imp573(object p0)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -527,7 +526,7 @@ namespace XLua
                 PCall(L, 1, 1, errFunc);
                 
                 
-                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>>));
+                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -538,7 +537,7 @@ namespace XLua
         /// The script returns two values. The first becomes the return value and the second fills
         /// the out parameter p2.
         /// </summary>
-        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>> __Gen_Delegate_Imp574(object p0,HKCustomDefine.道具合成 p1,out System.Collections.Generic.Dictionary<int, string> p2)
+        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>> __Gen_Delegate_Imp574(object p0,HKCustomDefine.道具合成 p1,out System.Collections.Generic.Dictionary<int, string> p2)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -556,7 +555,7 @@ namespace XLua
                 // result converts to null, so p2 can be null on return.
                 p2 = (System.Collections.Generic.Dictionary<int, string>)translator.GetObject(L, errFunc + 2, typeof(System.Collections.Generic.Dictionary<int, string>));
                 
-                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>>));
+                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -567,7 +566,7 @@ namespace XLua
         /// This has the same arguments as the method above but requests only one result and has no
         /// out parameter.
         /// </summary>
-        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>> __Gen_Delegate_Imp575(object p0,HKCustomDefine.道具合成 p1)
+        public System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>> __Gen_Delegate_Imp575(object p0,HKCustomDefine.道具合成 p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -580,7 +579,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<LinkData_protobuf.table_item_composite>>));
+                    System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>> __gen_ret = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<table_item_composite>>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -590,7 +589,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_item_composite records from p0 alone.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_item_composite> __Gen_Delegate_Imp576(object p0)
+        public System.Collections.Generic.List<table_item_composite> __Gen_Delegate_Imp576(object p0)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -602,7 +601,7 @@ namespace XLua
                 PCall(L, 1, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_item_composite> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_item_composite>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_item_composite>));
+                    System.Collections.Generic.List<table_item_composite> __gen_ret = (System.Collections.Generic.List<table_item_composite>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_item_composite>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -612,7 +611,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_item_model records for two integer arguments.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_item_model> __Gen_Delegate_Imp577(object p0,int p1,int p2)
+        public System.Collections.Generic.List<table_item_model> __Gen_Delegate_Imp577(object p0,int p1,int p2)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -626,7 +625,7 @@ namespace XLua
                 PCall(L, 3, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_item_model> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_item_model>));
+                    System.Collections.Generic.List<table_item_model> __gen_ret = (System.Collections.Generic.List<table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_item_model>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -636,7 +635,7 @@ namespace XLua
         /// <summary>
         /// Returns a list of table_item_model records for one integer argument.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_item_model> __Gen_Delegate_Imp578(object p0,int p1)
+        public System.Collections.Generic.List<table_item_model> __Gen_Delegate_Imp578(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -649,7 +648,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_item_model> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_item_model>));
+                    System.Collections.Generic.List<table_item_model> __gen_ret = (System.Collections.Generic.List<table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_item_model>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -659,7 +658,7 @@ namespace XLua
         /// <summary>
         /// Returns a single table_item_model record for the integer argument.
         /// </summary>
-        public LinkData_protobuf.table_item_model __Gen_Delegate_Imp579(object p0,int p1)
+        public table_item_model __Gen_Delegate_Imp579(object p0,int p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -672,7 +671,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_item_model __gen_ret = (LinkData_protobuf.table_item_model)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_item_model));
+                    table_item_model __gen_ret = (table_item_model)translator.GetObject(L, errFunc + 1, typeof(table_item_model));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -682,7 +681,7 @@ namespace XLua
         /// <summary>
         /// Both arguments are pushed with PushAny. Returns a list of table_item_model records.
         /// </summary>
-        public System.Collections.Generic.List<LinkData_protobuf.table_item_model> __Gen_Delegate_Imp580(object p0,object p1)
+        public System.Collections.Generic.List<table_item_model> __Gen_Delegate_Imp580(object p0,object p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -695,7 +694,7 @@ namespace XLua
                 PCall(L, 2, 1, errFunc);
                 
                 
-                    System.Collections.Generic.List<LinkData_protobuf.table_item_model> __gen_ret = (System.Collections.Generic.List<LinkData_protobuf.table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_item_model>));
+                    System.Collections.Generic.List<table_item_model> __gen_ret = (System.Collections.Generic.List<table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_item_model>));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
@@ -706,7 +705,7 @@ namespace XLua
         /// Returns nothing, but the ref list goes to the script and is then replaced by the
         /// script's one result.
         /// </summary>
-        public void __Gen_Delegate_Imp581(object p0,ref System.Collections.Generic.List<LinkData_protobuf.table_item_model> p1)
+        public void __Gen_Delegate_Imp581(object p0,ref System.Collections.Generic.List<table_item_model> p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -723,7 +722,7 @@ namespace XLua
                 // p1 is always overwritten, even when the script returns nil, in which case the
                 // caller's list becomes null. The conversion may produce a new list instead of the
                 // one passed in.
-                p1 = (System.Collections.Generic.List<LinkData_protobuf.table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<LinkData_protobuf.table_item_model>));
+                p1 = (System.Collections.Generic.List<table_item_model>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<table_item_model>));
                 
                 
                 LuaAPI.lua_settop(L, errFunc - 1);
@@ -733,7 +732,7 @@ namespace XLua
         /// <summary>
         /// Returns a table_item_model record for two integer arguments.
         /// </summary>
-        public LinkData_protobuf.table_item_model __Gen_Delegate_Imp582(object p0,int p1,int p2)
+        public table_item_model __Gen_Delegate_Imp582(object p0,int p1,int p2)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -747,7 +746,7 @@ namespace XLua
                 PCall(L, 3, 1, errFunc);
                 
                 
-                    LinkData_protobuf.table_item_model __gen_ret = (LinkData_protobuf.table_item_model)translator.GetObject(L, errFunc + 1, typeof(LinkData_protobuf.table_item_model));
+                    table_item_model __gen_ret = (table_item_model)translator.GetObject(L, errFunc + 1, typeof(table_item_model));
                     LuaAPI.lua_settop(L, errFunc - 1);
                     return __gen_ret;
                 
