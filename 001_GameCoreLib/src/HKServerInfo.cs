@@ -1,0 +1,8 @@
+/// <summary>
+/// One game server of the server list.
+/// </summary>
+public class HKServerInfo
+{
+    public int id;
+    public string serverName;
+}
