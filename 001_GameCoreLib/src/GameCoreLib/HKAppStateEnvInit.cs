@@ -1,4 +1,3 @@
-using CatLib;
 using ElnoDex;
 using XLua;
 
@@ -9,16 +8,13 @@ namespace GameCoreLib
     public class HKAppStateEnvInit : HKAppBaseState
     {
         /// <summary>
-        /// Sets up the main scene entity the later states reach through App.Make&lt;MainScene&gt;()
-        /// (its database, pool and skin mesh components), then moves on to the component init.
+        /// The framework has registered its services and made the [HKSingletonTag] entities (MainScene)
+        /// before the flow starts, so this state only moves on to the component init.
         /// </summary>
         public override void OnStateEnter(IState _rootState)
         {
             base.OnStateEnter(_rootState);
-            if (!App.Has<MainScene>())
-            {
-                App.Instance<MainScene>(App.Make<IEntityFactory>().CreateEntity<MainScene>());
-            }
+            HKLogger.Info(this, "环境初始化完成");
             rootState.ChangeState(typeof(HKAppStateComponentInit).FullName);
         }
     }
