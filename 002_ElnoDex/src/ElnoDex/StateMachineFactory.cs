@@ -118,6 +118,7 @@ namespace ElnoDex
                     previous.OnExit();
                 }
                 current = next;
+                HKLogger.Info(this, "enter " + _stateName);
                 if (null != next.OnEnter)
                 {
                     next.OnEnter();
