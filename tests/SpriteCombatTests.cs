@@ -52,16 +52,20 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
-    public void ThePlayersHitIsKeptForTheServerBySkillAndTarget()
+    public void TheHeroEntersFromItsDataAndItsHitsAreKeptForTheServer()
     {
-        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 7, attack = 30, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 7;
+        HKHeroL hero = Manager.HeroEnterMap(Vector3.zero);
         HKSpriteMonsterL monster = AddMonster(0, 5, 100, new Vector3(0, 0, 1));
-        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, hero);
 
-        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        spell.CallInjuredFunction(spell.PackageAttackParams(hero, monster));
 
+        Assert.Same(hero, Manager.FindSpriteByLocalId("7"));
+        Assert.Equal(HKSpriteDefine.HKSpritePower.Self, hero.power);
         Assert.Equal(75, monster.Data.HP);
-        Assert.Single(player.heroAttackPackageList[1001][monster.Data.id]);
+        Assert.Single(hero.heroAttackPackageList[1001][monster.Data.id]);
     }
 
     [Fact]

@@ -45,6 +45,14 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     private int localIdSeed;
 
     /// <summary>
+    /// 同GetInstance()
+    /// </summary>
+    public static HKSpriteManager _instance
+    {
+        get { return GetInstance(); }
+    }
+
+    /// <summary>
     /// 职业对应的角色模型路径
     /// </summary>
     public static string GetAvatarNameByOcc(HKSpriteDefine.HKPlayerState _occ)
@@ -94,6 +102,30 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     {
         _sprite.HKTransform.position = _position;
         _sprite.HKTransform.eulerAngles = _eulerAngles;
+    }
+
+    /// <summary>
+    /// 主角进入地图：主角的数据按heroId从HKSpriteDataManager取，主角为人形态（HKHumanL，
+    /// 按名字找这个类，找不到时用HKHeroL）；没有主角数据时返回null
+    /// </summary>
+    public HKHeroL HeroEnterMap(Vector3 _position)
+    {
+        HKSpriteData data = HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().GetSpriteDataById(heroId);
+        if (null == data)
+        {
+            return null;
+        }
+        if (null != Hero)
+        {
+            RemoveSpriteL(Hero, true);
+        }
+        Type heroType = Type.GetType("HKHumanL") ?? typeof(HKHeroL);
+        HKHeroL hero = (HKHeroL)CreateSpriteObject(GetAvatarNameByOcc((HKSpriteDefine.HKPlayerState)data.occupation), "Hero_" + data.id, heroType);
+        Place(hero, _position, Vector3.zero);
+        hero.Init(data, data.id.ToString());
+        Hero = hero;
+        hero.Birth();
+        return hero;
     }
 
     /// <summary>

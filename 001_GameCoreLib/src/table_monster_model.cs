@@ -1,16 +1,11 @@
 using System;
 
 /// <summary>
-/// One monster model.
+/// One monster model: the sprite data a monster is made from (HKSpriteManager.AddMonsterEnterMap).
 /// </summary>
 [Serializable]
-public class table_monster_model : HKDataModelInterface
+public class table_monster_model : HKSpriteData, HKDataModelInterface
 {
-    public int id;
-    public string m_name_i18n;
-    public int m_type;
-    public int level;
-    public int m_element;
     public int element_recommend;
 
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
