@@ -69,6 +69,28 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
+    public void TheHeroReportsTheShortestIntervalBetweenTwoCastsOfASpell()
+    {
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 8, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 8;
+        HKHeroL hero = Manager.HeroEnterMap(Vector3.zero);
+        hero.InstallSpell(new HKSpellDataL(new table_skill { id = 1001 }, hero));
+        hero.InstallSpell(new HKSpellDataL(new table_skill { id = 1002 }, hero));
+
+        hero.PlaySpell(1001);
+        PlayerLoop.Frame(0.5f);
+        hero.PlaySpell(1002);
+        PlayerLoop.Frame(0.25f);
+        hero.PlaySpell(1001);
+        PlayerLoop.Frame(0.6f);
+        hero.PlaySpell(1002);
+
+        Assert.Equal(new[] { 1001, 750 }, hero.GetMinSpellByDic());
+        hero.ResetSpellPlayDic();
+        Assert.Null(hero.GetMinSpellByDic());
+    }
+
+    [Fact]
     public void ADeadTargetTakesNoMoreHits()
     {
         HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);

@@ -12,6 +12,10 @@ public class HKEffectDataBase
     /// </summary>
     public string path;
     /// <summary>
+    /// 绑定到这个对象（为空时绑定到播放特效的目标）
+    /// </summary>
+    public GameObject bindGameObject;
+    /// <summary>
     /// 绑定位置类型
     /// </summary>
     public EffectBindPosType effectBindPosType = EffectBindPosType.None;

@@ -49,6 +49,10 @@ public class HKEffectManager : HKSingletonMonoBehaviour<HKEffectManager>
     /// </summary>
     public GameObject HKExecuteEffect(HKEffectDataBase _effectData, GameObject _target)
     {
+        if (_effectData != null && _effectData.bindGameObject != null)
+        {
+            _target = _effectData.bindGameObject;
+        }
         if (_effectData == null || string.IsNullOrEmpty(_effectData.path) || _target == null)
         {
             return null;

@@ -24,6 +24,14 @@ public class HKHeroL : HKPlayerL
     /// </summary>
     public Dictionary<int, int> playerSkillItems;
     /// <summary>
+    /// 战斗模式
+    /// </summary>
+    public HKFightModeDefine.FightMode fightMode;
+    /// <summary>
+    /// 技能的释放时间（秒），按技能id，定时报给服务器查加速
+    /// </summary>
+    private readonly Dictionary<int, List<float>> spellPlayDic = new Dictionary<int, List<float>>();
+    /// <summary>
     /// 是否正在寻路
     /// </summary>
     public bool m_navToTarget;
@@ -137,6 +145,58 @@ public class HKHeroL : HKPlayerL
         {
             spell.cdRts = 0;
         }
+    }
+
+    protected override void OnSpellPlayed(HKSpellDataL _spell)
+    {
+        List<float> times;
+        if (!spellPlayDic.TryGetValue(_spell.Data.id, out times))
+        {
+            times = new List<float>();
+            spellPlayDic.Add(_spell.Data.id, times);
+        }
+        times.Add(Time.time);
+    }
+
+    /// <summary>
+    /// 记录里同一技能两次释放的最短间隔：{技能id, 间隔毫秒}；没有释放过两次的技能时返回null
+    /// </summary>
+    public int[] GetMinSpellByDic()
+    {
+        int[] result = null;
+        foreach (KeyValuePair<int, List<float>> kv in spellPlayDic)
+        {
+            for (int i = 1; i < kv.Value.Count; i++)
+            {
+                int interval = (int)((kv.Value[i] - kv.Value[i - 1]) * 1000);
+                if (null == result || interval < result[1])
+                {
+                    result = new int[] { kv.Key, interval };
+                }
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// 清空技能释放记录
+    /// </summary>
+    public void ResetSpellPlayDic()
+    {
+        spellPlayDic.Clear();
+    }
+
+    /// <summary>
+    /// 技能的冷却减少了多少毫秒（表里的冷却减去运行时的冷却）；没装载该技能时为0
+    /// </summary>
+    public float GetReduceCDBySkillId(int _spellId)
+    {
+        HKSpellDataL spell = GetSpellDataById(_spellId);
+        if (null == spell || null == spell.Data)
+        {
+            return 0;
+        }
+        return Mathf.Max(0, spell.Data.cool_time - spell.RunTimeCD) * 1000;
     }
 
     private void UpdateSpellCD()

@@ -596,8 +596,16 @@ public class HKSpriteL : MonoBehaviour
             currentSpellDataL.SpellEnd();
         }
         currentSpellDataL = spell;
+        OnSpellPlayed(spell);
         spell.SpellStart();
         return spell;
+    }
+
+    /// <summary>
+    /// 释放了一个技能
+    /// </summary>
+    protected virtual void OnSpellPlayed(HKSpellDataL _spell)
+    {
     }
 
     /// <summary>

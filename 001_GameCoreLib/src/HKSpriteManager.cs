@@ -178,6 +178,32 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     }
 
     /// <summary>
+    /// 天梯（竞技场）的对手：同PVP机器人
+    /// </summary>
+    public HKPlayerL AddLadderRobot(HKSpriteData _data, Vector3 _position, string _avatarId, string _skill)
+    {
+        return AddPVPRobot(_data, _position, _avatarId, _skill, null == _data ? null : _data.id.ToString());
+    }
+
+    /// <summary>
+    /// 把_folder下名为_name的模型放进场景的_position。The last flag is false at its one caller and
+    /// nothing shows what it would change, so it changes nothing here.
+    /// </summary>
+    public GameObject AddGameObjectEnterMap(string _name, string _folder, Vector3 _position, bool _flag)
+    {
+        if (string.IsNullOrEmpty(_name))
+        {
+            return null;
+        }
+        string path = string.IsNullOrEmpty(_folder) ? _name : _folder + "/" + _name;
+        GameObject prefab = Resources.Load<GameObject>(path);
+        GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
+        go.name = _name;
+        go.transform.position = _position;
+        return go;
+    }
+
+    /// <summary>
     /// 添加怪物：_localId为-1时生成一个；怪物用HKMonster_&lt;模型名&gt;类（有时），否则HKSpriteMonsterL。
     /// 怪物的数据是一份复制，血量从满血开始
     /// </summary>

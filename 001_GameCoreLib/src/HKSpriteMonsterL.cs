@@ -14,6 +14,10 @@ public class HKSpriteMonsterL : HKSpriteL
     /// 不在冷却中、可以释放的技能id
     /// </summary>
     public List<int> freeSpells = new List<int>();
+    /// <summary>
+    /// 是否世界（公会）首领
+    /// </summary>
+    public bool isWorldMonster;
 
     public override void Init(HKSpriteData _spriteData, string _localId)
     {
