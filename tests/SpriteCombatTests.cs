@@ -125,6 +125,26 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
+    public void AHitWithKnockbackPushesTheTargetAlongTheHitForItsDuration()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        HKAttackParams hit = spell.PackageAttackParams(player, monster);
+        hit.hitBackDuration = 0.3f;
+        hit.hitBackSpeed = 20f;
+
+        spell.CallInjuredFunction(hit);
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+
+        Assert.Equal(7f, monster.HKTransform.position.z, 3);
+        Assert.Equal(0f, monster.HKTransform.position.x, 3);
+    }
+
+    [Fact]
     public void AnInvincibleSpriteLosesNoHP()
     {
         HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);

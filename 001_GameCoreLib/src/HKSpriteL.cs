@@ -395,6 +395,38 @@ public class HKSpriteL : MonoBehaviour
         {
             actionPlayAction.PlayActionByName(_attackParams.actionName, 0f, 0f);
         }
+        HitBack(_attackParams);
+    }
+
+    /// <summary>
+    /// 击退：沿受击方向以hitBackSpeed移动hitBackDuration秒（时长为0表示没有击退）；
+    /// 静态物件和不能移动的精灵不被击退
+    /// </summary>
+    protected void HitBack(HKAttackParams _attackParams)
+    {
+        if (_attackParams.hitBackDuration <= 0 || _attackParams.hitBackSpeed <= 0 || (null != data && data.IsStatic) || IsDisableAction(HKSpriteDefine.HKDisableAction.Run))
+        {
+            return;
+        }
+        Vector3 direction = _attackParams.hitDirection;
+        direction.y = 0;
+        if (direction.sqrMagnitude < 0.0001f)
+        {
+            return;
+        }
+        StartCoroutine(HitBackMove(direction.normalized, _attackParams.hitBackSpeed, _attackParams.hitBackDuration));
+    }
+
+    private System.Collections.IEnumerator HitBackMove(Vector3 _direction, float _speed, float _duration)
+    {
+        float left = _duration;
+        while (left > 0 && !IsDead())
+        {
+            yield return null;
+            float step = Mathf.Min(left, Time.deltaTime);
+            left -= step;
+            HKTransform.position += _direction * _speed * step;
+        }
     }
 
     /// <summary>
