@@ -156,6 +156,23 @@ public class HKSpellBaseDataL
     }
     #endregion
 
+    /// <summary>
+    /// 在目标上播放一组特效，返回的特效与数据一一对应（没有创建出来的为null）
+    /// </summary>
+    public List<GameObject> ExecuteEffect(List<HKEffectDataBase> _effects, GameObject _target)
+    {
+        List<GameObject> results = new List<GameObject>();
+        if (null == _effects)
+        {
+            return results;
+        }
+        foreach (HKEffectDataBase effect in _effects)
+        {
+            results.Add(HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().HKExecuteEffect(effect, _target));
+        }
+        return results;
+    }
+
     #region 攻击
     /// <summary>
     /// 自动找目标：技能攻击距离内最近的敌人，找到后释放者转向它

@@ -231,6 +231,11 @@ public class HKSpriteL : MonoBehaviour
         return null != actionPlayAction && null != actionPlayAction.currentActionName && actionPlayAction.currentActionName.StartsWith("STATE_RUN");
     }
 
+    public bool IsIdle()
+    {
+        return null == actionPlayAction || null == actionPlayAction.currentActionName || actionPlayAction.currentActionName.StartsWith("STATE_IDLE");
+    }
+
     public bool IsRunOrIdle()
     {
         if (null == actionPlayAction || null == actionPlayAction.currentActionName)
