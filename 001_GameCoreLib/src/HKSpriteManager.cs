@@ -501,6 +501,80 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     }
     #endregion
 
+    #region 界面里的模型
+    /// <summary>
+    /// 按资源路径加载一个模型放进界面；_layerName为空时保持模型原来的层。路径为空时返回null
+    /// </summary>
+    private GameObject AddModelToUI(string _path, string _layerName)
+    {
+        if (string.IsNullOrEmpty(_path))
+        {
+            return null;
+        }
+        GameObject model = HKSingletonMonoBehaviour<HKLoadSpriteManager>.GetInstance().LoadSpriteByFullPath(_path);
+        if (null != model && !string.IsNullOrEmpty(_layerName))
+        {
+            int layer = LayerMask.NameToLayer(_layerName);
+            foreach (Transform t in model.GetComponentsInChildren<Transform>(true))
+            {
+                t.gameObject.layer = layer;
+            }
+        }
+        return model;
+    }
+
+    /// <summary>
+    /// 模型（表里配的资源路径）放进UI层
+    /// </summary>
+    public GameObject AddAvatarIdToUI(string _avatar)
+    {
+        return AddModelToUI(_avatar, "UI");
+    }
+
+    /// <summary>
+    /// 坐骑模型放进_layerName层
+    /// </summary>
+    public GameObject AddMountToUI(string _avatar, string _layerName)
+    {
+        return AddModelToUI(_avatar, _layerName);
+    }
+
+    /// <summary>
+    /// 翅膀模型放进_layerName层
+    /// </summary>
+    public GameObject AddWingToUI(string _modelName, string _layerName)
+    {
+        return AddModelToUI(_modelName, _layerName);
+    }
+
+    /// <summary>
+    /// 主角职业的模型放进UI层；没有主角时返回null
+    /// </summary>
+    public GameObject AddHeroToUI()
+    {
+        return null == Hero || null == Hero.Data ? null : AddOtherPlayerToUI(Hero.Data);
+    }
+
+    /// <summary>
+    /// 按数据里的职业把玩家模型放进UI层
+    /// </summary>
+    public GameObject AddOtherPlayerToUI(HKSpriteData _data)
+    {
+        return null == _data ? null : AddModelToUI(GetAvatarNameByOcc((HKSpriteDefine.HKPlayerState)_data.occupation), "UI");
+    }
+
+    /// <summary>
+    /// 收回界面里的坐骑模型
+    /// </summary>
+    public void RecoverMount(GameObject _mount)
+    {
+        if (null != _mount)
+        {
+            UnityEngine.Object.Destroy(_mount);
+        }
+    }
+    #endregion
+
     /// <summary>
     /// 显示或隐藏其它玩家（_includeMercen时连同其佣兵）
     /// </summary>
