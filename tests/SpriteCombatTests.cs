@@ -173,4 +173,28 @@ public class SpriteCombatTests : IDisposable
 
         Assert.Equal(new HKSpriteL[] { inFront }, found.ToArray());
     }
+
+    [Fact]
+    public void ADropLandsAndIsPickedUpOnlyWhenTheHeroComesNear()
+    {
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 9, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 9;
+        HKHeroL hero = Manager.HeroEnterMap(new Vector3(20, 0, 0));
+        HKDroper picked = null;
+        HKDroper drop = HKDroper.AddDrop(new[] { new table_item_model { id = 1311 } }, Vector3.zero, d => picked = d)[0];
+
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Equal(HKDroper.ActionType.Idle, drop.currentActionType);
+        Assert.Null(picked);
+
+        hero.HKTransform.position = drop.transform.position;
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Same(drop, picked);
+    }
 }
