@@ -145,6 +145,30 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
+    public void TheAiHearsTheFirstHitAndItsDeadActionsRunOnDeath()
+    {
+        HKPlayerL player = AddPlayer(1, 60, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        monster.Behavior = new HKAi_Behavior(monster);
+        monster.Behavior.Enter();
+        int heard = 0;
+        bool dead = false;
+        monster.Behavior.GetPerceptionNode(HKAiPerceptionNode.PerceptionType.被攻击次数).AddEvent(1, () => heard++);
+        monster.Behavior.DeadActions.Add(() => dead = true);
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+
+        PlayerLoop.Frame(0.1f);
+        Assert.Equal(0, heard);
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        PlayerLoop.Frame(0.1f);
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        PlayerLoop.Frame(0.1f);
+
+        Assert.Equal(1, heard);
+        Assert.True(dead);
+    }
+
+    [Fact]
     public void AnInvincibleSpriteLosesNoHP()
     {
         HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
