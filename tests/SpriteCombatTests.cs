@@ -52,16 +52,42 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
-    public void ThePlayersHitIsKeptForTheServerBySkillAndTarget()
+    public void TheHeroEntersFromItsDataAndItsHitsAreKeptForTheServer()
     {
-        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 7, attack = 30, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 7;
+        HKHeroL hero = Manager.HeroEnterMap(Vector3.zero);
         HKSpriteMonsterL monster = AddMonster(0, 5, 100, new Vector3(0, 0, 1));
-        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, hero);
 
-        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        spell.CallInjuredFunction(spell.PackageAttackParams(hero, monster));
 
+        Assert.Same(hero, Manager.FindSpriteByLocalId("7"));
+        Assert.Equal(HKSpriteDefine.HKSpritePower.Self, hero.power);
         Assert.Equal(75, monster.Data.HP);
-        Assert.Single(player.heroAttackPackageList[1001][monster.Data.id]);
+        Assert.Single(hero.heroAttackPackageList[1001][monster.Data.id]);
+    }
+
+    [Fact]
+    public void TheHeroReportsTheShortestIntervalBetweenTwoCastsOfASpell()
+    {
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 8, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 8;
+        HKHeroL hero = Manager.HeroEnterMap(Vector3.zero);
+        hero.InstallSpell(new HKSpellDataL(new table_skill { id = 1001 }, hero));
+        hero.InstallSpell(new HKSpellDataL(new table_skill { id = 1002 }, hero));
+
+        hero.PlaySpell(1001);
+        PlayerLoop.Frame(0.5f);
+        hero.PlaySpell(1002);
+        PlayerLoop.Frame(0.25f);
+        hero.PlaySpell(1001);
+        PlayerLoop.Frame(0.6f);
+        hero.PlaySpell(1002);
+
+        Assert.Equal(new[] { 1001, 750 }, hero.GetMinSpellByDic());
+        hero.ResetSpellPlayDic();
+        Assert.Null(hero.GetMinSpellByDic());
     }
 
     [Fact]
@@ -99,6 +125,50 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
+    public void AHitWithKnockbackPushesTheTargetAlongTheHitForItsDuration()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        HKAttackParams hit = spell.PackageAttackParams(player, monster);
+        hit.hitBackDuration = 0.3f;
+        hit.hitBackSpeed = 20f;
+
+        spell.CallInjuredFunction(hit);
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+
+        Assert.Equal(7f, monster.HKTransform.position.z, 3);
+        Assert.Equal(0f, monster.HKTransform.position.x, 3);
+    }
+
+    [Fact]
+    public void TheAiHearsTheFirstHitAndItsDeadActionsRunOnDeath()
+    {
+        HKPlayerL player = AddPlayer(1, 60, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        monster.Behavior = new HKAi_Behavior(monster);
+        monster.Behavior.Enter();
+        int heard = 0;
+        bool dead = false;
+        monster.Behavior.GetPerceptionNode(HKAiPerceptionNode.PerceptionType.被攻击次数).AddEvent(1, () => heard++);
+        monster.Behavior.DeadActions.Add(() => dead = true);
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+
+        PlayerLoop.Frame(0.1f);
+        Assert.Equal(0, heard);
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        PlayerLoop.Frame(0.1f);
+        spell.CallInjuredFunction(spell.PackageAttackParams(player, monster));
+        PlayerLoop.Frame(0.1f);
+
+        Assert.Equal(1, heard);
+        Assert.True(dead);
+    }
+
+    [Fact]
     public void AnInvincibleSpriteLosesNoHP()
     {
         HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
@@ -126,5 +196,29 @@ public class SpriteCombatTests : IDisposable
         var found = Manager.FindSpritesByTransform(player.HKTransform, 5, 90, player, HKSpriteDefine.HKSpritePower.Enemy);
 
         Assert.Equal(new HKSpriteL[] { inFront }, found.ToArray());
+    }
+
+    [Fact]
+    public void ADropLandsAndIsPickedUpOnlyWhenTheHeroComesNear()
+    {
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 9, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 9;
+        HKHeroL hero = Manager.HeroEnterMap(new Vector3(20, 0, 0));
+        HKDroper picked = null;
+        HKDroper drop = HKDroper.AddDrop(new[] { new table_item_model { id = 1311 } }, Vector3.zero, d => picked = d)[0];
+
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Equal(HKDroper.ActionType.Idle, drop.currentActionType);
+        Assert.Null(picked);
+
+        hero.HKTransform.position = drop.transform.position;
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Same(drop, picked);
     }
 }
