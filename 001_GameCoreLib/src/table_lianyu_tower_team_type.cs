@@ -1,7 +1,7 @@
 
 
 [global::System.Serializable]
-public class table_lianyu_tower_team_type : HK.Data.HKDataModelInterface
+public class table_lianyu_tower_team_type : HKDataModelInterface
 {
     public byte tower_team_type; //团类型Id
     public string name; //团名

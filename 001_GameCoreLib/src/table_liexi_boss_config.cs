@@ -1,7 +1,7 @@
 
 
 [global::System.Serializable]
-public class table_liexi_boss_config : HK.Data.HKDataModelInterface
+public class table_liexi_boss_config : HKDataModelInterface
 {
     public int id;    //BossID
     public int type;    //Boss类型(10为雪人广场公共BOSS)

@@ -1,0 +1,9 @@
+/// <summary>
+/// 聊天气泡的对齐方式
+/// </summary>
+public enum ChatBubbleStyle
+{
+    Left,
+    Right,
+    Center,
+}
