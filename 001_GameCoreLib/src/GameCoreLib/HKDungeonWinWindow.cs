@@ -137,7 +137,7 @@ namespace GameCoreLib
             _human.HKTransform.LookAt(_winCamera2.transform);
 
 
-            SmoothFollow _smoothFollow = HKSingletonMonoBehaviour<HKCameraManager>.GetInstance().GetSmoothFollow();
+            HKSmoothFollow _smoothFollow = HKSingletonMonoBehaviour<HKCameraManager>.GetInstance().GetSmoothFollow();
             // SmoothFollow is disabled first. Otherwise it would pull the camera away from the
             // fixed victory pose that is set below.
             _smoothFollow.enabled = false;
