@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using XLua;
-using Utilities;
 
 /// <summary>
 /// 组合：英雄与技能PVP模式

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Data.Spv;
-using SPLite;
 
 /// <summary>
 /// Indexes buff rows by id, with each id keeping its rows for every level, and caches the parsed

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameCoreLib;
-using LinqLite;
 using System.Collections.Generic;
 
 /// <summary>

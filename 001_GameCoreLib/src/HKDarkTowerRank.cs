@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using HKUtils;
 using UnityEngine;
 
 public class HKDarkTowerRank : MonoBehaviour

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using HKPluto;
 
 /// <summary>
 /// Spawns dynamic traps from the "动态机关" scene list under one shared root object, keyed by a

@@ -1,6 +1,5 @@
 using CatLib;
 using GameCoreLib;
-using GameModel;
 using System;
 using UnityEngine;
 

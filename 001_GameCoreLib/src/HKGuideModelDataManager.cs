@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CatLib;
-using FYDataModel;
 using ElnoDex;
 using UnityEngine;
 using XLua;

@@ -1,5 +1,4 @@
 using ElnoDex;
-using HKMIniJSON;
 using LitJson;
 using System.Collections.Generic;
 using UnityEngine;

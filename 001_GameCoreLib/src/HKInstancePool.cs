@@ -1,6 +1,3 @@
-using Ralrivel.Proto;
-using com.melon.UserData;
-using HKPbMessageAll;
 using RadicalFramework;
 using System;
 using System.Collections.Generic;

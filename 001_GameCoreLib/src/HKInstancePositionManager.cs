@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using LitJson;
 using CatLib;
-using models;
 
 /// <summary>
 /// Stage map positions keyed by instance id. Chest entries share the dictionary, keyed by box id

@@ -1,4 +1,3 @@
-using HKDefineAll;
 using UnityEngine;
 /// <summary>
 /// Declares no members of its own and only adds a singleton type.

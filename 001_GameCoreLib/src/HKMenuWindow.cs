@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameCore.CA.JMessageDispatcher;
-using GameCore.Libraries;
-using GameCore.TableModel;
-using Hotfix_LT.UI;
 using CatLib;
 using System.Linq;
 using GameCoreLib;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameCoreLib;
-using AC.AI;
 
 using XLua;
 

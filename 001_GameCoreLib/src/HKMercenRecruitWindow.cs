@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using GameCoreLib;
-using AC.AI;
 
 using XLua;
 

@@ -1,6 +1,5 @@
 using EZ_Pooling;
 using GameCoreLib;
-using LibNet.BaseModel.DataBaseModel;
 using System;
 using UnityEngine;
 using DG;

@@ -1,7 +1,5 @@
-using ui;
 using UnityEngine;
 using System;
-using Framework.Data;
 
 /// <summary>
 /// NPC sprite that greets the hero on entering its trigger, plays one random voice line at most

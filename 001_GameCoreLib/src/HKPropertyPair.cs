@@ -1,4 +1,5 @@
 using UnityEngine;
+using XLua;
 
 [Hotfix]
 public class HKPropertyPair : MonoBehaviour

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using table;
-using HKProtocol;
 
 /// <summary>
 /// Plays the equip animation: arrows wipe, gear spins, flies up, drops onto the hero, then power

@@ -2,7 +2,6 @@ using System;
 
 using UnityEngine;
 using VelbeLio;
-using LinqLite;
 
 public partial class HKRequestManager : IHKRequestManager
 {

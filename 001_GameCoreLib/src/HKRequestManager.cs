@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using HKDefine;
 using LitJson;
 using VelbeLio;
 using XLua;
-using HKMessagePackResponse;
-using HKLogicDebugHelper;
 using XLuaTest;
-using HKUIPath;
 
 /// <summary>
 /// 请求消息申明管理器.

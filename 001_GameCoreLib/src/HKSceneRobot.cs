@@ -1,9 +1,7 @@
-using ui;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Framework.Data;
 
 /// <summary>
 /// Scene bot that walks between main-city NPC positions and fixed spawn points at randomised

@@ -3,9 +3,6 @@ using System;
 using System.Collections.Generic;
 using GameCoreLib;
 using CatLib;
-using LinqLite;
-using HKUnitySDK.Payment;
-using Utilities;
 using DG.Tweening;
 using XLua;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DoNotNet;
 
 public class HKSimpleChatItem : MonoBehaviour
 {

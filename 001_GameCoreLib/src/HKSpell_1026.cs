@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using Assets.HKBaseRes.HKArtScripts;
-using Avalon;
 
 public class HKSpell_1026 : HKPlayerSpell
 {

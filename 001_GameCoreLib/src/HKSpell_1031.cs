@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Avalon;
 
 /// <summary>
 /// 烈斩1031

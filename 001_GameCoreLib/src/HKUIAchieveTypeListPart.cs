@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using XLua;
 
 [Hotfix]
 public class HKUIAchieveTypeListPart : HKUIAchievePartBase

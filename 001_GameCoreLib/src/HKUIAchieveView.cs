@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using XLua;
 
 [Hotfix]
 public class HKUIAchieveView : HKRoleInfoViewBase

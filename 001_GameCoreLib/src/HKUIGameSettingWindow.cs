@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameCoreLib;
 using UnityEngine.SceneManagement;
-using Proto;
 
 /// <summary>
 /// Settings window with picture and audio tabs sharing one HKUIGameSetting_Quality panel, plus

@@ -1,4 +1,3 @@
-using DataModel;
 using System.Collections.Generic;
 using UnityEngine;
 

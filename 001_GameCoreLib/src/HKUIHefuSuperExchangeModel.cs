@@ -1,3 +1,4 @@
+using XLua;
 [Hotfix]
 public class HKUIHefuSuperExchangeModel
 {

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using GameCoreLib;
 using ElnoDex;
-using ElnoDex.Data;
-using ElnoDex.Table;
-using HKProtocol;
 using LitJson;
 using UnityEngine;
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using GameCoreLib;
 using Assets.CymeRix.HKModel.HKUI.L;
-using Assets.CymeRix.HKModel.HKUI.D;
 using CatLib;
 using ElnoDex;
 

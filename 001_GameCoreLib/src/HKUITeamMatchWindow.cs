@@ -2,7 +2,6 @@ using GameCore;
 using GameCoreLib;
 using System;
 using System.Collections.Generic;
-using HKProtocol;
 using UnityEngine;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.TeamMatchWindow, LayerType = WindowLayerType.ModalWindow)]

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using GameCoreLib;
-using LinqLite;
 using UnityEngine;
 
 

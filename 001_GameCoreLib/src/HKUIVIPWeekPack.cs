@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using ClientServiceCommon;
 
 /// <summary>
 /// VIP周礼包

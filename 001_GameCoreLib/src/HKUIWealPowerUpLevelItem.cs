@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using GameCoreLib;
-using Client.FuBen;
 using LitJson;
 using DG.Tweening;
 

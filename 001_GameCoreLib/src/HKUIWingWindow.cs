@@ -4,8 +4,6 @@ using CatLib;
 using GameCoreLib;
 using XLua;
 
-using xc;
-using GameCoreLib.Data;
 
 
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GameCoreLib;
 using UnityEngine;
-using libx;
 using System.Linq;
 using ElnoDex;
 

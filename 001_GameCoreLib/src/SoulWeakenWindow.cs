@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GameCoreLib;
 using UnityEngine;
-using Util;
 
 /// <summary>
 /// 元素变身

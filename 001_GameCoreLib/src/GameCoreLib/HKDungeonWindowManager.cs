@@ -3,7 +3,6 @@ using ElnoDex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LinqLite;
 using UnityEngine;
 
 namespace GameCoreLib

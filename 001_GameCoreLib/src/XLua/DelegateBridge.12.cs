@@ -39,7 +39,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKPlayerL __Gen_Delegate_Imp1299(object p0, object p1, HotFix_Project.HKSpriteDefine.HKPlayerState p2, UnityEngine.Vector3 p3, bool p4)
+        public HKPlayerL __Gen_Delegate_Imp1299(object p0, object p1, HKSpriteDefine.HKPlayerState p2, UnityEngine.Vector3 p3, bool p4)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -56,7 +56,7 @@ namespace XLua
             
             
             PCall(L, 5, 1, oldTop);
-            HotFix_Project.HKPlayerL __gen_ret = (HotFix_Project.HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKPlayerL));
+            HKPlayerL __gen_ret = (HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HKPlayerL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -68,7 +68,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteMonsterL __Gen_Delegate_Imp1300(object p0, int p1, UnityEngine.Vector3 p2, UnityEngine.Vector3 p3, int p4, bool p5)
+        public HKSpriteMonsterL __Gen_Delegate_Imp1300(object p0, int p1, UnityEngine.Vector3 p2, UnityEngine.Vector3 p3, int p4, bool p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -86,7 +86,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            HotFix_Project.HKSpriteMonsterL __gen_ret = (HotFix_Project.HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteMonsterL));
+            HKSpriteMonsterL __gen_ret = (HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteMonsterL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -98,7 +98,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteMonsterL __Gen_Delegate_Imp1301(object p0, object p1, UnityEngine.Vector3 p2, UnityEngine.Vector3 p3, int p4, bool p5)
+        public HKSpriteMonsterL __Gen_Delegate_Imp1301(object p0, object p1, UnityEngine.Vector3 p2, UnityEngine.Vector3 p3, int p4, bool p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -116,7 +116,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            HotFix_Project.HKSpriteMonsterL __gen_ret = (HotFix_Project.HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteMonsterL));
+            HKSpriteMonsterL __gen_ret = (HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteMonsterL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -128,7 +128,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteL __Gen_Delegate_Imp1302(object p0, object p1, object p2, object p3)
+        public HKSpriteL __Gen_Delegate_Imp1302(object p0, object p1, object p2, object p3)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -144,7 +144,7 @@ namespace XLua
             
             
             PCall(L, 4, 1, oldTop);
-            HotFix_Project.HKSpriteL __gen_ret = (HotFix_Project.HKSpriteL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteL));
+            HKSpriteL __gen_ret = (HKSpriteL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -156,7 +156,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKPlayerL __Gen_Delegate_Imp1303(object p0, object p1, UnityEngine.Vector3 p2, bool p3, bool p4, object p5)
+        public HKPlayerL __Gen_Delegate_Imp1303(object p0, object p1, UnityEngine.Vector3 p2, bool p3, bool p4, object p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -174,7 +174,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            HotFix_Project.HKPlayerL __gen_ret = (HotFix_Project.HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKPlayerL));
+            HKPlayerL __gen_ret = (HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HKPlayerL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -186,7 +186,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKPlayerL __Gen_Delegate_Imp1304(object p0, object p1, UnityEngine.Vector3 p2, object p3, object p4)
+        public HKPlayerL __Gen_Delegate_Imp1304(object p0, object p1, UnityEngine.Vector3 p2, object p3, object p4)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -203,7 +203,7 @@ namespace XLua
             
             
             PCall(L, 5, 1, oldTop);
-            HotFix_Project.HKPlayerL __gen_ret = (HotFix_Project.HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKPlayerL));
+            HKPlayerL __gen_ret = (HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HKPlayerL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -215,7 +215,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKPlayerL __Gen_Delegate_Imp1305(object p0, object p1, UnityEngine.Vector3 p2, object p3, object p4, object p5)
+        public HKPlayerL __Gen_Delegate_Imp1305(object p0, object p1, UnityEngine.Vector3 p2, object p3, object p4, object p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -233,7 +233,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            HotFix_Project.HKPlayerL __gen_ret = (HotFix_Project.HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKPlayerL));
+            HKPlayerL __gen_ret = (HKPlayerL)translator.GetObject(L, oldTop + 1, typeof(HKPlayerL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -245,7 +245,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteMonsterL __Gen_Delegate_Imp1306(object p0, object p1, UnityEngine.Vector3 p2)
+        public HKSpriteMonsterL __Gen_Delegate_Imp1306(object p0, object p1, UnityEngine.Vector3 p2)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -260,7 +260,7 @@ namespace XLua
             
             
             PCall(L, 3, 1, oldTop);
-            HotFix_Project.HKSpriteMonsterL __gen_ret = (HotFix_Project.HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteMonsterL));
+            HKSpriteMonsterL __gen_ret = (HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteMonsterL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -299,7 +299,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteL __Gen_Delegate_Imp1308(object p0, object p1, object p2)
+        public HKSpriteL __Gen_Delegate_Imp1308(object p0, object p1, object p2)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -314,7 +314,7 @@ namespace XLua
             
             
             PCall(L, 3, 1, oldTop);
-            HotFix_Project.HKSpriteL __gen_ret = (HotFix_Project.HKSpriteL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteL));
+            HKSpriteL __gen_ret = (HKSpriteL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -326,7 +326,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteL __Gen_Delegate_Imp1309(object p0, object p1, float p2, float p3, object p4, HotFix_Project.HKSpriteDefine.HKSpritePower p5)
+        public HKSpriteL __Gen_Delegate_Imp1309(object p0, object p1, float p2, float p3, object p4, HKSpriteDefine.HKSpritePower p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -344,7 +344,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            HotFix_Project.HKSpriteL __gen_ret = (HotFix_Project.HKSpriteL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteL));
+            HKSpriteL __gen_ret = (HKSpriteL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -356,7 +356,7 @@ namespace XLua
         #endif
         }
         
-        public System.Collections.Generic.List<HotFix_Project.HKSpriteL> __Gen_Delegate_Imp1310(object p0, object p1, float p2, float p3, object p4, HotFix_Project.HKSpriteDefine.HKSpritePower p5)
+        public System.Collections.Generic.List<HKSpriteL> __Gen_Delegate_Imp1310(object p0, object p1, float p2, float p3, object p4, HKSpriteDefine.HKSpritePower p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -374,7 +374,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            System.Collections.Generic.List<HotFix_Project.HKSpriteL> __gen_ret = (System.Collections.Generic.List<HotFix_Project.HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HotFix_Project.HKSpriteL>));
+            System.Collections.Generic.List<HKSpriteL> __gen_ret = (System.Collections.Generic.List<HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HKSpriteL>));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -386,7 +386,7 @@ namespace XLua
         #endif
         }
         
-        public System.Collections.Generic.List<HotFix_Project.HKSpriteL> __Gen_Delegate_Imp1311(object p0, object p1, float p2, float p3, float p4, object p5, HotFix_Project.HKSpriteDefine.HKSpritePower p6)
+        public System.Collections.Generic.List<HKSpriteL> __Gen_Delegate_Imp1311(object p0, object p1, float p2, float p3, float p4, object p5, HKSpriteDefine.HKSpritePower p6)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -405,7 +405,7 @@ namespace XLua
             
             
             PCall(L, 7, 1, oldTop);
-            System.Collections.Generic.List<HotFix_Project.HKSpriteL> __gen_ret = (System.Collections.Generic.List<HotFix_Project.HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HotFix_Project.HKSpriteL>));
+            System.Collections.Generic.List<HKSpriteL> __gen_ret = (System.Collections.Generic.List<HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HKSpriteL>));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -474,7 +474,7 @@ namespace XLua
         #endif
         }
         
-        public System.Collections.Generic.List<HotFix_Project.HKSpriteL> __Gen_Delegate_Imp1314(object p0, object p1, HotFix_Project.HKSpellDefine.AttackRangeType p2, object p3, object p4, HotFix_Project.HKSpriteDefine.HKSpritePower p5)
+        public System.Collections.Generic.List<HKSpriteL> __Gen_Delegate_Imp1314(object p0, object p1, HKSpellDefine.AttackRangeType p2, object p3, object p4, HKSpriteDefine.HKSpritePower p5)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -492,7 +492,7 @@ namespace XLua
             
             
             PCall(L, 6, 1, oldTop);
-            System.Collections.Generic.List<HotFix_Project.HKSpriteL> __gen_ret = (System.Collections.Generic.List<HotFix_Project.HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HotFix_Project.HKSpriteL>));
+            System.Collections.Generic.List<HKSpriteL> __gen_ret = (System.Collections.Generic.List<HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HKSpriteL>));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -504,7 +504,7 @@ namespace XLua
         #endif
         }
         
-        public System.Collections.Generic.List<HotFix_Project.HKSpriteL> __Gen_Delegate_Imp1315(object p0, object p1, object p2, HotFix_Project.HKSpriteDefine.HKSpritePower p3)
+        public System.Collections.Generic.List<HKSpriteL> __Gen_Delegate_Imp1315(object p0, object p1, object p2, HKSpriteDefine.HKSpritePower p3)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -520,7 +520,7 @@ namespace XLua
             
             
             PCall(L, 4, 1, oldTop);
-            System.Collections.Generic.List<HotFix_Project.HKSpriteL> __gen_ret = (System.Collections.Generic.List<HotFix_Project.HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HotFix_Project.HKSpriteL>));
+            System.Collections.Generic.List<HKSpriteL> __gen_ret = (System.Collections.Generic.List<HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HKSpriteL>));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -532,7 +532,7 @@ namespace XLua
         #endif
         }
         
-        public System.Collections.Generic.List<HotFix_Project.HKSpriteL> __Gen_Delegate_Imp1316(object p0, object p1, object p2, HotFix_Project.HKSpellDefine.AttackRangeType p3, object p4)
+        public System.Collections.Generic.List<HKSpriteL> __Gen_Delegate_Imp1316(object p0, object p1, object p2, HKSpellDefine.AttackRangeType p3, object p4)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -549,7 +549,7 @@ namespace XLua
             
             
             PCall(L, 5, 1, oldTop);
-            System.Collections.Generic.List<HotFix_Project.HKSpriteL> __gen_ret = (System.Collections.Generic.List<HotFix_Project.HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HotFix_Project.HKSpriteL>));
+            System.Collections.Generic.List<HKSpriteL> __gen_ret = (System.Collections.Generic.List<HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HKSpriteL>));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -561,7 +561,7 @@ namespace XLua
         #endif
         }
         
-        public System.Collections.Generic.List<HotFix_Project.HKSpriteL> __Gen_Delegate_Imp1317(object p0)
+        public System.Collections.Generic.List<HKSpriteL> __Gen_Delegate_Imp1317(object p0)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -574,7 +574,7 @@ namespace XLua
             
             
             PCall(L, 1, 1, oldTop);
-            System.Collections.Generic.List<HotFix_Project.HKSpriteL> __gen_ret = (System.Collections.Generic.List<HotFix_Project.HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HotFix_Project.HKSpriteL>));
+            System.Collections.Generic.List<HKSpriteL> __gen_ret = (System.Collections.Generic.List<HKSpriteL>)translator.GetObject(L, oldTop + 1, typeof(System.Collections.Generic.List<HKSpriteL>));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -586,7 +586,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKHeroL __Gen_Delegate_Imp1318(object p0, int p1)
+        public HKHeroL __Gen_Delegate_Imp1318(object p0, int p1)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -600,7 +600,7 @@ namespace XLua
             
             
             PCall(L, 2, 1, oldTop);
-            HotFix_Project.HKHeroL __gen_ret = (HotFix_Project.HKHeroL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKHeroL));
+            HKHeroL __gen_ret = (HKHeroL)translator.GetObject(L, oldTop + 1, typeof(HKHeroL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -612,7 +612,7 @@ namespace XLua
         #endif
         }
         
-        public UnityEngine.GameObject __Gen_Delegate_Imp1319(object p0, HotFix_Project.HKSpriteDefine.HKPlayerState p1)
+        public UnityEngine.GameObject __Gen_Delegate_Imp1319(object p0, HKSpriteDefine.HKPlayerState p1)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -638,7 +638,7 @@ namespace XLua
         #endif
         }
         
-        public void __Gen_Delegate_Imp1320(HotFix_Project.HKSpriteDefine.HKPlayerState p0, object p1)
+        public void __Gen_Delegate_Imp1320(HKSpriteDefine.HKPlayerState p0, object p1)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -662,7 +662,7 @@ namespace XLua
         #endif
         }
         
-        public HotFix_Project.HKSpriteMonsterL __Gen_Delegate_Imp1321(object p0, object p1, object p2)
+        public HKSpriteMonsterL __Gen_Delegate_Imp1321(object p0, object p1, object p2)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -677,7 +677,7 @@ namespace XLua
             
             
             PCall(L, 3, 1, oldTop);
-            HotFix_Project.HKSpriteMonsterL __gen_ret = (HotFix_Project.HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HotFix_Project.HKSpriteMonsterL));
+            HKSpriteMonsterL __gen_ret = (HKSpriteMonsterL)translator.GetObject(L, oldTop + 1, typeof(HKSpriteMonsterL));
             LuaAPI.lua_settop(L, oldTop - 1);
             
             
@@ -847,7 +847,7 @@ namespace XLua
         #endif
         }
         
-        public int __Gen_Delegate_Imp1328(object p0, HotFix_Project.HKSpriteDefine.HKPlayerState p1)
+        public int __Gen_Delegate_Imp1328(object p0, HKSpriteDefine.HKPlayerState p1)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
@@ -873,7 +873,7 @@ namespace XLua
         #endif
         }
         
-        public void __Gen_Delegate_Imp1329(object p0, HotFix_Project.HKSpriteDefine.HKPlayerState p1, object p2, int p3)
+        public void __Gen_Delegate_Imp1329(object p0, HKSpriteDefine.HKPlayerState p1, object p2, int p3)
         {
         #if THREAD_SAFT || HOTFIX_ENABLE
             System.Threading.Monitor.Enter(luaEnv.luaEnvLock);
