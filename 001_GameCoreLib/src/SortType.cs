@@ -1,0 +1,7 @@
+/// <summary>
+/// 背包物品的排序方式
+/// </summary>
+public enum SortType
+{
+    Capacity,
+}
