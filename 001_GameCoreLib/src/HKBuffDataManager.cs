@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Data.Spv;
 using SPLite;
+using static HKBuffDefine;
 
 /// <summary>
 /// Indexes buff rows by id, with each id keeping its rows for every level, and caches the parsed
