@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// 节点：跑到一个位置（转向它，以精灵的移动速度前进），到达后待机
+/// </summary>
+public class HKAi_MoveToPos : HKAiNode
+{
+    private readonly Vector3 targetPos;
+
+    public HKAi_MoveToPos(HKSpriteL _ownerL, Vector3 _targetPos) : base(_ownerL)
+    {
+        targetPos = _targetPos;
+    }
+
+    public override NodeState Process()
+    {
+        if (null == ownerL || ownerL.IsDead())
+        {
+            return NodeState.Inactive;
+        }
+        Transform trans = ownerL.HKTransform;
+        Vector3 dir = targetPos - trans.position;
+        dir.y = 0;
+        float step = (null != ownerL.Data ? ownerL.Data.move_speed : 0f) * Time.deltaTime;
+        // Arrived once this frame's step would reach the point (or the sprite can't move at all).
+        if (dir.magnitude <= step || step <= 0f)
+        {
+            if (step > 0f)
+            {
+                trans.position = new Vector3(targetPos.x, trans.position.y, targetPos.z);
+            }
+            ownerL.Idle();
+            return NodeState.Inactive;
+        }
+        trans.rotation = Quaternion.LookRotation(dir);
+        if (!ownerL.IsRun())
+        {
+            ownerL.Run();
+        }
+        trans.position += dir.normalized * step;
+        return NodeState.Active;
+    }
+}
