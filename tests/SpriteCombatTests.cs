@@ -125,6 +125,26 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
+    public void AHitWithKnockbackPushesTheTargetAlongTheHitForItsDuration()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        HKSpriteMonsterL monster = AddMonster(0, 0, 100, new Vector3(0, 0, 1));
+        var spell = new HKSpellDataL(new table_skill { id = 1001 }, player);
+        HKAttackParams hit = spell.PackageAttackParams(player, monster);
+        hit.hitBackDuration = 0.3f;
+        hit.hitBackSpeed = 20f;
+
+        spell.CallInjuredFunction(hit);
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+
+        Assert.Equal(7f, monster.HKTransform.position.z, 3);
+        Assert.Equal(0f, monster.HKTransform.position.x, 3);
+    }
+
+    [Fact]
     public void AnInvincibleSpriteLosesNoHP()
     {
         HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
@@ -152,5 +172,29 @@ public class SpriteCombatTests : IDisposable
         var found = Manager.FindSpritesByTransform(player.HKTransform, 5, 90, player, HKSpriteDefine.HKSpritePower.Enemy);
 
         Assert.Equal(new HKSpriteL[] { inFront }, found.ToArray());
+    }
+
+    [Fact]
+    public void ADropLandsAndIsPickedUpOnlyWhenTheHeroComesNear()
+    {
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 9, HP = 500, hp_max = 500 });
+        HKSpriteManager.heroId = 9;
+        HKHeroL hero = Manager.HeroEnterMap(new Vector3(20, 0, 0));
+        HKDroper picked = null;
+        HKDroper drop = HKDroper.AddDrop(new[] { new table_item_model { id = 1311 } }, Vector3.zero, d => picked = d)[0];
+
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Equal(HKDroper.ActionType.Idle, drop.currentActionType);
+        Assert.Null(picked);
+
+        hero.HKTransform.position = drop.transform.position;
+        for (int i = 0; i < 10; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Same(drop, picked);
     }
 }
