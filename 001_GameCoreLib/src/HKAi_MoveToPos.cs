@@ -21,14 +21,18 @@ public class HKAi_MoveToPos : HKAiNode
         Transform trans = ownerL.HKTransform;
         Vector3 dir = targetPos - trans.position;
         dir.y = 0;
-        float step = (null != ownerL.Data ? ownerL.Data.move_speed : 0f) * Time.deltaTime;
-        // Arrived once this frame's step would reach the point (or the sprite can't move at all).
-        if (dir.magnitude <= step || step <= 0f)
+        float speed = null != ownerL.Data ? ownerL.Data.move_speed : 0f;
+        if (speed <= 0f)
         {
-            if (step > 0f)
-            {
-                trans.position = new Vector3(targetPos.x, trans.position.y, targetPos.z);
-            }
+            // A sprite that can't move never gets there.
+            ownerL.Idle();
+            return NodeState.Inactive;
+        }
+        float step = speed * Time.deltaTime;
+        // Arrived once this frame's step reaches the point.
+        if (dir.magnitude <= step)
+        {
+            trans.position = new Vector3(targetPos.x, trans.position.y, targetPos.z);
             ownerL.Idle();
             return NodeState.Inactive;
         }
