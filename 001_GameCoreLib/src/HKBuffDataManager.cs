@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using static HKBuffDefine;
 
 /// <summary>
 /// Indexes buff rows by id, with each id keeping its rows for every level, and caches the parsed
