@@ -1,5 +1,5 @@
 using UnityEngine;
-using HKCustomDefine;
+using static HKCustomDefine;
 
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.DestinyBoxOpenWindow,
     LayerType = WindowLayerType.ModalWindow)]

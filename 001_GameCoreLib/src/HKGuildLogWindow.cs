@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GameCoreLib;
-using HKUIDefine;
+using static HKUIDefine;
 using UnityEngine;
 
 /// <summary>

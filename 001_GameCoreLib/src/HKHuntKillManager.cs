@@ -306,7 +306,7 @@ public class HKHuntKillManager : HKSingletonMonoBehaviour<HKHuntKillManager>
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.FightButton, true);
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.JoyPanel, true);
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IdleForce();
-        HKGuanQiaPlay.LordTrap(UI.JoyPanel.JoyPanelLeft.JoyPadDirection.Right);
+        HKGuanQiaPlay.LordTrap(GameCoreLib.UI.JoyPanel.JoyPanelLeft.JoyPadDirection.Right);
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.AddSubNode(new HKAi_MoveToPos(HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero, SceneLieShaMovePostion));
     }
     /// <summary>

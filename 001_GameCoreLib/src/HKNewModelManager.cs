@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using HKModuleDefine;
+using static HKModuleDefine;
 /// <summary>
 /// Singleton that rebuilds the lists of open activity modules and shown limited-time gift packages.
 /// </summary>

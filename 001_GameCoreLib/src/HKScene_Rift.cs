@@ -1,5 +1,5 @@
 using System;
-using HKUIDefine;
+using static HKUIDefine;
 using UnityEngine;
 
 public class HKScene_Rift : HKSceneStateBaseModel

@@ -1,6 +1,6 @@
 using System;
 using GameCoreLib;
-using HKModuleDefine;
+using static HKModuleDefine;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GameCoreLib;
-using HKModuleDefine;
-using HKUIDefine;
+using static HKModuleDefine;
+using static HKUIDefine;
 using UnityEngine;
 
 [HKUITypeDefine(WindowType = WindowType.GuildMainWindow, LayerType = WindowLayerType.PrimaryWindow)]

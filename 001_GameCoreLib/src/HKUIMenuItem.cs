@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using HKModuleDefine;
+using static HKModuleDefine;
 /// <summary>
 /// Tab button that swaps the background and selected sprites, recolours the label on selection, and
 /// shows an optional red badge.

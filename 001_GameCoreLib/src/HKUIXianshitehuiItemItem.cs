@@ -73,9 +73,9 @@ public class HKUIXianshitehuiItemItem : MonoBehaviour
         labelNum.text = _model.Model.item_num.ToString();
 
         string spriteName = HKItemDefine.GetQualityImage(currModel.ItemDataBase.grade);
-        GameCore.HKIconManager.SetImage(m_Equip_gradeLeft, 
+        HKIconManager.SetImage(m_Equip_gradeLeft, 
             GameCore.HKAtlasDefine.COMMON_ICON_N, spriteName);
-        GameCore.HKIconManager.SetImage(m_Icon,
+        HKIconManager.SetImage(m_Icon,
            GameCore.HKAtlasDefine.ITEM_ICON_N, currModel.ItemDataBase.icon);
 
         SetBuyState(currModel.buyOver);
