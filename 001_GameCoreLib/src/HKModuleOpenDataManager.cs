@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Tells whether a module is open to the player: a module opens at its unlock level in the
+/// module-open table (a module without a row is always open). Newly opened modules wait in
+/// waitShowEffectList until the menu has shown their unlock effect.
+/// </summary>
+public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenDataManager>
+{
+    /// <summary>
+    /// Whether the menu may play unlock effects now.
+    /// </summary>
+    public static bool AllowShowOpenEffect = true;
+
+    public List<HKModuleDefine.moduleType> waitShowEffectList = new List<HKModuleDefine.moduleType>();
+
+    /// <summary>
+    /// True when the hero's level reaches the module's unlock level. With _showTip a closed module
+    /// tells the player the level it opens at.
+    /// </summary>
+    public bool IsOpen(HKModuleDefine.moduleType _type, bool _showTip = false)
+    {
+        table_model_open row = DataBaseManager<HKModuleOpenManager, table_model_open>.GetInstance().GetModuleOpenDataByModuleId(_type);
+        if (null == row)
+        {
+            return true;
+        }
+        var hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        int level = null != hero ? hero.Data.level : 0;
+        if (level >= row.unlock_level)
+        {
+            return true;
+        }
+        if (_showTip)
+        {
+            HKSingletonMonoBehaviour<HKMsgTipsTools>.GetInstance().sendRoleMsg(string.Format(HKI18NDefine.kaiqi, row.unlock_level), 0);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// The menu has shown the module's unlock effect: it no longer waits.
+    /// </summary>
+    public void UnLockModule(HKModuleDefine.moduleType _type)
+    {
+        waitShowEffectList.Remove(_type);
+    }
+}
