@@ -1,6 +1,7 @@
 /// <summary>
-/// Sprite names of the UI icons. The atlases are not in the repo: the names here follow one
-/// pattern a kind of icon (a guess) and must match the atlases they are looked up in.
+/// Sprite names of the UI icons. The atlases are not in the repo. A named icon is its field name;
+/// the element icons are the names the code gives them (SoulWeakenWindowData); the other icons
+/// are named nowhere in the code, so they give no sprite name (empty) until the atlases come.
 /// </summary>
 public class HKIconDefine
 {
@@ -11,12 +12,23 @@ public class HKIconDefine
     public static string city_menu_bottom_right_button_icon_show = "city_menu_bottom_right_button_icon_show";
     public static string city_menu_bottom_right_button_icon_hide = "city_menu_bottom_right_button_icon_hide";
 
+    // The element icons, as SoulWeakenWindowData names them for the player states.
+    private static readonly System.Collections.Generic.Dictionary<HKSpriteDefine.HKElementDefine, string> elementIcons = new System.Collections.Generic.Dictionary<HKSpriteDefine.HKElementDefine, string>
+    {
+        { HKSpriteDefine.HKElementDefine.ICE, "Icon_Element01" },
+        { HKSpriteDefine.HKElementDefine.FIRE, "Icon_Element02" },
+        { HKSpriteDefine.HKElementDefine.LIGHT, "Icon_Element03" },
+        { HKSpriteDefine.HKElementDefine.WIND, "Icon_Element04" },
+        { HKSpriteDefine.HKElementDefine.THUNDER, "Icon_Element05" },
+        { HKSpriteDefine.HKElementDefine.POISON, "Icon_Element06" },
+    };
+
     /// <summary>
     /// Round head icon of an occupation.
     /// </summary>
     public static string getHeadIconByOcc(int _occ)
     {
-        return "head_" + _occ;
+        return string.Empty;
     }
 
     /// <summary>
@@ -24,17 +36,24 @@ public class HKIconDefine
     /// </summary>
     public static string getRectHeadIconByOcc(int _occ)
     {
-        return "head_rect_" + _occ;
+        return string.Empty;
     }
 
+    /// <summary>
+    /// The element's icon; empty for no element.
+    /// </summary>
     public static string GetIconNameByElement(HKSpriteDefine.HKElementDefine _element)
     {
-        return "element_" + _element.ToString().ToLower();
+        string icon;
+        return elementIcons.TryGetValue(_element, out icon) ? icon : string.Empty;
     }
 
+    /// <summary>
+    /// The element's grey icon (named nowhere in the code).
+    /// </summary>
     public static string GetGrayIconNameByElment(HKSpriteDefine.HKElementDefine _element)
     {
-        return GetIconNameByElement(_element) + "_gray";
+        return string.Empty;
     }
 
     /// <summary>
@@ -42,27 +61,27 @@ public class HKIconDefine
     /// </summary>
     public static string GetQualityImage(int _quality)
     {
-        return "quality_" + _quality;
+        return string.Empty;
     }
 
     public static string GetQualityJuexingImage(int _grade)
     {
-        return "quality_juexing_" + _grade;
+        return string.Empty;
     }
 
     public static string GetQualityLight(int _grade)
     {
-        return "quality_light_" + _grade;
+        return string.Empty;
     }
 
     public static string GetMercenGradeIcon(int _grade)
     {
-        return "mercen_grade_" + _grade;
+        return string.Empty;
     }
 
     public static string GetMercenGradeKuang(int _grade)
     {
-        return "mercen_grade_kuang_" + _grade;
+        return string.Empty;
     }
 
     /// <summary>
@@ -70,7 +89,7 @@ public class HKIconDefine
     /// </summary>
     public static string GetPayTypeIcon(int _payType)
     {
-        return "pay_type_" + _payType;
+        return string.Empty;
     }
 
     /// <summary>
@@ -78,6 +97,6 @@ public class HKIconDefine
     /// </summary>
     public static string GetEquipPositionIcon(HKItemDefine.装备部位 _pos)
     {
-        return "equip_pos_" + (int)_pos;
+        return string.Empty;
     }
 }
