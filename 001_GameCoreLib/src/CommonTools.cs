@@ -311,7 +311,7 @@ public static partial class CommonTools
 
     /// <summary>
     /// Reward strings "id#num#occ|..." as items: entries for another occupation are left out
-    /// (an entry without occupation, or occupation 0, is for all).
+    /// (an entry without occupation, or occupation 0 or -1, is for all).
     /// </summary>
     public static List<HKParseItemModel> ParseItemConfig(string _str, char _itemSplit = '|', char _fieldSplit = '#')
     {
@@ -321,7 +321,7 @@ public static partial class CommonTools
         {
             string[] fields = item.Split(_fieldSplit);
             int occ;
-            if (fields.Length > 2 && int.TryParse(fields[2], out occ) && occ != 0 && occ != occupation)
+            if (fields.Length > 2 && int.TryParse(fields[2], out occ) && occ != 0 && occ != -1 && occ != occupation)
             {
                 continue;
             }
