@@ -177,11 +177,21 @@ public static partial class CommonTools
     }
 
     /// <summary>
-    /// A count shown on items and prices.
+    /// A count shown on items and prices (HKNumberUtil's format).
     /// </summary>
+    public static string ItemValueFormat(int _value)
+    {
+        return HKNumberUtil.ItemValueFormat(_value);
+    }
+
     public static string ItemValueFormat(long _value)
     {
-        return HKNumberUtil.CurrencyDisplayRules(_value);
+        return HKNumberUtil.ItemValueFormat(_value);
+    }
+
+    public static string ItemValueFormat(float _value)
+    {
+        return HKNumberUtil.ItemValueFormat(_value);
     }
 
     /// <summary>

@@ -1,17 +1,10 @@
-using System.Collections.Generic;
-using UnityEngine;
-
 /// <summary>
-/// Plays the game's sounds by name: one background music at a time, sound effects and looping
-/// sounds. Each sound is an AudioObject under one root object.
+/// Plays the game's sounds by name through the audio toolkit: one background music at a time,
+/// sound effects and looping sounds.
 /// </summary>
 public static class HKAudio
 {
-    private static GameObject root;
-    private static string currentBGM;
-    private static AudioObject bgmObject;
     private static float effectVolume = 1f;
-    private static Dictionary<string, AudioObject> loops = new Dictionary<string, AudioObject>();
 
     /// <summary>
     /// Plays a sound effect once.
@@ -22,16 +15,19 @@ public static class HKAudio
         {
             return null;
         }
-        return CreateAudio(_name);
+        return AudioController.Play(_name, _volume);
     }
 
+    /// <summary>
+    /// Plays a sound effect at the volume SetAudioEffectVolum set.
+    /// </summary>
     public static void PlayGuildSFX(string _name)
     {
         Play(_name, effectVolume);
     }
 
     /// <summary>
-    /// Plays a sound until its AudioObject is stopped.
+    /// Plays a sound until it is stopped.
     /// </summary>
     public static AudioObject PlayLoopAudio(string _name)
     {
@@ -39,9 +35,7 @@ public static class HKAudio
         {
             return null;
         }
-        AudioObject audio = CreateAudio(_name);
-        loops[_name] = audio;
-        return audio;
+        return AudioController.PlayLoop(_name);
     }
 
     /// <summary>
@@ -49,72 +43,40 @@ public static class HKAudio
     /// </summary>
     public static void PlayMusic(string _name, float _volume = 1f)
     {
-        if (string.IsNullOrEmpty(_name) || _name == currentBGM)
+        if (string.IsNullOrEmpty(_name) || _name == GetCurrentBGM())
         {
             return;
         }
-        if (null != currentBGM)
-        {
-            Stop(currentBGM);
-        }
-        currentBGM = _name;
-        bgmObject = CreateAudio(_name);
+        AudioController.PlayMusic(_name, _volume);
     }
 
     public static bool IsPlaying(string _name)
     {
-        if (string.IsNullOrEmpty(_name))
-        {
-            return false;
-        }
-        AudioObject loop;
-        return _name == currentBGM || (loops.TryGetValue(_name, out loop) && null != loop);
+        return !string.IsNullOrEmpty(_name) && AudioController.IsPlaying(_name);
     }
 
     public static void Stop(string _name)
     {
-        if (_name == currentBGM && null != currentBGM)
+        if (!string.IsNullOrEmpty(_name))
         {
-            if (null != bgmObject)
-            {
-                bgmObject.Stop();
-            }
-            bgmObject = null;
-            currentBGM = null;
+            AudioController.Stop(_name);
         }
-        AudioObject loop;
-        if (null != _name && loops.TryGetValue(_name, out loop))
-        {
-            if (null != loop)
-            {
-                loop.Stop();
-            }
-            loops.Remove(_name);
-        }
-    }
-
-    public static string GetCurrentBGM()
-    {
-        return currentBGM;
     }
 
     /// <summary>
-    /// The volume of the guide's sound effects.
+    /// The name of the music playing; null when none plays.
+    /// </summary>
+    public static string GetCurrentBGM()
+    {
+        AudioObject music = AudioController.GetCurrentMusic();
+        return null != music && AudioController.IsPlaying(music.audioID) ? music.audioID : null;
+    }
+
+    /// <summary>
+    /// The volume PlayGuildSFX plays at.
     /// </summary>
     public static void SetAudioEffectVolum(float _volume)
     {
         effectVolume = _volume;
-    }
-
-    private static AudioObject CreateAudio(string _name)
-    {
-        if (null == root)
-        {
-            root = new GameObject("HKAudio");
-            Object.DontDestroyOnLoad(root);
-        }
-        GameObject go = new GameObject(_name);
-        go.transform.parent = root.transform;
-        return go.AddComponent<AudioObject>();
     }
 }

@@ -97,7 +97,7 @@ public class HKUIWindowBase : MonoBehaviour
     /// </summary>
     protected void OnEvent(int _eventId, Action<object> _callback)
     {
-        HKSingletonMonoBehaviour<HKEventController>.GetInstance().AddGlobleEventListener<object>(this, _eventId, _callback);
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().AddGlobleEventListener(this, _eventId, _callback);
         if (!registeredEvents.Contains(_eventId))
         {
             registeredEvents.Add(_eventId);

@@ -121,7 +121,7 @@ namespace GameCoreLib
                 return null;
             }
             GameObject prefab = LoadPrefab(_type, windowClass);
-            GameObject go = null != prefab ? NGUITools.AddChild(GetLayerRoot(GetWinLayerByWinType(_type)), prefab) : NGUITools.AddChild(GetLayerRoot(GetWinLayerByWinType(_type)));
+            GameObject go = NGUITools.AddChild(GetLayerRoot(GetWinLayerByWinType(_type)), prefab);
             go.name = windowClass.Name;
             HKUIWindowBase window = go.GetComponent(windowClass) as HKUIWindowBase;
             if (null == window)
@@ -287,7 +287,7 @@ namespace GameCoreLib
             GameObject layerRoot;
             if (!layerRoots.TryGetValue(_layerType, out layerRoot) || null == layerRoot)
             {
-                layerRoot = NGUITools.AddChild(root);
+                layerRoot = NGUITools.AddChild(root, null);
                 layerRoot.name = _layerType.ToString();
                 layerRoots[_layerType] = layerRoot;
             }
