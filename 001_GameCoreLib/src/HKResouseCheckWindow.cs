@@ -3,7 +3,9 @@ using GameCoreLib;
 
 /// <summary>
 /// The window shown while resources are checked at start. It can ask the player to accept the
-/// play-time (anti-addiction) notice before going on.
+/// play-time (anti-addiction) notice. The build holds every resource, so the check finds nothing
+/// to download and ends on the window's first frame, which moves the app flow on to the resource
+/// update state.
 /// </summary>
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.ResouseCheckWindow, LayerType = WindowLayerType.PrimaryWindow)]
 public class HKResouseCheckWindow : HKUIWindowBase
@@ -12,12 +14,30 @@ public class HKResouseCheckWindow : HKUIWindowBase
 
     private Action onFangChengMiConfirm;
 
+    private bool checkDone;
+
     private void Awake()
     {
         if (null != fangChengMiConfirmBtn)
         {
             EventDelegate.Add(fangChengMiConfirmBtn.onClick, OnFangChengMiConfirm);
         }
+    }
+
+    public override void OnOpen()
+    {
+        base.OnOpen();
+        checkDone = false;
+    }
+
+    private void Update()
+    {
+        if (checkDone)
+        {
+            return;
+        }
+        checkDone = true;
+        HKAppMain.ChagneToAppSatate(typeof(HKAppStateResUpdate));
     }
 
     /// <summary>
