@@ -4,58 +4,56 @@ using System.Collections.Generic;
 namespace VelbeLio
 {
     /// <summary>
-    /// The message beans of one command id: Borrow gives a returned one, emptied, or a new one tied
-    /// to the factory; Return keeps it for the next Borrow. Pools sort by command id.
+    /// The message beans of one command id: Borrow hands out a returned bean, or a new one from
+    /// the factory; Return wipes the bean's parameters and keeps it.
     /// </summary>
-    public class Pool : IComparable<Pool>
+    public class Pool : IComparable
     {
-        private readonly int commandId;
+        private readonly int cmdID;
         private readonly HKMessageBeanFactory factory;
-        private readonly Stack<HKMessageBean> free = new Stack<HKMessageBean>();
-        private int made;
+        private readonly Stack<IPooledObject> idle = new Stack<IPooledObject>();
+        private int created;
 
-        public Pool(int _commandId, HKMessageBeanFactory _factory)
+        public Pool(int cmdID, HKMessageBeanFactory factory)
         {
-            commandId = _commandId;
-            factory = _factory;
+            this.cmdID = cmdID;
+            this.factory = factory;
         }
 
         public IPooledObject Borrow()
         {
-            HKMessageBean bean;
-            if (free.Count > 0)
+            if (idle.Count > 0)
             {
-                bean = free.Pop();
+                return idle.Pop();
             }
-            else
-            {
-                bean = new HKMessageBean();
-                bean.setObjectFactory(factory);
-                made++;
-            }
-            bean.commandId = commandId;
-            return bean;
+            created++;
+            return factory.CreateMessageBean(cmdID);
         }
 
-        public void Return(IPooledObject _obj)
+        public void Return(IPooledObject obj)
         {
-            HKMessageBean bean = _obj as HKMessageBean;
-            if (bean == null || free.Contains(bean))
+            HKMessageBean bean = obj as HKMessageBean;
+            if (bean != null)
             {
-                return;
+                // A shorter message later must not carry this one's tail bytes.
+                bean.removeData();
+                bean.getbuff().SetLength(0);
             }
-            bean.removeData();
-            free.Push(bean);
+            if (!idle.Contains(obj))
+            {
+                idle.Push(obj);
+            }
         }
 
-        public int CompareTo(Pool _other)
+        public int CompareTo(object obj)
         {
-            return _other == null ? 1 : commandId.CompareTo(_other.commandId);
+            Pool other = obj as Pool;
+            return other == null ? 1 : cmdID.CompareTo(other.cmdID);
         }
 
         public override string ToString()
         {
-            return string.Format("pool {0}: {1} made, {2} free", commandId, made, free.Count);
+            return string.Format("pool {0}: {1} made, {2} idle", cmdID, created, idle.Count);
         }
     }
 }
