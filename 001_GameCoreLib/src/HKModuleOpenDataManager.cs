@@ -16,7 +16,8 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
 
     /// <summary>
     /// True when the hero's level reaches the module's unlock level. With _showTip a closed module
-    /// tells the player the level it opens at.
+    /// tells the level it opens at. (That tip is meant for the floating tips, HKMsgTipsTools, which
+    /// waits for HKMsgObj to build; until then it goes to the log.)
     /// </summary>
     public bool IsOpen(HKModuleDefine.moduleType _type, bool _showTip = false)
     {
@@ -33,9 +34,14 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
         }
         if (_showTip)
         {
-            HKSingletonMonoBehaviour<HKMsgTipsTools>.GetInstance().sendRoleMsg(string.Format(HKI18NDefine.kaiqi, row.unlock_level), 0);
+            HKDebug.Log(string.Format(HKI18NDefine.kaiqi, row.unlock_level), "HKDEBUG");
         }
         return false;
+    }
+
+    public bool IsOpen(System.Enum _type, bool _showTip = false)
+    {
+        return IsOpen((HKModuleDefine.moduleType)_type, _showTip);
     }
 
     /// <summary>
