@@ -113,7 +113,7 @@ public class HKItemDataManager : DataBaseManager<HKItemDataManager, table_item_m
             {
                 continue;
             }
-            switch (item.e_pos)
+            switch ((HKItemDefine.装备部位)item.equipment_position)
             {
                 case HKItemDefine.装备部位.时装武器:
                 case HKItemDefine.装备部位.时装护手:

@@ -2,7 +2,6 @@ using CatLib;
 using XLua;
 
 using ElnoDex;
-using HKUI;
 using UnityEngine.SceneManagement;
 
 namespace GameCoreLib
