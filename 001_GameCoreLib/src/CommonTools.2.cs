@@ -278,6 +278,14 @@ public static partial class CommonTools
     }
 
     /// <summary>
+    /// Shows the main task's progress (the task progress window) on the city screen.
+    /// </summary>
+    public static void ShowMainTaskProgress()
+    {
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.TaskProgressWindow, false);
+    }
+
+    /// <summary>
     /// Opens the hide-other-players'-titles switch at this place.
     /// </summary>
     public static void OpenHideOtherTitle(Vector3 _position)
