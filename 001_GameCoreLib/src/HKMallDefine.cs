@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The shops, and what the shop windows show for each.
 /// </summary>
-public class HKMallDefine
+public partial class HKMallDefine
 {
     /// <summary>
     /// A shop is a row of the shop table (table_shop_multi_type, looked up by (int)type) and is

@@ -1,7 +1,7 @@
 /// <summary>
 /// Team kinds (what a team is formed for) and their rules.
 /// </summary>
-public class HKTeamDefine
+public partial class HKTeamDefine
 {
     /// <summary>
     /// Sent to and read from the server as a byte and written as a number into chat links; no
