@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The activity table (activity): activities by id and by the module they belong to.
+/// </summary>
+[DataManager("activity", null)]
+public class HKTableActivityDataManager : DataBaseManager<HKTableActivityDataManager, table_activity>
+{
+    private Dictionary<int, table_activity> activities = new Dictionary<int, table_activity>();
+
+    public override void LoadTableData(string _tableName, string _typeFullName)
+    {
+        base.LoadTableData(_tableName, _typeFullName);
+        activities.Clear();
+        for (int i = 0; i < rawDatas.Count; i++)
+        {
+            if (null != rawDatas[i] && !activities.ContainsKey(rawDatas[i].id))
+            {
+                activities.Add(rawDatas[i].id, rawDatas[i]);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The activity with this id; null when there is none.
+    /// </summary>
+    public table_activity GetActivityById(int _id)
+    {
+        table_activity activity;
+        activities.TryGetValue(_id, out activity);
+        return activity;
+    }
+
+    /// <summary>
+    /// The (first) activity of this module; null when there is none.
+    /// </summary>
+    public table_activity GetActivityByModelId(int _moduleId)
+    {
+        for (int i = 0; i < rawDatas.Count; i++)
+        {
+            if (null != rawDatas[i] && rawDatas[i].activity_model_id == _moduleId)
+            {
+                return rawDatas[i];
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// When the module's activity is open (its time text); empty when it has none.
+    /// </summary>
+    public string GetOpenTime(int _moduleId)
+    {
+        table_activity activity = GetActivityByModelId(_moduleId);
+        return null != activity ? activity.time_des : string.Empty;
+    }
+}
