@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Utilities;
 
-using UnityEngine.Experimental.Rendering;
 
 namespace GameCoreLib
 {
