@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using GameCoreLib;
 
 /// <summary>
@@ -6,7 +5,7 @@ using GameCoreLib;
 /// the rune and magic properties it comes with. onWinClose runs when the window closes.
 /// </summary>
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.ItemInfomationWindow, LayerType = WindowLayerType.ModalWindow)]
-public class HKUIItemInfomationWindow : HKUIWindowBase
+public partial class HKUIItemInfomationWindow : HKUIWindowBase
 {
     public delegate void OnWinCloseDelegate();
 
@@ -19,20 +18,18 @@ public class HKUIItemInfomationWindow : HKUIWindowBase
     public int runeId;
     public int runeLevel;
     public int runeOdds;
-    public List<HKProperty> magicProperties = new List<HKProperty>();
 
     public void Init(int _itemId)
     {
-        Init(_itemId, 0, 0, 0, null);
+        itemId = _itemId;
+        runeId = 0;
+        runeLevel = 0;
+        runeOdds = 0;
+        ShowItem(_itemId);
     }
 
-    public void Init(int _itemId, int _runeId, int _runeLevel, int _runeOdds, List<HKProperty> _magicProperties)
+    private void ShowItem(int _itemId)
     {
-        itemId = _itemId;
-        runeId = _runeId;
-        runeLevel = _runeLevel;
-        runeOdds = _runeOdds;
-        magicProperties = null != _magicProperties ? _magicProperties : new List<HKProperty>();
         table_item_model item = DataBaseManager<HKItemDataManager, table_item_model>.GetInstance().GetItemDataById(_itemId);
         if (null == item)
         {

@@ -1,12 +1,10 @@
-using System.Collections.Generic;
-
 /// <summary>
 /// A good of a shop (guild shop, arena shop, level packages): the item, the shop type, its
 /// prices (normal and for guild members at a guild level), how it is paid, its purchase limit
 /// and what is left of it, its sale state and discount (in tenths), and for equipment the rune
 /// and magic properties it comes with.
 /// </summary>
-public class ShopItemModel
+public partial class ShopItemModel
 {
     public int id;
     public int item_id;
@@ -23,7 +21,6 @@ public class ShopItemModel
     public int runeId;
     public int runeLevel;
     public int runeOdds;
-    public List<HKProperty> magciProperties = new List<HKProperty>();
 
     /// <summary>
     /// The good's item.
