@@ -13,7 +13,7 @@ namespace GameCoreLib
     /// they were opened.
     /// </summary>
     [HKSingletonTag]
-    public class UI
+    public partial class UI
     {
         private const string RootName = "HKUI Root(2D)";
         private const string DefaultPrefabFolder = "HKUI/Prefab";
@@ -260,21 +260,18 @@ namespace GameCoreLib
         }
 
         /// <summary>
-        /// The prefab named in the window path table, or else the prefab named after the window class.
+        /// The prefab named in the window path table (FindPrefabPath, in the second piece of this
+        /// class), or else the prefab named after the window class.
         /// </summary>
         private GameObject LoadPrefab(HKUIDefine.WindowType _type, Type _windowClass)
         {
             string folder = DefaultPrefabFolder;
             string name = _windowClass.Name;
-            WindowModel model = HKSingletonMonoBehaviour<HKUIWindowDataManager>.GetInstance().getModelByType(_type);
-            if (null != model && !string.IsNullOrEmpty(model.Path))
-            {
-                int slash = model.Path.LastIndexOf('/');
-                folder = slash > 0 ? model.Path.Substring(0, slash) : string.Empty;
-                name = model.Path.Substring(slash + 1);
-            }
+            FindPrefabPath(_type, ref folder, ref name);
             return HKResLoad.GetInstance().Load(name, true, AssetBundleType.Prefab, folder, false) as GameObject;
         }
+
+        partial void FindPrefabPath(HKUIDefine.WindowType _type, ref string _folder, ref string _name);
 
         private GameObject GetLayerRoot(WindowLayerType _layerType)
         {
