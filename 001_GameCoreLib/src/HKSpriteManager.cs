@@ -45,6 +45,14 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     private int localIdSeed;
 
     /// <summary>
+    /// 同GetInstance()
+    /// </summary>
+    public static HKSpriteManager _instance
+    {
+        get { return GetInstance(); }
+    }
+
+    /// <summary>
     /// 职业对应的角色模型路径
     /// </summary>
     public static string GetAvatarNameByOcc(HKSpriteDefine.HKPlayerState _occ)
@@ -97,6 +105,30 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     }
 
     /// <summary>
+    /// 主角进入地图：主角的数据按heroId从HKSpriteDataManager取，主角为人形态（HKHumanL，
+    /// 按名字找这个类，找不到时用HKHeroL）；没有主角数据时返回null
+    /// </summary>
+    public HKHeroL HeroEnterMap(Vector3 _position)
+    {
+        HKSpriteData data = HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().GetSpriteDataById(heroId);
+        if (null == data)
+        {
+            return null;
+        }
+        if (null != Hero)
+        {
+            RemoveSpriteL(Hero, true);
+        }
+        Type heroType = Type.GetType("HKHumanL") ?? typeof(HKHeroL);
+        HKHeroL hero = (HKHeroL)CreateSpriteObject(GetAvatarNameByOcc((HKSpriteDefine.HKPlayerState)data.occupation), "Hero_" + data.id, heroType);
+        Place(hero, _position, Vector3.zero);
+        hero.Init(data, data.id.ToString());
+        Hero = hero;
+        hero.Birth();
+        return hero;
+    }
+
+    /// <summary>
     /// 其它玩家进入地图；_localId为空时用角色id
     /// </summary>
     public HKPlayerL AddPlayerEnterMap(HKSpriteData _data, Vector3 _position, bool _isBirth, bool _isShowMercen, string _localId)
@@ -143,6 +175,32 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
             }
         }
         return player;
+    }
+
+    /// <summary>
+    /// 天梯（竞技场）的对手：同PVP机器人
+    /// </summary>
+    public HKPlayerL AddLadderRobot(HKSpriteData _data, Vector3 _position, string _avatarId, string _skill)
+    {
+        return AddPVPRobot(_data, _position, _avatarId, _skill, null == _data ? null : _data.id.ToString());
+    }
+
+    /// <summary>
+    /// 把_folder下名为_name的模型放进场景的_position。The last flag is false at its one caller and
+    /// nothing shows what it would change, so it changes nothing here.
+    /// </summary>
+    public GameObject AddGameObjectEnterMap(string _name, string _folder, Vector3 _position, bool _flag)
+    {
+        if (string.IsNullOrEmpty(_name))
+        {
+            return null;
+        }
+        string path = string.IsNullOrEmpty(_folder) ? _name : _folder + "/" + _name;
+        GameObject prefab = Resources.Load<GameObject>(path);
+        GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
+        go.name = _name;
+        go.transform.position = _position;
+        return go;
     }
 
     /// <summary>
@@ -439,6 +497,80 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         if (_isDestroy)
         {
             UnityEngine.Object.Destroy(_sprite.gameObject);
+        }
+    }
+    #endregion
+
+    #region 界面里的模型
+    /// <summary>
+    /// 按资源路径加载一个模型放进界面；_layerName为空时保持模型原来的层。路径为空时返回null
+    /// </summary>
+    private GameObject AddModelToUI(string _path, string _layerName)
+    {
+        if (string.IsNullOrEmpty(_path))
+        {
+            return null;
+        }
+        GameObject model = HKSingletonMonoBehaviour<HKLoadSpriteManager>.GetInstance().LoadSpriteByFullPath(_path);
+        if (null != model && !string.IsNullOrEmpty(_layerName))
+        {
+            int layer = LayerMask.NameToLayer(_layerName);
+            foreach (Transform t in model.GetComponentsInChildren<Transform>(true))
+            {
+                t.gameObject.layer = layer;
+            }
+        }
+        return model;
+    }
+
+    /// <summary>
+    /// 模型（表里配的资源路径）放进UI层
+    /// </summary>
+    public GameObject AddAvatarIdToUI(string _avatar)
+    {
+        return AddModelToUI(_avatar, "UI");
+    }
+
+    /// <summary>
+    /// 坐骑模型放进_layerName层
+    /// </summary>
+    public GameObject AddMountToUI(string _avatar, string _layerName)
+    {
+        return AddModelToUI(_avatar, _layerName);
+    }
+
+    /// <summary>
+    /// 翅膀模型放进_layerName层
+    /// </summary>
+    public GameObject AddWingToUI(string _modelName, string _layerName)
+    {
+        return AddModelToUI(_modelName, _layerName);
+    }
+
+    /// <summary>
+    /// 主角职业的模型放进UI层；没有主角时返回null
+    /// </summary>
+    public GameObject AddHeroToUI()
+    {
+        return null == Hero || null == Hero.Data ? null : AddOtherPlayerToUI(Hero.Data);
+    }
+
+    /// <summary>
+    /// 按数据里的职业把玩家模型放进UI层
+    /// </summary>
+    public GameObject AddOtherPlayerToUI(HKSpriteData _data)
+    {
+        return null == _data ? null : AddModelToUI(GetAvatarNameByOcc((HKSpriteDefine.HKPlayerState)_data.occupation), "UI");
+    }
+
+    /// <summary>
+    /// 收回界面里的坐骑模型
+    /// </summary>
+    public void RecoverMount(GameObject _mount)
+    {
+        if (null != _mount)
+        {
+            UnityEngine.Object.Destroy(_mount);
         }
     }
     #endregion
