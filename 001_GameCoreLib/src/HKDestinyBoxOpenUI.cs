@@ -1,5 +1,5 @@
 using UnityEngine;
-using HKCustomDefine;
+using static HKCustomDefine;
 using GameCoreLib;
 using GameHotfix.Framework.HKScript;
 
