@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// List item whose click handlers the Lua hotfix bridge wraps; the parameters follow the bridge's
+/// shared handler signatures, where none is shared they follow the sibling items (the item itself).
+/// </summary>
+public class HKFashionTypeTab : MonoBehaviour
+{
+    public delegate void OnTabClickDelegate(HKFashionTypeTab _tab);
+}

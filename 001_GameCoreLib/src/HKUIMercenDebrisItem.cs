@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// List item whose click handlers the Lua hotfix bridge wraps; the parameters follow the bridge's
+/// shared handler signatures, where none is shared they follow the sibling items (the item itself).
+/// </summary>
+public class HKUIMercenDebrisItem : MonoBehaviour
+{
+    public delegate void OnClickDelegate(HKUIMercenDebrisItem _item);
+    public delegate void OnComposeClickDelegate(HKUIMercenDebrisItem _item);
+    public delegate void OnGetClickDelegate(HKUIMercenDebrisItem _item);
+}
