@@ -1,0 +1,6 @@
+/// <summary>
+/// A sound kept on the device; the Lua hotfix bridge hands it back.
+/// </summary>
+public class HKAudioLocalItem
+{
+}
