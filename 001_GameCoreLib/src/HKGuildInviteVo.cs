@@ -1,0 +1,6 @@
+/// <summary>
+/// 一条公会邀请
+/// </summary>
+public class HKGuildInviteVo : HKContactVo
+{
+}

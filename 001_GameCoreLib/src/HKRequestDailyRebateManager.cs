@@ -1,0 +1,26 @@
+using XLua;
+
+/// <summary>
+/// 每日返利的请求。
+/// The request ids are a guess: no first-commit file names them.
+/// </summary>
+[Hotfix]
+[LuaCallCSharp]
+public class HKRequestDailyRebateManager
+{
+    /// <summary>
+    /// 领取某天的每日奖励
+    /// </summary>
+    public static void RequestReceive(int _day)
+    {
+        HKRequestManager.getInstance().SendParams(109201, _day);
+    }
+
+    /// <summary>
+    /// 领取某天的宝箱
+    /// </summary>
+    public static void RequestReceiveBox(int _day)
+    {
+        HKRequestManager.getInstance().SendParams(109202, _day);
+    }
+}
