@@ -1,0 +1,10 @@
+/// <summary>
+/// 子弹5027（技能5906、5908发射）。The code names only its type and Execute; its own behaviour is not
+/// written, so it flies and hits as HKBulletL does.
+/// </summary>
+public class HKBulletL_5027 : HKBulletL
+{
+    public HKBulletL_5027(table_bullet _data, HKSpellBaseDataL _bulletOwnerSpellDataL, HKSpriteL _owner = null) : base(_data, _bulletOwnerSpellDataL, _owner)
+    {
+    }
+}
