@@ -13,6 +13,12 @@ public class table_allactivity : HKDataModelInterface
     public int id;
 
     /// <summary>
+    /// 列表类型, what HKAllActivityDataManager.GetActivityListByType selects on (2, 3 and 4 are
+    /// asked for); the column name is a guess.
+    /// </summary>
+    public int list_type;
+
+    /// <summary>
     /// 活动类型: 2 maps to a module through table_activity, 3 uses activity_id as the module id
     /// </summary>
     public int activity_type;

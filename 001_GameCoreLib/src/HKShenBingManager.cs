@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// 神兵管理: the deity weapons the hero owns, keyed by weapon id, as the 1061xx replies fill them.
+/// </summary>
+public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
+{
+    /// <summary>
+    /// 已拥有的神兵; State 1 is the worn one.
+    /// </summary>
+    public Dictionary<int, HKShenBingInfo> ShenBingHasDic = new Dictionary<int, HKShenBingInfo>();
+
+    /// <summary>
+    /// Records a wear change: the weapon takes the new state, and when it is put on (1) every other
+    /// owned weapon is taken off, since only one is worn. An id not owned is only logged.
+    /// </summary>
+    public void ShenBingHasListCheageState(int _id, byte _state)
+    {
+        HKShenBingInfo info;
+        if (!ShenBingHasDic.TryGetValue(_id, out info))
+        {
+            HKDebug.Error("未拥有的神兵改变了穿戴状态  id为：" + _id);
+            return;
+        }
+        if (_state == 1)
+        {
+            foreach (var pair in ShenBingHasDic)
+            {
+                pair.Value.State = 0;
+            }
+        }
+        info.State = _state;
+    }
+
+    /// <summary>
+    /// 刷新神兵的穿戴状态: the role info view redraws its selected weapon, while it is open.
+    /// </summary>
+    public void ShutEquipState()
+    {
+        HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShutEquipState();
+    }
+
+    /// <summary>
+    /// 神兵升级后刷新: the role info view rebuilds its weapon list (levels changed), while it is open.
+    /// </summary>
+    public void ShutEquipState_upGrade()
+    {
+        HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShowShenBingBag();
+    }
+}
