@@ -1,0 +1,9 @@
+using GameCoreLib;
+
+/// <summary>
+/// 精魄窗体
+/// </summary>
+[HKUITypeDefine(WindowType = HKUIDefine.WindowType.JingPoSystemWindow, LayerType = WindowLayerType.PrimaryWindow)]
+public class HKUIJingPoSystemWindow : HKUIWindowBase
+{
+}
