@@ -13,6 +13,16 @@ public class table_model_open_notice : HKDataModelInterface
     public int id;
 
     /// <summary>
+    /// 名称图标
+    /// </summary>
+    public string icon_name;
+
+    /// <summary>
+    /// 展示类型: 0 picture, 1 model, 2 fashion, 3 deity weapon
+    /// </summary>
+    public int avatar_type;
+
+    /// <summary>
     /// 模型, '&'-separated by occupation
     /// </summary>
     public string avatar;

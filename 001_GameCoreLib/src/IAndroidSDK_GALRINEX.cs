@@ -1,0 +1,7 @@
+/// <summary>
+/// The Android platform bridge (HKAndroidSDK_GALRINEX). No first-commit line calls it through
+/// this interface, so it names no member.
+/// </summary>
+public interface IAndroidSDK_GALRINEX
+{
+}
