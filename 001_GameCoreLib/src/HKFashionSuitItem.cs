@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// List item whose click handlers the Lua hotfix bridge wraps; the parameters follow the bridge's
+/// shared handler signatures, where none is shared they follow the sibling items (the item itself).
+/// </summary>
+public class HKFashionSuitItem : MonoBehaviour
+{
+    public delegate void OnItemClickDelegate(HKFashionSuitItem _item);
+    public delegate void OnEqiupItemClickDelegate(HKItemFace _item);
+}
