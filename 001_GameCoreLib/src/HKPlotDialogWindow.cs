@@ -33,7 +33,6 @@ public class HKPlotDialogWindow : HKUIWindowBase
     private float autoTime = -1;
     private float stayTime;
     private Action endAction;
-    private PlayLayer layer;
 
     void Awake()
     {
@@ -78,9 +77,9 @@ public class HKPlotDialogWindow : HKUIWindowBase
         focusNameLabel.text = _name;
     }
 
+    // The window has one layer (Hight), so _layer changes nothing.
     private void Play(int _startID, int _endID, PlayLayer _layer)
     {
-        layer = _layer;
         currId = _startID;
         endId = _endID;
         focusObj.SetActive(false);
