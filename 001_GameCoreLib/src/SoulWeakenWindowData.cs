@@ -1,4 +1,4 @@
-using HKSpriteDefine;
+using static HKSpriteDefine;
 using HKTurnedDefine;
 using System.Collections.Generic;
 

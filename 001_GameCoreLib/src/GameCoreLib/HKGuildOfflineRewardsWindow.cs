@@ -1,5 +1,5 @@
 using UnityEngine;
-using CommonTools;
+using static CommonTools;
 namespace GameCoreLib
 {
     [HKUITypeDefine(WindowType = HKUIDefine.WindowType.GuildOfflineRewardsWindow, LayerType = WindowLayerType.ModalWindow)]
