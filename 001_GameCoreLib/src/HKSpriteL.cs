@@ -55,6 +55,7 @@ public class HKSpriteL : MonoBehaviour
     protected Dictionary<int, HKSpellDataL> installedWithActionNameHashSpells = new Dictionary<int, HKSpellDataL>();
     protected HKSpellDataL currentSpellDataL;
     private bool isSpriteDead;
+    private HKSpriteBuff spriteBuff;
 
     public HKSpriteData Data
     {
@@ -81,6 +82,21 @@ public class HKSpriteL : MonoBehaviour
     public HKPlayAction ActionPlayAction
     {
         get { return actionPlayAction; }
+    }
+
+    /// <summary>
+    /// 身上的buff（客户端的buff），第一次用到时创建
+    /// </summary>
+    public HKSpriteBuff SpriteBuff
+    {
+        get
+        {
+            if (null == spriteBuff)
+            {
+                spriteBuff = new HKSpriteBuff(this);
+            }
+            return spriteBuff;
+        }
     }
 
     public HKSpellDataL CurrentSpellDataL
@@ -145,6 +161,10 @@ public class HKSpriteL : MonoBehaviour
         if (null != currentSpellDataL)
         {
             currentSpellDataL.SpellUpdate();
+        }
+        if (null != spriteBuff)
+        {
+            spriteBuff.SpriteBuffUpdate(Time.time);
         }
     }
 
@@ -388,6 +408,18 @@ public class HKSpriteL : MonoBehaviour
     }
 
     /// <summary>
+    /// buff造成的伤害（中毒、燃烧、流血等每跳一次）：按伤害扣血，血量到0时死亡；已死亡或伤害不大于0时不处理
+    /// </summary>
+    public virtual void SpriteBuffInjured(HKBuffL _buff, int _dam)
+    {
+        if (IsDead() || _dam <= 0)
+        {
+            return;
+        }
+        InjuredDam(new HKDamage.DamHandle { damNum = _dam });
+    }
+
+    /// <summary>
     /// 受击动作
     /// </summary>
     public virtual void InjuredAction(HKAttackParams _attackParams)
@@ -522,6 +554,10 @@ public class HKSpriteL : MonoBehaviour
             data.HP = 0;
         }
         AddDisableAction(HKSpriteStateDisableActionDefine.Dead);
+        if (null != spriteBuff)
+        {
+            spriteBuff.RemoveAllBuff();
+        }
         DeadAudio();
         DeadActionStart();
         if (null != Behavior)
@@ -579,6 +615,17 @@ public class HKSpriteL : MonoBehaviour
     /// 最后一次掉落事件的类型，没有时为-1
     /// </summary>
     public int lastDropAction = -1;
+    #endregion
+
+    #region buff
+    /// <summary>
+    /// 加一个buff（_hurtNum：buff造成的伤害，_caster：施加者，_buffEvent：加上时的回调），返回加上的buff；
+    /// 没有该buff数据或被同类、同组的buff挡住时返回null
+    /// </summary>
+    public virtual HKBuffL AddBuff(int _buffId, int _buffLevel, long hurtNum = 0, HKSpriteL _caster = null, HKSpriteBuff.AddBuffEvent _buffEvent = null)
+    {
+        return SpriteBuff.AddBuff(_buffId, _buffLevel, hurtNum, _caster, _buffEvent);
+    }
     #endregion
 
     #region 技能

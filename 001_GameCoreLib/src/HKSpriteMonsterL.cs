@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// 怪物精灵：敌方阵营，出生时播放出生特效，死亡后从精灵管理器中移除
 /// </summary>
-public class HKSpriteMonsterL : HKSpriteL
+public class HKSpriteMonsterL : HKSpriteL, HKISpellByNet
 {
     /// <summary>
     /// 死亡后多久移除
@@ -33,6 +33,22 @@ public class HKSpriteMonsterL : HKSpriteL
         {
             Behavior.Process();
         }
+    }
+
+    /// <summary>
+    /// 服务器要求释放技能：有目标时转向目标（忽略Y轴），否则转到_angleY的朝向，然后释放技能
+    /// </summary>
+    public virtual void NetMessage_PlaySpell(int _spellId, HKSpriteL _target, float _angleY)
+    {
+        if (null != _target)
+        {
+            HKToolsUtil.HKLookAtIgnoreY(HKTransform, _target.HKTransform);
+        }
+        else
+        {
+            HKTransform.localEulerAngles = new Vector3(HKTransform.localEulerAngles.x, _angleY, HKTransform.localEulerAngles.z);
+        }
+        PlaySpell(_spellId);
     }
 
     public override void Birth()

@@ -16,9 +16,9 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
     /// meaning any class. Unlike the other lists, is_box_show is ignored and the result is not
     /// sorted.
     /// </summary>
-    public List<HKWingLotteryManager.EquipLotteryModel> GetBoxShowsForVIP()
+    public List<EquipLotteryModel> GetBoxShowsForVIP()
     {
-        List<HKWingLotteryManager.EquipLotteryModel> list = new List<HKWingLotteryManager.EquipLotteryModel>();
+        List<EquipLotteryModel> list = new List<EquipLotteryModel>();
         int occupation = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.occupation;
         foreach (KeyValuePair<int, table_wing_lottery> pair in this.WingLotteryDatas)
         {
@@ -32,7 +32,7 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
                 }
                 if ((itemDataById.occupation_limit == -1) || (itemDataById.occupation_limit == occupation))
                 {
-                    HKWingLotteryManager.EquipLotteryModel item = new HKWingLotteryManager.EquipLotteryModel {
+                    EquipLotteryModel item = new EquipLotteryModel {
                         WingData = pair.Value,
                         itemDataBase = itemDataById,
                         itemId = itemDataById.id
@@ -62,9 +62,9 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
     /// Returns rows of the given lottery type that are flagged for the box showcase (is_box_show ==
     /// 1) and fit the hero's class.
     /// </summary>
-    public List<HKWingLotteryManager.EquipLotteryModel> GetListsByType(int _type)
+    public List<EquipLotteryModel> GetListsByType(int _type)
     {
-        List<HKWingLotteryManager.EquipLotteryModel> list = new List<HKWingLotteryManager.EquipLotteryModel>();
+        List<EquipLotteryModel> list = new List<EquipLotteryModel>();
         int occupation = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.occupation;
         foreach (KeyValuePair<int, table_wing_lottery> pair in this.WingLotteryDatas)
         {
@@ -77,7 +77,7 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
                 }
                 if ((itemDataById.occupation_limit == -1) || (itemDataById.occupation_limit == occupation))
                 {
-                    HKWingLotteryManager.EquipLotteryModel item = new HKWingLotteryManager.EquipLotteryModel {
+                    EquipLotteryModel item = new EquipLotteryModel {
                         WingData = pair.Value,
                         itemDataBase = itemDataById,
                         itemId = itemDataById.id
@@ -88,7 +88,7 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
         }
         // Sorting by row id keeps the display order stable, since dictionary enumeration order is
         // not guaranteed.
-        list = list.OrderBy<HKWingLotteryManager.EquipLotteryModel, int>(a => a.WingData.id).ToList<HKWingLotteryManager.EquipLotteryModel>();
+        list = list.OrderBy<EquipLotteryModel, int>(a => a.WingData.id).ToList<EquipLotteryModel>();
         return list;
     }
 
@@ -96,9 +96,9 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
     /// Keeps showcase rows of lottery type 2 that also pass the gold or diamond type test and fit
     /// the hero's class. Only this list fills itemNum.
     /// </summary>
-    public List<HKWingLotteryManager.EquipLotteryModel> GetTopShowItems()
+    public List<EquipLotteryModel> GetTopShowItems()
     {
-        List<HKWingLotteryManager.EquipLotteryModel> list = new List<HKWingLotteryManager.EquipLotteryModel>();
+        List<EquipLotteryModel> list = new List<EquipLotteryModel>();
         int occupation = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.occupation;
         foreach (KeyValuePair<int, table_wing_lottery> pair in this.WingLotteryDatas)
         {
@@ -121,7 +121,7 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
             }
             if ((itemDataById.occupation_limit == -1) || (itemDataById.occupation_limit == occupation))
             {
-                HKWingLotteryManager.EquipLotteryModel item = new HKWingLotteryManager.EquipLotteryModel {
+                EquipLotteryModel item = new EquipLotteryModel {
                     WingData = pair.Value,
                     itemId = pair.Value.item_id,
                     itemNum = pair.Value.item_num,
@@ -130,7 +130,7 @@ public partial class HKWingLotteryManager : DataBaseManager<HKWingLotteryManager
                 list.Add(item);
             }
         }
-        list = list.OrderBy<HKWingLotteryManager.EquipLotteryModel, int>(a => a.WingData.id).ToList<HKWingLotteryManager.EquipLotteryModel>();
+        list = list.OrderBy<EquipLotteryModel, int>(a => a.WingData.id).ToList<EquipLotteryModel>();
         return list;
     }
 

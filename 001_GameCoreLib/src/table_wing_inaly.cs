@@ -1,0 +1,25 @@
+using System;
+
+/// <summary>
+/// One rune hole of a wing: the rune type it takes, whether it is open and which rune sits in it
+/// (FuwenId -1: open and empty).
+/// </summary>
+[Serializable]
+public class table_wing_inaly : HKDataModelInterface
+{
+    public int id;
+    public int rune_type;
+    /// <summary>
+    /// 镶嵌的符文物品id，-1表示没有镶嵌
+    /// </summary>
+    public int FuwenId = -1;
+    /// <summary>
+    /// 孔是否已开启
+    /// </summary>
+    public bool IsOpen;
+
+    public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
+    {
+        return false;
+    }
+}
