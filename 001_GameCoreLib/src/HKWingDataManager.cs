@@ -41,6 +41,10 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
     /// 有符文可以镶嵌的翅膀（镶嵌数据由HKWingInalyDataManager给出）
     /// </summary>
     private readonly HashSet<int> canFuwenWings = new HashSet<int>();
+    /// <summary>
+    /// 已激活的汇象组id
+    /// </summary>
+    private readonly HashSet<int> jihuoHuixiangIds = new HashSet<int>();
 
     private static readonly HKI18NDefine.TextList<string> proNames = new HKI18NDefine.TextList<string>();
 
@@ -75,8 +79,42 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
         }
         foreach (table_wing_groups row in _rows)
         {
-            huixiangItemDatas.Add(new HKWingHuixiangItemData(row));
+            HKWingHuixiangItemData item = new HKWingHuixiangItemData(row);
+            item.AddProStr = GetProDicString(ParseProDic(row.group_props), false);
+            huixiangItemDatas.Add(item);
         }
+    }
+
+    /// <summary>
+    /// 记下一个汇象组已激活
+    /// </summary>
+    public void SetHuixiangJihuo(int _groupId)
+    {
+        jihuoHuixiangIds.Add(_groupId);
+    }
+
+    /// <summary>
+    /// 汇象状态：已激活；组里的翅膀都已获得且等级都达到wing_group_level时可激活；否则未达成
+    /// </summary>
+    private void RefreshHuixiangState(HKWingHuixiangItemData _item)
+    {
+        if (jihuoHuixiangIds.Contains(_item.Id))
+        {
+            _item.HuixiangState = WingHuixiangState.WingHuixiangReached;
+            return;
+        }
+        int needLevel = null != _item.Data ? _item.Data.wing_group_level : 0;
+        bool reach = _item.WingIdsList.Count > 0;
+        foreach (int wingId in _item.WingIdsList)
+        {
+            HKWingItemData wing = GetWingItemById(wingId);
+            if (!IsGot(wing) || wing.Level < needLevel)
+            {
+                reach = false;
+                break;
+            }
+        }
+        _item.HuixiangState = reach ? WingHuixiangState.WingHuixiangCanJihuo : WingHuixiangState.WingHuixiangUnReach;
     }
 
     public table_wing GetWingTableById(int _wingId)
@@ -125,6 +163,7 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
         {
             if (item.WingIdsList.Contains(_wingId))
             {
+                RefreshHuixiangState(item);
                 list.Add(item);
             }
         }
@@ -345,14 +384,24 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
         {
             return string.Empty;
         }
-        List<string> lines = new List<string>();
-        foreach (KeyValuePair<int, int> pro in ParseProDic(row.extra_pros))
+        string flat = GetProDicString(ParseProDic(row.extra_pros), false);
+        string percent = GetProDicString(ParseProDic(row.add_pro_percent), true);
+        if (string.IsNullOrEmpty(flat))
         {
-            lines.Add(string.Format("{0} +{1}", CommonTools.GetPropertyNameByType(pro.Key), pro.Value));
+            return percent;
         }
-        foreach (KeyValuePair<int, int> pro in ParseProDic(row.add_pro_percent))
+        return string.IsNullOrEmpty(percent) ? flat : flat + "\n" + percent;
+    }
+
+    /// <summary>
+    /// 属性一项一行："属性名 +值"（_percent时带%）
+    /// </summary>
+    private static string GetProDicString(Dictionary<int, int> _pros, bool _percent)
+    {
+        List<string> lines = new List<string>();
+        foreach (KeyValuePair<int, int> pro in _pros)
         {
-            lines.Add(string.Format("{0} +{1}%", CommonTools.GetPropertyNameByType(pro.Key), pro.Value));
+            lines.Add(string.Format(_percent ? "{0} +{1}%" : "{0} +{1}", CommonTools.GetPropertyNameByType(pro.Key), pro.Value));
         }
         return string.Join("\n", lines.ToArray());
     }
