@@ -506,7 +506,7 @@ namespace XLua
             }
         }
         
-        public void __Gen_Delegate_Imp108(HKRefineSingleProperty p0)
+        public void __Gen_Delegate_Imp108(GameCoreLib.HKRefineSingleProperty p0)
         {
             lock (luaEnv.luaEnvLock)
             {
