@@ -80,8 +80,9 @@ public class HKDestinyItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows a drawn reward. Its lottery row is not known here, so currData._mercenData is a row
-    /// holding just the item and count (is_show 0: no showcase).
+    /// Shows a drawn reward. currData._mercenData is the reward's mercenary lottery row (its
+    /// is_show decides whether the recruit view showcases it); a reward with no such row gets a
+    /// row holding just the item and count (is_show 0: no showcase).
     /// </summary>
     public void SetData(RewardItem _reward)
     {
@@ -94,6 +95,11 @@ public class HKDestinyItem : MonoBehaviour
         }
         jitanType = _reward._jitanType;
         SetData(_reward.itemId, _reward.num);
+        table_mercen_lottery lotteryRow = DataBaseManager<HKMercenLotteryManager, table_mercen_lottery>.GetInstance().GetDataByItemId(_reward.itemId);
+        if (lotteryRow != null)
+        {
+            currData._mercenData = lotteryRow;
+        }
     }
 
     /// <summary>
