@@ -210,7 +210,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1163(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1, object p2)
+        public void __Gen_Delegate_Imp1163(object p0, HKRankingListDefine.Type p1, object p2)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -233,7 +233,7 @@ namespace XLua
 #endif
         }
         
-        public System.Collections.Generic.List<HKRankingListData_New> __Gen_Delegate_Imp1164(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1)
+        public System.Collections.Generic.List<HKRankingListData_New> __Gen_Delegate_Imp1164(object p0, HKRankingListDefine.Type p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -255,7 +255,7 @@ namespace XLua
 #endif
         }
         
-        public int __Gen_Delegate_Imp1165(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1)
+        public int __Gen_Delegate_Imp1165(object p0, HKRankingListDefine.Type p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -277,7 +277,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1166(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1)
+        public void __Gen_Delegate_Imp1166(object p0, HKRankingListDefine.Type p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -299,7 +299,7 @@ namespace XLua
 #endif
         }
         
-        public bool __Gen_Delegate_Imp1167(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1)
+        public bool __Gen_Delegate_Imp1167(object p0, HKRankingListDefine.Type p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -321,7 +321,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1168(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1, int p2)
+        public void __Gen_Delegate_Imp1168(object p0, HKRankingListDefine.Type p1, int p2)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -344,7 +344,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1169(object p0, CymeRix.HKModel.HKUI.HKRankingListDefine.Type p1, long p2)
+        public void __Gen_Delegate_Imp1169(object p0, HKRankingListDefine.Type p1, long p2)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -388,7 +388,7 @@ namespace XLua
 #endif
         }
         
-        public System.Collections.Generic.List<table_ranks_info> __Gen_Delegate_Imp1171(object p0, CymeRix.HKModel.HKUI.HKRankingDataManager_New.RankShowType p1)
+        public System.Collections.Generic.List<table_ranks_info> __Gen_Delegate_Imp1171(object p0, HKRankingDataManager_New.RankShowType p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -410,7 +410,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKUI.HKUIRankingListWindow_New __Gen_Delegate_Imp1172(object p0, CymeRix.HKModel.HKUI.HKRankingDataManager_New.RankShowType p1)
+        public HKUIRankingListWindow_New __Gen_Delegate_Imp1172(object p0, HKRankingDataManager_New.RankShowType p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -424,7 +424,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 2, 1, errFunc);
-                CymeRix.HKModel.HKUI.HKUIRankingListWindow_New __gen_ret = (CymeRix.HKModel.HKUI.HKUIRankingListWindow_New)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKUI.HKUIRankingListWindow_New));
+                HKUIRankingListWindow_New __gen_ret = (HKUIRankingListWindow_New)translator.GetObject(L, errFunc + 1, typeof(HKUIRankingListWindow_New));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -583,7 +583,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKUI.HKSpellModule.HKSpellDefine.SpellPlayStage __Gen_Delegate_Imp1180(object p0)
+        public HKSpellDefine.SpellPlayStage __Gen_Delegate_Imp1180(object p0)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -596,7 +596,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 1, 1, errFunc);
-                CymeRix.HKModel.HKUI.HKSpellModule.HKSpellDefine.SpellPlayStage __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
+                HKSpellDefine.SpellPlayStage __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -604,7 +604,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1181(object p0, CymeRix.HKModel.HKUI.HKSpellModule.HKSpellDefine.SpellPlayStage p1)
+        public void __Gen_Delegate_Imp1181(object p0, HKSpellDefine.SpellPlayStage p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -669,7 +669,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKUI.HKSpellModule.HKSpellDefine.SpellShortKey __Gen_Delegate_Imp1184(object p0)
+        public HKSpellDefine.SpellShortKey __Gen_Delegate_Imp1184(object p0)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -682,7 +682,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 1, 1, errFunc);
-                CymeRix.HKModel.HKUI.HKSpellModule.HKSpellDefine.SpellShortKey __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
+                HKSpellDefine.SpellShortKey __gen_ret;translator.Get(L, errFunc + 1, out __gen_ret);
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -690,7 +690,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1185(object p0, CymeRix.HKModel.HKUI.HKSpellModule.HKSpellDefine.SpellShortKey p1)
+        public void __Gen_Delegate_Imp1185(object p0, HKSpellDefine.SpellShortKey p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
