@@ -269,15 +269,6 @@ public class HKXuetongDataManager : HKSingletonMonoBehaviour<HKXuetongDataManage
         return false;
     }
 
-    /// <summary>
-    /// Drops the player's state (logout); the table-built TalentExtraDic stays.
-    /// </summary>
-    public void ClearData()
-    {
-        XuetongUnlockDic.Clear();
-        XuetongShowDataDic.Clear();
-    }
-
     private table_blood_lineage GetShowData(int _bigType, int _index)
     {
         Dictionary<int, table_blood_lineage> showData;
