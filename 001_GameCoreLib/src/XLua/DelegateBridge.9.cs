@@ -6,7 +6,7 @@ namespace XLua
 	public partial class DelegateBridge : DelegateBridgeBase
 	{
         
-        public void __Gen_Delegate_Imp1154(object p0, ref CymeRix.HKModel.HKSprite.HKSpriteData p1)
+        public void __Gen_Delegate_Imp1154(object p0, ref HKSpriteData p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -20,7 +20,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 2, 1, errFunc);
-                p1 = (CymeRix.HKModel.HKSprite.HKSpriteData)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKSprite.HKSpriteData));
+                p1 = (HKSpriteData)translator.GetObject(L, errFunc + 1, typeof(HKSpriteData));
 				
                 LuaAPI.lua_settop(L, errFunc - 1);
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -28,7 +28,7 @@ namespace XLua
 #endif
         }
         
-        public HKMercenL __Gen_Delegate_Imp1155(object p0, object p1, CymeRix.HKModel.HKSprite.HKSpriteDefine.HKSpritePower p2, UnityEngine.Vector3 p3)
+        public HKMercenL __Gen_Delegate_Imp1155(object p0, object p1, HKSpriteDefine.HKSpritePower p2, UnityEngine.Vector3 p3)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -120,7 +120,7 @@ namespace XLua
 #endif
         }
         
-        public void __Gen_Delegate_Imp1159(object p0, CymeRix.HKModel.HKComponent.HKModuleDefine.moduleType p1, bool p2)
+        public void __Gen_Delegate_Imp1159(object p0, HKModuleDefine.moduleType p1, bool p2)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -143,7 +143,7 @@ namespace XLua
 #endif
         }
         
-        public bool __Gen_Delegate_Imp1160(object p0, CymeRix.HKModel.HKComponent.HKModuleDefine.moduleType p1)
+        public bool __Gen_Delegate_Imp1160(object p0, HKModuleDefine.moduleType p1)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -165,7 +165,7 @@ namespace XLua
 #endif
         }
         
-        public bool __Gen_Delegate_Imp1161(object p0, CymeRix.HKModel.HKComponent.HKModuleDefine.moduleType p1, bool p2)
+        public bool __Gen_Delegate_Imp1161(object p0, HKModuleDefine.moduleType p1, bool p2)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -498,7 +498,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKScene.HKSceneStateBaseModel __Gen_Delegate_Imp1176(object p0)
+        public HKSceneStateBaseModel __Gen_Delegate_Imp1176(object p0)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -511,7 +511,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 1, 1, errFunc);
-                CymeRix.HKModel.HKScene.HKSceneStateBaseModel __gen_ret = (CymeRix.HKModel.HKScene.HKSceneStateBaseModel)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKScene.HKSceneStateBaseModel));
+                HKSceneStateBaseModel __gen_ret = (HKSceneStateBaseModel)translator.GetObject(L, errFunc + 1, typeof(HKSceneStateBaseModel));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
@@ -832,7 +832,7 @@ namespace XLua
 #endif
         }
         
-        public CymeRix.HKModel.HKComponent.HKAttackModule.HKAttackParams __Gen_Delegate_Imp1191(object p0, object p1, object p2)
+        public HKAttackParams __Gen_Delegate_Imp1191(object p0, object p1, object p2)
         {
 #if THREAD_SAFE || HOTFIX_ENABLE
             lock (luaEnv.luaEnvLock)
@@ -847,7 +847,7 @@ namespace XLua
                 
                 
                 int __gen_error = PCall(L, 3, 1, errFunc);
-                CymeRix.HKModel.HKComponent.HKAttackModule.HKAttackParams __gen_ret = (CymeRix.HKModel.HKComponent.HKAttackModule.HKAttackParams)translator.GetObject(L, errFunc + 1, typeof(CymeRix.HKModel.HKComponent.HKAttackModule.HKAttackParams));
+                HKAttackParams __gen_ret = (HKAttackParams)translator.GetObject(L, errFunc + 1, typeof(HKAttackParams));
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
 #if THREAD_SAFE || HOTFIX_ENABLE
