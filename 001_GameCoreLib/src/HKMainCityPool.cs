@@ -2,7 +2,7 @@ using UnityEngine;
 /// <summary>
 /// Declares no members of its own and only adds a singleton type.
 /// </summary>
-public class HKMainCityPool : SingletonMonoBehaviour<HKMainCityPool>
+public class HKMainCityPool : HKSingletonMonoBehaviour<HKMainCityPool>
 {
 
 }

@@ -732,7 +732,7 @@ namespace XLua
             }
         }
         
-        public void __Gen_Delegate_Imp127(HKUIGetWayItem p0)
+        public void __Gen_Delegate_Imp127(GameCoreLib.HKUIGetWayItem p0)
         {
             lock (luaEnv.luaEnvLock)
             {

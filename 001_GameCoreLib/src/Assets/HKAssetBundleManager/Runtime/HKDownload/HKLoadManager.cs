@@ -1,0 +1,10 @@
+namespace Assets.HKAssetBundleManager.Runtime.HKDownload
+{
+    /// <summary>
+    /// The manager of the asset bundle downloads. Only the script bridge names it: no first-commit
+    /// file calls a member, so it carries none yet.
+    /// </summary>
+    public class HKLoadManager
+    {
+    }
+}

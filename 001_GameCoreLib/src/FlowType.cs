@@ -1,0 +1,7 @@
+/// <summary>
+/// A kind of flow, passed to the script bridge. No first-commit file uses a member, so none is
+/// written.
+/// </summary>
+public enum FlowType
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The data of one UI atlas. Only the script bridge names it: no first-commit file reads a
+/// member, so it carries none yet.
+/// </summary>
+public class HKAltasData
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// What the server-list request answers besides its areas (handed to its callback with the
+/// success flag and the area list). No first-commit file reads a member, so it carries none yet.
+/// </summary>
+public class ServerBackInfo
+{
+}
