@@ -650,7 +650,7 @@ public class HKProperty {
    private long long_value = long.MaxValue;
    private float float_value = float.MaxValue;
 }
-public class HKPropertyType {
+public partial class HKPropertyType {
    public enum ValueType {
       Int_Type = 1,
       Float_Type = 2,

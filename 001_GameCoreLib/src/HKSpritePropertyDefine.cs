@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+/// <summary>
+/// 精灵属性的定义：属性key -> 属性类型（名字、值类型）、属性key对应精灵数据上的哪个字段、
+/// 百分比属性key对应的基础属性key、宝物属性的宝物类型
+/// </summary>
+public static class HKSpritePropertyDefine
+{
+    /// <summary>
+    /// 带宝物类型的属性key -> 宝物类型（HKPropertyType 构造时登记）。
+    /// Declared first so it exists before the static constructor builds the property types.
+    /// </summary>
+    public static Dictionary<int, HKTreaSureDefine.TreaSureType> TreasureMappingDict = new Dictionary<int, HKTreaSureDefine.TreaSureType>();
+
+    /// <summary>
+    /// 属性key -> 属性类型
+    /// </summary>
+    private static readonly Dictionary<int, HKPropertyType> propertyTypes = new Dictionary<int, HKPropertyType>();
+
+    /// <summary>
+    /// 属性key -> HKSpriteData 上存它的字段名
+    /// </summary>
+    private static readonly Dictionary<int, string> propertyFields = new Dictionary<int, string>();
+
+    /// <summary>
+    /// 百分比属性key -> 它加成的基础属性key
+    /// </summary>
+    private static readonly Dictionary<int, int> percentKeyMapping = new Dictionary<int, int>();
+
+    static HKSpritePropertyDefine()
+    {
+        // Only the properties the callers name are registered here (keys guessed, see HKPropertyType.Missing.cs).
+        RegisterProperty(new HKPropertyType(HKPropertyType.血量, "血量", HKPropertyType.ValueType.Long_Type), "hp_max");
+        RegisterProperty(new HKPropertyType(HKPropertyType.攻击力, "攻击力"), "attack");
+        RegisterProperty(new HKPropertyType(HKPropertyType.防御力, "防御力"), "defence");
+        RegisterProperty(new HKPropertyType(HKPropertyType.暴击, "暴击"), "critical");
+        RegisterProperty(new HKPropertyType(HKPropertyType.暴击抗性, "暴击抗性"), "critical_break");
+        RegisterProperty(new HKPropertyType(HKPropertyType.增伤百分比, "增伤百分比"), "hurt_add");
+        RegisterProperty(new HKPropertyType(HKPropertyType.减伤百分比, "减伤百分比"), "hurt_red");
+    }
+
+    /// <summary>
+    /// 登记一个属性类型；_fieldName 是 HKSpriteData 上存它的字段（可为空）
+    /// </summary>
+    public static void RegisterProperty(HKPropertyType _type, string _fieldName = null)
+    {
+        if (_type == null)
+        {
+            return;
+        }
+        propertyTypes[_type.key] = _type;
+        if (!string.IsNullOrEmpty(_fieldName))
+        {
+            propertyFields[_type.key] = _fieldName;
+        }
+    }
+
+    /// <summary>
+    /// 登记一个百分比属性key加成的基础属性key
+    /// </summary>
+    public static void RegisterPercentKey(int _percentKey, int _baseKey)
+    {
+        percentKeyMapping[_percentKey] = _baseKey;
+    }
+
+    /// <summary>
+    /// 属性key对应的属性类型，未知key返回null
+    /// </summary>
+    public static HKPropertyType GetPropertyType(int _key)
+    {
+        HKPropertyType type;
+        propertyTypes.TryGetValue(_key, out type);
+        return type;
+    }
+
+    /// <summary>
+    /// 百分比属性key加成的基础属性key；不是百分比属性时返回0
+    /// </summary>
+    public static int GetKeyByPercentKey(int _key)
+    {
+        int baseKey;
+        if (percentKeyMapping.TryGetValue(_key, out baseKey))
+        {
+            return baseKey;
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// 精灵数据上某属性（如某种货币）的值，按属性的值类型装箱（int/float/long）；
+    /// 未知key或数据为空时按属性类型返回0
+    /// </summary>
+    public static object GetPropertyByKey(int _key, HKSpriteData _data)
+    {
+        HKPropertyType type = GetPropertyType(_key);
+        object value = null;
+        string fieldName;
+        if (_data != null && propertyFields.TryGetValue(_key, out fieldName))
+        {
+            FieldInfo field = typeof(HKSpriteData).GetField(fieldName, BindingFlags.Public | BindingFlags.Instance);
+            if (field != null)
+            {
+                value = field.GetValue(_data);
+            }
+        }
+        HKPropertyType.ValueType valueType = type != null ? type.valueType : HKPropertyType.ValueType.Int_Type;
+        switch (valueType)
+        {
+            case HKPropertyType.ValueType.Float_Type:
+                return value == null ? 0f : Convert.ToSingle(value);
+            case HKPropertyType.ValueType.Long_Type:
+                return value == null ? 0L : Convert.ToInt64(value);
+            default:
+                return value == null ? 0 : Convert.ToInt32(value);
+        }
+    }
+}
