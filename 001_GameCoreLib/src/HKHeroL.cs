@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// 主角（本机玩家操控的英雄）：技能快捷键、冷却、寻路、自动战斗，攻击包定时发给服务器
 /// </summary>
-public class HKHeroL : HKPlayerL
+public partial class HKHeroL : HKPlayerL
 {
     /// <summary>
     /// 快捷键上的技能（同一键上可以有多个技能，如普攻连招）

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Base for windows that react to bag changes; subclasses override the hooks, and this class does
 /// nothing on its own.
 /// </summary>
-public class HKItemUpdateOrDelWindow : HKUIWindowBase {
+public partial class HKItemUpdateOrDelWindow : HKUIWindowBase {
     public virtual void exchangeItem(HKItemDataL srcItem, short srcOldPostion, HKItemDataL destItem, short destOldPostion) {
 
     }

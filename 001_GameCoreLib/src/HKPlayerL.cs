@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// 玩家精灵（主角与其它玩家、机器人）：职业与变身状态、人形态、佣兵，以及等待发给服务器的攻击包
 /// </summary>
-public class HKPlayerL : HKSpriteL
+public partial class HKPlayerL : HKSpriteL
 {
     /// <summary>
     /// 职业或变身状态

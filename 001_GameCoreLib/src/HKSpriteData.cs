@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>
 /// 精灵数据：模型、属性、等级与（主角的）货币。怪物、佣兵等表的数据行也以它为基类。
@@ -162,6 +163,21 @@ public class HKSpriteData
     public int socre_taitanyuanzheng;
     public int socre_timefarm;
     #endregion
+
+    /// <summary>
+    /// 技能连携的几率（AI 装载抗性技能时设为1，即一定连携）
+    /// </summary>
+    public float spell_link_odds;
+
+    /// <summary>
+    /// 身上穿的装备（竞技场等展示别人时用它们换装）
+    /// </summary>
+    public List<HKItemDataL> items = new List<HKItemDataL>();
+
+    /// <summary>
+    /// 身上穿的时装
+    /// </summary>
+    public List<HKFashionEquipVo> fashionEquips = new List<HKFashionEquipVo>();
 
     /// <summary>
     /// 增加魂魄

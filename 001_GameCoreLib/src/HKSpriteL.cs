@@ -55,7 +55,13 @@ public class HKSpriteL : MonoBehaviour
     protected Dictionary<int, HKSpellDataL> installedWithActionNameHashSpells = new Dictionary<int, HKSpellDataL>();
     protected HKSpellDataL currentSpellDataL;
     private bool isSpriteDead;
-    private HKSpriteBuff spriteBuff;
+    protected HKSpriteBuff spriteBuff;
+    private HKSpriteServerBackBuff serverBackBuff;
+
+    /// <summary>
+    /// 头顶的UI（血条、名字、称号、buff图标、伤害数字）
+    /// </summary>
+    public HKSpriteUI ui;
 
     public HKSpriteData Data
     {
@@ -96,6 +102,21 @@ public class HKSpriteL : MonoBehaviour
                 spriteBuff = new HKSpriteBuff(this);
             }
             return spriteBuff;
+        }
+    }
+
+    /// <summary>
+    /// 服务器下发的buff，第一次用到时创建
+    /// </summary>
+    public HKSpriteServerBackBuff spriteServerBackBuff
+    {
+        get
+        {
+            if (null == serverBackBuff)
+            {
+                serverBackBuff = new HKSpriteServerBackBuff(this);
+            }
+            return serverBackBuff;
         }
     }
 
@@ -711,6 +732,46 @@ public class HKSpriteL : MonoBehaviour
             spell.ActionStage = _stage;
         }
         return spell;
+    }
+    #endregion
+
+    #region 朝向、本地配置与伤害显示
+    /// <summary>
+    /// 朝 _point 转一步（水平面上），_step 是每次插值的比例（0到1），1 即立刻朝向
+    /// </summary>
+    public void RotateToTargetByPoint(Vector3 _point, float _step)
+    {
+        Vector3 dir = _point - transform.position;
+        dir.y = 0;
+        if (dir.sqrMagnitude <= 0.0001f)
+        {
+            return;
+        }
+        Quaternion target = Quaternion.LookRotation(dir);
+        transform.rotation = Quaternion.Slerp(transform.rotation, target, Mathf.Clamp01(_step));
+    }
+
+    /// <summary>
+    /// 本精灵模型的本地配置（出生、死亡特效），按数据的 avatarid 找，没有返回null
+    /// </summary>
+    public HKSpriteLocalItem GetOwnerLocalItem()
+    {
+        if (null == data)
+        {
+            return null;
+        }
+        return DataBaseManager<HKSpriteLocalDataManager, HKSpriteLocalItem>.GetInstance().GetSpriteLocalDataByAvatar(data.avatarid);
+    }
+
+    /// <summary>
+    /// 在头顶显示这次伤害的数字
+    /// </summary>
+    public void ShowDamInfo(HKDamage.DamHandle _dam)
+    {
+        if (null != ui)
+        {
+            ui.ShowAttackNum(_dam);
+        }
     }
     #endregion
 }

@@ -207,6 +207,15 @@ public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     /// 添加怪物：_localId为-1时生成一个；怪物用HKMonster_&lt;模型名&gt;类（有时），否则HKSpriteMonsterL。
     /// 怪物的数据是一份复制，血量从满血开始
     /// </summary>
+    /// <summary>
+    /// 按怪物模型id放一只怪物进场景（数据取自怪物模型表）；表里没有这个id时返回null
+    /// </summary>
+    public HKSpriteMonsterL AddMonsterEnterMap(int _monsterModelId, Vector3 _position, Vector3 _eulerAngles, int _localId = -1, bool _isBirth = true)
+    {
+        HKSpriteData data = DataBaseManager<HKSpriteBaseModelManager, table_monster_model>.GetInstance().GetMonsterDataById(_monsterModelId);
+        return AddMonsterEnterMap(data, _position, _eulerAngles, _localId, _isBirth);
+    }
+
     public HKSpriteMonsterL AddMonsterEnterMap(HKSpriteData _data, Vector3 _position, Vector3 _eulerAngles, int _localId = -1, bool _isBirth = true)
     {
         if (null == _data)
