@@ -19,6 +19,26 @@ public static class HKAudio
     }
 
     /// <summary>
+    /// Plays the sound a data entry describes at its volume, after its delay in seconds. A delayed
+    /// sound returns null, since it has not started yet.
+    /// </summary>
+    public static AudioObject Play(HKAudioDataBase _data)
+    {
+        if (null == _data || string.IsNullOrEmpty(_data.name))
+        {
+            return null;
+        }
+        if (_data.delay > 0f)
+        {
+            string name = _data.name;
+            float vol = _data.vol;
+            vp_Timer.In(_data.delay, delegate () { Play(name, vol); });
+            return null;
+        }
+        return Play(_data.name, _data.vol);
+    }
+
+    /// <summary>
     /// Plays a sound effect at the volume SetAudioEffectVolum set.
     /// </summary>
     public static void PlayGuildSFX(string _name)

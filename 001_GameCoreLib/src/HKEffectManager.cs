@@ -45,6 +45,67 @@ public class HKEffectManager : HKSingletonMonoBehaviour<HKEffectManager>
     }
 
     /// <summary>
+    /// 按路径预加载特效资源（值是预备的个数，加载一次资源即可供多次创建）
+    /// </summary>
+    public void PreloadEffect(Dictionary<string, int> _effects)
+    {
+        if (null == _effects)
+        {
+            return;
+        }
+        foreach (var kv in _effects)
+        {
+            if (!string.IsNullOrEmpty(kv.Key))
+            {
+                LoadEffectPrefab(kv.Key);
+            }
+        }
+    }
+
+    /// <summary>
+    /// 在界面物体 _parent 下放一个品质特效：一个透明的占位精灵（深度 _depth，决定特效的前后）带着粒子组件，
+    /// _isShow 为 true 时显示 _effectPath 的特效；返回该粒子组件
+    /// </summary>
+    public HKUIParticleComponent ShowUIItemQualityEffect(Transform _parent, string _effectPath, bool _isShow, int _depth)
+    {
+        GameObject holder = new GameObject("sprite-holder");
+        holder.AddComponent<UISprite>();
+        HKUIParticleComponent comp = holder.AddComponent<HKUIParticleComponent>();
+        comp.SetParent(_parent);
+        comp.SetHolderSprite(_depth);
+        comp.ShowEffect(_effectPath, _isShow);
+        return comp;
+    }
+
+    /// <summary>
+    /// 重新按名字找一遍特效各材质的着色器（从资源包加载的材质要换成本地的同名着色器才能正确显示）
+    /// </summary>
+    public void ChangeShader(GameObject _effect)
+    {
+        if (null == _effect)
+        {
+            return;
+        }
+        Renderer[] renderers = _effect.GetComponentsInChildren<Renderer>(true);
+        for (int i = 0; i < renderers.Length; i++)
+        {
+            Material[] materials = renderers[i].sharedMaterials;
+            for (int k = 0; k < materials.Length; k++)
+            {
+                if (null == materials[k] || null == materials[k].shader)
+                {
+                    continue;
+                }
+                Shader shader = Shader.Find(materials[k].shader.name);
+                if (null != shader)
+                {
+                    materials[k].shader = shader;
+                }
+            }
+        }
+    }
+
+    /// <summary>
     /// 在目标上播放特效，返回特效对象；没有路径或目标时返回null
     /// </summary>
     public GameObject HKExecuteEffect(HKEffectDataBase _effectData, GameObject _target)

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 
-public class HKMercenL : HKSpriteL, HKISpellByNet
+public partial class HKMercenL : HKSpriteL, HKISpellByNet
 {
     #region 战斗类型
     public enum BehaviorType

@@ -17,7 +17,7 @@ public class HKSpellActionStage {
         a2StartAction = _a2StartAction;
     }
 }
-public class HKSpellAttackBaseLogic {
+public partial class HKSpellAttackBaseLogic {
 
     public HKSpellBaseDataL parent;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 /// <summary>
@@ -63,5 +64,40 @@ public class HKSpellDataL : HKSpellBaseDataL
             return spell;
         }
         return new HKSpellDataL(_data, _owner);
+    }
+
+    /// <summary>
+    /// 技能的本地配置（动作、特效、音效），没有时为null
+    /// </summary>
+    public HKSpellLocalData LocalData;
+
+    /// <summary>
+    /// 停掉本技能配置的全部音效（开始、关键帧、击中、结束）
+    /// </summary>
+    public void StopAllAduio()
+    {
+        if (null == LocalData)
+        {
+            return;
+        }
+        StopAudios(LocalData.spellStartAudioDataBases);
+        StopAudios(LocalData.spellKeyFrameAudioDataBases);
+        StopAudios(LocalData.spellHitAudioDataBases);
+        StopAudios(LocalData.spellEndAudioDataBases);
+    }
+
+    private static void StopAudios(List<HKAudioDataBase> _audios)
+    {
+        if (null == _audios)
+        {
+            return;
+        }
+        for (int i = 0; i < _audios.Count; i++)
+        {
+            if (null != _audios[i])
+            {
+                HKAudio.Stop(_audios[i].name);
+            }
+        }
     }
 }

@@ -18,6 +18,14 @@ public class HKSpriteMonsterL : HKSpriteL, HKISpellByNet
     /// 是否世界（公会）首领
     /// </summary>
     public bool isWorldMonster;
+    /// <summary>
+    /// 管子怪的热更脚本（母怪用它登记与查询生出的子怪：GetChildInfo、AddChild），没有时为null
+    /// </summary>
+    public HKHotFixItem childFixItem;
+    /// <summary>
+    /// 生出本怪物的母怪，不是子怪时为null
+    /// </summary>
+    public HKSpriteMonsterL monsterParent;
 
     public override void Init(HKSpriteData _spriteData, string _localId)
     {

@@ -89,19 +89,42 @@ public class HKToolsUtil : HKSingletonMonoBehaviour<HKToolsUtil>
 
     /// <summary>
     /// Moves _target _distance units along _direction over _time seconds, then calls _onFinish.
-    /// With _ignoreY the move stays level.
+    /// With _ignoreY the move stays level. Returns the move, which Stop() ends where it is (the
+    /// finish callback then does not run); null when there is no target.
     /// </summary>
-    public static void MoveByTime(GameObject _target, float _time, float _distance, Vector3 _direction, bool _ignoreY = false, MoveFinishHandle _onFinish = null)
+    public static jaldatec.system.Activity MoveByTime(GameObject _target, float _time, float _distance, Vector3 _direction, bool _ignoreY = false, MoveFinishHandle _onFinish = null)
     {
         if (null == _target)
         {
-            return;
+            return null;
         }
         if (_ignoreY)
         {
             _direction.y = 0f;
         }
-        GetInstance().StartCoroutine(Move(_target.transform, _time, _direction.normalized * _distance, _onFinish));
+        MoveActivity move = new MoveActivity();
+        GetInstance().StartCoroutine(Move(_target.transform, _time, _direction.normalized * _distance, _onFinish, move));
+        return move;
+    }
+
+    /// <summary>
+    /// A running MoveByTime: active until it arrives or is stopped.
+    /// </summary>
+    private class MoveActivity : jaldatec.system.Activity
+    {
+        public MoveActivity()
+        {
+            IsActive = true;
+        }
+
+        public override void Update()
+        {
+        }
+
+        public void Finish()
+        {
+            IsActive = false;
+        }
     }
 
     /// <summary>
@@ -114,15 +137,27 @@ public class HKToolsUtil : HKSingletonMonoBehaviour<HKToolsUtil>
 
     private const float MoveControlTime = 0.2f;
 
-    private static IEnumerator Move(Transform _target, float _time, Vector3 _offset, MoveFinishHandle _onFinish)
+    private static IEnumerator Move(Transform _target, float _time, Vector3 _offset, MoveFinishHandle _onFinish, MoveActivity _move = null)
     {
         Vector3 start = _target.position;
         float passed = 0f;
         while (passed < _time && null != _target)
         {
+            if (null != _move && !_move.IsActive)
+            {
+                yield break;
+            }
             _target.position = start + _offset * (passed / _time);
             yield return null;
             passed += Time.deltaTime;
+        }
+        if (null != _move)
+        {
+            if (!_move.IsActive)
+            {
+                yield break;
+            }
+            _move.Finish();
         }
         if (null != _target)
         {

@@ -7,7 +7,7 @@ using Assets.CymeRix.HKTest.test_Dalrodex.test_Trigger;
 /// Holds the triggers for one Target and runs at most one of them per check. It also holds static
 /// factories that map each trigger category and its enum value to a new handler instance.
 /// </summary>
-public class NewTriggerManage 
+public partial class NewTriggerManage 
 {
     GameObject Target;
 

@@ -10,6 +10,10 @@ public class table_shilian_skill : HKDataModelInterface
     public int id;
     public string skill_name_i18n;
     public string skill_des_i18n;
+    /// <summary>
+    /// 释放技能时给玩家的提示
+    /// </summary>
+    public string skill_tips_i18n;
     public string icon;
     /// <summary>
     /// 冷却时间(秒)
