@@ -6,7 +6,7 @@ using UnityEngine;
 /// 精灵管理器：创建场景里的精灵（主角、其它玩家、怪物、佣兵），按localId保存并查找，
 /// 按距离、角度和阵营找攻击目标，移除精灵
 /// </summary>
-public class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
+public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
 {
     private const string HeroResourcePath = "HKSprite/HKHero/";
     private const string MonsterResourcePath = "HKSprite/HKMonster/";
