@@ -47,9 +47,23 @@ public class HKAi_Behavior
     private float enterTime;
     private int hatredCount;
 
+    /// <summary>
+    /// 行为节点（如PVP、天梯佣兵的AI），按加入顺序执行
+    /// </summary>
+    private readonly HKAiGroupNode subNodes;
+
     public HKAi_Behavior(HKSpriteL _ownerL)
     {
         ownerL = _ownerL;
+        subNodes = new HKAiGroupNode(_ownerL);
+    }
+
+    /// <summary>
+    /// 加入一个行为节点，排在已有节点之后
+    /// </summary>
+    public void AddSubNode(HKAiNode _node)
+    {
+        subNodes.AddSubNode(_node);
     }
 
     /// <summary>
@@ -78,11 +92,12 @@ public class HKAi_Behavior
     /// </summary>
     public void RemoveAllSubNodes()
     {
+        subNodes.RemoveAllSubNodes();
         targetSpriteL = null;
     }
 
     /// <summary>
-    /// 每帧：更新到目标的距离与感知
+    /// 每帧：更新到目标的距离与感知，再执行行为节点
     /// </summary>
     public void Process()
     {
@@ -114,6 +129,7 @@ public class HKAi_Behavior
         {
             node.Perceive(ownerL.Data.HP * 100f / ownerL.Data.hp_max);
         }
+        subNodes.Process();
     }
 
     /// <summary>
