@@ -58,4 +58,8 @@ public class HKAttackParams
     /// 受击特效
     /// </summary>
     public List<HKEffectDataBase> hitEffectDatas = new List<HKEffectDataBase>();
+    /// <summary>
+    /// 击中时播放的音效
+    /// </summary>
+    public List<HKAudioDataBase> hitAudioDatas = new List<HKAudioDataBase>();
 }

@@ -1,3 +1,4 @@
+using UnityEngine;
 using System.Collections.Generic;
 using System;
 
@@ -84,6 +85,21 @@ public class HKSpellDataL : HKSpellBaseDataL
         StopAudios(LocalData.spellKeyFrameAudioDataBases);
         StopAudios(LocalData.spellHitAudioDataBases);
         StopAudios(LocalData.spellEndAudioDataBases);
+    }
+
+    /// <summary>
+    /// 播放一组音效（各按自己的音量与延迟）；_target 是发声的物体（音效不跟随位置，只记在日志里）
+    /// </summary>
+    public void ExecuteAudio(List<HKAudioDataBase> _audios, GameObject _target)
+    {
+        if (null == _audios)
+        {
+            return;
+        }
+        for (int i = 0; i < _audios.Count; i++)
+        {
+            HKAudio.Play(_audios[i]);
+        }
     }
 
     private static void StopAudios(List<HKAudioDataBase> _audios)

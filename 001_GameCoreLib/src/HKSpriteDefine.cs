@@ -141,6 +141,15 @@ public class HKSpriteDefine
     /// <summary>
     /// 职业名
     /// </summary>
+    /// <summary>
+    /// 属性的描述文字（属性名），未知属性为空串
+    /// </summary>
+    public static string GetDesByPropertyType(int _propertyKey)
+    {
+        HKPropertyType type = HKSpritePropertyDefine.GetPropertyType(_propertyKey);
+        return null != type && null != type.keyname ? type.keyname : string.Empty;
+    }
+
     public static string GetOccName(HKPlayerState _occ)
     {
         switch (_occ)

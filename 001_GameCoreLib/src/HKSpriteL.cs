@@ -63,6 +63,14 @@ public class HKSpriteL : MonoBehaviour
     /// </summary>
     public HKSpriteUI ui;
 
+    /// <summary>
+    /// 同 ui（有的子类用这个名字）
+    /// </summary>
+    public HKSpriteUI UI
+    {
+        get { return ui; }
+    }
+
     public HKSpriteData Data
     {
         get { return data; }
