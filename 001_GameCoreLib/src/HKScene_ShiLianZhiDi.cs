@@ -18,12 +18,6 @@ public class HKScene_ShiLianZhiDi : HKSceneStateBaseModel
     public static HKMercenL mercen;
 
     /// <summary>
-    /// 进场时主角的位置（城镇中心点），技能召回时回到这里
-    /// </summary>
-    private static Vector3 heroBornPosition;
-    private static bool hasBornPosition;
-
-    /// <summary>
     /// 本场是否已经结束（BossBirth 只处理一次）
     /// </summary>
     public static bool isEnd;
@@ -34,8 +28,6 @@ public class HKScene_ShiLianZhiDi : HKSceneStateBaseModel
         shenfu = null;
         mercen = null;
         isEnd = false;
-        hasBornPosition = false;
-        SetHeroPostion(true);
         if (_loadEndEvent != null)
         {
             _loadEndEvent();
@@ -47,7 +39,6 @@ public class HKScene_ShiLianZhiDi : HKSceneStateBaseModel
         base.ExitScene();
         shenfu = null;
         mercen = null;
-        hasBornPosition = false;
     }
 
     /// <summary>
@@ -59,29 +50,20 @@ public class HKScene_ShiLianZhiDi : HKSceneStateBaseModel
     }
 
     /// <summary>
-    /// _record 为 true 时记下主角当前位置为中心点；为 false 时把主角和佣兵立刻移回中心点
+    /// 把主角立刻移到出生点（服务器进场时给的中心点）；_onlyHero 为 false 时佣兵也一起移过去
     /// </summary>
-    public static void SetHeroPostion(bool _record)
+    public static void SetHeroPostion(bool _onlyHero)
     {
         var hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
         if (hero == null)
         {
             return;
         }
-        if (_record)
+        Vector3 birth = HKSingletonMonoBehaviour<HKShiLianManager>.GetInstance().heroBirthPostion;
+        hero.transform.position = birth;
+        if (!_onlyHero && mercen != null)
         {
-            heroBornPosition = hero.transform.position;
-            hasBornPosition = true;
-            return;
-        }
-        if (!hasBornPosition)
-        {
-            return;
-        }
-        hero.transform.position = heroBornPosition;
-        if (mercen != null)
-        {
-            mercen.transform.position = heroBornPosition;
+            mercen.transform.position = birth;
         }
     }
 
