@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using XLua;
 
-public class HKDestinyDataManager : HKSingletonMonoBehaviour<HKDestinyDataManager>
+public partial class HKDestinyDataManager : HKSingletonMonoBehaviour<HKDestinyDataManager>
 {
     //祭坛免费次数
     public int goldFreeNum = -1;

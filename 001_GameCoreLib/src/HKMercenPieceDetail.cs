@@ -6,7 +6,7 @@ using GameCoreLib;
 /// <summary>
 /// Mercenary shard detail: name, grade, power, element, skills and a draggable 3D model.
 /// </summary>
-public class HKMercenPieceDetail : MonoBehaviour
+public partial class HKMercenPieceDetail : MonoBehaviour
 {
 	public UIButton CloseBtn;
 

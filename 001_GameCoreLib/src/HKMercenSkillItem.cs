@@ -2,7 +2,7 @@ using UnityEngine;
 using XLua;
 
 [Hotfix]
-public class HKMercenSkillItem : MonoBehaviour
+public partial class HKMercenSkillItem : MonoBehaviour
 {
     public UISprite m_Icon;
     public UILabel m_NameLabel;

@@ -8,7 +8,7 @@ public class HKPlayerData : HKSpriteData
     /// <summary>
     /// 穿戴的装备
     /// </summary>
-    public List<table_item_model> items = new List<table_item_model>();
+    public List<HKItemDataL> items = new List<HKItemDataL>();
     /// <summary>
     /// 穿戴的时装
     /// </summary>

@@ -32,7 +32,7 @@ public class HKUIMercenGroupMercenItem : MonoBehaviour
 			// data.
 			table_mercen_model mercenSpellModel = DataBaseManager<HKMercenModelManager, table_mercen_model>.GetInstance().GetMercenSpellModel(_id);
 			currData = mercenSpellModel;
-			item.SetData(mercenSpellModel);
+			item.SetData(mercenSpellModel, null);
 			flag1 = false;
 		}
 		spriteStarObj.SetActive(flag1);
