@@ -51,16 +51,20 @@ public class HKMercenLotteryManager : DataBaseManager<HKMercenLotteryManager, ta
         return GetBoxShowRows(_type).Select(ToLotteryModel).Where(l => l.itemDataBase != null).ToList();
     }
 
-    /// <summary>The rows shown in the scrolling top list (is_show == 1), as item cards.</summary>
+    /// <summary>
+    /// The scrolling top list: the diamond draw's showcase rows, as the wing altar's top list is
+    /// (HKWingLotteryManager.GetTopShowItems). (is_show is another flag: whether a drawn prize gets
+    /// the model showcase.)
+    /// </summary>
     public List<HKMercenAndItemModel> GetTopShowItem()
     {
-        return rawDatas.Where(l => l.is_show == 1).OrderBy(l => l.id).Select(ToCard).Where(l => l.ItemModelData != null).ToList();
+        return GetBoxShowRows(HKDestinyDefine.lotteryDiamondType).Select(ToCard).Where(l => l.ItemModelData != null).ToList();
     }
 
-    /// <summary>The rows shown in the scrolling top list (is_show == 1), for the altar window.</summary>
+    /// <summary>The scrolling top list, for the altar window.</summary>
     public List<EquipLotteryModel> GetTopShowItems()
     {
-        return rawDatas.Where(l => l.is_show == 1).OrderBy(l => l.id).Select(ToLotteryModel).Where(l => l.itemDataBase != null).ToList();
+        return GetBoxShowRows(HKDestinyDefine.lotteryDiamondType).Select(ToLotteryModel).Where(l => l.itemDataBase != null).ToList();
     }
 
     private static HKMercenAndItemModel ToCard(table_mercen_lottery _row)
