@@ -23,6 +23,19 @@ public class HKActivityBaseData
     public int CountDownTime;
 
     /// <summary>
+    /// Seconds the running activity has left; 0 when it is not running.
+    /// </summary>
+    public int SurplusTime;
+
+    /// <summary>
+    /// The activity id (same as m_ActivityId), as the menu reads it.
+    /// </summary>
+    public int id
+    {
+        get { return m_ActivityId; }
+    }
+
+    /// <summary>
     /// True while the activity is in its Start state.
     /// </summary>
     public bool IsOpen()

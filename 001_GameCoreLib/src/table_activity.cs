@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>
 /// One activity: its name, times and rules.
@@ -15,6 +16,24 @@ public class table_activity : HKDataModelInterface
     public string time_region;
     public string role_num_limit_desc_i18n;
     public string rules_desc_i18n;
+    // Reward item ids shown for the activity, '#'-separated (column name is a guess).
+    public string reward_items;
+
+    /// <summary>The reward item ids of reward_items, in order; empty when the column is empty.</summary>
+    public List<int> RewardItem
+    {
+        get
+        {
+            List<int> ids = new List<int>();
+            if (string.IsNullOrEmpty(reward_items)) return ids;
+            foreach (string part in reward_items.Split('#'))
+            {
+                int id;
+                if (int.TryParse(part, out id)) ids.Add(id);
+            }
+            return ids;
+        }
+    }
 
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
     {

@@ -27,6 +27,13 @@ public class table_model_open_notice : HKDataModelInterface
     /// </summary>
     public string avatar;
 
+    // Preview placement, "x,y,z" (column names are a guess).
+    public string model_pos;
+
+    public string model_rot;
+
+    public float model_scale = 1f;
+
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
     {
         return false;

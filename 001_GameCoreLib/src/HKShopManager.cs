@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Shop state shared by the shop windows: which shop is being bought from, the pay type of the
+/// PvP shop, the item lists of the PvP shops (per player state, as the server's replies hand them
+/// over) and the price / personal-limit rules of a good. Buying itself goes through the server.
+/// </summary>
+public class HKShopManager : HKSingletonMonoBehaviour<HKShopManager>
+{
+    /// <summary>The shop type of the good in the buy tip.</summary>
+    public int shopType;
+
+    /// <summary>Pay type the PvP shop shows: 3 honor, 4 MoJing (set before the shop opens).</summary>
+    public int PvpShop_PayType;
+
+    private readonly Dictionary<HKSpriteDefine.HKPlayerState, List<ShopItemModel>> pvpShopItems =
+        new Dictionary<HKSpriteDefine.HKPlayerState, List<ShopItemModel>>();
+
+    /// <summary>
+    /// Keeps the PvP shop list of a player state, as the server sent it, and shows it when that
+    /// shop window is open.
+    /// </summary>
+    public void SetShopItemList(HKSpriteDefine.HKPlayerState _state, List<ShopItemModel> _list)
+    {
+        pvpShopItems[_state] = _list ?? new List<ShopItemModel>();
+        GetShopItemListByState(_state);
+    }
+
+    /// <summary>
+    /// Hands the kept item list of this state's PvP shop to the open shop window; nothing is shown
+    /// until the server has sent that list.
+    /// </summary>
+    public void GetShopItemListByState(HKSpriteDefine.HKPlayerState _state)
+    {
+        List<ShopItemModel> list;
+        if (!pvpShopItems.TryGetValue(_state, out list)) return;
+        var ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
+        if (!ui.IsOpen(HKUIDefine.WindowType.JingJiChangShopWindow)) return;
+        var win = ui.GetWindow<HKJingJiChangShopWindow>(HKUIDefine.WindowType.JingJiChangShopWindow, false);
+        if (win != null) win.SetData(_state, list);
+    }
+
+    /// <summary>True when the good has a personal purchase limit (limit_type 2, 个人限购).</summary>
+    public bool VerifyShopPersonalLimit(ShopItemModel _model)
+    {
+        return _model != null && _model.limit_type == 2;
+    }
+
+    /// <summary>Total price of _num of the good at its current unit price; 0 without a good.</summary>
+    public int GetShopModelPrice(ShopItemModel _model, int _num)
+    {
+        if (_model == null || _num <= 0) return 0;
+        return _model.price * _num;
+    }
+}
