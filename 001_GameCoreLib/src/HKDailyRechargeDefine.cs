@@ -1,7 +1,7 @@
 /// <summary>
 /// These are plain static fields, so any code can reassign them at runtime.
 /// </summary>
-public class HKDailyRechargeDefine
+public partial class HKDailyRechargeDefine
 {
     public static int DailyRechargeMoney = 1;
     public static int RechargeTreasureUseItemNum = 1;

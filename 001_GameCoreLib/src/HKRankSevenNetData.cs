@@ -6,7 +6,7 @@ using XLuaTest;
 /// <summary>
 ///  活动排行数据缓存类
 /// </summary>
-public class HKRankSevenNetData : HKSingletonMonoBehaviour<HKRankSevenNetData>
+public partial class HKRankSevenNetData : HKSingletonMonoBehaviour<HKRankSevenNetData>
 {
     /// <summary>
     ///  活动排行列表数据缓存  Key:排行id    value：活动剩余时间

@@ -411,7 +411,7 @@ public class HKUIMallCountDownWindow : HKUIWindowBase
                     HKRequestMallManager.RequstMallCountDownRefresh(currMallType);
                 }
             },
-             str);
+             str, null);
         }
     }
 

@@ -25,7 +25,7 @@ public class HKUIGrowFundWealItem : MonoBehaviour
         {
             this.data = _data;
             this.achieveCountTitleLabel.text = string.Format(HKI18NDefine.growFundWealReachCount, _data.Data.buy_role_count);
-            this.rewardItem.SetData(this.data.RewardItem.Id, CommonTools.HKUIItemType.ShowItemInfomation, HKUIDefine.WindowType.GrowFundWindow, false);
+            this.rewardItem.SetData(this.data.RewardItem.Id, CommonTools.HKUIItemType.ShowItemInfomation, HKUIDefine.WindowType.GrowFundWindow).ChangeOnclickEnabled(false);
             this.rewardItem.SetItemCountAlone(this.data.RewardItem.Count, false);
             // The item's own click is turned off so clicks reach OnClick here, which chooses
             // between claiming and showing details.

@@ -31,7 +31,7 @@ public class table_shop_multi_type : HKDataModelInterface
     /// <summary>
     /// 商店界面展示的模型
     /// </summary>
-    public int avatarId;
+    public string avatarId;
     public string ui_postion;
     public string ui_angle;
     public float ui_scale;
