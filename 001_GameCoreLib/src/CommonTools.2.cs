@@ -222,7 +222,7 @@ public static partial class CommonTools
     /// </summary>
     public static void ShowItemFromTip(int _itemId, int _needCount, HKUIDefine.WindowType _fromWindow = HKUIDefine.WindowType.None)
     {
-        HKUIItemFromWindow_New window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKUIItemFromWindow_New>(HKUIDefine.WindowType.ItemFromWindow);
+        GameCoreLib.HKUIItemFromWindow_New window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<GameCoreLib.HKUIItemFromWindow_New>(HKUIDefine.WindowType.ItemFromWindow);
         if (null != window)
         {
             window.SetData(_itemId, _needCount > 0, _needCount);

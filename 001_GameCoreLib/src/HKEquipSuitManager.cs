@@ -71,4 +71,21 @@ public class HKEquipSuitManager : DataBaseManager<HKEquipSuitManager, table_equi
         }
         return null;
     }
+
+    /// <summary>
+    /// The full suit of the occupation and step: the row that needs the most pieces; null when
+    /// there is none.
+    /// </summary>
+    public table_equip_suit GetDataByStep(int _occ, int _step)
+    {
+        table_equip_suit found = null;
+        foreach (table_equip_suit suit in Datas.Values)
+        {
+            if (suit.occ_id == _occ && suit.equip_step == _step && (found == null || suit.equip_num > found.equip_num))
+            {
+                found = suit;
+            }
+        }
+        return found;
+    }
 }

@@ -123,7 +123,11 @@ public partial class HKI18NDefine
     public static string FirstRechargeTips01 { get { return Text("FirstRechargeTips01"); } }
     public static string FirstRechargeTips02 { get { return Text("FirstRechargeTips02"); } }
     public static string Gather_equip_win_title { get { return Text("Gather_equip_win_title"); } }
-    public static string GetSZCZ_Name { get { return Text("GetSZCZ_Name"); } }
+    /// <summary>
+    /// The name of a growth system: the text keyed "SZCZ_Name_" and the system's number (key form
+    /// guessed).
+    /// </summary>
+    public static string GetSZCZ_Name(HKCustomDefine.数值成长系统 _type) { return Text("SZCZ_Name_" + (int)_type); }
     public static string GetWayBtnTitle { get { return Text("GetWayBtnTitle"); } }
     public static string GotBtnTitle { get { return Text("GotBtnTitle"); } }
     public static string growFundCurrVip { get { return Text("growFundCurrVip"); } }

@@ -5,13 +5,13 @@ public class HKIconManager
 {
     /// <summary>
     /// Shows _spriteName from the first of _atlasNames that loads; with _pixelPerfect the sprite
-    /// takes the icon's own size.
+    /// takes the icon's own size. Returns whether that atlas holds the sprite.
     /// </summary>
-    public static void SetImage(UISprite _sprite, string[] _atlasNames, string _spriteName, bool _pixelPerfect = false)
+    public static bool SetImage(UISprite _sprite, string[] _atlasNames, string _spriteName, bool _pixelPerfect = false)
     {
         if (null == _sprite)
         {
-            return;
+            return false;
         }
         UIAtlas atlas = FindAtlas(_atlasNames);
         if (null != atlas)
@@ -23,6 +23,17 @@ public class HKIconManager
         {
             _sprite.MakePixelPerfect();
         }
+        // True when the atlas put on the sprite holds the sprite name; callers then try another
+        // atlas when it is false.
+        return null != atlas && null != atlas.GetSprite(_spriteName);
+    }
+
+    /// <summary>
+    /// Shows the quality frame of an item grade (HKIconDefine.GetQualityImage).
+    /// </summary>
+    public static void SetImage(UISprite _sprite, string[] _atlasNames, int _grade, bool _pixelPerfect = false)
+    {
+        SetImage(_sprite, _atlasNames, HKIconDefine.GetQualityImage(_grade), _pixelPerfect);
     }
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class HKItemDefine
+public partial class HKItemDefine
 {
 	/// <summary>
 	/// Values start at 1, so the members after MainGate are 2, 3 and 4, and 0 is not a valid

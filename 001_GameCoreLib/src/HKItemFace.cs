@@ -7,7 +7,7 @@ using GameCoreLib;
 /// except SetEquipState, SetItemEffect, SetChipState and SetCDState, which read quality_sp or
 /// icon_sp directly.
 /// </summary>
-public class HKItemFace : MonoBehaviour {
+public partial class HKItemFace : MonoBehaviour {
     //物品面里面的各个物体
     public UILabel name_label;          //名字
     public UILabel simple_name_label;   //小名字

@@ -15,11 +15,11 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
     public List<HKModuleDefine.moduleType> waitShowEffectList = new List<HKModuleDefine.moduleType>();
 
     /// <summary>
-    /// True when the hero's level reaches the module's unlock level. With _showTip a closed module
+    /// True when the hero's level reaches the module's unlock level. With _prompt a closed module
     /// tells the level it opens at. (That tip is meant for the floating tips, HKMsgTipsTools, which
     /// waits for HKMsgObj to build; until then it goes to the log.)
     /// </summary>
-    public bool IsOpen(HKModuleDefine.moduleType _type, bool _showTip = false)
+    public bool IsOpen(HKModuleDefine.moduleType _type, bool _prompt = false)
     {
         table_model_open row = DataBaseManager<HKModuleOpenManager, table_model_open>.GetInstance().GetModuleOpenDataByModuleId(_type);
         if (null == row)
@@ -32,16 +32,16 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
         {
             return true;
         }
-        if (_showTip)
+        if (_prompt)
         {
             HKDebug.Log(string.Format(HKI18NDefine.kaiqi, row.unlock_level), "HKDEBUG");
         }
         return false;
     }
 
-    public bool IsOpen(System.Enum _type, bool _showTip = false)
+    public bool IsOpen(System.Enum _type, bool _prompt = false)
     {
-        return IsOpen((HKModuleDefine.moduleType)_type, _showTip);
+        return IsOpen((HKModuleDefine.moduleType)_type, _prompt);
     }
 
     /// <summary>

@@ -3,7 +3,7 @@ using DG.Tweening;
 using UnityEngine;
 using XLua;
 
-public class HKUIItem:MonoBehaviour {
+public partial class HKUIItem:MonoBehaviour {
 	public  HKUIParticleComponent parComp;
 	public  UISprite              spriteIcon;
 	public  UISprite              spriteGrade;

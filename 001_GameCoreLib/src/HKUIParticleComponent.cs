@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 [XLua.Hotfix]
 [RequireComponent(typeof(UISprite))]
-public class HKUIParticleComponent : HKUINativeComponent
+public partial class HKUIParticleComponent : HKUINativeComponent
 {
     [HideInInspector]
     public GameObject par = null;

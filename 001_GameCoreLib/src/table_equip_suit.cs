@@ -29,6 +29,13 @@ public class table_equip_suit : HKDataModelInterface
     public int equip_num;
 
     /// <summary>
+    /// 套装的生命、攻击、防御加成
+    /// </summary>
+    public int hp;
+    public int atk;
+    public int def;
+
+    /// <summary>
     /// 套装属性, "key#value" joined by '|'
     /// </summary>
     public string propertys;

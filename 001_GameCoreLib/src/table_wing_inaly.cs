@@ -9,6 +9,12 @@ public class table_wing_inaly : HKDataModelInterface
 {
     public int id;
     public int rune_type;
+
+    /// <summary>
+    /// The wing the slot belongs to and the wing level that opens it.
+    /// </summary>
+    public int wing_id;
+    public int open_level;
     /// <summary>
     /// 镶嵌的符文物品id，-1表示没有镶嵌
     /// </summary>

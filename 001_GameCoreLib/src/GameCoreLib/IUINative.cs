@@ -16,7 +16,7 @@ namespace GameCoreLib
 
         IUINative SetLocalEulerAngles(Vector3 _v);
 
-        IUINative SetDrag(bool _enable);
+        IUINative SetDrag(bool _isDrag);
 
         IUINative SetLocalScale(float _scale);
     }

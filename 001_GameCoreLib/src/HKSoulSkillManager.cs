@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// 数值成长系统主动技能表: the rows of each system.
+/// </summary>
+[DataManager("soul_skill")]
+public class HKSoulSkillManager : DataBaseManager<HKSoulSkillManager, table_soul_skill>
+{
+    /// <summary>
+    /// The rows of a system in table order; empty when it has none.
+    /// </summary>
+    public List<table_soul_skill> GetDataBySoulType(HKCustomDefine.数值成长系统 _type)
+    {
+        return rawDatas.FindAll(l => l.soul_type == (int)_type);
+    }
+}
