@@ -1,23 +1,32 @@
+/// <summary>
+/// Item kinds (table_item_model.kind) that callers name. Only the members used; the numbers come
+/// from the first-commit code that tests the same kinds by number.
+/// </summary>
 public partial class HKItemDefine
 {
-    /// <summary>
-    /// Item kinds (table_item_model.kind) the equipment code compares with. 18 is equipment
-    /// (HKShopBuyItemTips: "kind == 18，装备"); the fashion kind is a guess, no table or comment
-    /// gives it.
-    /// </summary>
-    public enum ItemKind
-    {
-        装备类型 = 18,
-        时装类装备 = 22,
-    }
+	public enum ItemKind
+	{
+		/// <summary>
+		/// HKRoleItemManager.GetSuitEquipInBody: worn kind-10 items with a SuitId.
+		/// </summary>
+		装备类型 = 10,
 
-    /// <summary>
-    /// Item kinds the mercenary altar tells apart: a mercenary card and a mercenary soul (shard),
-    /// numbered as ITEM_KIND.PET / PET_SOUL and HKItemType.MercenCard / hechengsui.
-    /// </summary>
-    public enum ItemKindType
-    {
-        Mercen = 19,
-        MercenPiece = 23,
-    }
+		/// <summary>
+		/// HKRoleItemManager leaves worn kind-18 items out of the strengthen total.
+		/// </summary>
+		时装类装备 = 18,
+	}
+
+	public enum ItemKindType
+	{
+		/// <summary>
+		/// HKMercenBoxOpenUI: kind 19 opens the mercenary showcase.
+		/// </summary>
+		Mercen = 19,
+
+		/// <summary>
+		/// HKMercenBoxOpenUI: kind 23 opens the piece detail.
+		/// </summary>
+		MercenPiece = 23,
+	}
 }

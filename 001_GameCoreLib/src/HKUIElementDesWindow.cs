@@ -3,82 +3,59 @@ using UnityEngine;
 using GameCoreLib;
 
 /// <summary>
-/// A small popup beside an element button: the title, the element of a mercenary model and the
-/// element it is strong against. A click on its mask closes it and runs the callback Play was given.
+/// 元素说明: a small popup naming a mercenary's element. Play shows it at a screen-space point
+/// (the element button) and remembers what to do when it closes.
 /// </summary>
-[HKUITypeDefine(WindowType = HKUIDefine.WindowType.ElementDesWindow, LayerType = WindowLayerType.ModalWindow)]
+[HKUITypeDefine(WindowType = HKUIDefine.WindowType.ElementDesWindow, LayerType = WindowLayerType.Tips)]
 public class HKUIElementDesWindow : HKUIWindowBase
 {
-    public GameObject mask;
+    public UILabel titleLabel;
+
+    public UILabel elementLabel;
+
+    /// <summary>
+    /// The part of the window placed beside the button that opened it.
+    /// </summary>
     public Transform content;
-    public UILabel labelTitle;
-    public UILabel labelElement;
-    public UISprite spriteElement;
-    public UILabel labelRestraint;
+
+    private Action closeCallback;
 
     /// <summary>
-    /// The mercenary model row shown.
+    /// Shows the title and the element of the mercenary model _mercenModelId.
     /// </summary>
-    public table_mercen_model currModel;
-
-    private Action onClose;
-
-    void Awake()
+    public void SetData(int _mercenModelId, string _title)
     {
-        if (mask != null) UIEventListener.Get(mask).onClick = (go) => Close();
-    }
-
-    /// <summary>
-    /// Shows the element of the mercenary model with id _modelId under _title.
-    /// </summary>
-    public void SetData(int _modelId, string _title)
-    {
-        if (labelTitle != null) labelTitle.text = _title;
-        currModel = DataBaseManager<HKMercenModelManager, table_mercen_model>.GetInstance().GetMercenModelById(_modelId);
-        if (currModel == null)
+        if (titleLabel != null)
         {
-            return;
+            titleLabel.text = _title;
         }
-        if (labelElement != null) labelElement.text = CommonTools.GetMercenElementName(currModel);
-        if (spriteElement != null)
+        if (elementLabel != null)
         {
-            HKIconManager.SetImage(spriteElement, HKAtlasDefine.ITEM_ICON_N, HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().GetIconNameByElement(currModel.element), false);
-        }
-        if (labelRestraint != null)
-        {
-            // The element this one is strong against is the one whose restraint element it is.
-            string restrained = string.Empty;
-            foreach (HKSpriteDefine.HKElementDefine e in Enum.GetValues(typeof(HKSpriteDefine.HKElementDefine)))
-            {
-                if (e != HKSpriteDefine.HKElementDefine.NONE && CommonTools.GetRestraintElement((int)e) == currModel.element)
-                {
-                    restrained = CommonTools.GetElementNameByID((int)e);
-                    break;
-                }
-            }
-            labelRestraint.text = restrained;
+            table_mercen_model model = DataBaseManager<HKMercenModelManager, table_mercen_model>.GetInstance().GetMercenSpellModel(_mercenModelId);
+            elementLabel.text = CommonTools.GetMercenElement(model);
         }
     }
 
     /// <summary>
-    /// Places the popup at the world position _position (the button clicked) and keeps _onClose
-    /// for when it closes.
+    /// Places the content at _worldPos and keeps _onClose, which runs once when the window closes.
     /// </summary>
-    public void Play(Vector3 _position, Action _onClose)
+    public void Play(Vector3 _worldPos, Action _onClose)
     {
-        onClose = _onClose;
-        Transform t = content != null ? content : transform;
-        t.position = _position;
+        closeCallback = _onClose;
+        if (content != null)
+        {
+            content.position = _worldPos;
+        }
     }
 
-    void Close()
+    public override void OnClose()
     {
-        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.ElementDesWindow, true);
-        Action action = onClose;
-        onClose = null;
-        if (action != null)
+        base.OnClose();
+        Action callback = closeCallback;
+        closeCallback = null;
+        if (callback != null)
         {
-            action();
+            callback();
         }
     }
 }
