@@ -4,7 +4,7 @@ using XLua;
 
 [Hotfix]
 [DataManager("instance_config")]
-public class HKInstanceConfigManager : DataBaseManager<HKInstanceConfigManager,table_instance_config>
+public partial class HKInstanceConfigManager : DataBaseManager<HKInstanceConfigManager,table_instance_config>
 {
     private readonly Dictionary<int, table_instance_config> m_instanceConfigDataDic = new Dictionary<int, table_instance_config>();
     

@@ -150,9 +150,9 @@ public class HKPlayerL : HKSpriteL
 
     #region 变身与复活
     /// <summary>
-    /// 变身成_state，持续_time秒
+    /// 变身成_state，持续_time秒；返回变身后的形态(就是本身)
     /// </summary>
-    public virtual void TurnPlayerState(HKSpriteDefine.HKPlayerState _state, float _time, bool _isNet = false)
+    public virtual HKPlayerL TurnPlayerState(HKSpriteDefine.HKPlayerState _state, float _time, bool _isNet = false)
     {
         playerState = _state;
         turnedTime = _time;
@@ -160,6 +160,7 @@ public class HKPlayerL : HKSpriteL
         {
             actionPlayAction.PlayActionByName("STATE_OTHER.ShapeChange");
         }
+        return this;
     }
 
     /// <summary>

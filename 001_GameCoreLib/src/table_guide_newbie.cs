@@ -9,7 +9,7 @@ public class table_guide_newbie : HKDataModelInterface
 {
     public int id;
     public int subseq_index;
-    public int anchor;
+    public string anchor;
     public string audio_effect;
     public int commit;
     public int mask_guidestart;
@@ -34,6 +34,15 @@ public class table_guide_newbie : HKDataModelInterface
     public Vector3 offset_v3;
     public bool m_canShowHighLight;
     public bool m_finishShowDialog;
+
+    /// <summary>
+    /// Resets the step's run-time flags so the step can be shown again.
+    /// </summary>
+    public void ClearData()
+    {
+        m_canShowHighLight = false;
+        m_finishShowDialog = false;
+    }
 
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
     {
