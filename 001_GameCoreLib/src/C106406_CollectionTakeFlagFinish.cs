@@ -15,11 +15,11 @@ public class C106406_CollectionTakeFlagFinish
             // values.
             if (HKGuildDefine.guildFightRedCampType != flagType)// 蓝方插旗
             {
-                takeFlagType = HKTakeFlagDefine.flagPowerType.BLUE;
+                takeFlagType = HKTakeFlagDefine.flagPowerType.Blue;
             }
             else // 红方插旗
             {
-                takeFlagType = HKTakeFlagDefine.flagPowerType.RED;
+                takeFlagType = HKTakeFlagDefine.flagPowerType.Red;
             }            
             HKSingletonMonoBehaviour<HKTakeFlagDataManager>.GetInstance().ChangePower(roleId.ToString(), takeFlagType);
         }

@@ -326,7 +326,7 @@ public class HKAllTaskListWindow : HKUIWindowBase, HKGuideCommpant
         // the quest.
         if (_item.m_taskObjectiveData.m_taskState == HKTaskDefine.HKTaskState.NoSubmit)
         {
-            HKSingletonMonoBehaviour<HKTaskManager>.GetInstance().ShowRewardItems(_item.m_taskObjectiveData.m_taskId);
+            HKSingletonMonoBehaviour<HKTaskManager>.GetInstance().ShowRewardItems(_item.m_taskObjectiveData.m_taskId, false);
         }
         else
         {

@@ -7,5 +7,5 @@ public class HKQueRomitRewardItem
 {
     public int Coin;
     public int Exp;
-    public List<HKParseItemModel> Items = new List<HKParseItemModel>();
+    public List<HKItemDataL> Items = new List<HKItemDataL>();
 }

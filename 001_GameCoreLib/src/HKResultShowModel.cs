@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// 单个结果界面的显示模型
 /// </summary>
-public class HKResultShowModel
+public partial class HKResultShowModel
 {
 	//要显示的物体，必须是2dui物体
 	public GameObject obj;

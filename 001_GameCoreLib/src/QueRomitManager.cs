@@ -44,18 +44,24 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
     /// <summary>
     /// "id|count" 形式的一个物品，例如 "1001|2"；没有数量时为 1 个
     /// </summary>
-    public static HKParseItemModel PackItem(string _str)
+    public static HKItemDataL PackItem(string _str)
     {
-        HKParseItemModel _model = new HKParseItemModel();
+        HKItemDataL _item = new HKItemDataL();
         if (string.IsNullOrEmpty(_str))
         {
-            return _model;
+            return _item;
         }
         string[] _fields = _str.Split('|');
-        int.TryParse(_fields[0], out _model.itemId);
-        _model.numStr = _fields.Length > 1 ? _fields[1] : "1";
-        int.TryParse(_model.numStr, out _model.num);
-        return _model;
+        int _id;
+        int.TryParse(_fields[0], out _id);
+        int _num = 1;
+        if (_fields.Length > 1)
+        {
+            int.TryParse(_fields[1], out _num);
+        }
+        _item.itemModelId = _id;
+        _item.num = _num;
+        return _item;
     }
 
     /// <summary>

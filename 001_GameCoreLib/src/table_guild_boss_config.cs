@@ -21,6 +21,12 @@ public class table_guild_boss_config : HKDataModelInterface
     public string ui_postion;
     public string ui_angle;
     public float ui_scale;
+    /// <summary>
+    /// Position and scale of the boss model in the boss list ("x#y#z" and a scale), beside the
+    /// detail view's ui_postion/ui_scale.
+    /// </summary>
+    public string ui_list_postion;
+    public float ui_list_scale;
 
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
     {

@@ -31,7 +31,7 @@ public class table_item_model : HKDataModelInterface
     public string special_effects;
     public int num;
     public int is_tanchuang;
-    public int tanchuang_id;
+    public string tanchuang_id;
     public int tanchuang_num;
     public int long_after_limit;
     public int use_cycle_limit;
