@@ -19,6 +19,10 @@ public class table_model_open : HKDataModelInterface
     public int is_open_trailer;
     public string tip_title_i18n;
     public string tip_desc_i18n;
+    /// <summary>
+    /// Item ids shown as the module's rewards, '#'-separated.
+    /// </summary>
+    public string show_reward;
 
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
     {
