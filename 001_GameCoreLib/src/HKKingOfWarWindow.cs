@@ -290,7 +290,7 @@ public class HKKingOfWarWindow : HKUIWindowBase, HKGuideCommpant
                 .SetLocalEulerAngles(0, 0, 0)
                 .SetDrag(true);
             //播放动作
-            RuntimeAnimatorController mAnimator = HKSingletonMonoBehaviour<HKAniControllerManager>.GetInstance().GetActOrMainCityControllerByOcc(true, HKSingletonMonoBehaviour<HKKingOfWarDataManager>.GetInstance().winner_player_occ);
+            RuntimeAnimatorController mAnimator = HKSingletonMonoBehaviour<HKAniControllerManager>.GetInstance().GetActOrMainCityControllerByOcc(true, HKSingletonMonoBehaviour<HKKingOfWarDataManager>.GetInstance().winner_player_occ) as RuntimeAnimatorController;
             var animatorComp = avatar_model.GetComponent<Animator>();
             if (animatorComp != null)
             {
