@@ -40,6 +40,10 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
     private int currentTriggerId;
     private string currentTriggerParam;
     private bool isMoving;
+    /// <summary>
+    /// 还没掷的“摇”的次数
+    /// </summary>
+    private int pendingRolls;
 
     /// <summary>
     /// "id|count" 形式的一个物品，例如 "1001|2"；没有数量时为 1 个
@@ -102,6 +106,7 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
         currentTriggerId = 0;
         currentTriggerParam = null;
         isMoving = false;
+        pendingRolls = 0;
     }
 
     /// <summary>
@@ -129,41 +134,55 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
     }
 
     /// <summary>
-    /// 掷一次骰子：有剩余骰子且没在走棋时向服务器要下一个点数(101603)
+    /// 界面上“摇”一次：没有骰子时打开购买；有就排进待掷的次数，不在走棋时马上掷
+    /// ("摇10次"连调10次，一次走完再掷下一次)
     /// </summary>
     public void BitDice()
     {
-        if (Map == null || isMoving)
+        if (Map == null)
         {
             return;
         }
-        if (Map.RemainingNumber <= 0)
+        if (Map.RemainingNumber - pendingRolls <= 0)
         {
             CommonTools.DiamonBuyTimeOpen(HKBuySpConfirmUI.styleTypeDefine.Dice, 0);
             return;
         }
-        Map.RemainingNumber--;
-        HKRequestManager.getInstance().reqApplayQueRomitDice((byte)Map.GamblingType);
-        UpdateDiceNum();
+        pendingRolls++;
+        if (!isMoving)
+        {
+            pendingRolls--;
+            DiceStop();
+        }
     }
 
     /// <summary>
-    /// 骰子停下：按本次点数(CurrentNumber)把棋子向前走
+    /// 骰子停下(骰子怪把 NextNumber 亮出来之后)：用掉一个骰子，棋子向前走 NextNumber 格，
+    /// 并向服务器要下一个点数(101603，带上选中的赌注)；服务器回的位置应与这里算出的 CurrentIndex 相同
     /// </summary>
     public void DiceStop()
     {
-        if (Map == null || Traps.Count == 0)
+        if (Map == null || isMoving || Map.RemainingNumber <= 0)
         {
             return;
         }
+        Map.RemainingNumber--;
+        int _steps = Map.NextNumber;
         List<Vector3> _path = new List<Vector3>();
         int _target = Map.CurrentIndex;
-        for (int i = 0; i < Map.CurrentNumber && _target < Traps.Count - 1; i++)
+        for (int i = 0; i < _steps && _target < Traps.Count - 1; i++)
         {
             _target++;
             _path.Add(Traps[_target].transform.position);
         }
+        if (Traps.Count == 0)
+        {
+            _target = Map.CurrentIndex + _steps;
+        }
         Map.CurrentIndex = _target;
+        HKRequestManager.getInstance().reqApplayQueRomitDice((byte)Map.GamblingType);
+        UpdateDiceNum();
+        isMoving = true;
         MovePice(_path, OnArrive, 0.3f);
     }
 
@@ -185,7 +204,6 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
 
     private IEnumerator<object> MovePiceRoutine(List<Vector3> _points, Action _onFinish, float _stepTime)
     {
-        isMoving = true;
         foreach (Vector3 _point in _points)
         {
             Vector3 _from = CurrentPiece.transform.position;
@@ -199,7 +217,6 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
             }
             CurrentPiece.transform.position = _point;
         }
-        isMoving = false;
         if (_onFinish != null)
         {
             _onFinish();
@@ -207,7 +224,7 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
     }
 
     /// <summary>
-    /// 走到格子上：向服务器要这个格子事件的参数(101607)
+    /// 走到格子上：记下格子的事件 id，按格子序号向服务器要这个格子事件的参数(101607)
     /// </summary>
     private void OnArrive()
     {
@@ -226,7 +243,8 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
     public void ParamToCurrentTrigger(string _param)
     {
         currentTriggerParam = _param;
-        HKRequestManager.getInstance().reqQueRomitTriggerFinish(currentTriggerId, _param ?? string.Empty);
+        // The event is named by the cell it stands on, as when its parameter was asked for.
+        HKRequestManager.getInstance().reqQueRomitTriggerFinish(Map != null ? Map.CurrentIndex : 0, _param ?? string.Empty);
     }
 
     /// <summary>
@@ -241,7 +259,13 @@ public class QueRomitManager : HKSingletonMonoBehaviour<QueRomitManager>
         HKDebug.Log("格子事件完成，位置：" + _currentPos + " 信息：" + _info + " 参数：" + currentTriggerParam, "g", "HKDEBUG");
         currentTriggerId = 0;
         currentTriggerParam = null;
+        isMoving = false;
         ChangeGQTaskInfo();
+        if (pendingRolls > 0)
+        {
+            pendingRolls--;
+            DiceStop();
+        }
     }
 
     /// <summary>
