@@ -12,7 +12,7 @@ using TelsaNex;
 /// <summary>
 /// 数据库所有表的管理者接口
 /// </summary>
-public abstract class DataBaseManager<ManagerType, TableType> : IDataManager
+public abstract partial class DataBaseManager<ManagerType, TableType> : IDataManager
 where ManagerType : class, new()
 {
     /// <summary>

@@ -97,7 +97,10 @@ public class HKAchieveDataItem
     {
         CanReward = 0,
         InPorgressing = 1,
-        Complete = 2
+        Complete = 2,
+        // The item shows UnComplete as reached-but-unclaimed (glow, button on): taken to be
+        // CanReward under an older name (a guess), so it gets the same value.
+        UnComplete = CanReward
     }
     #endregion
 

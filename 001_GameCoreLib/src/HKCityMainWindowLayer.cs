@@ -1,4 +1,5 @@
 using GameCoreLib;
+using UnityEngine;
 
 /// <summary>
 /// The main city's screen layer: the permanent part of the screen in the city, under which city
@@ -8,6 +9,11 @@ using GameCoreLib;
 public class HKCityMainWindowLayer : HKUIWindowBase
 {
     public bool IsOpen { get; private set; }
+
+    /// <summary>
+    /// The bottom part of the screen, under which city pop-ups are attached (set on the prefab).
+    /// </summary>
+    public GameObject m_bottomObject;
 
     public override void OnOpen()
     {

@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Guild constants, plus lookups for module effects, boss progress and fight time slots.
 /// </summary>
-public class HKGuildDefine  
+public partial class HKGuildDefine  
 {  
     public static int guildOffLineRewardItemId = 1011;//离线领取需要的道具
     public static int GuildBossRewardApplyNumTip = 3;

@@ -12,6 +12,7 @@ public class HKRuinsDefine
     {
         Peace,
         PK,
+        Camp, // guess: added last (2 on the wire); the ruins tip shows it like peace mode
     }
 
     /// <summary>

@@ -14,6 +14,11 @@ public class HKShiLianDefine
         public int HasEnterTimes = 0;
 
         /// <summary>
+        /// Entries bought today, as the server reports them.
+        /// </summary>
+        public int HasBuytimes = 0;
+
+        /// <summary>
         /// Entries left today: the daily free count minus the entries used, never below 0.
         /// </summary>
         public int EnterTimes

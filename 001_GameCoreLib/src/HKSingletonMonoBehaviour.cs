@@ -8,6 +8,9 @@ public class HKSingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
 {
     private static T instance;
 
+    // The same instance, under the name some callers use.
+    public static T _instance { get { return GetInstance(); } }
+
     public static T Instance
     {
         get { return GetInstance(); }

@@ -54,4 +54,20 @@ public class HKTableActivityDataManager : DataBaseManager<HKTableActivityDataMan
         table_activity activity = GetActivityByModelId(_moduleId);
         return null != activity ? activity.time_des : string.Empty;
     }
+
+    /// <summary>
+    /// The activity of this type (the time-limited kind) that belongs to this tanlan id;
+    /// null when there is none.
+    /// </summary>
+    public table_activity GetADataByTypeTimeLimitAndTanLanID(int _type, int _tanlanId)
+    {
+        for (int i = 0; i < rawDatas.Count; i++)
+        {
+            if (null != rawDatas[i] && rawDatas[i].type == _type && rawDatas[i].tanlan_id == _tanlanId)
+            {
+                return rawDatas[i];
+            }
+        }
+        return null;
+    }
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 /// <summary>
 /// 转生管理
 /// </summary>
-public class HKTurnManager : HKSingletonMonoBehaviour<HKTurnManager>
+public partial class HKTurnManager : HKSingletonMonoBehaviour<HKTurnManager>
 {
     public HKPlayerState selectedState = HKPlayerState.None;
 

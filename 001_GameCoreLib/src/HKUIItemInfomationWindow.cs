@@ -2,14 +2,14 @@ using GameCoreLib;
 
 /// <summary>
 /// Shows an item: its name in its quality colour and its description; for a shop's equipment also
-/// the rune and magic properties it comes with. onWinClose runs when the window closes.
+/// the rune and magic properties it comes with. OnWinClose runs when the window closes.
 /// </summary>
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.ItemInfomationWindow, LayerType = WindowLayerType.ModalWindow)]
 public partial class HKUIItemInfomationWindow : HKUIWindowBase
 {
     public delegate void OnWinCloseDelegate();
 
-    public OnWinCloseDelegate onWinClose;
+    public OnWinCloseDelegate OnWinClose;
 
     public UILabel nameLabel;
     public UILabel desLabel;
@@ -48,9 +48,9 @@ public partial class HKUIItemInfomationWindow : HKUIWindowBase
     public override void OnClose()
     {
         base.OnClose();
-        if (null != onWinClose)
+        if (null != OnWinClose)
         {
-            onWinClose();
+            OnWinClose();
         }
     }
 }

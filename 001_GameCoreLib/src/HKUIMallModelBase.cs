@@ -5,6 +5,10 @@ public class HKUIMallModelBase
 {
     public int id;
     public HKMallDefine.MallType mallType;
+    /// <summary>
+    /// 商城的子页签(购买请求带上它); the countdown shop's list reply carries none, so it stays 0
+    /// </summary>
+    public int subType;
     public int itemId;
     public int itemNum;
     public int sellPrice;

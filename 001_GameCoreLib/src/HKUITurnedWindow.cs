@@ -21,6 +21,12 @@ public class HKUITurnedWindow : HKUIWindowBase
     [HideInInspector]
     public HkTurnedItem ViewItem;
 
+    /// <summary>
+    /// What the window is showing (its ordinary view, or decompose).
+    /// </summary>
+    [HideInInspector]
+    public HKTurnManager.WindowState _windowState = HKTurnManager.WindowState.Normal;
+
     private bool isOpen;
 
     /// <summary>

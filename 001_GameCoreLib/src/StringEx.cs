@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// 字符串工具
 /// </summary>
@@ -9,5 +11,22 @@ public static class StringEx
     public static string Format(string _format, object[] _args)
     {
         return string.Format(_format, _args);
+    }
+
+    /// <summary>
+    /// The string followed by each of the parts, e.g. "[c7e8ef]".AppendCore("Chamber", "[-]") gives
+    /// "[c7e8ef]Chamber[-]".
+    /// </summary>
+    public static string AppendCore(this string _str, params string[] _parts)
+    {
+        return _str + string.Concat(_parts);
+    }
+
+    /// <summary>
+    /// The same as CommonTools.ParseGoodItem on this string: item id to count.
+    /// </summary>
+    public static Dictionary<string, string> ParseGoodItem(this string _str, char _itemSplit = '|', char _fieldSplit = '#', bool _addSame = false)
+    {
+        return CommonTools.ParseGoodItem(_str, _itemSplit, _fieldSplit, _addSame);
     }
 }

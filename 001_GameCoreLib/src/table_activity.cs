@@ -18,6 +18,10 @@ public class table_activity : HKDataModelInterface
     public string rules_desc_i18n;
     // Reward item ids shown for the activity, '#'-separated (column name is a guess).
     public string reward_items;
+    // The activity's type (the tanlan rows use 7, the time-limited kind) and the tanlan
+    // config id it belongs to; both column names are guesses from the lookup that reads them.
+    public int type;
+    public int tanlan_id;
 
     /// <summary>The reward item ids of reward_items, in order; empty when the column is empty.</summary>
     public List<int> RewardItem

@@ -1,8 +1,15 @@
-// Stand-in for DOTween: settings chained on a tween (completion callback, ease, delay, target, path options) and Kill.
+// Stand-in for DOTween: settings chained on a tween (start and completion callbacks, ease, delay, target, path options) and Kill.
 namespace DG.Tweening
 {
     public static partial class TweenSettingsExtensions
     {
+        /// <summary>Calls action once, when the tween starts (after its delay).</summary>
+        public static T OnStart<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onStart = action;
+            return t;
+        }
+
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onComplete = action;
