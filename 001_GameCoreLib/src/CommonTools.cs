@@ -295,7 +295,7 @@ public static partial class CommonTools
     /// Item strings "id#num|id#num" as id -> num text; a repeated id adds up when _addSame is set,
     /// otherwise the first one stays.
     /// </summary>
-    public static Dictionary<string, string> ParseGoodItem(string _str, char _itemSplit = '|', char _fieldSplit = '#', bool _addSame = false)
+    public static Dictionary<string, string> ParseGoodItem(this string _str, char _itemSplit = '|', char _fieldSplit = '#', bool _addSame = false)
     {
         Dictionary<string, string> items = new Dictionary<string, string>();
         foreach (string item in SplitString(_str, _itemSplit))

@@ -19,6 +19,25 @@ public static class HKAudio
     }
 
     /// <summary>
+    /// Plays an authored sound (name, volume, delay in seconds): at once, or after its delay.
+    /// </summary>
+    public static void Play(HKAudioDataBase _audio)
+    {
+        if (_audio == null || string.IsNullOrEmpty(_audio.name))
+        {
+            return;
+        }
+        if (_audio.delay > 0f)
+        {
+            string name = _audio.name;
+            float vol = _audio.vol;
+            vp_Timer.In(_audio.delay, () => Play(name, vol));
+            return;
+        }
+        Play(_audio.name, _audio.vol);
+    }
+
+    /// <summary>
     /// Plays a sound effect at the volume SetAudioEffectVolum set.
     /// </summary>
     public static void PlayGuildSFX(string _name)

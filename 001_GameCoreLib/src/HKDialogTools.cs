@@ -6,7 +6,7 @@ using GameCoreLib;
 /// <summary>
 /// 通用弹窗、文本气泡
 /// </summary>
-public class HKDialogTools : HKSingletonMonoBehaviour<HKDialogTools>
+public partial class HKDialogTools : HKSingletonMonoBehaviour<HKDialogTools>
 {
 
 

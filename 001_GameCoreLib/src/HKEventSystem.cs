@@ -48,6 +48,22 @@ public class HKEventSystem
         }
     }
 
+    /// <summary>
+    /// An event without an argument: its listeners get null.
+    /// </summary>
+    public void broadcastEvent(int _eventId)
+    {
+        broadcastEvent(_eventId, null);
+    }
+
+    /// <summary>
+    /// The same as broadcastEvent(int, object), with the argument's type named by the caller.
+    /// </summary>
+    public void broadcastEvent<T>(int _eventId, T _param)
+    {
+        broadcastEvent(_eventId, (object)_param);
+    }
+
     public void broadcastEvent(int _eventId, object _param)
     {
         List<Action<object>> list;

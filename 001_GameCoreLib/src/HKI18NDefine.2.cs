@@ -9,6 +9,11 @@ using System.Collections.Generic;
 public partial class HKI18NDefine
 {
     /// <summary>
+    /// The Lua hot-fix hook of the constructor (xLua's injected field); null while no hook is set.
+    /// </summary>
+    private static XLua.DelegateBridge _c__Hotfix0_ctor;
+
+    /// <summary>
     /// Element names by element.
     /// </summary>
     public static readonly TextList<HKSpriteDefine.HKElementDefine> ELEMENT_NAMES = new TextList<HKSpriteDefine.HKElementDefine>();

@@ -54,4 +54,35 @@ public class HKMSGCODEDEFINE
         public const int Xianshitehui_104403_ReqBuyItem = 104403;
         public const int Xianshitehui_104404_ReqBuyPack = 104404;
     }
+
+    // The ids below have no number anywhere in the code: each is a guess, picked in the range of
+    // its neighbours (login 1000xx beside the role list 100003, instance enter 101101 before
+    // leave 101102, client log 110302 after 110301) or a free range; client and server stand-in
+    // only need to agree.
+    public const int HKLOGIN_100001_REQ_LOGIN_ACCOUNT = 100001;
+    public const int HKLOGIN_100004_REQ_CREATE_ROLE = 100004;
+    public const int HKLOGIN_100005_REQ_DELETE_ROLE = 100005;
+    public const int HKLOGIN_100006_REQ_JOIN_GAME = 100006;
+    public const int HKLOGIN_100007_REQ_HEART = 100007;
+    public const int HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE = 100014;
+    public const int HKSCENE_100016_REQ_MAINCITY_POINT_INFO = 100016;
+    public const int HKGM_100099_REQ_GM_COMMAND = 100099;
+    public const int HKITEM_100710_REQ_UPDATE_POSITION_ITEM = 100710;
+    public const int HKITEM_100711_REQ_SALE_ITEM = 100711;
+    public const int HKITEM_100712_REQ_USE_ITEM = 100712;
+    public const int HKITEM_100713_REQ_AUTO_PUT_ON_EQUIP = 100713;
+    public const int HKINSTANCE_101101_REQ_INSTANCE_ENTER = 101101;
+    public const int HKEQUIP_106920_REQ_POSITION_INLAY = 106920;
+    public const int HKEQUIP_106921_REQ_POSITION_INLAY_REMOVE = 106921;
+    public const int HKEQUIP_106922_REQ_POSITION_INLAY_MAKE_SLOT = 106922;
+    public const int HKEQUIP_106923_REQ_POSITION_INLAY_MAKE_SLOT_AUTO = 106923;
+    public const int HKEQUIP_106924_REQ_POSITION_INLAY_AUTO = 106924;
+    public const int HKEQUIP_106925_REQ_POSITION_INLAY_REMOVE_ALL = 106925;
+    public const int HKEQUIP_106926_REQ_POSITION_REFINE = 106926;
+    public const int HKEQUIP_106927_REQ_POSITION_REFINE_SAVE = 106927;
+    public const int HKEQUIP_106928_REQ_POSITION_SHENGXING = 106928;
+    public const int HKEQUIP_106929_REQ_SUIT_ACTIVITE = 106929;
+    public const int HKSZCZ_106930_REQ_STEP_UPGRADE = 106930;
+    public const int HKGIFT_106931_REQ_GET_GIFT = 106931;
+    public const int HKLOG_110302_REQ_CLIENT_LOG = 110302;
 }

@@ -56,7 +56,7 @@ public class HKMonster_3001 : HKSpriteMonsterL
     {
         base.SpriteInjured(_attackParams);
 
-        if (UI != null)
+        if (ui != null)
         {
             ui.ShowAttackNum(_attackParams.dam);
         }

@@ -6,7 +6,8 @@ using UnityEngine;
 public class HKSimpleTimer : MonoBehaviour
 {
     public delegate void OnTimeOutDelegate(HKSimpleTimer _timer);
-    public delegate void OnTimeUpdateDelegate(HKSimpleTimer _timer, int _leftSeconds);
+    // One argument, like OnTimeOutDelegate: the Lua bridge (__Gen_Delegate_Imp90) serves both.
+    public delegate void OnTimeUpdateDelegate(HKSimpleTimer _timer);
 
     public UILabel label;
     public OnTimeOutDelegate onTimeOut;
@@ -48,6 +49,14 @@ public class HKSimpleTimer : MonoBehaviour
         Refresh();
     }
 
+    /// <summary>
+    /// 剩余的整秒数
+    /// </summary>
+    public int LeftSeconds
+    {
+        get { return Mathf.CeilToInt(leftTime); }
+    }
+
     private void Refresh()
     {
         int seconds = Mathf.CeilToInt(leftTime);
@@ -62,7 +71,7 @@ public class HKSimpleTimer : MonoBehaviour
         }
         if (onTimeUpdate != null)
         {
-            onTimeUpdate(this, seconds);
+            onTimeUpdate(this);
         }
     }
 }

@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// 技能的基类：快捷键与冷却。HKSpell_&lt;技能id&gt;类是各个技能的具体逻辑。
 /// </summary>
-public class HKSpellDataL : HKSpellBaseDataL
+public partial class HKSpellDataL : HKSpellBaseDataL
 {
     /// <summary>
     /// 热更脚本名

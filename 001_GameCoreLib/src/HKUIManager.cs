@@ -19,7 +19,7 @@ using LitJson;
 
 
 [LuaCallCSharp]
-public class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
+public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
 {
     /// <summary>
     /// 记录当前触发窗口的按钮，

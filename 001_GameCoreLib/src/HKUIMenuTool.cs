@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Static helpers for menu item lists. Null items are skipped or ignored.
 /// </summary>
-public class HKUIMenuTool
+public partial class HKUIMenuTool
 {
     public HKUIMenuTool()
     {

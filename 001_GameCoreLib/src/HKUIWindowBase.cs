@@ -88,6 +88,15 @@ public class HKUIWindowBase : MonoBehaviour
         OnDispose();
     }
 
+    /// <summary>
+    /// The owner a window gives with its global listeners (AddGlobleEventListener): the window
+    /// itself, so RemoveGlobleEventListener(this, ...) removes them.
+    /// </summary>
+    protected object listener
+    {
+        get { return this; }
+    }
+
     protected virtual void RegisterEvent()
     {
     }

@@ -74,9 +74,9 @@ public class HKUIXianshitehuiItemItem : MonoBehaviour
 
         string spriteName = HKItemDefine.GetQualityImage(currModel.ItemDataBase.grade);
         HKIconManager.SetImage(m_Equip_gradeLeft, 
-            GameCore.HKAtlasDefine.COMMON_ICON_N, spriteName);
+            HKAtlasDefine.COMMON_ICON_N, spriteName);
         HKIconManager.SetImage(m_Icon,
-           GameCore.HKAtlasDefine.ITEM_ICON_N, currModel.ItemDataBase.icon);
+           HKAtlasDefine.ITEM_ICON_N, currModel.ItemDataBase.icon);
 
         SetBuyState(currModel.buyOver);
 

@@ -16,4 +16,16 @@ public static class TransformExtensions
         }
         return _go.GetComponentsInChildren<T>(true);
     }
+
+    /// <summary>
+    /// The same, from a Transform (its object).
+    /// </summary>
+    public static T[] GetAllComponentsInChildren<T>(this Transform _transform) where T : Component
+    {
+        if (_transform == null)
+        {
+            return new T[0];
+        }
+        return _transform.gameObject.GetAllComponentsInChildren<T>();
+    }
 }

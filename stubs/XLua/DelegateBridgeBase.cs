@@ -25,16 +25,19 @@ namespace XLua
         /// <summary>
         /// Calls the function pushed by pcall_prepare with nArgs arguments above it. On a Lua error the
         /// stack is cut back to below the handler and the error (with its traceback) is thrown.
+        /// Returns the Lua status of the call (0, LUA_OK, whenever it returns at all).
         /// </summary>
-        protected void PCall(IntPtr L, int nArgs, int nResults, int errFunc)
+        protected int PCall(IntPtr L, int nArgs, int nResults, int errFunc)
         {
-            if (LuaDLL.Lua.lua_pcall(L, nArgs, nResults, errFunc) != 0)
+            int status = LuaDLL.Lua.lua_pcall(L, nArgs, nResults, errFunc);
+            if (status != 0)
             {
                 KLua s = LuaDLL.Lua.State(L);
                 string message = s.ToString(-1, false) ?? "error object is not a string";
                 s.SetTop(errFunc - 1);
                 throw new Exception("lua error: " + message);
             }
+            return status;
         }
     }
 }

@@ -1054,9 +1054,9 @@ namespace XLua
 				return new LitJson.WrapperFactory(__Gen_Delegate_Imp68);
 			}
 
-			if (type == typeof(Entity.Listener))
+			if (type == typeof(jaldatec.events.Entity.Listener))
 			{
-				return new Entity.Listener(__Gen_Delegate_Imp69);
+				return new jaldatec.events.Entity.Listener(__Gen_Delegate_Imp69);
 			}
 
 			if (type == typeof(jaldatec.events.EventDispatcher.Listener))

@@ -73,7 +73,7 @@ namespace XLuaTest
         {
             // The red point is shown only when the ranking with this id has a reward that can be
             // claimed now.
-            bool _canGetReward = XLuaTest.HKSingletonMonoBehaviour<HKRankSevenNetData>.GetInstance().CanGetRewardByRankType(m_serverOpenRank.id);
+            bool _canGetReward = HKSingletonMonoBehaviour<HKRankSevenNetData>.GetInstance().CanGetRewardByRankType(m_serverOpenRank.id);
             m_redPointSprite.gameObject.SetActive(_canGetReward);
         }
     }

@@ -52,7 +52,7 @@ namespace XLuaTest
             // The glow is turned off first so that only the CanGet state leaves it running after a
             // refresh.
             m_cangetRewardFx.ShowEffect("FX/UI/FX_UI_ZB_Shaoguang_Chang", false);
-            int _rankRewardState = XLuaTest.HKSingletonMonoBehaviour<HKRankSevenNetData>.GetInstance().GetRankRewardById(m_openRankReward.id);
+            int _rankRewardState = HKSingletonMonoBehaviour<HKRankSevenNetData>.GetInstance().GetRankRewardById(m_openRankReward.id);
             string _getRewardButtonLabel = string.Empty;
             string _getRewardButtonSprite = string.Empty;
             switch (_rankRewardState)

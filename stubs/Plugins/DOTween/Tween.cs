@@ -13,6 +13,7 @@ namespace DG.Tweening
         internal float delay;
         internal float duration;
         internal TweenCallback onComplete;
+        internal TweenCallback onStart;
         internal bool killed;
         private float elapsed;
         private float delayElapsed;
@@ -55,6 +56,10 @@ namespace DG.Tweening
             {
                 started = true;
                 apply = Start();
+                if (onStart != null)
+                {
+                    onStart();
+                }
             }
             elapsed += deltaTime;
             float t = duration <= 0f ? 1f : Mathf.Clamp01(elapsed / duration);
@@ -77,6 +82,10 @@ namespace DG.Tweening
             {
                 started = true;
                 apply = Start();
+                if (onStart != null)
+                {
+                    onStart();
+                }
             }
             apply(1f);
             killed = true;

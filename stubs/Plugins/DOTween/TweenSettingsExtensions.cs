@@ -3,6 +3,13 @@ namespace DG.Tweening
 {
     public static partial class TweenSettingsExtensions
     {
+        /// <summary>Calls action once, when the tween starts (after its delay), before its first step.</summary>
+        public static T OnStart<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onStart = action;
+            return t;
+        }
+
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onComplete = action;

@@ -5,5 +5,9 @@ namespace jaldatec.events
     /// </summary>
     public class Entity : EventDispatcher
     {
+        /// <summary>
+        /// A listener of this entity's own events (EntityEvent); the Lua bridge adapts it (__Gen_Delegate_Imp69).
+        /// </summary>
+        public new delegate void Listener(EntityEvent p_event);
     }
 }
