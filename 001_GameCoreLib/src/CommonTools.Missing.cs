@@ -73,4 +73,119 @@ public static partial class CommonTools
         }
         return 0;
     }
+
+    /// <summary>
+    /// The worn equipment an avatar string lists (item ids, "id#id#...").
+    /// </summary>
+    public static List<table_item_model> ParseAvatar(string _avatarIds)
+    {
+        return DataBaseManager<HKItemDataManager, table_item_model>.GetInstance().GetItemDataByIds(_avatarIds);
+    }
+
+    /// <summary>
+    /// The same list, for a player's data (the 1v1 arena's role info).
+    /// </summary>
+    public static List<table_item_model> GetEquipItems(string _avatarIds)
+    {
+        return ParseAvatar(_avatarIds);
+    }
+
+    /// <summary>
+    /// A model instance by its avatar name (one per occupation when the name lists several,
+    /// "a|b|c"): a monster-folder model, else a hero-folder one; null when neither loads.
+    /// </summary>
+    public static UnityEngine.GameObject GetModelObj(string _avatar)
+    {
+        string name = ParseStrForOcc(_avatar);
+        if (string.IsNullOrEmpty(name))
+        {
+            return null;
+        }
+        HKLoadSpriteManager loader = HKSingletonMonoBehaviour<HKLoadSpriteManager>.GetInstance();
+        UnityEngine.GameObject go = loader.LoadSpriteByName(name, SpriteLoadType.Monster);
+        if (go == null)
+        {
+            go = loader.LoadSpriteByName(name, SpriteLoadType.Hero);
+        }
+        return go;
+    }
+
+    /// <summary>
+    /// A reward's model: a role model (hero folder) when the avatar names one, else any model
+    /// (GetModelObj).
+    /// </summary>
+    public static UnityEngine.GameObject GetRoleModelOrModelObj(string _avatar)
+    {
+        string name = ParseStrForOcc(_avatar);
+        if (string.IsNullOrEmpty(name))
+        {
+            return null;
+        }
+        UnityEngine.GameObject go = HKSingletonMonoBehaviour<HKLoadSpriteManager>.GetInstance().LoadSpriteByName(name, SpriteLoadType.Hero);
+        return go != null ? go : GetModelObj(_avatar);
+    }
+
+    /// <summary>
+    /// In a many-player PVP scene a bullet of another player aims at the hero, the one player this
+    /// client fights for (a reading of the name); elsewhere, or for the hero's own bullets, null,
+    /// and the caller looks for the nearest enemy itself.
+    /// </summary>
+    public static HKSpriteL OtherPlayerFindTargetByMorePVP(HKSpriteL _owner)
+    {
+        if (_owner == null || !IsInMorePVP())
+        {
+            return null;
+        }
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        if (hero == null || ReferenceEquals(hero, _owner))
+        {
+            return null;
+        }
+        return hero;
+    }
+
+    /// <summary>
+    /// The fashion pieces a fashion string lists, with the ones worn as weapon (position 11), coat
+    /// (12) and hand (13) given out. The string is read as fashion ids "id#id#..." like the avatar
+    /// string (a guess: no line of the code builds one); each piece's position is its item's
+    /// equipment_position.
+    /// </summary>
+    public static List<HKFashionEquipVo> GetFashionEquip(string _fashionIds, out HKFashionEquipVo _weapon, out HKFashionEquipVo _coat, out HKFashionEquipVo _hand)
+    {
+        _weapon = null;
+        _coat = null;
+        _hand = null;
+        List<HKFashionEquipVo> list = new List<HKFashionEquipVo>();
+        foreach (string idStr in SplitString(_fashionIds, '#'))
+        {
+            int id;
+            if (!int.TryParse(idStr, out id))
+            {
+                continue;
+            }
+            table_fashion model = DataBaseManager<HKFashionDataManager, table_fashion>.GetInstance().GetFashionById(id);
+            if (model == null)
+            {
+                continue;
+            }
+            HKFashionEquipVo vo = new HKFashionEquipVo();
+            vo.model = model;
+            table_item_model item = DataBaseManager<HKItemDataManager, table_item_model>.GetInstance().GetItemDataById(model.item_model_id);
+            vo.position = item != null ? item.equipment_position : 0;
+            if (vo.position == 11)
+            {
+                _weapon = vo;
+            }
+            else if (vo.position == 12)
+            {
+                _coat = vo;
+            }
+            else if (vo.position == 13)
+            {
+                _hand = vo;
+            }
+            list.Add(vo);
+        }
+        return list;
+    }
 }
