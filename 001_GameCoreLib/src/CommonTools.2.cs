@@ -1,3 +1,4 @@
+using GameCoreLib;
 using System.Collections.Generic;
 using UnityEngine;
 
