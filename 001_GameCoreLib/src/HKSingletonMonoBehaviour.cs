@@ -17,6 +17,14 @@ public class HKSingletonMonoBehaviour<T> : MonoBehaviour where T : class
         get { return GetInstance(); }
     }
 
+    /// <summary>
+    /// The same as GetInstance() (the older name some windows use).
+    /// </summary>
+    public static T _instance
+    {
+        get { return GetInstance(); }
+    }
+
     public static T GetInstance()
     {
         if (instance == null)

@@ -89,6 +89,27 @@ public class HKUIWindowBase : MonoBehaviour
     }
 
     /// <summary>
+    /// The sorting order the window is drawn at: the highest of its panels' (0 without a panel).
+    /// A panel placed above the window takes this plus one.
+    /// </summary>
+    public int CurrentSortOrder
+    {
+        get
+        {
+            int order = 0;
+            UIPanel[] panels = GetComponentsInChildren<UIPanel>(true);
+            for (int i = 0; i < panels.Length; i++)
+            {
+                if (i == 0 || panels[i].sortingOrder > order)
+                {
+                    order = panels[i].sortingOrder;
+                }
+            }
+            return order;
+        }
+    }
+
+    /// <summary>
     /// The owner a window gives with its global listeners (AddGlobleEventListener): the window
     /// itself, so RemoveGlobleEventListener(this, ...) removes them.
     /// </summary>
