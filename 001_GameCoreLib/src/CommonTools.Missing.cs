@@ -83,11 +83,20 @@ public static partial class CommonTools
     }
 
     /// <summary>
-    /// The same list, for a player's data (the 1v1 arena's role info).
+    /// The worn items those ids name, one of each, for a player's data (the 1v1 arena's role info).
     /// </summary>
-    public static List<table_item_model> GetEquipItems(string _avatarIds)
+    public static List<HKItemDataL> GetEquipItems(string _avatarIds)
     {
-        return ParseAvatar(_avatarIds);
+        List<HKItemDataL> items = new List<HKItemDataL>();
+        foreach (table_item_model model in ParseAvatar(_avatarIds))
+        {
+            HKItemDataL item = new HKItemDataL();
+            item.itemModelId = model.id;
+            item.num = 1;
+            item.inBody = true;
+            items.Add(item);
+        }
+        return items;
     }
 
     /// <summary>
@@ -187,5 +196,13 @@ public static partial class CommonTools
             list.Add(vo);
         }
         return list;
+    }
+
+    /// <summary>
+    /// Opens the item's tip window, with its action buttons when _showBtn.
+    /// </summary>
+    public static void ShowItemInfoWindow(int _itemId, bool _showBtn)
+    {
+        OpenItemTips(_itemId, _showBtn);
     }
 }

@@ -103,9 +103,9 @@ public static partial class CommonTools
     /// <summary>
     /// Seconds as HH:MM:SS.
     /// </summary>
-    public static string GetTimeStr(int _second)
+    public static string GetTimeStr(long _second)
     {
-        return GetHourMaxTypeBySecond(_second);
+        return GetHourMaxTypeBySecond((int)_second);
     }
 
     /// <summary>
@@ -120,9 +120,9 @@ public static partial class CommonTools
     /// <summary>
     /// Seconds as MM:SS, or HH:MM:SS from an hour up.
     /// </summary>
-    public static string GetResultStr(int _second)
+    public static string GetResultStr(float _second)
     {
-        int second = Math.Max(0, _second);
+        int second = Math.Max(0, (int)_second);
         if (second >= 3600)
         {
             return GetHourMaxTypeBySecond(second);

@@ -64,6 +64,11 @@ public class HKEventSystem
         broadcastEvent(_eventId, (object)_param);
     }
 
+    public void broadcastEvent(uint _eventId, object _param)
+    {
+        broadcastEvent((int)_eventId, _param);
+    }
+
     public void broadcastEvent(int _eventId, object _param)
     {
         List<Action<object>> list;

@@ -294,4 +294,15 @@ public partial class HKRequestManager : IHKRequestManager
         send(_send);
     }
     #endregion
+
+    /// <summary>
+    /// 请求排行榜数据 of one ranking type (the dark tower asks for its own).
+    /// </summary>
+    public void reqRankingListData(byte _type)
+    {
+        HKMessageBean msg = HKMessageBean.Instance(101310);
+        msg.add(101310);
+        msg.add(_type);
+        send(msg);
+    }
 }

@@ -12,9 +12,6 @@ public class HKSingletonMonoBehaviour<T> : MonoBehaviour where T : class
 {
     private static T instance;
 
-    // The same instance, under the name some callers use.
-    public static T _instance { get { return GetInstance(); } }
-
     public static T Instance
     {
         get { return GetInstance(); }

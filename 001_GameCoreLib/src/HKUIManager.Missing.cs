@@ -9,4 +9,12 @@ public partial class HKUIManager
     {
         PlayUIEffect(_particleSystem, playing, false);
     }
+
+    /// <summary>
+    /// Plays a UI particle effect.
+    /// </summary>
+    public void PlayUIEffect(ParticleSystem _particleSystem)
+    {
+        PlayUIEffect(_particleSystem, true, false);
+    }
 }

@@ -89,6 +89,12 @@ public class HKUIWindowBase : MonoBehaviour
     }
 
     /// <summary>
+    /// Whether the window was opened by a jump from another window that can be returned to
+    /// (HKModulesOpenWindowManager sets it).
+    /// </summary>
+    public bool IsHoldOn;
+
+    /// <summary>
     /// The sorting order the window is drawn at: the highest of its panels' (0 without a panel).
     /// A panel placed above the window takes this plus one.
     /// </summary>

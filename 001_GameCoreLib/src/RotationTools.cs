@@ -8,7 +8,7 @@ public class RotationTools
     public RotationTools()
     {
     }
-    public static UnityEngine.Quaternion ChangeRotation(UnityEngine.GameObject parnetQuate, float angleX, float angleY, float angleZ, float angle, bool IsAnimation, float duration)
+    public static UnityEngine.Quaternion ChangeRotation(UnityEngine.GameObject parnetQuate, float angleX, float angleY, float angleZ, float angle, bool IsAnimation, float duration = 0f)
     {
         UnityEngine.Quaternion rotation = UnityEngine.Quaternion.identity;
         if(parnetQuate == null)

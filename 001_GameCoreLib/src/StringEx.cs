@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 /// <summary>
 /// 字符串工具
 /// </summary>
@@ -20,13 +18,5 @@ public static class StringEx
     public static string AppendCore(this string _str, params string[] _parts)
     {
         return _str + string.Concat(_parts);
-    }
-
-    /// <summary>
-    /// The same as CommonTools.ParseGoodItem on this string: item id to count.
-    /// </summary>
-    public static Dictionary<string, string> ParseGoodItem(this string _str, char _itemSplit = '|', char _fieldSplit = '#', bool _addSame = false)
-    {
-        return CommonTools.ParseGoodItem(_str, _itemSplit, _fieldSplit, _addSame);
     }
 }

@@ -104,8 +104,8 @@ namespace XLua
             }
         }
         
-        // HKMercenDetailInfo.OnFightBtnClickDelegate: the detail panel (guess; the class is not written yet).
-        public void __Gen_Delegate_Imp139(object p0)
+        // HKMercenDetailInfo.OnFightBtnClickDelegate: the mercenary and whether it goes to fight.
+        public void __Gen_Delegate_Imp139(object p0, bool p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -113,8 +113,9 @@ namespace XLua
                 var translator = luaEnv.translator;
                 int err_func = LuaAPI.pcall_prepare(L, errorFuncRef, luaReference);
                 translator.PushAny(L, p0);
+                translator.PushAny(L, p1);
                 
-                PCall(L, 1, 0, err_func);
+                PCall(L, 2, 0, err_func);
                 
                 LuaAPI.lua_settop(L, err_func - 1);
             }
@@ -152,16 +153,17 @@ namespace XLua
             }
         }
         
-        // HKNavMeshAgentOfSprite.GetPathPosition: the next point of the path (guess; the class is not written yet).
-        public UnityEngine.Vector3 __Gen_Delegate_Imp161()
+        // HKNavMeshAgentOfSprite.GetPathPosition: the point of the path at an index.
+        public UnityEngine.Vector3 __Gen_Delegate_Imp161(int p0)
         {
             lock (luaEnv.luaEnvLock)
             {
                 var L = luaEnv.rawL;
                 var translator = luaEnv.translator;
                 int err_func = LuaAPI.pcall_prepare(L, errorFuncRef, luaReference);
+                translator.PushAny(L, p0);
                 
-                PCall(L, 0, 1, err_func);
+                PCall(L, 1, 1, err_func);
                 
                 UnityEngine.Vector3 __gen_ret;
                 translator.Get(L, err_func + 1, out __gen_ret);
