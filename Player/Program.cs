@@ -1,10 +1,50 @@
 using System;
+using System.IO;
+using ElnoDex;
+using GameCoreLib;
+using UnityEngine;
 
+/// <summary>
+/// The start: does what the Unity player does for this game and no more. It puts the table file
+/// in StreamingAssets, builds the HKFramework prefab from the framework's classes and hands it to
+/// the engine's Resources, creates the first scene's object with HKAppBootstrap, then runs frames.
+/// </summary>
 public static class Program
 {
+    public const float FrameTime = 1f / 30f;
+
     public static int Main(string[] args)
     {
-        Console.WriteLine("Player: the game's start is not joined yet.");
+        int frames = 300;
+        int at = Array.IndexOf(args, "--frames");
+        if (at >= 0 && at + 1 < args.Length)
+        {
+            frames = int.Parse(args[at + 1]);
+        }
+        StartGame();
+        RunFrames(frames);
         return 0;
+    }
+
+    /// <summary>The host's part: the table file, the HKFramework prefab and the first scene's object.</summary>
+    public static void StartGame()
+    {
+        AllDataFile.MakeIfMissing(Path.Combine(Application.streamingAssetsPath, AllDataFile.FileName), typeof(HKAppMain).Assembly);
+
+        var framework = new GameObject("HKFramework");
+        Resources.Provide("HKFramework", framework);
+        framework.AddComponent<HKUnityResMgrServiceProvider>();
+        framework.AddComponent<HKAppMain>();
+        framework.AddComponent<HKFramework>();
+
+        new GameObject("HKAppBootstrap").AddComponent<HKAppBootstrap>();
+    }
+
+    public static void RunFrames(int frames)
+    {
+        for (int i = 0; i < frames && !PlayerLoop.QuitRequested; i++)
+        {
+            PlayerLoop.Frame(FrameTime);
+        }
     }
 }

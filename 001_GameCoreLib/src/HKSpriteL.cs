@@ -659,13 +659,21 @@ public class HKSpriteL : MonoBehaviour
 
     #region 技能
     /// <summary>
-    /// 已装载的技能（技能表的装载要等HKSpellDataManager能编译）
+    /// 装载技能：已装载的直接返回，否则按技能表（HKSpellDataManager）创建并装载；表里没有时返回null
     /// </summary>
     public virtual HKSpellDataL InstallSpellDataById(int _spellId)
     {
         HKSpellDataL spell;
-        installedWithIdSpells.TryGetValue(_spellId, out spell);
-        return spell;
+        if (installedWithIdSpells.TryGetValue(_spellId, out spell))
+        {
+            return spell;
+        }
+        table_skill data = DataBaseManager<HKSpellDataManager, table_skill>.GetInstance().GetSpellDataById(_spellId);
+        if (null == data)
+        {
+            return null;
+        }
+        return InstallSpell(HKSpellDataL.Create(data, this));
     }
 
     /// <summary>
@@ -691,7 +699,7 @@ public class HKSpriteL : MonoBehaviour
     }
 
     /// <summary>
-    /// 释放技能；死亡、禁止施法或没有该技能时返回null
+    /// 释放已装载的技能；死亡、禁止施法或没有装载该技能时返回null
     /// </summary>
     public HKSpellDataL PlaySpell(int _spellId, float _transition = 0)
     {
@@ -699,8 +707,8 @@ public class HKSpriteL : MonoBehaviour
         {
             return null;
         }
-        HKSpellDataL spell = InstallSpellDataById(_spellId);
-        if (null == spell)
+        HKSpellDataL spell;
+        if (!installedWithIdSpells.TryGetValue(_spellId, out spell))
         {
             return null;
         }

@@ -268,7 +268,7 @@ namespace GameCoreLib
             string folder = DefaultPrefabFolder;
             string name = _windowClass.Name;
             FindPrefabPath(_type, ref folder, ref name);
-            return HKResLoad.GetInstance().Load(name, true, AssetBundleType.Prefab, folder, false) as GameObject;
+            return HKResLoad.GetInstance().Load(name, false, AssetBundleType.Prefab, folder, false) as GameObject;
         }
 
         partial void FindPrefabPath(HKUIDefine.WindowType _type, ref string _folder, ref string _name);
