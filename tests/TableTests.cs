@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using GameCoreLib;
 using Microsoft.Data.Sqlite;
 using UnityEngine;
@@ -61,6 +62,16 @@ public class TableTests
         Assert.Equal(typeof(table_stars_strengthen_model), tables["stars_strengthen_model"]);
         Assert.Equal(typeof(table_item_model), tables["item_model"]);
         Assert.Contains(AllDataFile.Columns(typeof(table_item_model)), c => c.Key == "equipment_position" && c.Value == "INTEGER");
+    }
+
+    [Fact]
+    public void TheStartingGameLoadsEachTableManagerFromTheDataFile()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        HKtable_stars_strengthen_modelManager manager = HKtable_stars_strengthen_modelManager.GetInstance();
+        Assert.Equal(new[] { 1, 2 }, manager.Datas.Keys.OrderBy(id => id));
+        Assert.Equal(5, manager.Datas[2].stars_grade);
+        Assert.Equal("Star one", manager.GetDataInfo(3, 0).name_i18n);
     }
 
     [Fact]
