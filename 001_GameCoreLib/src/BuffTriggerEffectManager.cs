@@ -33,15 +33,4 @@ public class BuffTriggerEffectManager : HKSingletonMonoBehaviour<BuffTriggerEffe
         Destroy(_effect.gameObject);
     }
 
-    public void ClearAll()
-    {
-        for (int i = 0; i < effects.Count; i++)
-        {
-            if (effects[i] != null)
-            {
-                Destroy(effects[i].gameObject);
-            }
-        }
-        effects.Clear();
-    }
 }

@@ -142,18 +142,9 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
     }
 
     /// <summary>
-    /// Whether a function-list entry shows a dot (false until it is told).
-    /// </summary>
-    public bool IsFunctionListTip(HKUIDefine.WindowType _windowType)
-    {
-        bool show;
-        return functionListTips.TryGetValue(_windowType, out show) && show;
-    }
-
-    /// <summary>
     /// The trial ground (ShiLian): its fight and sweep buttons' dots, and the city dot when either shows.
-    /// Fight: entries are left; sweep: a sweep is possible. Both are told through SetTip by the
-    /// trial's data (no rule of their own in the code yet).
+    /// Fight: entries are left; sweep: a sweep is possible. Both keep the state last given
+    /// (no rule of their own in the code yet).
     /// </summary>
     public void ShilianShowTips()
     {
@@ -175,7 +166,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The activity list has no red-dot rule of its own in the code yet, so the Dungeon dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckActivityShowTip()
     {
@@ -184,7 +175,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The deity weapon has no red-dot rule of its own in the code yet, so the DeityWeapon dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckDeityWeaponTips()
     {
@@ -193,7 +184,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// Destiny has no red-dot rule of its own in the code yet, so the Destiny dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void DestinyShowTips()
     {
@@ -202,7 +193,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The wing has no red-dot rule of its own in the code yet, so the ChiBang dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void WingShowTips()
     {
@@ -211,7 +202,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// Mercenary recruiting has no red-dot rule of its own in the code yet, so the NormalZhaoMu dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void MercenRecruitShowTips()
     {
@@ -220,7 +211,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The grand event has no red-dot rule of its own in the code yet, so the SeasonArrangement dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckGrandEventRedPoint()
     {
@@ -229,7 +220,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The growth fund has no red-dot rule of its own in the code yet, so the GrowFund dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckGrowFundRedDot()
     {
@@ -238,7 +229,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The seven-day target has no red-dot rule of its own in the code yet, so the Weal_SevenDaysGift dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckSevenTargetRedDot()
     {
@@ -247,7 +238,7 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The super privilege has no red-dot rule of its own in the code yet, so the SuperTequan dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckTequanRedTip()
     {
@@ -256,19 +247,11 @@ public class HKCityMainManager : HKSingletonMonoBehaviour<HKCityMainManager>
 
     /// <summary>
     /// The turning (soul weaken) has no red-dot rule of its own in the code yet, so the Tisheng dot keeps the state
-    /// it was last given (SetTip); this re-tells the menu about it.
+    /// it was last given; this re-tells the menu about it.
     /// </summary>
     public void CheckTurnedTips()
     {
         RefreshModuleTip(HKModuleDefine.moduleType.Tisheng);
-    }
-
-    /// <summary>
-    /// Sets a module's dot from outside (the modules whose rule lives with their own data).
-    /// </summary>
-    public void SetTip(HKModuleDefine.moduleType _moduleType, bool _show)
-    {
-        SetModuleTip(_moduleType, _show);
     }
 
     private void RefreshModuleTip(HKModuleDefine.moduleType _moduleType)

@@ -39,15 +39,6 @@ public class HKEventSystem
         list.Add(_listener);
     }
 
-    public void removeEventListener(int _eventId, Action<object> _listener)
-    {
-        List<Action<object>> list;
-        if (listeners.TryGetValue(_eventId, out list))
-        {
-            list.Remove(_listener);
-        }
-    }
-
     /// <summary>
     /// An event without an argument: its listeners get null.
     /// </summary>

@@ -138,14 +138,6 @@ public class HKGuanQiaPlay : HKSingletonMonoBehaviour<HKGuanQiaPlay>
     }
 
     /// <summary>
-    /// 机关是否加载过
-    /// </summary>
-    public static bool IsTrapLorded(int _id)
-    {
-        return lordTrapIds.Contains(_id);
-    }
-
-    /// <summary>
     /// 加载关卡
     /// </summary>
     public void LordGuanQia(int _guanQiaId)

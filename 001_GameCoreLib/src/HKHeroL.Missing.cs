@@ -41,30 +41,6 @@ public partial class HKHeroL
     }
 
     /// <summary>
-    /// 记下佣兵的一次攻击，等待发给服务器
-    /// </summary>
-    public void AddMercenAttackPackage(HKAttackParams _attackParams)
-    {
-        if (null == _attackParams || null == _attackParams.spellL || null == _attackParams.spellL.Data || null == _attackParams.target || null == _attackParams.target.Data)
-        {
-            return;
-        }
-        Dictionary<int, List<HKAttackParams>> targets;
-        if (!mercenAttackPackageList.TryGetValue(_attackParams.spellL.Data.id, out targets))
-        {
-            targets = new Dictionary<int, List<HKAttackParams>>();
-            mercenAttackPackageList.Add(_attackParams.spellL.Data.id, targets);
-        }
-        List<HKAttackParams> list;
-        if (!targets.TryGetValue(_attackParams.target.Data.id, out list))
-        {
-            list = new List<HKAttackParams>();
-            targets.Add(_attackParams.target.Data.id, list);
-        }
-        list.Add(_attackParams);
-    }
-
-    /// <summary>
     /// 把积攒的佣兵攻击发给服务器并清空（没有时不发）
     /// </summary>
     public void SendMercenAttackPackageToServer()

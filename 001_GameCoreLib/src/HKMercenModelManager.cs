@@ -51,21 +51,6 @@ public class HKMercenModelManager : DataBaseManager<HKMercenModelManager, table_
     }
 
     /// <summary>
-    /// The row with id _id; null when there is none.
-    /// </summary>
-    public table_mercen_model GetMercenModelById(int _id)
-    {
-        for (int i = 0; i < rawDatas.Count; i++)
-        {
-            if (null != rawDatas[i] && rawDatas[i].id == _id)
-            {
-                return rawDatas[i];
-            }
-        }
-        return null;
-    }
-
-    /// <summary>
     /// Every mercenary at star 0, in table order.
     /// </summary>
     public List<table_mercen_model> GetMercenStar0s()

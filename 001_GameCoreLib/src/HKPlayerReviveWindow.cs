@@ -33,11 +33,6 @@ public class HKPlayerReviveWindow : HKUIWindowBase
         reviveType = _type;
     }
 
-    public int GetReviveType()
-    {
-        return reviveType;
-    }
-
     private void OnReviveCostClick()
     {
         HKRequestReviveManager.RequestRevive(true);

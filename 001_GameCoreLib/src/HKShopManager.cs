@@ -17,16 +17,6 @@ public class HKShopManager : HKSingletonMonoBehaviour<HKShopManager>
         new Dictionary<HKSpriteDefine.HKPlayerState, List<ShopItemModel>>();
 
     /// <summary>
-    /// Keeps the PvP shop list of a player state, as the server sent it, and shows it when that
-    /// shop window is open.
-    /// </summary>
-    public void SetShopItemList(HKSpriteDefine.HKPlayerState _state, List<ShopItemModel> _list)
-    {
-        pvpShopItems[_state] = _list ?? new List<ShopItemModel>();
-        GetShopItemListByState(_state);
-    }
-
-    /// <summary>
     /// Hands the kept item list of this state's PvP shop to the open shop window; nothing is shown
     /// until the server has sent that list.
     /// </summary>

@@ -10,11 +10,4 @@ public class HKSocialTipManager : HKSingletonMonoBehaviour<HKSocialTipManager>
 
     public OpenChatWinCallBackDelegate openChatWinCallBack;
 
-    /// <summary>Runs the kept callback once, then forgets it.</summary>
-    public void OnChatWinOpened()
-    {
-        var callBack = openChatWinCallBack;
-        openChatWinCallBack = null;
-        if (callBack != null) callBack();
-    }
 }

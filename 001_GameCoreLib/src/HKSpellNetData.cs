@@ -67,52 +67,6 @@ public class HKSpellNetData : HKSingletonMonoBehaviour<HKSpellNetData>
         m_shortKeyDisableMsg = _msg ?? string.Empty;
     }
 
-    /// <summary>
-    /// 服务器下发一个已学技能：记下等级和快捷键（key 不大于0 表示没装配）
-    /// </summary>
-    public void SetSpellData(int _spellId, int _level, int _key)
-    {
-        HKSpellItemData data;
-        if (!m_spellData.TryGetValue(_spellId, out data))
-        {
-            data = new HKSpellItemData();
-            m_spellData.Add(_spellId, data);
-            m_spellItemList.Add(new KeyValuePair<int, HKSpellItemData>(_spellId, data));
-        }
-        data.level = _level;
-        SetSpellKey(_spellId, _key);
-    }
-
-    /// <summary>
-    /// 把技能装到快捷键上（原来在这个键上的技能被卸下）
-    /// </summary>
-    public void SetSpellKey(int _spellId, int _key)
-    {
-        HKSpellItemData data;
-        if (!m_spellData.TryGetValue(_spellId, out data))
-        {
-            return;
-        }
-        if (data.key > 0)
-        {
-            m_keyDic.Remove(data.key);
-        }
-        data.key = _key;
-        if (_key > 0)
-        {
-            int oldSpellId;
-            if (m_keyDic.TryGetValue(_key, out oldSpellId) && oldSpellId != _spellId)
-            {
-                HKSpellItemData oldData;
-                if (m_spellData.TryGetValue(oldSpellId, out oldData))
-                {
-                    oldData.key = 0;
-                }
-            }
-            m_keyDic[_key] = _spellId;
-        }
-    }
-
     public void Clear()
     {
         m_spellData.Clear();

@@ -58,14 +58,6 @@ public static class HKSpritePropertyDefine
     }
 
     /// <summary>
-    /// 登记一个百分比属性key加成的基础属性key
-    /// </summary>
-    public static void RegisterPercentKey(int _percentKey, int _baseKey)
-    {
-        percentKeyMapping[_percentKey] = _baseKey;
-    }
-
-    /// <summary>
     /// 属性key对应的属性类型，未知key返回null
     /// </summary>
     public static HKPropertyType GetPropertyType(int _key)

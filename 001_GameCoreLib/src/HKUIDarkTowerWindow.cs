@@ -45,24 +45,6 @@ public class HKUIDarkTowerWindow : HKUIWindowBase
     }
 
     /// <summary>
-    /// Shows the ranking panel; it asks the server for the tower ranking itself.
-    /// </summary>
-    public void ShowRank()
-    {
-        this.ShowTargetUI(this.rank.gameObject);
-        this.rank.Init(this);
-    }
-
-    /// <summary>
-    /// Shows the shop panel; it limits the currency bar to the tower currency.
-    /// </summary>
-    public void ShowShop()
-    {
-        this.ShowTargetUI(this.shop.gameObject);
-        this.shop.Init(this);
-    }
-
-    /// <summary>
     /// Activates the target panel and hides the other registered panels.
     /// </summary>
     public void ShowTargetUI(GameObject targetUI)

@@ -49,49 +49,6 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
     private static readonly HKI18NDefine.TextList<string> proNames = new HKI18NDefine.TextList<string>();
 
     #region 数据
-    /// <summary>
-    /// 放入翅膀表的行，每个翅膀建一份数据
-    /// </summary>
-    public void SetWingTableDatas(List<table_wing> _rows)
-    {
-        wingTableDatas.Clear();
-        wingItemDatas.Clear();
-        if (null == _rows)
-        {
-            return;
-        }
-        foreach (table_wing row in _rows)
-        {
-            wingTableDatas[row.id] = row;
-            wingItemDatas[row.id] = new HKWingItemData(row);
-        }
-    }
-
-    /// <summary>
-    /// 放入汇象组表的行
-    /// </summary>
-    public void SetWingGroupDatas(List<table_wing_groups> _rows)
-    {
-        huixiangItemDatas.Clear();
-        if (null == _rows)
-        {
-            return;
-        }
-        foreach (table_wing_groups row in _rows)
-        {
-            HKWingHuixiangItemData item = new HKWingHuixiangItemData(row);
-            item.AddProStr = GetProDicString(ParseProDic(row.group_props), false);
-            huixiangItemDatas.Add(item);
-        }
-    }
-
-    /// <summary>
-    /// 记下一个汇象组已激活
-    /// </summary>
-    public void SetHuixiangJihuo(int _groupId)
-    {
-        jihuoHuixiangIds.Add(_groupId);
-    }
 
     /// <summary>
     /// 汇象状态：已激活；组里的翅膀都已获得且等级都达到wing_group_level时可激活；否则未达成
@@ -182,37 +139,9 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
         upgradeGridCostChips[_star.pos_index] = _star.cost_chip_num;
     }
 
-    /// <summary>
-    /// 设置翅膀是否有符文可以镶嵌
-    /// </summary>
-    public void SetWingCanFuwen(int _wingId, bool _can)
-    {
-        if (_can)
-        {
-            canFuwenWings.Add(_wingId);
-        }
-        else
-        {
-            canFuwenWings.Remove(_wingId);
-        }
-    }
     #endregion
 
     #region 碎片
-    /// <summary>
-    /// 设置一种翅膀碎片的数量，并刷新以它合成的翅膀的ChipNum
-    /// </summary>
-    public void SetWingChipNum(int _itemId, int _num)
-    {
-        wingChipDic[_itemId] = _num;
-        foreach (HKWingItemData item in wingItemDatas.Values)
-        {
-            if (null != item.Data && item.Data.compose_item_id == _itemId)
-            {
-                item.ChipNum = _num;
-            }
-        }
-    }
 
     /// <summary>
     /// 全部翅膀碎片：物品id -> 数量

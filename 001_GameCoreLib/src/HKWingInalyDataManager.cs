@@ -12,14 +12,6 @@ public class HKWingInalyDataManager : HKSingletonMonoBehaviour<HKWingInalyDataMa
     private readonly Dictionary<int, List<table_wing_inaly>> wingInalyDatas = new Dictionary<int, List<table_wing_inaly>>();
 
     /// <summary>
-    /// Keeps the slots of a wing (replacing what was kept before).
-    /// </summary>
-    public void SetInalyDatas(int _wingId, List<table_wing_inaly> _slots)
-    {
-        wingInalyDatas[_wingId] = _slots ?? new List<table_wing_inaly>();
-    }
-
-    /// <summary>
     /// The slots of a wing; empty when none were kept.
     /// </summary>
     public List<table_wing_inaly> GetInalyDatasByWingId(int _wingId)

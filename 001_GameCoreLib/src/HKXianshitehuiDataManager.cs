@@ -16,16 +16,6 @@ public class HKXianshitehuiDataManager : HKSingletonMonoBehaviour<HKXianshitehui
 
     private readonly Dictionary<int, TypeEntry> xianshitehuiTypeDic = new Dictionary<int, TypeEntry>();
 
-    /// <summary>
-    /// Adds (or refreshes) an open category with the seconds it has left, as the server sent it.
-    /// </summary>
-    public void AddXianshitehuiType(int _typeId, long _lastSecond, bool _showRed = false)
-    {
-        table_xianshitehui_type table = DataBaseManager<HKXianshitehuiTypeManager, table_xianshitehui_type>.GetInstance().GetXianshitehuiTypeTableById(_typeId);
-        var model = new HKXianshitehuiTypeItemModel { id = _typeId, TableXianshitehui = table, showRed = _showRed };
-        xianshitehuiTypeDic[_typeId] = new TypeEntry { model = model, lastSecond = _lastSecond, receiveDT = DateTime.Now };
-    }
-
     public void ClearData()
     {
         xianshitehuiTypeDic.Clear();

@@ -101,14 +101,6 @@ namespace GameCoreLib
             Set("MaxRoleNumber", Mathf.Max(1, _count));
         }
 
-        /// <summary>
-        /// True while a scene that forbids setting changes is entered with _lock true.
-        /// </summary>
-        public bool IsLockedForScene(string _sceneName)
-        {
-            return lockedScene != null && lockedScene == _sceneName;
-        }
-
         public void ChangeSetForScene(string _sceneName, bool _lock)
         {
             lockedScene = _lock ? _sceneName : null;
