@@ -1,69 +1,11 @@
-using UnityEngine;
-
 /// <summary>
 /// 翅膀符文镶嵌面板: the wing list with the selected wing's 符文镶嵌 part.
 /// </summary>
 [GameCoreLib.HKUITypeDefine(WindowType = HKUIDefine.WindowType.WingInalyFuwen, LayerType = GameCoreLib.WindowLayerType.PrimaryWindow)]
-public class HKUIWingInalyFuwenView : HKUIWingViewBase
+public class HKUIWingInalyFuwenView : HKUIWingUpgradeGridView
 {
-    public HKUIWingPicGridPart wingPicGrid;
-
-    /// <summary>
-    /// The parts that show the selected wing (they read it from wingPicGrid).
-    /// </summary>
-    public HKUIWingPartBase[] parts = new HKUIWingPartBase[0];
-
-    public override void OnOpen()
+    protected override HKUIWingPicGridPart.WingViewType ViewType
     {
-        base.OnOpen();
-        if (null != wingPicGrid)
-        {
-            wingPicGrid.parentWin = this;
-            wingPicGrid.SetWingViewType(HKUIWingPicGridPart.WingViewType.WingInalyView);
-            wingPicGrid.InitData();
-        }
-        for (int i = 0; i < parts.Length; i++)
-        {
-            if (null != parts[i])
-            {
-                parts[i].parentWin = this;
-                parts[i].InitData();
-            }
-        }
-    }
-
-    public override void RefershData()
-    {
-        base.RefershData();
-        if (null != wingPicGrid)
-        {
-            wingPicGrid.RefershData();
-        }
-        RefershParts();
-    }
-
-    public override void ClickWingPicItem(HKUIWingPicItem _picItem)
-    {
-        base.ClickWingPicItem(_picItem);
-        if (null == _picItem || null == _picItem.data)
-        {
-            return;
-        }
-        if (null != winParent)
-        {
-            winParent.currWingData = _picItem.data;
-        }
-        RefershParts();
-    }
-
-    private void RefershParts()
-    {
-        for (int i = 0; i < parts.Length; i++)
-        {
-            if (null != parts[i])
-            {
-                parts[i].RefershData();
-            }
-        }
+        get { return HKUIWingPicGridPart.WingViewType.WingInalyView; }
     }
 }

@@ -13,13 +13,21 @@ public class HKUIWingUpgradeGridView : HKUIWingViewBase
     /// </summary>
     public HKUIWingPartBase[] parts = new HKUIWingPartBase[0];
 
+    /// <summary>
+    /// What the wing list is shown for.
+    /// </summary>
+    protected virtual HKUIWingPicGridPart.WingViewType ViewType
+    {
+        get { return HKUIWingPicGridPart.WingViewType.WingUpgradeGridView; }
+    }
+
     public override void OnOpen()
     {
         base.OnOpen();
         if (null != wingPicGrid)
         {
             wingPicGrid.parentWin = this;
-            wingPicGrid.SetWingViewType(HKUIWingPicGridPart.WingViewType.WingUpgradeGridView);
+            wingPicGrid.SetWingViewType(ViewType);
             wingPicGrid.InitData();
         }
         for (int i = 0; i < parts.Length; i++)
