@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 // The program started as the Player starts it: the table file, the HKFramework prefab, the first
@@ -27,6 +28,57 @@ public static class RunningGame
     public static string Log
     {
         get { return log.Value; }
+    }
+
+    /// <summary>The game server stand-in the game logged in to, once the hero is in the city.</summary>
+    public static GameServer.Server Server { get; private set; }
+
+    private static readonly Lazy<bool> city = new Lazy<bool>(() =>
+    {
+        Assert.Contains("HKAppLoginState", Log);
+        GameServer.Server server = new GameServer.Server(0);
+        server.Start();
+        // A test before may have connected the session to Link's own listener.
+        HKNetManager.GetInstance().closeServer();
+        PlayerPrefs.SetString(HKNetReconnection.ServerIPKey, "127.0.0.1");
+        PlayerPrefs.SetInt(HKNetReconnection.ServerPortKey, server.Port);
+
+        // The login panel: an account, the login button clicked as the host clicks.
+        Until(() => LoginWindow.instance != null && LoginWindow.instance.loWindow.activeSelf, "the login panel shows");
+        LoginWindow.instance.id.text = "tester";
+        UICamera.Notify(LoginWindow.instance.button.gameObject, "OnClick", null);
+
+        // A new account has no role: the create window; the hero "Ann" is created and joins.
+        HKUIManager ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
+        Until(() => ui.IsOpen(HKUIDefine.WindowType.CreateHeroWindow), "the create window opens");
+        HKCreateRoleWindow_New create = ui.GetWindow<HKCreateRoleWindow_New>(HKUIDefine.WindowType.CreateHeroWindow);
+        create.m_randomName.text = "Ann";
+        UICamera.Notify(create.createBtn, "OnClick", null);
+
+        Until(() => GameCoreLib.Main.currentSceneName == "HKScene_MainCity" && HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero != null
+            && ui.IsOpen(HKUIDefine.WindowType.MainCity) && server.Has(HKMSGCODEDEFINE.HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE), "the hero is in the city");
+        server.Take(HKMSGCODEDEFINE.HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE);
+        Server = server;
+        return true;
+    });
+
+    /// <summary>
+    /// The running game logged in through the login panel to the game server stand-in (started
+    /// here on a free port), with the hero "Ann" created, joined and placed in HKScene_MainCity,
+    /// its HUD open. Done once; later calls return at once.
+    /// </summary>
+    public static void InCity()
+    {
+        Assert.True(city.Value);
+    }
+
+    private static void Until(Func<bool> done, string what, int frames = 600)
+    {
+        for (int i = 0; i < frames && !done(); i++)
+        {
+            Link.Frames(1);
+        }
+        Assert.True(done(), "the game never got this far: " + what);
     }
 }
 

@@ -26,7 +26,9 @@ public class EngineLast : ITestCollectionOrderer
 /// <summary>
 /// The running game's server end in the tests: a loopback listener that HKNetManager connects to.
 /// A test reads the requests the game sent (Expect) and sends replies as the server does (Send):
-/// begin tag, the whole packet's length, the command id, then the fields.
+/// begin tag, the whole packet's length, the command id, then the fields. Once the game is in the
+/// city (RunningGame.InCity), the server end is the game server stand-in the game logged in to:
+/// the requests it left unanswered are read, and replies go out through it.
 /// </summary>
 public static class Link
 {
@@ -37,6 +39,10 @@ public static class Link
     /// <summary>Connects the running game's session to this end, unless it is connected already.</summary>
     public static void Connect()
     {
+        if (RunningGame.Server != null)
+        {
+            return;
+        }
         if (peer != null && peer.Connected && HKNetManager.GetInstance().getConnectState())
         {
             return;
@@ -102,6 +108,10 @@ public static class Link
     public static void Clear()
     {
         Thread.Sleep(20);
+        if (RunningGame.Server != null)
+        {
+            RunningGame.Server.Clear();
+        }
         lock (received)
         {
             received.Clear();
@@ -113,6 +123,14 @@ public static class Link
     {
         for (int i = 0; i <= frames; i++)
         {
+            if (RunningGame.Server != null)
+            {
+                byte[] body = RunningGame.Server.Take(cmd);
+                if (body != null)
+                {
+                    return new Request(body);
+                }
+            }
             lock (received)
             {
                 Request found = received.Find(r => r.Cmd == cmd);
@@ -131,6 +149,10 @@ public static class Link
     public static bool Sent(int cmd)
     {
         Frames(5);
+        if (RunningGame.Server != null && RunningGame.Server.Has(cmd))
+        {
+            return true;
+        }
         lock (received)
         {
             return received.Exists(r => r.Cmd == cmd);
@@ -170,6 +192,12 @@ public static class Link
                 Array.Reverse(b);
             }
             body.Write(b, 0, b.Length);
+        }
+        if (RunningGame.Server != null)
+        {
+            RunningGame.Server.Send(cmd, body.ToArray());
+            Frames(15);
+            return;
         }
         int len = 8 + (int)body.Length;
         MemoryStream packet = new MemoryStream();

@@ -15,6 +15,7 @@ public class HKAppBootstrap : MonoBehaviour
         {
             var temp = Resources.Load<GameObject>("HKFramework");
             gameStartMain = Instantiate(temp);
+            DontDestroyOnLoad(gameStartMain);
         }
         else
         {

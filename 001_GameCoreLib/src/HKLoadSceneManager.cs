@@ -199,6 +199,7 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
             {
                 targetSceneName = nextSceneName;
             }
+            GameCoreLib.Main.currentSceneName = nextSceneName;
             if (sceneStateBaseModels.TryGetValue(targetSceneName, out _model))
             {
                 // The real scene name is stored on the shared state, so a reused state knows which

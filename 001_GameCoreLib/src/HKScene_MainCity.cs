@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// State of the HKScene_MainCity scene: on entering, it finds the city's fixed spots by their
-/// object names (the holy light bath's effect, the statue the strongest player stands on); loading
-/// ends at once.
+/// object names (the holy light bath's effect, the statue the strongest player stands on), places
+/// the hero, opens the city's HUD and tells the server the scene is loaded; loading ends at once.
 /// </summary>
 public class HKScene_MainCity : HKSceneStateBaseModel
 {
@@ -23,6 +23,9 @@ public class HKScene_MainCity : HKSceneStateBaseModel
         base.EnterScene(_nextName, _loadEndEvent);
         BathHolyLightFX = GameObject.Find("BathHolyLightFX");
         StatusWishModel = GameObject.Find("StatusWishModel");
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().HeroEnterMap(Vector3.zero);
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenCityMainUI();
+        HKRequestManager.getInstance().reqConfirmSceneLoadComplete();
         if (_loadEndEvent != null)
         {
             _loadEndEvent();

@@ -124,6 +124,8 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         Place(hero, _position, Vector3.zero);
         hero.Init(data, data.id.ToString());
         Hero = hero;
+        hero.ui = HKSpriteUI.AddSpriteUI(hero);
+        UnityEngine.Object.DontDestroyOnLoad(hero.gameObject);
         hero.Birth();
         return hero;
     }

@@ -278,6 +278,7 @@ namespace GameCoreLib
             if (null == root)
             {
                 root = new GameObject(RootName);
+                root.tag = "UIRoot";
                 UnityEngine.Object.DontDestroyOnLoad(root);
                 layerRoots.Clear();
             }

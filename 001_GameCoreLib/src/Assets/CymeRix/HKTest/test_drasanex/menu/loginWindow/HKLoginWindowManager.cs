@@ -14,9 +14,9 @@ namespace Assets.CymeRix.HKTest.test_drasanex.menu.loginWindow
             var res = Resources.Load("DrasanexTest/loginwindow");
             if (res != null)
             {
-                // The panel is parented under the object named "UIRoot"; if the resource is
+                // The panel is parented under the UI root (tagged "UIRoot"); if the resource is
                 // missing, window keeps its previous value.
-                window = NGUITools.AddChild(GameObject.Find("UIRoot"), res as GameObject);
+                window = NGUITools.AddChild(GameObject.FindWithTag("UIRoot"), res as GameObject);
             }
         }
 

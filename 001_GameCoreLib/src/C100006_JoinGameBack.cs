@@ -1,0 +1,23 @@
+using VelbeLio;
+
+/// <summary>
+/// 进入游戏返回: the hero's record and the scene it enters. The record becomes the hero's sprite
+/// data (HKSpriteManager.HeroEnterMap takes it by heroId), the login windows close and the scene
+/// loads; its state places the hero.
+/// Field order guessed: the role as C100003_RoleListBack.ReadRole reads it, then the scene's name.
+/// </summary>
+public class C100006_JoinGameBack
+{
+    public static void parseData()
+    {
+        HKHeroData data = C100003_RoleListBack.ReadRole();
+        string sceneName = HKNetWorkMessageBack.ReadString();
+        HKSpriteManager.heroId = data.id;
+        HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(data);
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.SelectRole, true);
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.CreateHeroWindow, true);
+        HKSingletonMonoBehaviour<HKSampleHeartSendManager>.GetInstance().StartSendHeart();
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(sceneName);
+    }
+}
