@@ -23,6 +23,23 @@ public class DataFileFixture
             Insert(c, 1, 3, "Star one", "a\\nb");
             Insert(c, 2, 5, null, null);
             Insert(c, 2, 9, "second row with id 2", null);
+            // The three classes the create-role window shows (login, tests/LoginTests.cs).
+            Occupation(c, 0, 1, "Knight", "Sword and shield");
+            Occupation(c, 100, 0, "Shadow", "Daggers");
+            Occupation(c, 101, 1, "Wizard", "Spells");
+        }
+    }
+
+    private static void Occupation(SqliteConnection c, int id, byte sex, string name, string profile)
+    {
+        using (SqliteCommand cmd = c.CreateCommand())
+        {
+            cmd.CommandText = "INSERT INTO occupation (id, sex, name_i18n, profile_i18n) VALUES ($id, $sex, $name, $profile)";
+            cmd.Parameters.AddWithValue("$id", id);
+            cmd.Parameters.AddWithValue("$sex", sex);
+            cmd.Parameters.AddWithValue("$name", name);
+            cmd.Parameters.AddWithValue("$profile", profile);
+            cmd.ExecuteNonQuery();
         }
     }
 

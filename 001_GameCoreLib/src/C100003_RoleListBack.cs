@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using VelbeLio;
 
 /// <summary>
-/// 角色列表返回: the account's roles on this server, which the role selection window shows; with
-/// no role the create window opens. The login panel closes.
+/// 角色列表返回: the account's roles on this server. The login panel closes and the role scene
+/// (HKScene_CH_Show) loads, whose state shows them, or the create window when there is none.
 /// Field order guessed (no first-commit line names it): the count (short), then each role as
 /// ReadRole reads it, then its isLastLogin (int), in the order of HKHeroData's fields.
 /// </summary>
@@ -22,13 +22,7 @@ public class C100003_RoleListBack
             rolelistDatas.Add(data);
         }
         Assets.CymeRix.HKTest.test_drasanex.menu.loginWindow.HKLoginWindowManager.GetInstance().Close();
-        if (rolelistDatas.Count == 0)
-        {
-            HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKCreateRoleWindow_New>(HKUIDefine.WindowType.CreateHeroWindow, false);
-            return;
-        }
-        HKUISelectRoleWindow window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKUISelectRoleWindow>(HKUIDefine.WindowType.SelectRole, false);
-        window.SetRoleList(rolelistDatas);
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_CH_Show");
     }
 
     /// <summary>

@@ -12,9 +12,10 @@ using VelbeLio;
 public partial class HKRequestManager : IHKRequestManager
 {
     #region ===============登录/角色
-    // 账号登录
+    // 账号登录: the session to the configured game server opens first (nothing is connected before the login)
     public void reqLoginAccount(string _account, string _password)
     {
+        HKNetManager.GetInstance().ConnectServer(HKNetReconnection.ServerIP, HKNetReconnection.ServerPort);
         HKMessageBean _send = HKMessageBean.Instance(HKMSGCODEDEFINE.HKLOGIN_100001_REQ_LOGIN_ACCOUNT);
         _send.add(HKMSGCODEDEFINE.HKLOGIN_100001_REQ_LOGIN_ACCOUNT);
         _send.add(_account);

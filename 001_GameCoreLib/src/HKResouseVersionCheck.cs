@@ -17,6 +17,9 @@ public class HKResouseVersionCheck
     private int targetFileList = 0;
     private int targetFileDownloaded = 0;
 
+    // Whether the version file's answer came (read or failed): the check ends only after it.
+    private bool versionAnswered = false;
+
     public void Start()
     {
         stepFlag = 1;
@@ -31,6 +34,7 @@ public class HKResouseVersionCheck
     }
     public void NetOverLoad(byte[] _result)
     {
+        versionAnswered = true;
         if (_result == null || _result.Length <= 0)
         {
             HKDebug.Error("资源更新文件读取失败", "HKDEBUG");
@@ -175,7 +179,7 @@ public class HKResouseVersionCheck
                 downLoadingList.RemoveAt(i);
             }
         }
-        if (updateRes.Count < 1 && downLoadingList.Count < 1)
+        if (versionAnswered && updateRes.Count < 1 && downLoadingList.Count < 1)
         {
             stepFlag = 2;
             Clear();

@@ -44,12 +44,14 @@ public partial class HKSDKUtils
     }
 
     /// <summary>
-    /// The SDK logged the account in: the game keeps its user id for login and pay requests.
+    /// The SDK logged the account in: the game keeps its user id for login and pay requests, and
+    /// logs that account in to the game server (the SDK's session token as its password).
     /// </summary>
     public void LoginSuccessfulCallback(string _userId)
     {
         HKApplicationEvent.sdkUserId = _userId;
         HKDebug.Log("HKSDKUtils : SDK login, user " + _userId, "g", "HKDEBUG");
+        HKRequestManager.getInstance().reqLoginAccount(_userId, ChannelLoginToken ?? string.Empty);
     }
 
     public void LoginFailedCallback(string _backStr)

@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// 创建角色的展示场景（HKScene_CH_Show）：三个职业的展示模型（下标 0 灵魂、1 暗影、2 巫师），
-/// 每个职业的出场特效，以及按名字加载的待机/出场特效
+/// 每个职业的出场特效，以及按名字加载的待机/出场特效。进入场景时登记三个职业的模型（主角的职业模型），
+/// 然后打开账号的角色列表，没有角色时打开创建角色窗口
 /// </summary>
 public class HKScene_CrateRole : HKSceneStateBaseModel
 {
@@ -34,6 +35,21 @@ public class HKScene_CrateRole : HKSceneStateBaseModel
     public override void EnterScene(string _nextName = null, Action _loadEndEvent = null)
     {
         base.EnterScene(_nextName, _loadEndEvent);
+        HKSpriteDefine.HKPlayerState[] occupations = { HKSpriteDefine.HKPlayerState.Human, HKSpriteDefine.HKPlayerState.Assassin, HKSpriteDefine.HKPlayerState.MoWu };
+        for (int i = 0; i < occupations.Length; i++)
+        {
+            SetModel(i, HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().AddGameObjectEnterMap(HKSpriteManager.GetAvatarNameByOcc(occupations[i]), null, Vector3.zero, false), null);
+        }
+        HideModels();
+        if (C100003_RoleListBack.rolelistDatas.Count == 0)
+        {
+            HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKCreateRoleWindow_New>(HKUIDefine.WindowType.CreateHeroWindow, false);
+        }
+        else
+        {
+            HKUISelectRoleWindow window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKUISelectRoleWindow>(HKUIDefine.WindowType.SelectRole, false);
+            window.SetRoleList(C100003_RoleListBack.rolelistDatas);
+        }
         if (_loadEndEvent != null)
         {
             _loadEndEvent();

@@ -13,9 +13,11 @@ public class HKUILoginGame : HKUIBaseL
     }
 
     /// <summary>
-    /// Left empty, so clicking does nothing and base.OnClick is not called.
+    /// Logs the account the SDK logged in to the game server, as the SDK's login callback does.
     /// </summary>
     public override void OnClick()
     {
+        HKRequestManager.getInstance().reqLoginAccount(HKApplicationEvent.sdkUserId, HKSingletonInst<HKSDKUtils>.GetInstance().ChannelLoginToken ?? string.Empty);
+        base.OnClick();
     }
 }

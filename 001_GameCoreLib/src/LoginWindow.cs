@@ -77,7 +77,6 @@ public class LoginWindow : HKUIWindowBase{
 
 	public void onClick(GameObject obj){
 		HKDebug.Log ("click", "g", "HKDEBUG");
-		HKNetManager.GetInstance ().ConnectServer (HKNetReconnection.ServerIP, HKNetReconnection.ServerPort);
 		HKRequestManager.getInstance ().reqLoginAccount (id.text,pwd.text);
 		HKSingletonInst<HKSDKUtils>.GetInstance ().GaeaDataSDKAutoEvent(String.Empty);
 
