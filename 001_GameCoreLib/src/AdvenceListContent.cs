@@ -2,8 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A list that shows one row (a copy of the template item) a data entry. setData fills it and
-/// then calls onReady; a click on a row calls onItemClick with that row.
+/// A list that shows one row (a copy of the template item) a data entry. setData fills it, and
+/// onReady is called on the next frame, once the rows are laid out (the callers subscribe after
+/// setData); a click on a row calls onItemClick with that row.
 /// </summary>
 public class AdvenceListContent : MonoBehaviour
 {
@@ -53,9 +54,20 @@ public class AdvenceListContent : MonoBehaviour
             }
         }
         Reposition();
-        if (null != onReady)
+        readyPending = true;
+    }
+
+    private bool readyPending;
+
+    void LateUpdate()
+    {
+        if (readyPending)
         {
-            onReady();
+            readyPending = false;
+            if (null != onReady)
+            {
+                onReady();
+            }
         }
     }
 
