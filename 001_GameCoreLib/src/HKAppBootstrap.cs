@@ -6,6 +6,13 @@ public class HKAppBootstrap : MonoBehaviour
 {
     private XLua.LuaEnv luaenv = new XLua.LuaEnv();
     private int tick;
+
+    // The Lua patches go in before the framework (made in Start) runs any of the game's code.
+    void Awake()
+    {
+        LoadXlua();
+    }
+
 	// Use this for initialization
 	void Start ()
     {
@@ -47,6 +54,7 @@ public class HKAppBootstrap : MonoBehaviour
         // Registering again on each call would add another loader to the same environment.
         luaenv.AddLoader(bag);
         luaenv.DoString("require 'lua_main'");
+        HKSingletonMonoBehaviour<HKHotFixManager>.GetInstance().env = luaenv;
     }
     static XLua.LuaEnv.CustomLoader bag;
     static byte[] Loader(ref string filename)

@@ -15,11 +15,24 @@ public class HKMsgPressDefine
     public static Dictionary<int, HKHixFixPressHandler> cmmdMap = new Dictionary<int, HKHixFixPressHandler>();
 
     /// <summary>
-    /// The hot-fix script's item (HKHotFixItem), asked first for a command's parser through its
-    /// getMsgPress; used only while HKHotFixManager holds a Lua env. Typed late, since the hot-fix
-    /// item class belongs to the hot-fix part.
+    /// The hot-fix script's item, asked first for a command's parser through its getMsgPress;
+    /// used only while HKHotFixManager holds a Lua env, and made when first asked. The script's
+    /// class name is a guess: no class of that name is built, so the item answers null and the
+    /// parsers init finds read the reply.
     /// </summary>
-    public dynamic hotFixItem;
+    public HKHotFixItem hotFixItem
+    {
+        get
+        {
+            if (hotFix == null)
+            {
+                hotFix = new HKHotFixItem("HKMsgPressDefineHotFix", typeof(HKMsgPressDefine), this);
+            }
+            return hotFix;
+        }
+    }
+
+    private HKHotFixItem hotFix;
 
     private static readonly Regex CommandIdInName = new Regex(@"(?<![0-9])([0-9]{6})(?![0-9])");
 

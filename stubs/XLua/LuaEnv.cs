@@ -1,5 +1,6 @@
 // Stand-in for the xLua runtime: LuaEnv, one Lua state (native Lua 5.4 through KeraLua) with its
-// object translator, the lock the generated bridge takes, DoString, and custom loaders for require.
+// object translator, the lock the generated bridge takes, DoString, custom loaders for require, and
+// for Lua the CS table of C# types and xlua.hotfix.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -58,6 +59,47 @@ namespace XLua
             lua.PushCFunction(customLoaderSearcher);
             lua.RawSetInteger(-2, 2);
             lua.Pop(2);
+
+            // What the runtime gives a patch: CS.<Namespace>.<Class> and xlua.hotfix.
+            lua.LoadString(InitXlua, "=init_xlua");
+            lua.PushCFunction(StaticLuaCallbacks.ImportTypeFunction);
+            lua.PushCFunction(StaticLuaCallbacks.HotfixFunction);
+            lua.Call(2, 0);
+        }
+
+        // CS is a namespace table: a name is looked up as a type when first read, else it is a
+        // nested namespace; either is kept in the table. xlua.hotfix raises what its C side reports.
+        const string InitXlua = @"
+local import_type, hotfix = ...
+local function namespace(prefix)
+    return setmetatable({}, {__index = function(t, name)
+        local fullname = prefix and prefix .. '.' .. name or name
+        local value = import_type(fullname) or namespace(fullname)
+        rawset(t, name, value)
+        return value
+    end})
+end
+CS = namespace(nil)
+xlua = {}
+function xlua.hotfix(cs, method, func)
+    local message = hotfix(cs, method, func)
+    if message then error(message, 2) end
+end
+";
+
+        // The LuaEnv whose main state the given state (or thread) belongs to, or null once collected.
+        internal static LuaEnv FromState(KLua s)
+        {
+            LuaEnv env = null;
+            lock (envs)
+            {
+                WeakReference<LuaEnv> entry;
+                if (envs.TryGetValue(s.MainThread.Handle, out entry))
+                {
+                    entry.TryGetTarget(out env);
+                }
+            }
+            return env;
         }
 
         public void AddLoader(CustomLoader loader)
@@ -100,15 +142,7 @@ namespace XLua
         static int SearchCustomLoaders(IntPtr L)
         {
             KLua s = KLua.FromIntPtr(L);
-            LuaEnv env = null;
-            lock (envs)
-            {
-                WeakReference<LuaEnv> entry;
-                if (envs.TryGetValue(s.MainThread.Handle, out entry))
-                {
-                    entry.TryGetTarget(out env);
-                }
-            }
+            LuaEnv env = FromState(s);
             string moduleName = s.ToString(1, false);
             StringBuilder notFound = new StringBuilder();
             if (env != null && moduleName != null)

@@ -211,11 +211,19 @@ namespace XLua
                     return null;
                 }
             }
+            return CreateDelegateBridge(s.Handle, index, delegateBridgeType).GetDelegateByType(delegateType);
+        }
+
+        // A bridge of the given type (the game's generated DelegateBridge) over the Lua function at
+        // index, which it keeps by a registry reference.
+        internal DelegateBridgeBase CreateDelegateBridge(IntPtr L, int index, Type bridgeType)
+        {
+            KLua s = LuaDLL.Lua.State(L);
             s.PushCopy(index);
-            DelegateBridgeBase bridge = (DelegateBridgeBase)Activator.CreateInstance(delegateBridgeType);
+            DelegateBridgeBase bridge = (DelegateBridgeBase)Activator.CreateInstance(bridgeType);
             bridge.luaReference = s.Ref(LuaRegistry.Index);
             bridge.luaEnv = luaEnv;
-            return bridge.GetDelegateByType(delegateType);
+            return bridge;
         }
 
         // __gc of an object userdata: the translator lets go of the object. It also runs while a
