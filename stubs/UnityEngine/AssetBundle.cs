@@ -14,7 +14,7 @@ namespace UnityEngine
         {
             get
             {
-                if (!Object.Alive(m_main)) m_main = Resources.Placeholder(name, null, 0);
+                if (!Object.Alive(m_main)) m_main = Resources.Placeholder(name, null);
                 return m_main;
             }
         }

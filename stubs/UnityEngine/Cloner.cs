@@ -61,6 +61,8 @@ namespace UnityEngine
             go.layer = src.layer;
             go.tag = src.tag;
             go.isStatic = src.isStatic;
+            go.m_blank = src.m_blank;
+            go.m_placeholder = src.m_placeholder;
             map[src] = go;
             map[src.m_transform] = go.m_transform;
             go.m_transform.localPosition = src.m_transform.localPosition;

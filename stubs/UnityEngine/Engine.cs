@@ -103,7 +103,10 @@ namespace UnityEngine
             }
         }
 
-        internal static Component AddComponent(GameObject go, Type type)
+        internal static Component AddComponent(GameObject go, Type type) { return AddComponent(go, type, null); }
+
+        // `fill` sets the new component's fields before it wakes (a blank placeholder's, as read from its asset).
+        internal static Component AddComponent(GameObject go, Type type, Action<Component> fill)
         {
             if (type == null || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract)
             {
@@ -116,6 +119,7 @@ namespace UnityEngine
                     if (t != null && go.GetComponent(t) == null) AddComponent(go, t);
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(go, c);
+            fill?.Invoke(c);
             if (c is MonoBehaviour mb && go.m_live) Wake(mb);
             return c;
         }

@@ -12,6 +12,8 @@ namespace UnityEngine
         internal bool m_live;          // in the scene and active in hierarchy, as last seen by the engine
         internal bool m_isAsset;       // a root kept out of the scene (a loaded prefab)
         internal bool m_dontDestroy;
+        internal bool m_blank;         // a blank placeholder, a part of one or a copy of one: it answers what the code asks (Resources.Answer)
+        internal GameObject m_placeholder; // on a blank prefab's root and its copies' roots: that prefab
         string m_tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
@@ -61,7 +63,8 @@ namespace UnityEngine
         public Component AddComponent(Type componentType) { return Engine.AddComponent(this, componentType); }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
-        public Component GetComponent(Type type)
+        public Component GetComponent(Type type) { return Carried(type) ?? (m_blank ? Resources.Answer(this, type) : null); }
+        internal Component Carried(Type type)
         {
             foreach (Component c in m_components) if (Alive(c) && type.IsInstanceOfType(c)) return c;
             return null;
@@ -80,11 +83,16 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             if (!includeInactive && !activeInHierarchy) return null;
-            Component c = GetComponent(type);
+            return CarriedInChildren(type, includeInactive) ?? (m_blank ? Resources.Answer(this, type) : null);
+        }
+        Component CarriedInChildren(Type type, bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy) return null;
+            Component c = Carried(type);
             if (c != null) return c;
             foreach (Transform ch in m_transform.m_children)
             {
-                c = ch.m_gameObject.GetComponentInChildren(type, includeInactive);
+                c = ch.m_gameObject.CarriedInChildren(type, includeInactive);
                 if (c != null) return c;
             }
             return null;
@@ -103,7 +111,7 @@ namespace UnityEngine
             for (Transform t = m_transform; t != null; t = t.m_parent)
             {
                 if (!t.m_gameObject.activeInHierarchy) continue;
-                Component c = t.m_gameObject.GetComponent(type);
+                Component c = t.m_gameObject.Carried(type);
                 if (c != null) return c;
             }
             return null;

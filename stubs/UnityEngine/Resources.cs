@@ -43,13 +43,13 @@ namespace UnityEngine
             string key = prefab ? "prefab|" + path : type.FullName + "|" + path;
             if (!s_cache.TryGetValue(key, out Object asset) || !Object.Alive(asset))
             {
-                asset = prefab ? Placeholder(LastPart(path), FindType(LastPart(path), typeof(MonoBehaviour)), 0) : Make(path, type);
+                asset = prefab ? Placeholder(LastPart(path), FindType(LastPart(path), typeof(MonoBehaviour))) : Make(path, type);
                 if (asset == null) return null;
                 s_cache[key] = asset;
             }
             // One prefab a path: a load that names a component it lacks adds that component to it.
-            if (asset is GameObject go && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && go.GetComponent(type) == null)
-                Fill(go, go.AddComponent(type), 0);
+            if (asset is GameObject go && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && go.Carried(type) == null)
+                Add(go, type);
             return Pick(asset, type);
         }
 
@@ -94,7 +94,7 @@ namespace UnityEngine
             {
                 var so = (ScriptableObject)Activator.CreateInstance(type, true);
                 so.name = name;
-                Fill(null, so, 0);
+                Fill(null, so, new List<object>());
                 Messages.Call(so, "Awake");
                 Messages.Call(so, "OnEnable");
                 return so;
@@ -108,55 +108,111 @@ namespace UnityEngine
             return null;
         }
 
-        // A blank prefab: a GameObject out of the scene carrying `comp`, whose serialized fields that hold
-        // a component or GameObject point to blank children; arrays and lists are empty, strings "",
-        // [Serializable] classes new, as the engine reads them from an asset.
-        internal static GameObject Placeholder(string name, Type comp, int depth)
+        // A blank prefab: a GameObject out of the scene carrying `comp` (a class named like the asset,
+        // or the component its first load or GetComponent names), filled as Fill says.
+        internal static GameObject Placeholder(string name, Type comp)
         {
-            var go = new GameObject(name, true);
-            if (comp != null) Fill(go, go.AddComponent(comp), depth);
+            GameObject go = Blank(name, null);
+            go.m_placeholder = go;
+            if (comp != null) Add(go, comp);
             return go;
         }
 
-        static void Fill(GameObject go, object c, int depth)
+        // A blank object, a placeholder or a part of one: it answers what the code asks of it
+        // (GetComponent, GetComponentInChildren, transform.Find), and so do its copies.
+        internal static GameObject Blank(string name, GameObject parent)
         {
+            var go = new GameObject(name, true) { m_blank = true };
+            if (parent != null) go.transform.SetParent(parent.transform, false);
+            return go;
+        }
+
+        // A blank object asked for a component it lacks gets it, added and filled. On a copy of a blank
+        // prefab that carries no component yet, the first one asked is the prefab's too, so later copies
+        // carry it from the start.
+        internal static Component Answer(GameObject go, Type type)
+        {
+            if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract) return null;
+            GameObject prefab = go.m_placeholder;
+            if (prefab != go && Object.Alive(prefab) && prefab.m_components.Count == 1) Add(prefab, type);
+            return Add(go, type);
+        }
+
+        static Component Add(GameObject go, Type type) { return Add(go, type, new List<object>()); }
+        static Component Add(GameObject go, Type type, List<object> open)
+        {
+            return Engine.AddComponent(go, type, c => Fill(go, c, open));
+        }
+
+        // How many blank elements a serialized array or list of components or GameObjects holds. The
+        // windows index fixed sets of tabs, lines and buttons: the fight HUD's six skill buttons and the
+        // rune layer's six key buttons, the arena shop's three job tabs, the seven-day window's seven day
+        // tabs, the bloodline view's lines up to linesList[12] (HKUIXuetongRenleiView). 13 holds the
+        // largest of them; code that wants an exact count (7 and 4 seven-day tabs, 2 growth-fund tabs, 6
+        // skills for a gamepad) finds 13 and takes its own other branch.
+        internal const int Elements = 13;
+
+        // Fills a blank component's serialized fields as the engine would read them from its asset: a
+        // field holding a component or GameObject points to a blank child named after the field, its
+        // component filled in turn at any depth; an array or list of them, null or empty, holds Elements
+        // such children; other arrays and lists are empty, strings "", [Serializable] classes new and
+        // filled. A field of a type that is being filled further up (`open`) points to that one (a part's
+        // field for its window); of the type being filled itself it stays null, and so do arrays, lists
+        // and plain classes of such types, so a type that holds itself ends.
+        static void Fill(GameObject go, object c, List<object> open)
+        {
+            open.Add(c);
             for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
-                    if (f.GetValue(c) != null) continue;
+                    object v = f.GetValue(c);
                     Type ft = f.FieldType;
-                    if (ft == typeof(string)) f.SetValue(c, "");
-                    else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
-                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
-                    else if (Engine.Serializable(ft) && !ft.IsAbstract && ft.GetConstructor(Type.EmptyTypes) != null && depth < 3)
+                    Type et = ft.IsArray ? ft.GetElementType() : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+                    Type one = et ?? ft;
+                    bool up = (Part(one) || Engine.Serializable(one)) && open.Exists(o => one.IsInstanceOfType(o));
+                    if (et != null && go != null && !up && (v == null || ((ICollection)v).Count == 0) && Part(et))
+                    {
+                        var list = (IList)(ft.IsArray ? Array.CreateInstance(et, Elements) : v ?? Activator.CreateInstance(ft));
+                        for (int i = 0; i < Elements; i++)
+                        {
+                            object e = Child(go, f.Name + i, et, open);
+                            if (ft.IsArray) list[i] = e; else list.Add(e);
+                        }
+                        f.SetValue(c, list);
+                    }
+                    else if (v != null) continue;
+                    else if (ft == typeof(string)) f.SetValue(c, "");
+                    else if (et != null) f.SetValue(c, ft.IsArray ? Array.CreateInstance(et, 0) : Activator.CreateInstance(ft));
+                    else if (up) f.SetValue(c, open.FindLast(o => o != c && ft.IsInstanceOfType(o) && o is Component));
+                    else if (Engine.Serializable(ft) && !ft.IsAbstract && ft.GetConstructor(Type.EmptyTypes) != null)
                     {
                         object plain = Activator.CreateInstance(ft);
                         f.SetValue(c, plain);
-                        Fill(null, plain, depth + 1);
+                        Fill(go, plain, open);
                     }
-                    else if (go == null) continue;
-                    else if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(Component))
-                    {
-                        var child = new GameObject(f.Name, true);
-                        child.transform.SetParent(go.transform, false);
-                        f.SetValue(c, ft == typeof(GameObject) ? (object)child : child.transform);
-                    }
-                    else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && depth < 3)
-                    {
-                        var child = new GameObject(f.Name, true);
-                        child.transform.SetParent(go.transform, false);
-                        Component cc = child.AddComponent(ft);
-                        if (cc == null) continue;
-                        f.SetValue(c, cc);
-                        if (!ft.IsInstanceOfType(c)) Fill(child, cc, depth + 1);
-                    }
+                    else if (go != null && Part(ft)) f.SetValue(c, Child(go, f.Name, ft, open));
                 }
+            open.RemoveAt(open.Count - 1);
+        }
+
+        // A field type a blank child stands for: a GameObject, a Transform or a component that can be added.
+        static bool Part(Type t)
+        {
+            return t == typeof(GameObject) || t == typeof(Component) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract;
+        }
+
+        static object Child(GameObject go, string name, Type type, List<object> open)
+        {
+            GameObject child = Blank(name, go);
+            if (type == typeof(GameObject)) return child;
+            if (type == typeof(Component) || type == typeof(Transform)) return child.transform;
+            return Add(child, type, open);
         }
 
         static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
 
-        // A class of this name, deriving from `baseType`, in any loaded assembly.
+        // A class of this name, deriving from `baseType`, in any loaded assembly; else one of this name in another case.
         internal static Type FindType(string name, Type baseType)
         {
             string key = baseType.FullName + "|" + name;
@@ -168,14 +224,19 @@ namespace UnityEngine
         }
         static Type Search(string name, Type baseType)
         {
+            Type other = null;
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type[] types;
                 try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
                 foreach (Type t in types)
-                    if (t != null && t.Name == name && baseType.IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters) return t;
+                    if (t != null && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase) && baseType.IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters)
+                    {
+                        if (t.Name == name) return t;
+                        other = other ?? t;
+                    }
             }
-            return null;
+            return other;
         }
     }
 }

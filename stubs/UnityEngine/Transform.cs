@@ -136,7 +136,8 @@ namespace UnityEngine
         public int childCount { get { return m_children.Count; } }
         public Transform GetChild(int index) { return m_children[index]; }
 
-        // Finds a child by name, or by a path of names split by '/'; inactive children count.
+        // Finds a child by name, or by a path of names split by '/'; inactive children count. A blank
+        // placeholder has every child asked for: a blank one of that name.
         public Transform Find(string name)
         {
             if (name == null) return null;
@@ -146,6 +147,7 @@ namespace UnityEngine
                 if (part.Length == 0) continue;
                 Transform next = null;
                 foreach (Transform ch in t.m_children) if (ch.name == part) { next = ch; break; }
+                if (next == null && t.m_gameObject.m_blank) next = Resources.Blank(part, t.m_gameObject).transform;
                 if (next == null) return null;
                 t = next;
             }
