@@ -3,8 +3,8 @@ using ElnoDex;
 using UnityEngine;
 using Xunit;
 
-// Global events (IEventComponent), the UI's event bus (HKEventController) and the numbered
-// events (HKEventSystem) reach their listeners.
+// Global events (IEventComponent) and the numbered events (HKEventSystem) reach their listeners
+// (the UI's access to the global events: EventBusTests).
 [Collection("Engine")]
 public class EventTests
 {
@@ -47,18 +47,8 @@ public class EventTests
     }
 
     [Fact]
-    public void UiBusHandsTypedArgumentsAndNumberedEventsReachTheirListeners()
+    public void NumberedEventsReachTheirListeners()
     {
-        PlayerLoop.Reset();
-        HKEventController bus = HKSingletonMonoBehaviour<HKEventController>.GetInstance();
-        Assert.Same(bus, HKEventController.Instance);
-        int level = -1;
-        bus.AddGlobleEventListener<int>(this, "vip", v => level = v);
-        bus.SendGlobleEvent("vip", 5);
-        Assert.Equal(5, level);
-        bus.SendGlobleEvent("vip");
-        Assert.Equal(0, level);
-
         HKEventSystem.getInstance().init();
         object seen = null;
         HKEventSystem.getInstance().addEventListener(1123, o => seen = o);

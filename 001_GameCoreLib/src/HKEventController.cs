@@ -1,13 +1,18 @@
 using System;
+using CatLib;
 using ElnoDex;
 
 /// <summary>
-/// The UI's own event bus, apart from the framework's global one: same rules (one listener per
-/// owner and event; an enum and its int name the same event).
+/// The UI's access to the framework's global event bus (App.Make&lt;IEventComponent&gt;()), so the
+/// windows hear what the reply handlers send there: one listener per owner and event; an enum and
+/// its int name the same event.
 /// </summary>
 public class HKEventController : HKSingletonMonoBehaviour<HKEventController>
 {
-    private readonly IEventComponent events = new EventComponent();
+    private IEventComponent events
+    {
+        get { return App.Make<IEventComponent>(); }
+    }
 
     public void AddGlobleEventListener(object _owner, object _eventName, Action<object> _callback)
     {

@@ -45,6 +45,16 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
     private List<HKUIDefine.WindowType> currLigthWindows = new List<HKUIDefine.WindowType>();
 
     /// <summary>
+    /// Windows that may not open (AddBanWindow) until they are released (RemoveBanWindow).
+    /// </summary>
+    private List<HKUIDefine.WindowType> banWindows = new List<HKUIDefine.WindowType>();
+
+    /// <summary>
+    /// Per window, the windows to open again once it closes (AddReopenWindow).
+    /// </summary>
+    private Dictionary<HKUIDefine.WindowType, List<HKUIDefine.WindowType>> reopenWindows = new Dictionary<HKUIDefine.WindowType, List<HKUIDefine.WindowType>>();
+
+    /// <summary>
     /// 需要引导的界面列表
     /// </summary>
     public List<HKUIDefine.WindowType> GuanqiaUIList = new List<HKUIDefine.WindowType>()
@@ -280,6 +290,10 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
     //有无，显示和隐藏面板
     private bool CheckOpenWin(HKUIDefine.WindowType _type)
     {
+        if (IsBan(_type))
+        {
+            return false;
+        }
         // The recharge window opens only while the recharge module is reported open. Every other
         // type passes.
         if (_type == HKUIDefine.WindowType.RechargeWindow)
@@ -438,30 +452,76 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
         // the event name, so listeners for one type do not receive closes of others. The method
         // returns true whatever Close does.
         CatLib.App.Make<ElnoDex.IEventComponent>().SendGlobleEvent("HKEffectProgressClose_" + _type ,true);
+        bool wasOpen = IsOpen(_type);
         CatLib.App.Make<GameCoreLib.UI>().Close(_type, true);
+        // The windows registered to come back after this one (AddReopenWindow) open again, once.
+        List<HKUIDefine.WindowType> reopenList;
+        if (wasOpen && reopenWindows.TryGetValue(_type, out reopenList))
+        {
+            reopenWindows.Remove(_type);
+            for (int i = 0; i < reopenList.Count; i++)
+            {
+                OpenWindow(reopenList[i]);
+            }
+        }
         return true;
     }
 
+    /// <summary>
+    /// The windows of _reOpenList open again when the window _type closes; clearReOpen drops the
+    /// ones registered for it before.
+    /// </summary>
     public void AddReopenWindow(HKUIDefine.WindowType _type, List<HKUIDefine.WindowType> _reOpenList, bool clearReOpen = false)
     {
+        List<HKUIDefine.WindowType> reopenList;
+        if (!reopenWindows.TryGetValue(_type, out reopenList) || clearReOpen)
+        {
+            reopenList = new List<HKUIDefine.WindowType>();
+            reopenWindows[_type] = reopenList;
+        }
+        for (int i = 0; i < _reOpenList.Count; i++)
+        {
+            if (!reopenList.Contains(_reOpenList[i]))
+            {
+                reopenList.Add(_reOpenList[i]);
+            }
+        }
     }
 
     public void RemoveReopenWindow(HKUIDefine.WindowType _type, List<HKUIDefine.WindowType> _reOpenList)
     {
-
+        List<HKUIDefine.WindowType> reopenList;
+        if (reopenWindows.TryGetValue(_type, out reopenList))
+        {
+            reopenList.RemoveAll(_reOpenList.Contains);
+        }
     }
    
     public void closeAllWindow()
     {
+        closeAllWindow(null);
     }
 
+    /// <summary>
+    /// Closes every open window, newest first, except those of _holdWin; the closed ones reopen
+    /// nothing.
+    /// </summary>
     public void closeAllWindow(List<HKUIDefine.WindowType> _holdWin)
     {
+        List<HKUIDefine.WindowType> open = GetActiveWindows();
+        for (int i = open.Count - 1; i >= 0; i--)
+        {
+            if (null == _holdWin || !_holdWin.Contains(open[i]))
+            {
+                reopenWindows.Remove(open[i]);
+                CloseWindow(open[i], true);
+            }
+        }
     }
 
     public bool IsBan(HKUIDefine.WindowType _windowType)
     {
-        return false;
+        return banWindows.Contains(_windowType);
     }
     
     /// <summary>
@@ -470,6 +530,10 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
     /// <param name="_windowType"></param>
     public void AddBanWindow(HKUIDefine.WindowType _windowType)
     {
+        if (!banWindows.Contains(_windowType))
+        {
+            banWindows.Add(_windowType);
+        }
     }
 
     /// <summary>
@@ -478,6 +542,7 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
     /// <param name="_windowType"></param>
     public void RemoveBanWindow(HKUIDefine.WindowType _windowType)
     {
+        banWindows.Remove(_windowType);
     }
 
     /// <summary>
@@ -514,9 +579,12 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
         }
     }
 
+    /// <summary>
+    /// The open windows, oldest first.
+    /// </summary>
     public List<HKUIDefine.WindowType> GetActiveWindows()
     {
-        return null;
+        return CatLib.App.Make<GameCoreLib.UI>().GetOpenWindowTypes();
     }
 
     private Dictionary<ParticleSystem, ParticleSystem> saveDictionary = new Dictionary<ParticleSystem, ParticleSystem>();

@@ -156,6 +156,14 @@ namespace GameCoreLib
             return Open<T>(_type);
         }
 
+        /// <summary>
+        /// The types of the open windows, oldest first.
+        /// </summary>
+        public List<HKUIDefine.WindowType> GetOpenWindowTypes()
+        {
+            return openWindows.ConvertAll(_window => _window.WindowType);
+        }
+
         public bool IsOpen(HKUIDefine.WindowType _type)
         {
             HKUIWindowBase window;

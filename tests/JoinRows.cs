@@ -1,0 +1,30 @@
+using System;
+using Microsoft.Data.Sqlite;
+
+// The table rows the joining tests read (event bus, game parameters, monsters, skills), put in
+// the data file by DataFileFixture before the game loads it.
+public static class JoinRows
+{
+    public static void Insert(SqliteConnection c)
+    {
+        Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.BattleOfAbyss, "model_name_i18n", "Abyss");
+        Row(c, "syzz_config", "id", 1, "reward_coin_max_day", 500, "reward_coin_succ", 40, "reward_coin_failed", 10);
+    }
+
+    /// <summary>Inserts one row: column, value, column, value...</summary>
+    public static void Row(SqliteConnection c, string table, params object[] columnsAndValues)
+    {
+        using (SqliteCommand cmd = c.CreateCommand())
+        {
+            string columns = "", values = "";
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                columns += (i > 0 ? ", " : "") + "\"" + columnsAndValues[i] + "\"";
+                values += (i > 0 ? ", " : "") + "$v" + i;
+                cmd.Parameters.AddWithValue("$v" + i, columnsAndValues[i + 1] ?? DBNull.Value);
+            }
+            cmd.CommandText = "INSERT INTO \"" + table + "\" (" + columns + ") VALUES (" + values + ")";
+            cmd.ExecuteNonQuery();
+        }
+    }
+}

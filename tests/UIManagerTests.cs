@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using Xunit;
+
+// HKUIManager's window bookkeeping through the UI service: closing all but the held windows, the
+// open-window list, banned windows and windows that come back when another one closes.
+[Collection("data")]
+public class UIManagerTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static void InGame()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+    }
+
+    [Fact]
+    public void CloseAllWindowKeepsTheHeldWindowOpen()
+    {
+        InGame();
+        Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
+        Manager.OpenWindow(HKUIDefine.WindowType.WingWindow);
+        Manager.OpenWindow(HKUIDefine.WindowType.RankSevenWindow);
+        List<HKUIDefine.WindowType> open = Manager.GetActiveWindows();
+        Assert.True(open.IndexOf(HKUIDefine.WindowType.VaultWindow) < open.IndexOf(HKUIDefine.WindowType.RankSevenWindow));
+
+        Manager.closeAllWindow(new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.WingWindow });
+
+        Assert.Equal(new[] { HKUIDefine.WindowType.WingWindow }, Manager.GetActiveWindows());
+        Manager.closeAllWindow();
+        Assert.Empty(Manager.GetActiveWindows());
+    }
+
+    [Fact]
+    public void ABannedWindowStaysShutUntilReleased()
+    {
+        InGame();
+        Manager.AddBanWindow(HKUIDefine.WindowType.VaultWindow);
+        Assert.Null(Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow));
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.VaultWindow));
+
+        Manager.RemoveBanWindow(HKUIDefine.WindowType.VaultWindow);
+        Assert.NotNull(Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow));
+        Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
+    }
+
+    [Fact]
+    public void RegisteredWindowsReopenOnceWhenTheirWindowCloses()
+    {
+        InGame();
+        Manager.closeAllWindow();
+        Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
+        Manager.AddReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.WingWindow, HKUIDefine.WindowType.RankSevenWindow });
+        Manager.RemoveReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.RankSevenWindow });
+
+        Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
+        Assert.Equal(new[] { HKUIDefine.WindowType.WingWindow }, Manager.GetActiveWindows());
+
+        Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.WingWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
+        Assert.Empty(Manager.GetActiveWindows());
+    }
+}
