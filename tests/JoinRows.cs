@@ -9,6 +9,11 @@ public static class JoinRows
     {
         Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.BattleOfAbyss, "model_name_i18n", "Abyss");
         Row(c, "syzz_config", "id", 1, "reward_coin_max_day", 500, "reward_coin_succ", 40, "reward_coin_failed", 10);
+        Row(c, "game_param", "name", "social_friend_limit", "value", "50");
+        Row(c, "game_param", "name", "sgmy_radius", "value", "2.5");
+        Row(c, "game_param", "name", "has_cdkey", "value", "1");
+        Row(c, "game_param", "name", "hunt_kill_open_time", "value", "20:00-21:00");
+        Row(c, "game_param", "name", "no_such_param", "value", "7");
     }
 
     /// <summary>Inserts one row: column, value, column, value...</summary>

@@ -1,6 +1,7 @@
 /// <summary>
 /// The game's tuning values (limits, costs, times), one static field each, named as in the game's
-/// parameter table. Nothing in the client sets them yet: each is 0, false or empty until then.
+/// parameter table; HKGameParamManager sets them when the tables load. A field the table does not
+/// name stays 0, false or empty.
 /// </summary>
 public static class HKGameParam
 {
