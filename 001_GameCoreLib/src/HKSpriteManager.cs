@@ -67,10 +67,13 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         return HeroResourcePath + "CH_H001";
     }
 
+    /// <summary>
+    /// A number, as the hit reports send a target's localId (HKRequestManager_Player_Live)
+    /// </summary>
     private string NewLocalId()
     {
         localIdSeed++;
-        return "local_" + localIdSeed;
+        return localIdSeed.ToString();
     }
 
     #region 创建
@@ -237,6 +240,9 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         HKSpriteData data = _data.HKClone();
         data.HP = data.hp_max;
         monster.Init(data, localId);
+        // The monster's AI: its birth, its hatred and its death actions go through it.
+        monster.Behavior = new HKAi_Behavior(monster);
+        monster.Behavior.Enter();
         monsters[localId] = monster;
         if (_isBirth)
         {
