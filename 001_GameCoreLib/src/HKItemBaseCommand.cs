@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CatLib;
 using ElnoDex;
 using VelbeLio;
 
@@ -42,5 +43,50 @@ public class HKItemBaseCommand
         }
 
         return ret;
+    }
+
+    /// <summary>
+    /// Hands item records read from a reply (item change, put on/off, sale, use) to the bag: each
+    /// replaces its model's state. A rise of the owned total shows the gained items flying into the
+    /// bag; a new bag entry is offered to the quick-use tip and a removed one leaves it. Then the
+    /// windows hear that the goods changed, and that gear went on or off when it did.
+    /// </summary>
+    public static void updateItems(List<HKItemDataL> items)
+    {
+        HKRoleItemManager manager = HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance();
+        HKItemQuickTipManager quickTip = HKSingletonMonoBehaviour<HKItemQuickTipManager>.GetInstance();
+        bool putOnOff = false;
+        for (int i = 0; i < items.Count; i++)
+        {
+            HKItemDataL item = items[i];
+            int oldCount = manager.GetCountByItemModelId(item.itemModelId);
+            List<HKCustomDefine.道具变化> changes = manager.ReplaceItem(item);
+            if (changes.Contains(HKCustomDefine.道具变化.穿装备) || changes.Contains(HKCustomDefine.道具变化.卸装备))
+            {
+                putOnOff = true;
+            }
+            if (changes.Contains(HKCustomDefine.道具变化.背包删除))
+            {
+                quickTip.RemoveBetterItemModel(item.itemModelId);
+            }
+            else if (changes.Contains(HKCustomDefine.道具变化.背包新增))
+            {
+                quickTip.AddItemModel(item.itemModel);
+            }
+            int gained = manager.GetCountByItemModelId(item.itemModelId) - oldCount;
+            if (gained > 0)
+            {
+                HKAddItemAnimationWindow window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKAddItemAnimationWindow>(HKUIDefine.WindowType.AddItemAnimation_Window);
+                if (window != null)
+                {
+                    window.ShowItemAnimation(item.itemModelId, gained);
+                }
+            }
+        }
+        App.Make<IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Global_Goods_Change_Event, new HKGoodsChangeEventParamVo());
+        if (putOnOff)
+        {
+            App.Make<IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Global_Equip_Put_On_Off_Event, null);
+        }
     }
 }
