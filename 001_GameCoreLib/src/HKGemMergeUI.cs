@@ -4,10 +4,18 @@ using UnityEngine;
 /// <summary>
 /// The merge panel shared by every merge tab except equipment: SetStyle picks the recipe family
 /// (gems, runes, star-up, shenlian, chips...), the panel shows the selected recipe's target and
-/// materials, and ExecuteSucceed redraws it after the server confirms a merge.
+/// materials, and ExecuteSucceed redraws it after the server confirms a merge. The grade tabs and
+/// recipe list (tabUI) pick the recipe; the merge button merges one of it, the all button merges
+/// every recipe of the family as often as the bag allows.
 /// </summary>
-public class HKGemMergeUI : MonoBehaviour
+public class HKGemMergeUI : HKMergeBaseUI
 {
+    public HKMaterialMergeTabUI tabUI;
+
+    public UIButton mergeBtn;
+
+    public UIButton mergeAllBtn;
+
     /// <summary>
     /// Result of the selected recipe.
     /// </summary>
@@ -34,6 +42,19 @@ public class HKGemMergeUI : MonoBehaviour
     /// The selected recipe.
     /// </summary>
     public table_item_composite currData;
+
+    void Awake()
+    {
+        if (tabUI != null)
+        {
+            tabUI.OnMaterialItemClick = (_model, _grade, _showEffect) =>
+            {
+                SetData(_model);
+            };
+        }
+        EventDelegate.Add(mergeBtn.onClick, OnMergeClick);
+        EventDelegate.Add(mergeAllBtn.onClick, OnMergeAllClick);
+    }
 
     public void SetStyle(HKCustomDefine.道具合成 _style)
     {
@@ -67,6 +88,54 @@ public class HKGemMergeUI : MonoBehaviour
             }
         }
         SetData(currData);
+        if (tabUI != null)
+        {
+            tabUI.InstallGradeList(_style);
+        }
+    }
+
+    /// <summary>
+    /// Merges one of the selected recipe when the bag holds its materials; the fragment families
+    /// merge through the chip request.
+    /// </summary>
+    void OnMergeClick()
+    {
+        if (currData == null || HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetMergeCountByMergeModel(currData) <= 0)
+        {
+            return;
+        }
+        if (style == HKCustomDefine.道具合成.佣兵碎片合成 || style == HKCustomDefine.道具合成.坐骑碎片合成 || style == HKCustomDefine.道具合成.翅膀碎片合成)
+        {
+            HKRequestManager.getInstance().ReqChipMerge(currData.id, 1);
+        }
+        else
+        {
+            HKRequestManager.getInstance().ReqItemMerge(currData.id, 1);
+        }
+    }
+
+    /// <summary>
+    /// Asks for every recipe of every grade of the family that the bag can make, each as often as
+    /// it can.
+    /// </summary>
+    void OnMergeAllClick()
+    {
+        Dictionary<int, int> counts = new Dictionary<int, int>();
+        foreach (var pair in mergeData)
+        {
+            for (int i = 0; i < pair.Value.Count; i++)
+            {
+                int count = HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetMergeCountByMergeModel(pair.Value[i]);
+                if (count > 0)
+                {
+                    counts[pair.Value[i].id] = count;
+                }
+            }
+        }
+        if (counts.Count > 0)
+        {
+            HKRequestManager.getInstance().ReqItemMerge_All_Grade(counts);
+        }
     }
 
     /// <summary>
@@ -101,7 +170,7 @@ public class HKGemMergeUI : MonoBehaviour
     /// <summary>
     /// A merge of this family went through: the effect plays and the owned counts are redrawn.
     /// </summary>
-    public void ExecuteSucceed()
+    public override void ExecuteSucceed()
     {
         if (succeedPar != null)
         {

@@ -152,7 +152,7 @@ public class HKItemMergeWindow : HKUIWindowBase, HKGuideCommpant
 		OnEvent(HKDispatcherEventDefine.Global_Item_Merge_Item_Change_Back_Event,
 			obj =>
 			{
-				var param = obj as int[];
+				change_item = obj as int[];
 
 			});
 	}
