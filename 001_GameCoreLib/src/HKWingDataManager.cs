@@ -139,6 +139,28 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
         upgradeGridCostChips[_star.pos_index] = _star.cost_chip_num;
     }
 
+    /// <summary>
+    /// 服务器给出的翅膀：没有时按id建一份（配置取自翅膀表）
+    /// </summary>
+    public HKWingItemData GetOrAddWingItem(int _wingId)
+    {
+        HKWingItemData item = GetWingItemById(_wingId);
+        if (null == item)
+        {
+            item = new HKWingItemData(_wingId, 0);
+            wingItemDatas[_wingId] = item;
+        }
+        return item;
+    }
+
+    /// <summary>
+    /// 记下一个汇象组已激活
+    /// </summary>
+    public void SetHuixiangJihuo(int _groupId)
+    {
+        jihuoHuixiangIds.Add(_groupId);
+    }
+
     #endregion
 
     #region 碎片

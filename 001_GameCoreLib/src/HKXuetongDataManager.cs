@@ -4,7 +4,7 @@ using System.Text;
 /// <summary>
 /// 血统: the player's bloodline nodes. Each big type (人类, 泰坦, 精灵, 神魔) has nodes by index;
 /// a node's shown row is its blood_lineage row at the current level. The unlock state and the shown
-/// rows are kept for the server's replies (no handler in the code fills them yet); TalentExtraDic is filled by
+/// rows come from the server through SetXuetongData; TalentExtraDic is filled by
 /// HKBloodLineageManager when the table loads.
 /// </summary>
 public class HKXuetongDataManager : HKSingletonMonoBehaviour<HKXuetongDataManager>
@@ -236,6 +236,37 @@ public class HKXuetongDataManager : HKSingletonMonoBehaviour<HKXuetongDataManage
             }
         }
         return false;
+    }
+
+    /// <summary>
+    /// Stores a node's state as the server reports it: its level, whether it is unlocked and
+    /// whether its level is reached. The shown row becomes the table row of that level (the
+    /// lowest level's row when the level has none).
+    /// </summary>
+    public void SetXuetongData(int _bigType, int _index, int _level, bool _unlock, bool _isReach)
+    {
+        XuetongBigType type = (XuetongBigType)_bigType;
+        if (!XuetongUnlockDic.ContainsKey(type))
+        {
+            XuetongUnlockDic[type] = new Dictionary<int, bool>();
+        }
+        XuetongUnlockDic[type][_index] = _unlock;
+
+        table_blood_lineage row = GetRow(_bigType, _index, _level);
+        if (row == null)
+        {
+            row = GetLowestRow(_bigType, _index);
+        }
+        if (row == null)
+        {
+            return;
+        }
+        row.IsReach = _isReach;
+        if (!XuetongShowDataDic.ContainsKey(type))
+        {
+            XuetongShowDataDic[type] = new Dictionary<int, table_blood_lineage>();
+        }
+        XuetongShowDataDic[type][_index] = row;
     }
 
     private table_blood_lineage GetShowData(int _bigType, int _index)

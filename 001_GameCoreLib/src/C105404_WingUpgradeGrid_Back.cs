@@ -1,0 +1,16 @@
+/// <summary>
+/// 翅膀系统 - 提升星级（进阶格子）返回。
+/// The code names no field order: the int wing id (as RequestWingUpgradeGrid sends it), then its
+/// new grid index (int, a guess).
+/// </summary>
+public class C105404_WingUpgradeGrid_Back
+{
+    public static void parseData()
+    {
+        int wingId = VelbeLio.HKNetWorkMessageBack.ReadInt();
+        int gridIndex = VelbeLio.HKNetWorkMessageBack.ReadInt();
+        HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetOrAddWingItem(wingId).GridIndex = gridIndex;
+        C105402_WingCompound_Back.ShowBack(HKWingDataManager.WingSuccessType.WingUpgradeGrid);
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventSelectWing_InMainAndUpGrid, wingId);
+    }
+}
