@@ -82,6 +82,29 @@ public class HKFaguanDataManager : HKSingletonMonoBehaviour<HKFaguanDataManager>
     }
 
     /// <summary>
+    /// Keeps the grade, level and experience the server sent, and updates the row shown for
+    /// each grade and its unlock state.
+    /// </summary>
+    public void SetFaguanData(int _stage, int _level, int _exp)
+    {
+        CurrFaguanStage = _stage;
+        CurrFaguanLevel = _level;
+        CurrLastExp = _exp;
+        foreach (var pair in stageLevelDic)
+        {
+            int stage = pair.Key;
+            int level = stage < _stage ? MaxLevelStatic : (stage == _stage ? _level : 1);
+            table_beretta_model data = GetData(stage, level);
+            if (data == null)
+            {
+                continue;
+            }
+            data.IsUnLock = stage <= _stage;
+            CurrLevelPreStageDic[stage] = data;
+        }
+    }
+
+    /// <summary>
     /// Null when the grade or level is not in the table.
     /// </summary>
     public table_beretta_model GetData(int _stage, int _level)

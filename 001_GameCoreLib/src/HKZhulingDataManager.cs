@@ -28,6 +28,15 @@ public class HKZhulingDataManager : HKSingletonMonoBehaviour<HKZhulingDataManage
     private Dictionary<int, int> levelDic = new Dictionary<int, int>();
     private Dictionary<int, int> expDic = new Dictionary<int, int>();
 
+    /// <summary>
+    /// Keeps the level and experience of one infusion entry.
+    /// </summary>
+    public void SetZhulingData(int _id, int _level, int _exp)
+    {
+        levelDic[_id] = _level;
+        expDic[_id] = _exp;
+    }
+
     private static Dictionary<string, table_beretta_zhuling_model> AllRows
     {
         get { return DataBaseManager<HKBerettaZhulingModelManager, table_beretta_zhuling_model>.GetInstance().berettaZhulingData; }

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using static HKSpriteDefine;
+
+/// <summary>
+/// 变身技能升级返回: the form skill's new level (HKTurnedData.turnedSkills). The code names no field
+/// order: the int spell id, as reqTurnedSpellUpgrade sends it, then the level (short, a guess).
+/// </summary>
+public class C105005_TurnedSpellUpgrade_Back
+{
+    public static void parseData()
+    {
+        int spellId = VelbeLio.HKNetWorkMessageBack.ReadInt();
+        int level = VelbeLio.HKNetWorkMessageBack.ReadShort();
+        HKTurnedData data = HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().data;
+        foreach (KeyValuePair<HKPlayerState, Dictionary<int, int>> skills in data.turnedSkills)
+        {
+            if (skills.Value.ContainsKey(spellId))
+            {
+                skills.Value[spellId] = level;
+                break;
+            }
+        }
+        C105002_TurnedUpgrade_Back.RefreshActiveWindow();
+    }
+}
