@@ -123,6 +123,7 @@ public class HKDestinyWindow : HKUIWindowBase, HKGuideCommpant
 				break;
 		}
 		HKSingletonMonoBehaviour<HKDestinyDataManager>.GetInstance().jitanType = _jitanType;
+		HKRequestManager.getInstance().JitanChouquZhuangtai((byte)_jitanType);
 
 		// All three chests take the same altar type; the lottery constant picks gold, diamond or
 		// VIP.

@@ -11,6 +11,11 @@ public class JingpoModelManager : DataBaseManager<JingpoModelManager, table_jing
     //数据
     public Dictionary<int, table_jingpo_model> Datas = new Dictionary<int, table_jingpo_model>();
 
+    /// <summary>
+    /// 当前精魄阶数 (the server's 109702 reply); 0 before any.
+    /// </summary>
+    public int CurrStage;
+
     public override void LoadTableData(string _tableName, string _typeFullName)
     {
         base.LoadTableData(_tableName, _typeFullName);

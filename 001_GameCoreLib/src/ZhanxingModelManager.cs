@@ -10,6 +10,11 @@ public class ZhanxingModelManager : DataBaseManager<ZhanxingModelManager, table_
 {
     public Dictionary<int, table_zhanxing_model> Datas = new Dictionary<int, table_zhanxing_model>();
 
+    /// <summary>
+    /// 已激活到的战星id (the server's 104801 reply); 0 before any.
+    /// </summary>
+    public int CurrId;
+
     public override void LoadTableData(string _tableName, string _typeFullName)
     {
         base.LoadTableData(_tableName, _typeFullName);
