@@ -89,7 +89,7 @@ public class HKUISevenDayTargetRewardItem : MonoBehaviour
             gotFlagSprite.gameObject.SetActive(false);
         }
         //已达成，显示领取按钮并置为可用按钮(同时有发光动效)，不显示已领取图标   
-        else if (data.State == SevenDayTargetRewardState.NoGetReward)
+        else if (data.State == SevenDayTargetRewardState.Complete)
         {
             getRewardBtn.gameObject.SetActive(true);
             CommonTools.SetBtnState(getRewardBtn, true);

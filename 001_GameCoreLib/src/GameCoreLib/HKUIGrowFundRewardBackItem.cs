@@ -86,7 +86,7 @@ namespace GameCoreLib
                     normalCanRewardFX.ShowEffect("FX/UI/FX_UI_ZB_Shaoguang_Chang", false);
                     receivedFlagNormal.gameObject.SetActive(false);
                 }
-                else if(data.NormalState == SevenDayTargetRewardState.CanReward)
+                else if(data.NormalState == SevenDayTargetRewardState.Complete)
                 {
                     receiveBtnNormal.gameObject.SetActive(true);
                     CommonTools.SetBtnState(receiveBtnNormal, true);
@@ -109,7 +109,7 @@ namespace GameCoreLib
                     extraCanRewardFx.ShowEffect("FX/UI/FX_UI_ZB_Shaoguang_Chang", false);
                     receiveFlagExtra.gameObject.SetActive(false);
                 }
-                else if (data.ExtraState == SevenDayTargetRewardState.CanReward)
+                else if (data.ExtraState == SevenDayTargetRewardState.Complete)
                 {
                     receiveBtnExtra.gameObject.SetActive(true);
                     CommonTools.SetBtnState(receiveBtnExtra, true);
