@@ -5,7 +5,9 @@ using UnityEngine;
 /// <summary>
 /// The welfare / rebate activity window: one tab per activity of the selected column
 /// (HKActivityDataManager: 1 welfare, 2 rebate, 3 resource download), each with its tip dot;
-/// HKActivityDataManager calls Init when its data changes while the window is open.
+/// HKActivityDataManager calls Init when its data changes while the window is open. A tab's click
+/// asks for its rewards (ReqActivitySingleTabData), shown one row each with a claim button
+/// (ReqGetActivityReward).
 /// </summary>
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.ActivityWindow, LayerType = WindowLayerType.PrimaryWindow)]
 public class HKActivityWindow : HKUIWindowBase
@@ -13,9 +15,17 @@ public class HKActivityWindow : HKUIWindowBase
     public UIGrid tabGrid;
     public GameObject tabTemp;
     public UIButton backBtn;
+    public UIGrid rewardGrid;
+    public GameObject rewardTemp;
 
     /// <summary>The column shown: 1 welfare, 2 rebate, 3 resource download.</summary>
     public int currType = 1;
+
+    /// <summary>The welfare_type of the tab selected; 0 before any is clicked.</summary>
+    public int currWelfareType;
+
+    private readonly Dictionary<GameObject, int> tabTypes = new Dictionary<GameObject, int>();
+    private readonly Dictionary<GameObject, HKWelfareData> rewardRows = new Dictionary<GameObject, HKWelfareData>();
 
     private void Start()
     {
@@ -49,10 +59,53 @@ public class HKActivityWindow : HKUIWindowBase
                 GameObject go = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetNewItemObj(itemList, tabGrid.gameObject, tabTemp);
                 HKUIMenuItem menu = go.GetComponent<HKUIMenuItem>();
                 if (menu != null) menu.ShowRed(data.showTip);
+                tabTypes[go] = key;
+                UIEventListener.Get(go).onClick = OnTabClick;
             }
         }
         HKSingletonInst<HKNGUIGridTools>.GetInstance().UnActiveUnuseItem(itemList);
         tabGrid.Reposition();
+        ShowRewards();
+    }
+
+    /// <summary>Selects a tab and asks the server for its rewards.</summary>
+    private void OnTabClick(GameObject go)
+    {
+        currWelfareType = tabTypes[go];
+        HKRequestManager.getInstance().ReqActivitySingleTabData((byte)currWelfareType);
+        ShowRewards();
+    }
+
+    /// <summary>One row per reward of the selected tab: its progress, and a claim button while it can be claimed.</summary>
+    private void ShowRewards()
+    {
+        if (rewardGrid == null || rewardTemp == null) return;
+        var itemList = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetCanUseItemList(rewardGrid.gameObject);
+        foreach (HKWelfareData data in HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().GetActivityListBySubType(currWelfareType))
+        {
+            GameObject go = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetNewItemObj(itemList, rewardGrid.gameObject, rewardTemp);
+            UILabel label = go.GetComponentInChildren<UILabel>();
+            if (label != null) label.text = string.Format("{0}/{1}", data.isComplete ? data.value : System.Math.Min(data.Progress, data.value), data.value);
+            UIButton btn = go.GetComponentInChildren<UIButton>();
+            if (btn != null)
+            {
+                CommonTools.SetBtnState(btn, data.canGetReward());
+                rewardRows[btn.gameObject] = data;
+                UIEventListener.Get(btn.gameObject).onClick = OnRewardClick;
+            }
+        }
+        HKSingletonInst<HKNGUIGridTools>.GetInstance().UnActiveUnuseItem(itemList);
+        rewardGrid.Reposition();
+    }
+
+    private void OnRewardClick(GameObject go)
+    {
+        HKWelfareData data = rewardRows[go];
+        // Only a reward reached and not yet claimed is asked for.
+        if (data.canGetReward())
+        {
+            HKRequestManager.getInstance().ReqGetActivityReward(data.id);
+        }
     }
 
     /// <summary>Switches the column and rebuilds its tabs.</summary>
