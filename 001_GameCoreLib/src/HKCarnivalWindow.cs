@@ -54,7 +54,20 @@ public class HKCarnivalWindow : HKUIWindowBase
         isInit = true;
         timeLabel.text = "";
 
-
+        // One tab a day of the seven days, made from tabPrefab once and kept in cacheMainTabList;
+        // the days after Today are greyed out.
+        for (int i = 0; i < 7; i++)
+        {
+            if (i >= cacheMainTabList.Count)
+            {
+                cacheMainTabList.Add(NGUITools.AddChild(tabGrid.gameObject, tabPrefab).GetComponent<HKCarnivalTab>());
+            }
+            HKCarnivalTab tab = cacheMainTabList[i];
+            tab.Data = i + 1;
+            tab.onTabClick = OnTabClick;
+            tab.SetBlackAndWhite(i + 1 > Today);
+            tab.SetSelectState(false);
+        }
 
         lastTab = null;
 
@@ -101,8 +114,9 @@ public class HKCarnivalWindow : HKUIWindowBase
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.TaskProgressWindow, false);
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.MenuWindow, false);
 
-        // lastTab is reset to null in init, and OnTabClick reads tab.Data, so a tab has to be
-        // assigned to lastTab before this call.
+        // lastTab is reset to null in init, and OnTabClick reads tab.Data, so the tab of the day
+        // shown is assigned to lastTab before this call.
+        lastTab = cacheMainTabList[currDay - 1];
         OnTabClick(lastTab);
     }
 
