@@ -37,14 +37,16 @@ public class HKUIMallNornalModel
     }
 
     /// <summary>
-    /// How many the player may buy now: what the currency held pays for, and for a limited good
-    /// no more than are left of the limit.
+    /// How many the player may buy: for a limited good what is left of the limit, else the buy
+    /// tips' own cap (HKUIMallBuyTipModel.maxBuyNum, 10000). What the currency held pays for is
+    /// not counted here: the tips lower the number to it themselves and refuse an unpaid buy with
+    /// the currency's own message, while 0 here means "none left".
     /// </summary>
     public int MaxBuyCount
     {
         get
         {
-            int count = sellPrice > 0 ? CommonTools.GetHaveNum(CommonTools.GetTreaSureTypeByAttrType(sellCoinType)) / sellPrice : int.MaxValue;
+            int count = 10000;
             if (IsLimit)
             {
                 count = System.Math.Min(count, limitNum - alreadyBuyNum);
