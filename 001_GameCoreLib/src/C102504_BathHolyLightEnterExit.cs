@@ -15,6 +15,9 @@ public class C102504_BathHolyLightEnterExit : UnityEngine.MonoBehaviour
         HKDebug.Log("bath holy light = " + ((isEnter == 1) ? "enter .... " : "exit ...."));
         if (enter)
         {
+            // The server lets the hero in only while the bath activity runs, so its enter marks
+            // the activity open (nothing else reports it).
+            HKSingletonMonoBehaviour<HKBathHolyLightDataManager>.GetInstance().HasBathHolyLightActivityOpen = true;
             if (HKBathHolyLightEnterEvent.CanShowBathHolyWindow())
             {
                 HKBathHolyLightEnterEvent.EnterShow();
