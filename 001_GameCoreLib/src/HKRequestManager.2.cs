@@ -426,6 +426,7 @@ public partial class HKRequestManager : IHKRequestManager
         HKDebug.LogBlue("请求下一个骰子数", GameConst.LOG_TAG_HKDEBUG);
         HKMessageBean _send = HKMessageBean.Instance(                     101603);
         _send.add(101603);
+        _send.add(_gamblin);
         send(_send);
     }
 
