@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The welfare jobs (J086-J089) through the running game: a window opened by its type, its
+// button clicked as the host does, the request read at the server end and the reply sent back.
+[Collection("data")]
+public class WelfareTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static void InCity()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        Link.Connect();
+    }
+
+    [Fact]
+    public void TheMealTabShowsTheServersStateAndClaimsTheMealOnce()
+    {
+        InCity();
+        HKUIWealEatMeatView view = Manager.OpenWindow<HKUIWealEatMeatView>(HKUIDefine.WindowType.EatMeatGiftView);
+        Link.Send(106505, (byte)5, (byte)2, "12:00[12:00,14:00]");
+        Assert.Equal(WealReceiveState.CanReceive, HKSingletonMonoBehaviour<HKWealEatMeatDataManager>.GetInstance().EatState);
+        Assert.Equal("12:00,14:00", HKSingletonMonoBehaviour<HKWealEatMeatDataManager>.GetInstance().EatMeatTimeStr);
+        Assert.True(view.CanRewardFx.gameObject.activeSelf);
+
+        Link.Clear();
+        UICamera.Notify(view.EatMeatBtn.gameObject, "OnClick", null);
+        Link.Request claim = Link.Expect(106505);
+        Assert.Equal((byte)WealGiftType.EatMeat, claim.ReadByte());
+        Assert.Equal(0, claim.ReadInt());
+
+        Link.Send(106505, (byte)5, (byte)3, "12:00[12:00,14:00]");
+        Assert.Equal(HKI18NDefine.receivedText, view.EatMeatBtnTitle.text);
+        Assert.False(view.CanRewardFx.gameObject.activeSelf);
+        // The claimed meal's button is disabled: a second click sends nothing.
+        Link.Clear();
+        UICamera.Notify(view.EatMeatBtn.gameObject, "OnClick", null);
+        Assert.False(Link.Sent(106505));
+        Manager.CloseWindow(HKUIDefine.WindowType.EatMeatGiftView);
+    }
+
+    [Fact]
+    public void TheLoginGiftWindowListsTheServersGiftsAndClaimsADay()
+    {
+        InCity();
+        HKGiftWindow window = Manager.OpenWindow<HKGiftWindow>(HKUIDefine.WindowType.GiftWindow);
+        window.giftItemPrefab = GiftRow();
+        Link.Send(106931, (byte)2, (byte)1, "", (byte)1, 0, 0, (byte)2, "", (byte)0, 50, 1000);
+
+        List<HKGiftData> gifts = HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().giftDataList;
+        Assert.Equal(new[] { 1, 2 }, gifts.ConvertAll(g => g.day));
+        Assert.Equal(50, HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().GetGiftByDay(2).diamond);
+        Assert.Equal(2, window.cacheGiftItemList.Count);
+        Assert.Equal("Day 1", window.cacheGiftItemList[0].titleLabel.text);
+        Assert.Equal("Claimed", window.cacheGiftItemList[0].stateLabel.text);
+        Assert.Equal("Claim", window.cacheGiftItemList[1].stateLabel.text);
+
+        Link.Clear();
+        UICamera.Notify(window.cacheGiftItemList[1].stateBtn.gameObject, "OnClick", null);
+        Assert.Equal(2, Link.Expect(106931).ReadByte());
+        Link.Send(106931, (byte)2, (byte)1, "", (byte)1, 0, 0, (byte)2, "", (byte)1, 50, 1000);
+        Assert.Equal("Claimed", window.cacheGiftItemList[1].stateLabel.text);
+        Assert.False(HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().HasActiveGift());
+        Manager.CloseWindow(HKUIDefine.WindowType.GiftWindow);
+    }
+
+    // A gift row as its prefab holds it: the claim button with its collider, tips and sprite.
+    private static GameObject GiftRow()
+    {
+        HKGiftItem row = Resources.Load<HKGiftItem>("HKUI/Item/HKGiftItem");
+        row.stateBtn.gameObject.AddComponent<HKUIButton>();
+        row.stateBtn.gameObject.AddComponent<BoxCollider2D>();
+        row.stateBtn.tweenTarget = row.stateBtn.gameObject;
+        row.stateBtn.gameObject.AddComponent<UISprite>();
+        return row.gameObject;
+    }
+}
