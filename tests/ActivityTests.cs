@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using XLuaTest;
+using Xunit;
+
+// The event jobs (J090-J100) through the running game: a window opened by its type, its button
+// clicked as the host does, the request read at the server end and the reply sent back.
+[Collection("data")]
+public class ActivityTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static void InCity()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        Link.Connect();
+    }
+
+    [Fact]
+    public void TheActivityWindowShowsATabsRewardsAsTheServerSendsThemAndClaimsOne()
+    {
+        InCity();
+        HKActivityWindow window = Manager.OpenWindow<HKActivityWindow>(HKUIDefine.WindowType.ActivityWindow);
+        window.rewardTemp = RewardRow();
+        // Two welfare tabs and one rebate tab.
+        Link.Send(103301, (short)3, 7, (byte)1, true, 9, (byte)1, false, 4, (byte)2, false);
+        List<GameObject> tabs = Children(window.tabGrid);
+        Assert.Equal(2, tabs.Count);
+
+        Link.Clear();
+        UICamera.Notify(tabs[1], "OnClick", null);
+        Assert.Equal(9, Link.Expect(103303).ReadByte());
+        Link.Send(103303, (byte)9, (short)2, 901, (byte)1, 10L, 4L, false, 902, (byte)1, 5L, 8L, false);
+        List<GameObject> rows = Children(window.rewardGrid);
+        Assert.Equal(new[] { "5/5", "4/10" }, rows.Select(r => r.GetComponentInChildren<UILabel>().text));
+
+        // The reward not reached yet is not asked for; the one reached is.
+        Link.Clear();
+        UICamera.Notify(rows[1].GetComponentInChildren<UIButton>().gameObject, "OnClick", null);
+        UICamera.Notify(rows[0].GetComponentInChildren<UIButton>().gameObject, "OnClick", null);
+        Assert.Equal(902, Link.Expect(103302).ReadInt());
+        Assert.False(Link.Sent(103302));
+        Link.Send(103302, 902, false);
+        Assert.True(HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().SingleTabDataDict[902].isComplete);
+        Assert.Equal(new[] { "4/10", "5/5" }, Children(window.rewardGrid).Select(r => r.GetComponentInChildren<UILabel>().text));
+        Manager.CloseWindow(HKUIDefine.WindowType.ActivityWindow);
+    }
+
+    [Fact]
+    public void StarSwimmingKeepsTheStarsTheServerSends()
+    {
+        InCity();
+        StarSwimmingWindowData data = HKSingletonInst<StarSwimmingWindowData>.GetInstance();
+        Link.Send(100881, (byte)3, (byte)1, (byte)2, (byte)1, (byte)2, (byte)1, (byte)2, (byte)3, (byte)4, (byte)5, (byte)6);
+        Assert.Equal(3, data.ResidueDegree);
+        Assert.Equal(new[] { new Vector3(1, 2, 3), new Vector3(4, 5, 6) }, data.StarInfoList);
+        Assert.False(data.IsAward);
+    }
+
+    [Fact]
+    public void ADiceRollSendsTheChosenBetAndSpendsADie()
+    {
+        InCity();
+        QueRomitManager manager = HKSingletonMonoBehaviour<QueRomitManager>.GetInstance();
+        manager.Map = new QueRomitMapInfo { RemainingNumber = 2, NextNumber = 3 };
+        Link.Clear();
+        manager.ReqGambling();
+        Link.Request roll = Link.Expect(101603);
+        Assert.Equal((byte)QueRomitDefine.QRGamblingType.None, roll.ReadByte());
+        Assert.True(roll.AtEnd);
+        Assert.Equal(1, manager.Map.RemainingNumber);
+        Assert.Equal(3, manager.Map.CurrentIndex);
+        manager.Map = null;
+    }
+
+    private static List<GameObject> Children(UIGrid grid)
+    {
+        List<GameObject> list = new List<GameObject>();
+        foreach (Transform t in grid.transform)
+        {
+            if (t.gameObject.activeSelf) list.Add(t.gameObject);
+        }
+        return list;
+    }
+
+    // A reward row as its prefab holds it: a label and a claim button.
+    private static GameObject RewardRow()
+    {
+        GameObject row = new GameObject("rewardTemp");
+        row.AddComponent<UILabel>();
+        NGUITools.AddChild(row, null).AddComponent<UIButton>();
+        return row;
+    }
+}
