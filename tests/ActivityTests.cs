@@ -77,6 +77,83 @@ public class ActivityTests
         manager.Map = null;
     }
 
+    [Fact]
+    public void TheRecoveryViewListsTheServersEntriesAndDropsThoseFound()
+    {
+        InCity();
+        HKUIResourceRecoverView prefab = Resources.Load<HKUIResourceRecoverView>("HKUI/Prefab/HKUIResourceRecoverView");
+        prefab.btnQuickFreeFind.gameObject.AddComponent<UISprite>();
+        prefab.btnQuickDiamondFind.gameObject.AddComponent<UISprite>();
+        prefab.resourceRecoverItemClone = Resources.Load<HKUIResourceRecoverItem>("HKUI/Item/HKUIResourceRecoverItem").gameObject;
+        Link.Send(106301, (short)2, 8701, 2, 8702, 1);
+        HKUIResourceRecoverView view = Manager.OpenWindow<HKUIResourceRecoverView>(HKUIDefine.WindowType.ResourceRecoverView);
+        Assert.Equal(2, view.cacheResourceRecoverItems.FindAll(i => i.gameObject.activeSelf).Count);
+        Assert.True(HKSingletonMonoBehaviour<HKResourceRecoverDataManager>.GetInstance().HasResourceRecoverData());
+
+        Link.Send(106302, 8701);
+        Assert.Equal(new[] { 8702 }, HKSingletonMonoBehaviour<HKResourceRecoverDataManager>.GetInstance().GetAllResourceRecoverData().ConvertAll(d => d.id));
+        Assert.Single(view.cacheResourceRecoverItems.FindAll(i => i.gameObject.activeSelf));
+        Link.Send(106303);
+        Assert.True(view.noResourceRecover.activeSelf);
+        Assert.False(view.hasResourceRecover.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.ResourceRecoverView);
+    }
+
+    [Fact]
+    public void EnteringTheBathMarksItsActivityOpenButOutsideTheCityNoWindowOpens()
+    {
+        InCity();
+        HKBathHolyLightDataManager bath = HKSingletonMonoBehaviour<HKBathHolyLightDataManager>.GetInstance();
+        bath.HasBathHolyLightActivityOpen = false;
+        Link.Send(102504, (byte)1);
+        Assert.True(bath.HasBathHolyLightActivityOpen);
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.BathHolyLightWindow));
+    }
+
+    [Fact]
+    public void TheFestivalDataSetsTheEventItsPackAndItsProgress()
+    {
+        InCity();
+        HKGrandEventManager festival = HKSingletonInst<HKGrandEventManager>.GetInstance();
+        Link.Send(110401, 77, (byte)1, (short)1, 5, (short)2, 11, 3, 12, 2, true, 600);
+        Assert.Equal(77, festival.huodongID);
+        Assert.Equal(1, festival.libaoZhuangTai);
+        Assert.Equal(new[] { 5 }, festival.hasReceiveId);
+        Assert.Equal(3, festival.modelJindu[11]);
+        Assert.Equal(600, festival.CountDown);
+        Link.Send(110402, (byte)2);
+        Assert.Equal(2, festival.libaoZhuangTai);
+        Link.Send(110403, 11, 4);
+        Assert.Equal(4, festival.modelJindu[11]);
+        Link.Send(110407, (byte)2, (byte)1, "Ann", (byte)2, "Bob");
+        Assert.Equal("Bob", festival.rankDic[2]);
+    }
+
+    [Fact]
+    public void AGoodMayBeBoughtUpToItsLimitLeftWhateverMoneyIsHeld()
+    {
+        HKUIMallNornalModel fireworks = new HKUIMallNornalModel { itemId = 1, sellPrice = 10 };
+        Assert.Equal(10000, fireworks.MaxBuyCount);
+        HKUIMallNornalModel limited = new HKUIMallNornalModel { sellPrice = 10, limitNum = 5, alreadyBuyNum = 2 };
+        limited.CheckBuyLimit();
+        Assert.Equal(3, limited.MaxBuyCount);
+        limited.alreadyBuyNum = 5;
+        Assert.Equal(0, limited.MaxBuyCount);
+    }
+
+    [Fact]
+    public void TheNextDayRewardInfoSetsItsStageStateAndWait()
+    {
+        InCity();
+        HKTomorrowReceiveDataManager tomorrow = HKSingletonMonoBehaviour<HKTomorrowReceiveDataManager>.GetInstance();
+        Link.Send(105501, 4, (byte)1, 90L);
+        Assert.Equal(4, tomorrow.CurrStageId);
+        Assert.Equal(HKTomorrowReceiveDataManager.ReceiveStateType.NoReceive, tomorrow.ReceiveState);
+        Assert.Equal(90L, tomorrow.LastTime);
+        Link.Send(105502, (byte)2);
+        Assert.Equal(HKTomorrowReceiveDataManager.ReceiveStateType.Received, tomorrow.ReceiveState);
+    }
+
     private static List<GameObject> Children(UIGrid grid)
     {
         List<GameObject> list = new List<GameObject>();

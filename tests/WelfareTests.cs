@@ -69,6 +69,49 @@ public class WelfareTests
         Manager.CloseWindow(HKUIDefine.WindowType.GiftWindow);
     }
 
+    [Fact]
+    public void ASevenDayTargetReachedIsClaimableFirstAndLightsItsDayUntilClaimed()
+    {
+        InCity();
+        HKSevenDayTargetDataManager targets = HKSingletonMonoBehaviour<HKSevenDayTargetDataManager>.GetInstance();
+        targets.LoadSevenDayAimDataDeal(new table_sevenday_aim { id = 8801, round = 5, day_create = 1, page_lable_type = 1, type_params = "10" });
+        targets.LoadSevenDayAimDataDeal(new table_sevenday_aim { id = 8802, round = 5, day_create = 1, page_lable_type = 1, type_params = "10" });
+        Link.Send(106804, 5, (byte)2, 600, (short)2, 8801, (byte)0, 3, 8802, (byte)1, 10);
+
+        List<HKSevenDayTargetRewardDataItem> day1 = targets.GetTargetRewardDatasByDayAndType(1, 1);
+        Assert.Equal(new[] { 8802, 8801 }, day1.ConvertAll(t => t.Id));
+        Assert.Equal(SevenDayTargetRewardState.Complete, day1[0].State);
+        Assert.Equal(SevenDayTargetRewardState.NoComplete, day1[1].State);
+        Assert.True(targets.GetDayTabItemCanShowRed(1));
+        Assert.Equal(2, targets.HasPassedDayNum);
+
+        Link.Send(106804, 5, (byte)2, 600, (short)1, 8802, (byte)2, 10);
+        Assert.Equal(SevenDayTargetRewardState.GotReward, targets.GetTargetRewardDatasByDayAndType(1, 1)[1].State);
+        Assert.False(targets.GetDayTabItemCanShowRed(1));
+    }
+
+    [Fact]
+    public void AFundChestWithAnExtraPartIsCollectedOnlyWhenBothPartsAre()
+    {
+        InCity();
+        HKGrowFundDataManager fund = HKSingletonMonoBehaviour<HKGrowFundDataManager>.GetInstance();
+        fund.LoadGrowFundTableDeal(new table_growth_fund { id = 8901, level = 1, reward_diamond = 100 });
+        fund.LoadGrowFundTableDeal(new table_growth_fund { id = 8902, level = 2, reward_diamond = 200, reward_diamond_add = 50 });
+        Link.Send(104701, false, 3, "2019-8-9", "2019-8-22");
+        Assert.False(fund.IsIBuyedGrowFund);
+        Assert.Equal(3, fund.BuyedGrowFundWealNum);
+        Assert.Contains("2019-8-22", fund.GetActivityTime());
+
+        Link.Send(104702, (short)2, 8901, (byte)1, (byte)0, 8902, (byte)1, (byte)0);
+        List<HKGrowFundRewardBackDataItem> chests = fund.GetGrowFundListSorted().FindAll(c => c.Id > 8900);
+        Assert.Equal(new[] { 8902, 8901 }, chests.ConvertAll(c => c.Id));
+        Assert.Equal(SevenDayTargetRewardState.NoComplete, chests[0].ItemState);
+        Assert.Equal(SevenDayTargetRewardState.GotReward, chests[1].ItemState);
+
+        Link.Send(104702, (short)1, 8902, (byte)0, (byte)1);
+        Assert.Equal(SevenDayTargetRewardState.GotReward, chests[0].ItemState);
+    }
+
     // A gift row as its prefab holds it: the claim button with its collider, tips and sprite.
     private static GameObject GiftRow()
     {
