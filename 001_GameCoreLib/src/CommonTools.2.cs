@@ -112,11 +112,16 @@ public static partial class CommonTools
     }
 
     /// <summary>
-    /// The currency a price type (the server's number of a currency) names. The code gives the
-    /// price types no numbers of their own, so they are taken to be the currency numbers (a guess).
+    /// The currency a price type (the server's number of a currency) names. Price type 103 is
+    /// diamonds (the hot mall's goods carry it, C_101801_MallHotBack); the other price types are
+    /// taken to be the currency numbers (a guess).
     /// </summary>
     public static HKTreaSureDefine.TreaSureType GetTreaSureTypeByAttrType(int _attrType)
     {
+        if (_attrType == 103)
+        {
+            return HKTreaSureDefine.TreaSureType.Diamond;
+        }
         return (HKTreaSureDefine.TreaSureType)_attrType;
     }
 

@@ -18,12 +18,11 @@ public class HKRechargeManager : HKSingletonMonoBehaviour<HKRechargeManager>
             return;
         }
         HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().openWaittingWindow(string.Empty);
-        HKRequestManager.getInstance().SendParams(103204, _productId);
+        HKRequestManager.getInstance().RequestRechargeOrderId(int.Parse(_productId));
     }
 
     /// <summary>
-    /// 领取已购买的优惠礼包。
-    /// The request id is a guess: no first-commit file names it.
+    /// 领取已购买的优惠礼包(reqYhlbGet)
     /// </summary>
     public void OnGet()
     {
@@ -31,6 +30,6 @@ public class HKRechargeManager : HKSingletonMonoBehaviour<HKRechargeManager>
         {
             return;
         }
-        HKRequestManager.getInstance().SendParams(103230, mYhlbData.Commodity);
+        HKRequestManager.getInstance().reqYhlbGet();
     }
 }

@@ -77,25 +77,34 @@ public partial class HKSDKUtils
     }
 
     /// <summary>
-    /// Hands a pay order (json) to the SDK. No billing SDK is here, so the pay fails at once.
+    /// Hands a pay order (json) to the channel SDK through AndroidListenerSwitch (as C103207 does);
+    /// the SDK answers through the callbacks below.
     /// </summary>
     public void PaySDK(string _order)
     {
-        payFailedCallback("pay not available: " + _order);
+        HKSingletonMonoBehaviour<AndroidListenerSwitch>.GetInstance().SDKPay(_order);
     }
 
+    /// <summary>
+    /// The SDK took the payment: the wait ends and the recharge record is asked for again; what it
+    /// credits comes with the server's reply (C103201_RechargeInfoBack).
+    /// </summary>
     public void PaySuccessfulCallback(string _backStr)
     {
         HKDebug.Log("HKSDKUtils : pay done " + _backStr, "g", "HKDEBUG");
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
+        HKRequestManager.getInstance().reqRechargeInfo();
     }
 
     public void payFailedCallback(string _backStr)
     {
         HKDebug.Error("HKSDKUtils : pay failed " + _backStr, "HKDEBUG");
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
     }
 
     public void PayCancelCallback(string _backStr)
     {
         HKDebug.Log("HKSDKUtils : pay cancelled " + _backStr, "g", "HKDEBUG");
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
     }
 }

@@ -5,5 +5,8 @@ namespace quicksdk
 {
     public abstract partial class QuickSDKListener : MonoBehaviour
     {
+        public abstract void onPaySuccess(PayResult payResult);
+
+        public abstract void onPayFailed(PayResult payResult);
     }
 }
