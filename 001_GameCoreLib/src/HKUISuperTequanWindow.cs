@@ -41,6 +41,7 @@ public class HKUISuperTequanWindow : HKUIWindowBase
     public override void OnOpen()
     {
         base.OnOpen();
+        HKRequestManager.getInstance().RequestSuperTequanInfo();
 
         RefershViewData();
 
