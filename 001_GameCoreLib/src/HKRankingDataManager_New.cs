@@ -47,11 +47,13 @@ public class HKRankingDataManager_New : HKSingletonMonoBehaviour<HKRankingDataMa
     }
 
     /// <summary>
-    /// Makes the category current and returns its stored list (null when none has arrived yet).
+    /// Makes the category current, asks the server for its list (the reply shows it in the
+    /// ranking window) and returns the list stored so far (null when none has arrived yet).
     /// </summary>
     public List<HKRankingListData_New> RequestSetRankingListData(HKRankingListDefine.Type _rankType)
     {
         currRankType = _rankType;
+        HKRequestManager.getInstance().reqRankingListData((byte)_rankType);
         return HKSingletonMonoBehaviour<HKRankingDataManager>.GetInstance().GetRankingListDataByType(_rankType);
     }
 

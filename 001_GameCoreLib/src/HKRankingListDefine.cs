@@ -5,7 +5,7 @@ public class HKRankingListDefine
 {
     /// <summary>
     /// Cast from table rank_type. None is 0; the rest follow the order HKUILevelTypeLittleItem
-    /// switches over them, DarkTower last (a guess: no first-commit file fixes the numbers).
+    /// switches over them (a guess), but DarkTower is 10: HKDarkTowerRank asks for its list as 10.
     /// </summary>
     public enum Type
     {
@@ -19,6 +19,7 @@ public class HKRankingListDefine
         Wing,
         Zuoqi,
         Juewei,
+        DarkTower,
         Equip,
         Xuetong,
         Shengwu,
@@ -26,7 +27,6 @@ public class HKRankingListDefine
         Faguan,
         ShenYun,
         Xiaofei,
-        DarkTower,
     }
 
     /// <summary>

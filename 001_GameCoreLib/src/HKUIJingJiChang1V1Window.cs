@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -12,10 +13,24 @@ public class HKUIJingJiChang1V1Window : HKUIWindowBase
     public GameObject matchedRoot;   //匹配成功
     public GameObject rankingRoot;   //排行榜
     public UILabel enterNumLabel;    //今日剩余次数
+    public UIButton matchBtn;        //开始匹配
+    public UIButton cancelBtn;       //取消匹配
+    public UIButton rankingBtn;      //排行榜
+    public UIGrid rankingGrid;       //排行榜列表
+    public GameObject rankingClone;  //HKJingJiChangRankingItem
+
+    private void Awake()
+    {
+        HKJingJiChang1V1Manager manager = HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance();
+        EventDelegate.Add(matchBtn.onClick, manager.ReqMatching);
+        EventDelegate.Add(cancelBtn.onClick, manager.CancelMatching);
+        EventDelegate.Add(rankingBtn.onClick, () => HKRequestManager.getInstance().reqRankingListData());
+    }
 
     public override void OnOpen()
     {
         base.OnOpen();
+        HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance().reqData();
         ShowState(HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance().UIState);
         ReferEnterNum();
     }
@@ -59,7 +74,7 @@ public class HKUIJingJiChang1V1Window : HKUIWindowBase
     }
 
     /// <summary>
-    /// The ranking reply arrived: the ranking panel is shown.
+    /// The ranking reply arrived: the ranking panel is shown, its rows by place.
     /// </summary>
     public void OnOpenRankingWindow_Back()
     {
@@ -67,6 +82,16 @@ public class HKUIJingJiChang1V1Window : HKUIWindowBase
         {
             rankingRoot.SetActive(true);
         }
+        List<HKJingJiChang1V1Define.RankingData> rows = new List<HKJingJiChang1V1Define.RankingData>(HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance().RankingDataDict.Values);
+        rows.Sort();
+        List<GameObject> canUse = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetCanUseItemList(rankingGrid.gameObject);
+        for (int i = 0; i < rows.Count; i++)
+        {
+            GameObject row = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetNewItemObj(canUse, rankingGrid.gameObject, rankingClone);
+            row.GetComponent<HKJingJiChangRankingItem>().UpdateInfo(rows[i]);
+        }
+        HKSingletonInst<HKNGUIGridTools>.GetInstance().UnActiveUnuseItem(canUse);
+        rankingGrid.Reposition();
     }
 
     private void ShowState(HKJingJiChang1V1Define.HKSingleFightingUIState _state)

@@ -14,6 +14,13 @@ public class HKUIRankingListWindow_New : HKUIWindowBase
     public HKUIRankingTypeListView typeListView;
 
     /// <summary>
+    /// 榜单: one HKUILevelTypeLittleItem row per entry, cloned from rankClone; my place beside it
+    /// </summary>
+    public UIGrid rankGrid;
+    public GameObject rankClone;
+    public UILabel myRankLabel;
+
+    /// <summary>
     /// 当前列出的展示类型
     /// </summary>
     private HKRankingDataManager_New.RankShowType currShowType = HKRankingDataManager_New.RankShowType.RankReward;
@@ -57,5 +64,23 @@ public class HKUIRankingListWindow_New : HKUIWindowBase
         {
             typeListView.SelectOneTypeRank(_rankType);
         }
+    }
+
+    /// <summary>
+    /// 显示选中类别的榜单(the 101310 reply of the current category)
+    /// </summary>
+    public void ShowRankList(List<HKRankingListData_New> _list)
+    {
+        HKRankingListDefine.Type rankType = HKSingletonMonoBehaviour<HKRankingDataManager_New>.GetInstance().currRankType;
+        int myRank = HKSingletonMonoBehaviour<HKRankingDataManager_New>.GetInstance().GetMyRankNumByType(rankType);
+        myRankLabel.text = myRank != 0 ? myRank.ToString() : HKI18NDefine.zanwu;
+        List<GameObject> canUse = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetCanUseItemList(rankGrid.gameObject);
+        for (int i = 0; i < _list.Count; i++)
+        {
+            GameObject row = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetNewItemObj(canUse, rankGrid.gameObject, rankClone);
+            row.GetComponent<HKUILevelTypeLittleItem>().SetData(_list[i]);
+        }
+        HKSingletonInst<HKNGUIGridTools>.GetInstance().UnActiveUnuseItem(canUse);
+        rankGrid.Reposition();
     }
 }
