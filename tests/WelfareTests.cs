@@ -55,7 +55,7 @@ public class WelfareTests
         List<HKGiftData> gifts = HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().giftDataList;
         Assert.Equal(new[] { 1, 2 }, gifts.ConvertAll(g => g.day));
         Assert.Equal(50, HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().GetGiftByDay(2).diamond);
-        Assert.Equal(2, window.cacheGiftItemList.Count);
+        Assert.Equal(2, window.cacheGiftItemList.FindAll(row => row.gameObject.activeSelf).Count);
         Assert.Equal("Day 1", window.cacheGiftItemList[0].titleLabel.text);
         Assert.Equal("Claimed", window.cacheGiftItemList[0].stateLabel.text);
         Assert.Equal("Claim", window.cacheGiftItemList[1].stateLabel.text);
