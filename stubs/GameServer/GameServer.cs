@@ -115,9 +115,9 @@ namespace GameServer
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                Print("client disconnected");
+                Print("client disconnected: " + e.Message);
             }
         }
 
@@ -189,7 +189,7 @@ namespace GameServer
                     {
                         unanswered.Add(body);
                     }
-                    Print("request " + r.Cmd + " (" + (body.Length - 4) + " bytes): " + BitConverter.ToString(body, 4));
+                    Print("request " + r.Cmd + " (" + (body.Length - 4) + " bytes)" + (body.Length > 4 ? ": " + BitConverter.ToString(body, 4) : ""));
                     break;
             }
         }
