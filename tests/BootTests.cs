@@ -37,31 +37,27 @@ public static class RunningGame
     /// <summary>The game server stand-in the game logged in to, once the hero is in the city.</summary>
     public static GameServer.Server Server { get; private set; }
 
+    private static GameServer.Server server;
+
+    private static HKUIManager UI
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
     private static readonly Lazy<bool> city = new Lazy<bool>(() =>
     {
         Assert.Contains("HKAppLoginState", Log);
-        GameServer.Server server = new GameServer.Server(0);
+        server = new GameServer.Server(0);
         server.Start();
         // A test before may have connected the session to Link's own listener.
         HKNetManager.GetInstance().closeServer();
         PlayerPrefs.SetString(HKNetReconnection.ServerIPKey, "127.0.0.1");
         PlayerPrefs.SetInt(HKNetReconnection.ServerPortKey, server.Port);
 
-        // The login panel: an account, the login button clicked as the host clicks.
-        Until(() => LoginWindow.instance != null && LoginWindow.instance.loWindow.activeSelf, "the login panel shows");
-        LoginWindow.instance.id.text = "tester";
-        UICamera.Notify(LoginWindow.instance.button.gameObject, "OnClick", null);
-
         // A new account has no role: the create window; the hero "Ann" is created and joins.
-        HKUIManager ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
-        Until(() => ui.IsOpen(HKUIDefine.WindowType.CreateHeroWindow), "the create window opens");
-        HKCreateRoleWindow_New create = ui.GetWindow<HKCreateRoleWindow_New>(HKUIDefine.WindowType.CreateHeroWindow);
-        create.m_randomName.text = "Ann";
-        UICamera.Notify(create.createBtn, "OnClick", null);
-
-        Until(() => GameCoreLib.Main.currentSceneName == "HKScene_MainCity" && HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero != null
-            && ui.IsOpen(HKUIDefine.WindowType.MainCity) && server.Has(HKMSGCODEDEFINE.HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE), "the hero is in the city");
-        server.Take(HKMSGCODEDEFINE.HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE);
+        LogIn();
+        Create("Ann");
+        UntilInCity("Ann");
         Server = server;
         return true;
     });
@@ -76,7 +72,33 @@ public static class RunningGame
         Assert.True(city.Value);
     }
 
-    private static void Until(Func<bool> done, string what, int frames = 600)
+    /// <summary>The login panel: the account "tester", the login button clicked as the host clicks.</summary>
+    public static void LogIn()
+    {
+        Until(() => LoginWindow.instance != null && LoginWindow.instance.loWindow.activeSelf, "the login panel shows");
+        LoginWindow.instance.id.text = "tester";
+        UICamera.Notify(LoginWindow.instance.button.gameObject, "OnClick", null);
+    }
+
+    /// <summary>The create window: this name typed, the create button clicked.</summary>
+    public static void Create(string name)
+    {
+        Until(() => UI.IsOpen(HKUIDefine.WindowType.CreateHeroWindow), "the create window opens");
+        HKCreateRoleWindow_New create = UI.GetWindow<HKCreateRoleWindow_New>(HKUIDefine.WindowType.CreateHeroWindow);
+        create.m_randomName.text = name;
+        UICamera.Notify(create.createBtn, "OnClick", null);
+    }
+
+    /// <summary>Runs frames until the hero of this name is placed in the city, its HUD open and 100014 sent (taken).</summary>
+    public static void UntilInCity(string name)
+    {
+        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
+        Until(() => GameCoreLib.Main.currentSceneName == "HKScene_MainCity" && sprites.Hero != null && sprites.Hero.Data.m_name == name
+            && UI.IsOpen(HKUIDefine.WindowType.MainCity) && server.Has(HKMSGCODEDEFINE.HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE), name + " is in the city");
+        server.Take(HKMSGCODEDEFINE.HKSCENE_100014_REQ_CONFIRM_SCENE_LOAD_COMPLETE);
+    }
+
+    public static void Until(Func<bool> done, string what, int frames = 600)
     {
         for (int i = 0; i < frames && !done(); i++)
         {
