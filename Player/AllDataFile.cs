@@ -17,16 +17,9 @@ public static class AllDataFile
     public const string FileName = "all_data.db";
 
     /// <summary>
-    /// Writes the file at path unless it is there.
+    /// Writes the file at path, or adds to it the tables it lacks (a file of an older build keeps
+    /// its tables and rows).
     /// </summary>
-    public static void MakeIfMissing(string path, Assembly game)
-    {
-        if (!File.Exists(path))
-        {
-            Make(path, game);
-        }
-    }
-
     public static void Make(string path, Assembly game)
     {
         Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));

@@ -29,7 +29,7 @@ public static class Program
     /// <summary>The host's part: the table file, the HKFramework prefab and the first scene's object.</summary>
     public static void StartGame()
     {
-        AllDataFile.MakeIfMissing(Path.Combine(Application.streamingAssetsPath, AllDataFile.FileName), typeof(HKAppMain).Assembly);
+        AllDataFile.Make(Path.Combine(Application.streamingAssetsPath, AllDataFile.FileName), typeof(HKAppMain).Assembly);
 
         var framework = new GameObject("HKFramework");
         Resources.Provide("HKFramework", framework);

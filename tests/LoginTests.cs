@@ -35,6 +35,7 @@ public class LoginTests
         HKApplicationEvent.ReSelectedHero();
         RunningGame.LogIn();
         RunningGame.Until(() => UI.IsOpen(HKUIDefine.WindowType.SelectRole), "the role list opens");
+        Assert.True(LoginWindow.instance == null, "the login panel closed");
         return UI.GetWindow<HKUISelectRoleWindow>(HKUIDefine.WindowType.SelectRole);
     }
 

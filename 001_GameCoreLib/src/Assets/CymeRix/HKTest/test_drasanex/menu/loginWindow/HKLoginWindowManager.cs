@@ -17,14 +17,15 @@ namespace Assets.CymeRix.HKTest.test_drasanex.menu.loginWindow
                 // The panel is parented under the UI root (tagged "UIRoot"); if the resource is
                 // missing, window keeps its previous value.
                 window = NGUITools.AddChild(GameObject.FindWithTag("UIRoot"), res as GameObject);
+                isDestroy = false;
             }
         }
 
         public void Close()
         {
             HKDebug.Log("销毁.........", "g", "HKDEBUG");
-            // isDestroy is never reset in this class, so Close destroys the window at most once,
-            // even if Open runs again.
+            // isDestroy makes Close destroy each opened window once; Open clears it for the new
+            // window (back to the login, HKApplicationEvent.ReloginWindow).
             if(isDestroy == true)
             {
                 return;
