@@ -27,13 +27,22 @@ public class LoginTests
         Assert.NotNull(hero.ui);
     }
 
-    private static HKUISelectRoleWindow RoleList()
+    // Back to the role list: the account logs in again, through the login panel or the SDK's login callback.
+    private static HKUISelectRoleWindow RoleList(bool throughTheSdk = false)
     {
         // The window's view holds its three role slots (a blank placeholder holds more).
         HKUISelectRoleWindow view = Resources.Load<HKUISelectRoleWindow>("HKUI/Prefab/HKUISelectRoleWindow");
         Array.Resize(ref view.RoleList, 3);
         HKApplicationEvent.ReSelectedHero();
-        RunningGame.LogIn();
+        if (throughTheSdk)
+        {
+            RunningGame.Until(() => LoginWindow.instance != null, "the login panel shows");
+            HKSingletonMonoBehaviour<HKAndroidSDK_GALRINEX>.GetInstance().OnAndroidSDKLoginCallBack("tester");
+        }
+        else
+        {
+            RunningGame.LogIn();
+        }
         RunningGame.Until(() => UI.IsOpen(HKUIDefine.WindowType.SelectRole), "the role list opens");
         Assert.True(LoginWindow.instance == null, "the login panel closed");
         return UI.GetWindow<HKUISelectRoleWindow>(HKUIDefine.WindowType.SelectRole);
@@ -48,7 +57,7 @@ public class LoginTests
         RunningGame.Create("Bob");
         RunningGame.UntilInCity("Bob");
 
-        HKUISelectRoleWindow roles = RoleList();
+        HKUISelectRoleWindow roles = RoleList(true);
         Assert.Equal("Ann", roles.RoleList[0].labelName.text);
         Assert.Equal("Bob", roles.RoleList[1].labelName.text);
         Assert.Equal("Bob", roles.currSelectHeroData.m_name);
