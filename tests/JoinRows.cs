@@ -15,6 +15,8 @@ public static class JoinRows
         Row(c, "game_param", "name", "hunt_kill_open_time", "value", "20:00-21:00");
         Row(c, "game_param", "name", "no_such_param", "value", "7");
         Row(c, "monster_model", "id", 4901, "avatarid", "Mother", "m_name_i18n", "Brood Mother", "hp_max", 800, "attack", 30);
+        Row(c, "skill", "id", 1018, "skill_name_i18n", "Soul Raid", "cool_time", 6.5);
+        Row(c, "skill", "id", 1001, "skill_name_i18n", "Slash", "cool_time", 0.5);
         Row(c, "monster_model", "id", 4902, "avatarid", "M_Wolf", "m_name_i18n", "Wolf", "hp_max", 120, "attack", 12);
     }
 

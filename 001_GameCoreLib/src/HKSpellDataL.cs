@@ -46,7 +46,8 @@ public partial class HKSpellDataL : HKSpellBaseDataL
     }
 
     /// <summary>
-    /// 按技能id创建技能：有HKSpell_id（或HkSpell_id）类时创建它，否则创建HKSpellDataL
+    /// 按技能id创建技能：有HKSpell_id（或HkSpell_id）类时创建它，否则创建HKSpellDataL；
+    /// 只有带脚本名构造的类，脚本名是类名
     /// </summary>
     public static HKSpellDataL Create(table_skill _data, HKSpriteL _owner)
     {
@@ -56,6 +57,10 @@ public partial class HKSpellDataL : HKSpellBaseDataL
             if (null != type.GetConstructor(new[] { typeof(table_skill), typeof(HKSpriteL) }))
             {
                 return (HKSpellDataL)Activator.CreateInstance(type, _data, _owner);
+            }
+            if (null != type.GetConstructor(new[] { typeof(table_skill), typeof(HKSpriteL), typeof(string) }))
+            {
+                return (HKSpellDataL)Activator.CreateInstance(type, _data, _owner, type.Name);
             }
             // Some spells only have a parameterless constructor; they get their data afterwards.
             HKSpellDataL spell = (HKSpellDataL)Activator.CreateInstance(type);
