@@ -40,7 +40,8 @@ public class HKNetReconnection : HKSingletonMonoBehaviour<HKNetReconnection>
 
     /// <summary>
     /// Drops the old connection and opens a new one to the configured server. On success the
-    /// lost-connection report is cleared; a failure is logged and the report stays.
+    /// lost-connection report is cleared; on failure the player is told and sent to login (the
+    /// reconnect dialog's "connection failed").
     /// </summary>
     public void startNetReconnection(int _reason)
     {
@@ -62,6 +63,7 @@ public class HKNetReconnection : HKSingletonMonoBehaviour<HKNetReconnection>
         else
         {
             Debug.LogError("reconnect to " + ServerIP + ":" + ServerPort + " failed: " + ret);
+            HKGuidePopUpManager.GetInstance().OpenReconnectDialogWin(HKUIReconnectDialogDefine.ReconnectDialogType.lianjieshibai);
         }
     }
 }

@@ -38,6 +38,8 @@ namespace GameCoreLib
 
             // The net manager is ticked every frame whatever the flow state.
             HKNetManager.GetInstance().Update();
+            // The jaldatec activities of the Unity thread (its timers) run each frame too.
+            jaldatec.system.SystemProcess.MonoUpdate();
         }
         /*------------------------------------------------------------初始化 方法--------------------------------------------------------------------*/
         public static void Init()
