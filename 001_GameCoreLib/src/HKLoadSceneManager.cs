@@ -38,6 +38,7 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
     /// </summary>
     private void Awake()
     {
+        HKEventSystem.getInstance().addEventListener(1123, ReturnCity);
         sceneStateBaseModels.Clear();
         sceneStateBaseModels.Add("HKScene_ResCheck", new HKScene_Login());
 
@@ -333,4 +334,35 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
     #endregion
 
 
+
+    #region 回城
+
+    /// <summary>
+    /// Back to the main city from a stage or an activity scene (event 1123, with the window to
+    /// open there or null): the server is told (reqinstanceGoCity), the city loads, and the window
+    /// opens once the city is entered. The position sent (the hero's, where it leaves) and the type
+    /// byte (0) are guesses: the code names neither.
+    /// </summary>
+    private void ReturnCity(object _openWindow)
+    {
+        HKUIDefine.WindowType window = null == _openWindow ? HKUIDefine.WindowType.None : (HKUIDefine.WindowType)_openWindow;
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        HKRequestManager.getInstance().reqinstanceGoCity(null != hero ? hero.HKTransform.position : Vector3.zero, default(HKInstanceToCityOpenWinDefine.type), (int)window);
+        LoadSceneAsyncByName("HKScene_MainCity");
+        if (window != HKUIDefine.WindowType.None)
+        {
+            StartCoroutine(OpenWhenLoaded(window));
+        }
+    }
+
+    private System.Collections.IEnumerator OpenWhenLoaded(HKUIDefine.WindowType _window)
+    {
+        while (!string.IsNullOrEmpty(nextSceneName))
+        {
+            yield return null;
+        }
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(_window);
+    }
+
+    #endregion
 }

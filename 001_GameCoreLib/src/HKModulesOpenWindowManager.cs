@@ -19,6 +19,16 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
     /// </summary>
     public bool IsJumpBack = true;//是否是跳转返回
 
+    /// <summary>
+    /// A module picked in the function menu or on the head bar (event 1019) or on a card of the
+    /// exploration hub (event 1133) opens as a jump to it does.
+    /// </summary>
+    void Awake()
+    {
+        HKEventSystem.getInstance().addEventListener(1019, _module => JumpToModulesById((int)(HKModuleDefine.moduleType)_module));
+        HKEventSystem.getInstance().addEventListener(1133, _module => JumpToModulesById((int)(HKModuleDefine.moduleType)_module));
+    }
+
     #region Public Method
 
     /// <summary> 初始化 </summary>

@@ -93,6 +93,9 @@ namespace GameCoreLib
         private void InitEventSystem()
         {
             HKEventSystem.getInstance().init();
+            // The classes that act on the numbered events add their listeners when made.
+            HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance();
+            HKSingletonMonoBehaviour<HKModulesOpenWindowManager>.GetInstance();
         }
     }
 }
