@@ -39,12 +39,14 @@ public class C106111_DeityWeaponInfo_Back
 				HKSingletonInst<HKShenBingManager>.GetInstance().ShenBingHasDic.Add(shenBingInfo.ShenBingID, shenBingInfo);
                 HKDebug.LogOrange("返回神兵 id:"+shenBingInfo.ShenBingID+"=Level:"+shenBingInfo.ShenBingLevel+"==state : "+shenBingInfo.State+"==CountDown："+shenBingInfo.CountDown);
 			}
-
-            var cell = DataBaseManager<HKItemDataManager, table_item_model>.GetInstance().GetItemDataById(HKSingletonInst<DeityWeaponWindowData>.GetInstance().GetDeityWeaponInfo().item_id);
         }
 
         // The offer fields follow the weapon list, so they must be read after the loop.
         HKSingletonInst<DeityWeaponWindowData>.GetInstance().ShopDeityWeaponId = HKNetWorkMessageBack.ReadInt();
+        if (count > 0)
+        {
+            var cell = DataBaseManager<HKItemDataManager, table_item_model>.GetInstance().GetItemDataById(HKSingletonInst<DeityWeaponWindowData>.GetInstance().GetDeityWeaponInfo().item_id);
+        }
         HKSingletonInst<DeityWeaponWindowData>.GetInstance().TimeLong = HKNetWorkMessageBack.ReadLong();
         HKSingletonInst<DeityWeaponWindowData>.GetInstance().dateTime = DateTime.Now;
 

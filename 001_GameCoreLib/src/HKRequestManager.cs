@@ -691,6 +691,11 @@ public partial class HKRequestManager : IHKRequestManager
     //发送请求领取装备葬湮祭坛奖励
     public void ReqGetGatherEquipReward(byte id)
     {
+        // 100521 is a guess: the code names no id (the next free one after the item requests).
+        HKMessageBean n_HkRaw = HKMessageBean.Instance(100521);
+        n_HkRaw.add((int)(100521));
+        n_HkRaw.add(id);
+        send(n_HkRaw);
     }
 
     /// <summary>
