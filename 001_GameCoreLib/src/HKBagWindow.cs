@@ -9,13 +9,20 @@ using GameCoreLib;
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.BagWindow, LayerType = WindowLayerType.PrimaryWindow)]
 public class HKBagWindow : HKUIWindowBase
 {
-    public AdvenceListContent itemList;
+    /// <summary>
+    /// The row prefab (an HKItemViewL); rows are kept and reused, the spare ones hidden.
+    /// </summary>
+    public UnityEngine.GameObject itemPrefab;
+
+    public UIGrid item_grid;
 
     public UIButton closeBtn;
 
+    private List<HKItemViewL> rows = new List<HKItemViewL>();
+
     void Awake()
     {
-        itemList.onItemClick = OnItemClick;
+        itemPrefab.SetActive(false);
         EventDelegate.Add(closeBtn.onClick, () =>
         {
             HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.BagWindow, true);
@@ -41,7 +48,23 @@ public class HKBagWindow : HKUIWindowBase
     {
         List<HKItemDataL> items = HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetItemsInBag();
         items.Sort();
-        itemList.setData(items.ConvertAll<object>(item => item));
+        for (int i = 0; i < items.Count; i++)
+        {
+            if (i == rows.Count)
+            {
+                UnityEngine.GameObject go = NGUITools.AddChild(item_grid.gameObject, itemPrefab);
+                HKItemViewL row = go.GetComponent<HKItemViewL>();
+                row.onItemClick = OnItemClick;
+                rows.Add(row);
+            }
+            rows[i].gameObject.SetActive(true);
+            rows[i].OnSetItemData(i, items[i]);
+        }
+        for (int i = items.Count; i < rows.Count; i++)
+        {
+            rows[i].gameObject.SetActive(false);
+        }
+        item_grid.repositionNow = true;
     }
 
     void OnItemClick(BaseListItem _item)
