@@ -28,6 +28,7 @@ public class DataFileFixture
             JoinRows.Row(c, "occupation", "id", 0, "sex", 1, "name_i18n", "Knight", "profile_i18n", "Sword and shield");
             JoinRows.Row(c, "occupation", "id", 100, "sex", 0, "name_i18n", "Shadow", "profile_i18n", "Daggers");
             JoinRows.Row(c, "occupation", "id", 101, "sex", 1, "name_i18n", "Wizard", "profile_i18n", "Spells");
+            ItemRows.Insert(c);
         }
     }
 
