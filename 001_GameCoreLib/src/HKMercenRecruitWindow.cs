@@ -111,6 +111,7 @@ public class HKMercenRecruitWindow : HKUIWindowBase, HKGuideCommpant
 
         DiamondIsOpen(HKModuleDefine.moduleType.GodZhaoMu);
         UpdateChestItem();
+        HKRequestManager.getInstance().OpenMercenRecruitWindow();
     }
 
     /// <summary>
