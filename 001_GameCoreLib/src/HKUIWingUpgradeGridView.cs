@@ -14,6 +14,28 @@ public class HKUIWingUpgradeGridView : HKUIWingViewBase
     public HKUIWingPartBase[] parts = new HKUIWingPartBase[0];
 
     /// <summary>
+    /// 进阶: raises the selected wing to its next grid (RequestWingUpgradeGrid). Absent in the wing
+    /// rune-inlay view, which shares this class.
+    /// </summary>
+    public UIButton upgradeGridBtn;
+
+    private void Start()
+    {
+        if (null != upgradeGridBtn)
+        {
+            EventDelegate.Add(upgradeGridBtn.onClick, EventClick_UpgradeGrid);
+        }
+    }
+
+    private void EventClick_UpgradeGrid()
+    {
+        if (null != winParent && null != winParent.currWingData)
+        {
+            HKRequestManager.getInstance().RequestWingUpgradeGrid(winParent.currWingData.Id);
+        }
+    }
+
+    /// <summary>
     /// What the wing list is shown for.
     /// </summary>
     protected virtual HKUIWingPicGridPart.WingViewType ViewType
