@@ -1,0 +1,25 @@
+using Microsoft.Data.Sqlite;
+
+// The table rows the growth and mercenary tests read, put in the data file with the others.
+public static class GrowthRows
+{
+    public static void Insert(SqliteConnection c)
+    {
+        JoinRows.Row(c, "skill", "id", 7301, "skill_name_i18n", "Whirl", "tips_i18n", "Spins the blade", "skill_icon", "icon_7301");
+        JoinRows.Row(c, "skill", "id", 7302, "skill_name_i18n", "Leap", "tips_i18n", "Jumps in", "skill_icon", "icon_7302");
+        JoinRows.Row(c, "fashion", "id", 8101, "item_model_id", 8111);
+        JoinRows.Row(c, "fashion", "id", 8102, "item_model_id", 8112);
+        JoinRows.Row(c, "item_model", "id", 8111, "name_i18n", "Red Coat");
+        JoinRows.Row(c, "item_model", "id", 8112, "name_i18n", "Blue Blade");
+        JoinRows.Row(c, "blood_lineage", "id", 9001, "b_type", 1, "b_index", 2, "b_level", 1);
+        JoinRows.Row(c, "blood_lineage", "id", 9002, "b_type", 1, "b_index", 2, "b_level", 3);
+        JoinRows.Row(c, "beretta_model", "id", 9101, "step", 1, "level", 1, "exp", 10);
+        JoinRows.Row(c, "beretta_model", "id", 9102, "step", 2, "level", 1, "exp", 20);
+        JoinRows.Row(c, "jingpo_model", "id", 9201, "stage", 1, "num", 5, "up_jinbi", 100);
+        JoinRows.Row(c, "jingpo_model", "id", 9202, "stage", 2, "num", 9, "up_jinbi", 300);
+        JoinRows.Row(c, "vip", "id", 9301, "vip_level", 0, "lottery_gold_reduce_percent_equip", 0.2, "lottery_gold_reduce_percent_mercen", 0.1);
+        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer");
+        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 1, "mercen_name_i18n", "Archer");
+        JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight");
+    }
+}
