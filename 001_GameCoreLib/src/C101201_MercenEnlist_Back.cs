@@ -15,21 +15,27 @@ public class C101201_MercenEnlist_Back
     public static void parseData()
     {
         int count = VelbeLio.HKNetWorkMessageBack.ReadShort();
+        HKMercenNetData netData = HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance();
+        List<HKMercenBaseData> added = new List<HKMercenBaseData>();
         for (int i = 0; i < count; i++)
         {
             HKMercenBaseData data = ReadMercen();
-            bool isNew = null == HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().GetMercenBaseDataById(data.id);
-            SetMercen(data);
-            if (isNew)
+            if (null == netData.GetMercenBaseDataById(data.id))
             {
-                HKUIMercenWindowManager win = GetOpenWindow<HKUIMercenWindowManager>(HKUIDefine.WindowType.MercenWindow);
-                if (null != win && null != win.mercen3dModelUI)
-                {
-                    win.mercen3dModelUI.OnActivationBack(data);
-                }
+                added.Add(data);
+            }
+            SetMercen(data);
+        }
+        netData.MercenRreshList();
+        // The mercenary shown in the window is activated when it is among the new ones.
+        HKUIMercenWindowManager win = GetOpenWindow<HKUIMercenWindowManager>(HKUIDefine.WindowType.MercenWindow);
+        if (null != win && null != netData.currMercensListItemData)
+        {
+            for (int i = 0; i < added.Count; i++)
+            {
+                win.mercen3dModelUI.OnActivationBack(added[i]);
             }
         }
-        HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().MercenRreshList();
     }
 
     /// <summary>
