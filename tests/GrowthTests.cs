@@ -283,3 +283,58 @@ public class GrowthTests
         DataBaseManager<JingpoModelManager, table_jingpo_model>.GetInstance().CurrStage = 0;
     }
 }
+
+// The rules the growth replies rest on.
+[Collection("data")]
+public class GrowthRuleTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    [Fact]
+    public void ALearnedSkillIsInstalledOnTheHeroAtItsLevelAndCarriesOneRune()
+    {
+        HKHeroL hero = GrowthTests.InCity();
+        Link.Send(100303, (short)7302, (short)3);
+        Assert.Equal(3, hero.GetSpellDataById(7302).CurrentSpellLevel);
+        Link.Send(100324, 7302, (short)1001);
+        Link.Send(100324, 7302, (short)1004);
+        Assert.Equal(new[] { 1004 }, hero.GetSpellDataById(7302).Data.RunesList);
+        Manager.CloseWindow(HKUIDefine.WindowType.SkillOpenWin);
+    }
+
+    [Fact]
+    public void AnInfusionKeepsEachEntryAndFloatsItsGainedExpWithItsCrit()
+    {
+        GrowthTests.InCity();
+        List<string> flies = new List<string>();
+        object owner = new object();
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().AddGlobleEventListener<string>(owner, HKDispatcherEventDefine.FaguanZhulingExpFly, flies.Add);
+        Link.Send(108704, 2, (short)2, 11, 3, 40, 30, true, 12, 1, 5, 10, false);
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().RemoveGlobleEventListener(owner, HKDispatcherEventDefine.FaguanZhulingExpFly);
+        Assert.Equal(new[] { "11_30_1", "12_10_0" }, flies);
+        Assert.Equal(2, HKSingletonMonoBehaviour<HKZhulingDataManager>.GetInstance().CurrZhulingUnlockStage);
+    }
+
+    [Fact]
+    public void TheWingUpgradeViewRaisesTheSelectedWingsGrid()
+    {
+        GrowthTests.InCity();
+        HKUIWingWindow window = Manager.OpenWindow<HKUIWingWindow>(HKUIDefine.WindowType.WingWindow);
+        Link.Send(105402, 33);
+        window.currWingData = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingItemById(33);
+        UICamera.Notify(window.upgradeGridBtn.gameObject, "OnClick", null);
+        HKUIWingUpgradeGridView view = Manager.GetWindow<HKUIWingUpgradeGridView>(HKUIDefine.WindowType.WingUpgradeGrid);
+        Link.Frames(1);
+        Link.Clear();
+        UICamera.Notify(view.upgradeGridBtn.gameObject, "OnClick", null);
+        Assert.Equal(33, Link.Expect(105404).ReadInt());
+        Link.Send(105404, 33, 2);
+        Assert.Equal(2, window.currWingData.GridIndex);
+        Assert.Equal(HKI18NDefine.wingSucessUpGridText, window.succeedLabel.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.WingUpgradeGrid);
+        Manager.CloseWindow(HKUIDefine.WindowType.WingWindow);
+    }
+}

@@ -16,7 +16,7 @@ public class C100303_SkillUpgrade_Back
 
     /// <summary>
     /// Keeps the level in HKSpellNetData (a skill not held before is unlocked: queued in
-    /// SkillOpenWin) and redraws the open skill window.
+    /// SkillOpenWin), installs it on the hero at that level and redraws the open skill window.
     /// </summary>
     public static void SetSpellLevel(int _spellId, int _level, bool _spell)
     {
@@ -31,6 +31,12 @@ public class C100303_SkillUpgrade_Back
             OpenSkill(_spellId);
         }
         data.level = _level;
+        // The hero fights with the skill at its new level.
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        if (hero != null)
+        {
+            hero.LearnAndInstallByid(_spellId, _level);
+        }
 
         HKSkillLayerWindowManager win = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().GetWindow<HKSkillLayerWindowManager>(HKUIDefine.WindowType.SkillWindow, false);
         if (win != null && HKSingletonMonoBehaviour<HKUIManager>.GetInstance().IsOpen(HKUIDefine.WindowType.SkillWindow))
