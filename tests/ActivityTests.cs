@@ -25,7 +25,6 @@ public class ActivityTests
     {
         InCity();
         HKActivityWindow window = Manager.OpenWindow<HKActivityWindow>(HKUIDefine.WindowType.ActivityWindow);
-        window.rewardTemp = RewardRow();
         // Two welfare tabs and one rebate tab.
         Link.Send(103301, (short)3, 7, (byte)1, true, 9, (byte)1, false, 4, (byte)2, false);
         List<GameObject> tabs = Children(window.tabGrid);
@@ -51,7 +50,7 @@ public class ActivityTests
     }
 
     [Fact]
-    public void StarSwimmingKeepsTheStarsTheServerSends()
+    public void StarSwimmingKeepsTheStarsTheServerSendsUntilTheAward()
     {
         InCity();
         StarSwimmingWindowData data = HKSingletonInst<StarSwimmingWindowData>.GetInstance();
@@ -59,6 +58,9 @@ public class ActivityTests
         Assert.Equal(3, data.ResidueDegree);
         Assert.Equal(new[] { new Vector3(1, 2, 3), new Vector3(4, 5, 6) }, data.StarInfoList);
         Assert.False(data.IsAward);
+        Link.Send(100882);
+        Assert.Empty(data.StarInfoList);
+        Assert.True(data.IsAward);
     }
 
     [Fact]
@@ -81,10 +83,6 @@ public class ActivityTests
     public void TheRecoveryViewListsTheServersEntriesAndDropsThoseFound()
     {
         InCity();
-        HKUIResourceRecoverView prefab = Resources.Load<HKUIResourceRecoverView>("HKUI/Prefab/HKUIResourceRecoverView");
-        prefab.btnQuickFreeFind.gameObject.AddComponent<UISprite>();
-        prefab.btnQuickDiamondFind.gameObject.AddComponent<UISprite>();
-        prefab.resourceRecoverItemClone = Resources.Load<HKUIResourceRecoverItem>("HKUI/Item/HKUIResourceRecoverItem").gameObject;
         Link.Send(106301, (short)2, 8701, 2, 8702, 1);
         HKUIResourceRecoverView view = Manager.OpenWindow<HKUIResourceRecoverView>(HKUIDefine.WindowType.ResourceRecoverView);
         Assert.Equal(2, view.cacheResourceRecoverItems.FindAll(i => i.gameObject.activeSelf).Count);
@@ -162,14 +160,5 @@ public class ActivityTests
             if (t.gameObject.activeSelf) list.Add(t.gameObject);
         }
         return list;
-    }
-
-    // A reward row as its prefab holds it: a label and a claim button.
-    private static GameObject RewardRow()
-    {
-        GameObject row = new GameObject("rewardTemp");
-        row.AddComponent<UILabel>();
-        NGUITools.AddChild(row, null).AddComponent<UIButton>();
-        return row;
     }
 }

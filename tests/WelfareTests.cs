@@ -49,13 +49,12 @@ public class WelfareTests
     {
         InCity();
         HKGiftWindow window = Manager.OpenWindow<HKGiftWindow>(HKUIDefine.WindowType.GiftWindow);
-        window.giftItemPrefab = GiftRow();
         Link.Send(106931, (byte)2, (byte)1, "", (byte)1, 0, 0, (byte)2, "", (byte)0, 50, 1000);
 
         List<HKGiftData> gifts = HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().giftDataList;
         Assert.Equal(new[] { 1, 2 }, gifts.ConvertAll(g => g.day));
         Assert.Equal(50, HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().GetGiftByDay(2).diamond);
-        Assert.Equal(2, window.cacheGiftItemList.Count);
+        Assert.Equal(2, window.cacheGiftItemList.FindAll(r => r.gameObject.activeSelf).Count);
         Assert.Equal("Day 1", window.cacheGiftItemList[0].titleLabel.text);
         Assert.Equal("Claimed", window.cacheGiftItemList[0].stateLabel.text);
         Assert.Equal("Claim", window.cacheGiftItemList[1].stateLabel.text);
@@ -110,16 +109,5 @@ public class WelfareTests
 
         Link.Send(104702, (short)1, 8902, (byte)0, (byte)1);
         Assert.Equal(SevenDayTargetRewardState.GotReward, chests[0].ItemState);
-    }
-
-    // A gift row as its prefab holds it: the claim button with its collider, tips and sprite.
-    private static GameObject GiftRow()
-    {
-        HKGiftItem row = Resources.Load<HKGiftItem>("HKUI/Item/HKGiftItem");
-        row.stateBtn.gameObject.AddComponent<HKUIButton>();
-        row.stateBtn.gameObject.AddComponent<BoxCollider2D>();
-        row.stateBtn.tweenTarget = row.stateBtn.gameObject;
-        row.stateBtn.gameObject.AddComponent<UISprite>();
-        return row.gameObject;
     }
 }
