@@ -17,6 +17,8 @@ public class HKTableActivityDataManager : DataBaseManager<HKTableActivityDataMan
             if (null != rawDatas[i] && !activities.ContainsKey(rawDatas[i].id))
             {
                 activities.Add(rawDatas[i].id, rawDatas[i]);
+                // The bath activity's time shown in its window is taken from its row.
+                HKSingletonMonoBehaviour<HKActivityTimeDataManager>.GetInstance().SetActivityTimeString(rawDatas[i]);
             }
         }
     }
