@@ -3,13 +3,22 @@ using UnityEngine;
 
 /// <summary>
 /// The window of a hero without a guild: the guild list to search and apply in
-/// (HKUIGuildApplicationWindow) or the panel to create a guild.
+/// (HKUIGuildApplicationWindow) or the panel to create a guild (a name and one of the guild icons,
+/// GuildCreate; the server answers with the new guild, C102201).
 /// </summary>
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.GuildGetWindow, LayerType = WindowLayerType.PrimaryWindow)]
 public class HKUIGuildGetWindow : HKUIWindowBase
 {
     public HKUIGuildApplicationWindow applicationWin;
     public GameObject createWin;
+    public UIInput inputCreateName;
+    public UIToggle[] toggleIcon = new UIToggle[0];
+    public UIButton btnCreate;
+
+    void Awake()
+    {
+        EventDelegate.Add(btnCreate.onClick, OnCreateClick);
+    }
 
     public override void OnOpen()
     {
@@ -28,5 +37,26 @@ public class HKUIGuildGetWindow : HKUIWindowBase
         {
             applicationWin.OpenWin();
         }
+    }
+
+    void OnCreateClick()
+    {
+        string name = inputCreateName.value.Trim();
+        if (name.Length == 0)
+        {
+            return;
+        }
+        // The icon is the index of the chosen toggle (0 when none is chosen), as in
+        // HKGuildChangeIconTips.
+        int icon = 0;
+        for (int i = 0; i < toggleIcon.Length; i++)
+        {
+            if (toggleIcon[i].value)
+            {
+                icon = i;
+                break;
+            }
+        }
+        HKRequestManager.getInstance().GuildCreate(name, icon);
     }
 }
