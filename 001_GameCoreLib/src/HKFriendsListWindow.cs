@@ -102,6 +102,7 @@ public class HKFriendsListWindow : HKUIWindowBase, HKGuideCommpant
         SetTitle(currTabItem.labelName.text);
         if (currTabItem == friendTab)
         {
+            HKRequestManager.getInstance().ReqFriendsListDataByTab(1);
             myFriendUI.RefreshData();
         }
     }

@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// 点别人头像弹出的操作菜单（查看、加好友、私聊、公会邀请、屏蔽、删除联系人）：
-/// 放在给定的容器下，每个操作一个按钮；点了按钮后关掉自己和 closeList 里的窗口
+/// 放在给定的容器下，每个操作一个按钮；点了按钮后关掉自己和 closeList 里的窗口，再做这个操作
 /// </summary>
 [HKUITypeDefine(WindowType = HKUIDefine.WindowType.LockTargetMenuWindow,
                 LayerType = WindowLayerType.PrimaryWindow)]
@@ -82,5 +82,35 @@ public class HKLockTargetMenuWindow : HKUIWindowBase
             HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(closeList[i]);
         }
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.LockTargetMenuWindow);
+        DoAction(_action, targetVo);
+    }
+
+    // What each action asks of the server (or, for a message, the chat window opened on the
+    // player); it runs after the windows of closeList are closed.
+    private void DoAction(LockTargetMenuAction _action, HKFriendVo _vo)
+    {
+        List<int> ids = new List<int> { _vo.player_id };
+        switch (_action)
+        {
+            case LockTargetMenuAction.LookTarget:
+                HKRequestManager.getInstance().reqOtherHeroInfoData(_vo.player_id);
+                break;
+            case LockTargetMenuAction.MakingFriend:
+                HKRequestManager.getInstance().ReqMakingFriendByID(ids);
+                break;
+            case LockTargetMenuAction.SendMsg:
+                HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow, false).ChatToPlayer(_vo.player_name);
+                break;
+            case LockTargetMenuAction.GuildInvite:
+                HKRequestManager.getInstance().GuildInvite(_vo.player_id);
+                break;
+            case LockTargetMenuAction.Forbidden:
+                HKRequestManager.getInstance().ReqForbiddenById(ids);
+                break;
+            case LockTargetMenuAction.DeleteContact:
+                HKSingletonMonoBehaviour<HKChatDataManager>.GetInstance().privateChatData.Remove(_vo.player_id);
+                HKRequestManager.getInstance().DeleteLinkMan(_vo.player_id);
+                break;
+        }
     }
 }
