@@ -89,4 +89,121 @@ public class SocialTests
         Assert.Contains("]1 [", window.myFriendUI.friendCountLabel.text);
         Ui.CloseWindow(HKUIDefine.WindowType.FriendsListsWindow);
     }
+
+    /// <summary>
+    /// Rows of the data file the social tests read: guild level 1 holds 30 members.
+    /// </summary>
+    public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
+    {
+        Rows.Insert(c, "guild_up", "level", 1, "max_member_number", 30, "next_level_exp", 100);
+    }
+
+    [Fact]
+    public void J070_J067_ThePlayerMenuAsksForThePlayerAndSendsAFriendRequest()
+    {
+        InCity();
+        HKLockTargetMenuWindow menu = Ui.OpenWindow<HKLockTargetMenuWindow>(HKUIDefine.WindowType.LockTargetMenuWindow);
+        HKFriendVo target = new HKFriendVo { player_id = 4242, player_name = "Cy" };
+        menu.SetData(null, target, new List<LockTargetMenuAction> { LockTargetMenuAction.LookTarget, LockTargetMenuAction.MakingFriend }, null, 0);
+        Assert.Equal(2, menu.grid.transform.childCount);
+
+        UICamera.Notify(menu.grid.transform.GetChild(0).gameObject, "OnClick", null);
+        Link.Request look = Link.Expect(101900);
+        Assert.Equal(4242, look.ReadInt());
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.LockTargetMenuWindow));
+
+        menu = Ui.OpenWindow<HKLockTargetMenuWindow>(HKUIDefine.WindowType.LockTargetMenuWindow);
+        menu.SetData(null, target, new List<LockTargetMenuAction> { LockTargetMenuAction.MakingFriend }, null, 0);
+        Link.Frames(1);
+        UICamera.Notify(menu.grid.transform.GetChild(0).gameObject, "OnClick", null);
+        Link.Request ask = Link.Expect(103702);
+        Assert.Equal(0, ask.ReadByte());
+        Assert.Equal(1, ask.ReadByte());
+        Assert.Equal(4242, ask.ReadInt());
+    }
+
+    [Fact]
+    public void J071_AGuildIsCreatedFromTheGetWindowAndItsMembersAreListed()
+    {
+        InCity();
+        HKGuildNetData guild = HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance();
+        HKUIGuildGetWindow get = Ui.OpenWindow<HKUIGuildGetWindow>(HKUIDefine.WindowType.GuildGetWindow);
+        get.ShowCreateWin();
+
+        // A blank name is refused before anything is sent.
+        get.inputCreateName.value = "   ";
+        Click(get.btnCreate);
+        Assert.False(Link.Sent(102201));
+
+        get.inputCreateName.value = "Knights";
+        Click(get.btnCreate);
+        Link.Request create = Link.Expect(102201);
+        Assert.Equal("Knights", create.ReadString());
+        Link.Send(102201, 77, 1, 2, "Knights", 0, 10, 1, "Welcome all", 0);
+
+        Assert.True(guild.IsHaveGuild());
+        Assert.Equal("Knights", guild.GetGuildName());
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.GuildGetWindow));
+        HKUIGuildMainWindow main = Ui.GetWindow<HKUIGuildMainWindow>(HKUIDefine.WindowType.GuildMainWindow);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
+        Assert.Equal("Knights", main.titleLabel.text);
+
+        // The crest's collider, the apply button's red dot and the row template: parts of the prefab a blank one lacks.
+        HKUIGuildDetailsWindow prefab = Resources.Load<HKUIGuildDetailsWindow>("HKUI/Prefab/HKUIGuildDetailsWindow");
+        prefab.spriteIcon.gameObject.AddComponent<BoxCollider2D>();
+        prefab.btnApplyList.gameObject.AddComponent<HKUIButton>();
+        prefab.itemPrefab = Resources.Load<HKUIGuildDetailItem>("HKUI/Prefab/HKUIGuildDetailItem").gameObject;
+        HKUIGuildDetailsWindow details = Ui.OpenWindow<HKUIGuildDetailsWindow>(HKUIDefine.WindowType.GuildDetailsWindow);
+        Link.Expect(102210);
+        Link.Send(102210, Concat(new object[] { (byte)2 }, Member(1, "Ann", true), Member(2, "Bo", false)));
+        Assert.Equal("2/30", details.labelNum.text);
+        Assert.StartsWith("1", details.labelOnlineNum.text);
+
+        Link.Send(102204, 2);
+        Assert.Equal("1/30", details.labelNum.text);
+
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildDetailsWindow);
+        Link.Send(102205);
+        Assert.False(guild.IsHaveGuild());
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
+    }
+
+    // One member as the member list sends it (GuildManageItemModel's fields).
+    private static object[] Member(int id, string name, bool online)
+    {
+        return new object[] { id, name, (byte)1, (short)20, (byte)0, 0, (byte)5, 100, 1000, online, 0L, 0, 0 };
+    }
+
+    [Fact]
+    public void J076_TheSoulDonationWindowAsksForTheGuildsRequests()
+    {
+        InCity();
+        Ui.OpenWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+        Link.Expect(104301);
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+    }
+}
+
+/// <summary>
+/// Rows put in the data file before the game reads it (DataFileFixture).
+/// </summary>
+public static class Rows
+{
+    /// <summary>
+    /// Inserts one row: column names and values in turn.
+    /// </summary>
+    public static void Insert(Microsoft.Data.Sqlite.SqliteConnection c, string table, params object[] columnsAndValues)
+    {
+        List<string> names = new List<string>();
+        using (Microsoft.Data.Sqlite.SqliteCommand cmd = c.CreateCommand())
+        {
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                names.Add((string)columnsAndValues[i]);
+                cmd.Parameters.AddWithValue("$" + columnsAndValues[i], columnsAndValues[i + 1]);
+            }
+            cmd.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES ($" + string.Join(", $", names) + ")";
+            cmd.ExecuteNonQuery();
+        }
+    }
 }

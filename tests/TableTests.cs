@@ -23,6 +23,7 @@ public class DataFileFixture
             Insert(c, 1, 3, "Star one", "a\\nb");
             Insert(c, 2, 5, null, null);
             Insert(c, 2, 9, "second row with id 2", null);
+            SocialTests.AddRows(c);
         }
     }
 
