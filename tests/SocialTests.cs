@@ -95,7 +95,7 @@ public class SocialTests
     /// </summary>
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
-        Rows.Insert(c, "guild_up", "level", 1, "max_member_number", 30, "next_level_exp", 100);
+        JoinRows.Row(c, "guild_up", "level", 1, "max_member_number", 30, "next_level_exp", 100);
     }
 
     [Fact]
@@ -181,29 +181,5 @@ public class SocialTests
         Ui.OpenWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
         Link.Expect(104301);
         Ui.CloseWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
-    }
-}
-
-/// <summary>
-/// Rows put in the data file before the game reads it (DataFileFixture).
-/// </summary>
-public static class Rows
-{
-    /// <summary>
-    /// Inserts one row: column names and values in turn.
-    /// </summary>
-    public static void Insert(Microsoft.Data.Sqlite.SqliteConnection c, string table, params object[] columnsAndValues)
-    {
-        List<string> names = new List<string>();
-        using (Microsoft.Data.Sqlite.SqliteCommand cmd = c.CreateCommand())
-        {
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                names.Add((string)columnsAndValues[i]);
-                cmd.Parameters.AddWithValue("$" + columnsAndValues[i], columnsAndValues[i + 1]);
-            }
-            cmd.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES ($" + string.Join(", $", names) + ")";
-            cmd.ExecuteNonQuery();
-        }
     }
 }
