@@ -30,6 +30,7 @@ public class DataFileFixture
             JoinRows.Row(c, "occupation", "id", 101, "sex", 1, "name_i18n", "Wizard", "profile_i18n", "Spells");
             ItemRows.Insert(c);
             GrowthRows.Insert(c);
+            SocialTests.AddRows(c);
         }
     }
 

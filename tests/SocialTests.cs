@@ -1,0 +1,185 @@
+using System.Collections.Generic;
+using GameCoreLib;
+using UnityEngine;
+using Xunit;
+
+// The social and guild jobs (J067-J076) through the running game: windows opened by their type,
+// buttons clicked as the host does, requests read and replies sent at the server end (Link).
+[Collection("data")]
+public class SocialTests
+{
+    private static HKUIManager Ui
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    // The running game with the hero in the city (until RunningGame.InCity lands: the login state
+    // and the server end connected).
+    private static void InCity()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        Link.Connect();
+        Link.Clear();
+    }
+
+    private static void Click(Component button)
+    {
+        UICamera.Notify(button.gameObject, "OnClick", null);
+    }
+
+    // One mail as the mail list sends it (HKMailBaseCommand.parseSingleMailData), with an
+    // attachment not yet taken.
+    private static object[] Mail(int id, string title, long sentMs)
+    {
+        return new object[] { id, (byte)0, (byte)1, (byte)0, sentMs, 0L, 0, title, (byte)0 };
+    }
+
+    private static object[] Concat(params object[][] parts)
+    {
+        List<object> all = new List<object>();
+        foreach (object[] p in parts) all.AddRange(p);
+        return all.ToArray();
+    }
+
+    [Fact]
+    public void J069_MailWindowListsTheMailsAndClaimAllMarksThemRead()
+    {
+        InCity();
+        Link.Send(100701, Concat(new object[] { (short)2 }, Mail(501, "Welcome", 1000L), Mail(502, "Gift", 2000L), new object[] { (byte)1 }));
+
+        HKMailWindow window = Ui.OpenWindow<HKMailWindow>(HKUIDefine.WindowType.MailWindow);
+        Assert.EndsWith("]2[-][-]", window.mailCountLabel.text);
+
+        Click(window.getBtn);
+        Link.Expect(100705);
+        Link.Send(100705, (short)2, 501, 502);
+
+        List<HKMailVo> mails = HKSingletonMonoBehaviour<HKChatDataManager>.GetInstance().mailData.MailList;
+        Assert.All(mails, m => Assert.True(m.isRead && m.isGetReward));
+        Ui.CloseWindow(HKUIDefine.WindowType.MailWindow);
+    }
+
+    // One player as the friend replies send it (HKFriendInfoCommand.parsePlayerInfoData).
+    private static object[] Player(int id, string name, short level, long gs, bool online)
+    {
+        return new object[] { id, name, (byte)1, level, "", "", 0, 0, 0, (byte)0, gs, 0, 0, (byte)0, "", (byte)(online ? 1 : 0), 0L };
+    }
+
+    [Fact]
+    public void J068_FriendsWindowAsksForTheFriendListAndCountsTheFriends()
+    {
+        InCity();
+        HKFriendsListWindow window = Ui.OpenWindow<HKFriendsListWindow>(HKUIDefine.WindowType.FriendsListsWindow);
+        // The list's row template (a prefab reference a blank prefab can't know).
+        window.myFriendUI.scrollContent.item = Resources.Load<HKFriendItem>("HKUI/Prefab/HKFriendItem");
+        Assert.Equal(1, Link.Expect(103701).ReadByte());
+        Link.Send(103701, Concat(new object[] { (byte)1, (byte)2 }, Player(11, "Ann", 30, 900L, true), Player(12, "Bo", 20, 500L, false)));
+
+        HKFriendsListDataManager friends = HKSingletonMonoBehaviour<HKFriendsListDataManager>.GetInstance();
+        Assert.True(friends.Exist_Friend("Ann") && friends.Exist_Friend(12));
+        Assert.Contains("]2 [", window.myFriendUI.friendCountLabel.text);
+
+        // Deleting asks the player first: the click alone sends nothing.
+        Link.Clear();
+        Click(window.myFriendUI.deleteBtn);
+        Assert.False(Link.Sent(103705));
+
+        Link.Send(103705, (byte)1, 12);
+        Assert.False(friends.Exist_Friend(12));
+        Assert.Contains("]1 [", window.myFriendUI.friendCountLabel.text);
+        Ui.CloseWindow(HKUIDefine.WindowType.FriendsListsWindow);
+    }
+
+    /// <summary>
+    /// Rows of the data file the social tests read: guild level 1 holds 30 members.
+    /// </summary>
+    public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
+    {
+        JoinRows.Row(c, "guild_up", "level", 1, "max_member_number", 30, "next_level_exp", 100);
+    }
+
+    [Fact]
+    public void J070_J067_ThePlayerMenuAsksForThePlayerAndSendsAFriendRequest()
+    {
+        InCity();
+        HKLockTargetMenuWindow menu = Ui.OpenWindow<HKLockTargetMenuWindow>(HKUIDefine.WindowType.LockTargetMenuWindow);
+        HKFriendVo target = new HKFriendVo { player_id = 4242, player_name = "Cy" };
+        menu.SetData(null, target, new List<LockTargetMenuAction> { LockTargetMenuAction.LookTarget, LockTargetMenuAction.MakingFriend }, null, 0);
+        Assert.Equal(2, menu.grid.transform.childCount);
+
+        UICamera.Notify(menu.grid.transform.GetChild(0).gameObject, "OnClick", null);
+        Link.Request look = Link.Expect(101900);
+        Assert.Equal(4242, look.ReadInt());
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.LockTargetMenuWindow));
+
+        menu = Ui.OpenWindow<HKLockTargetMenuWindow>(HKUIDefine.WindowType.LockTargetMenuWindow);
+        menu.SetData(null, target, new List<LockTargetMenuAction> { LockTargetMenuAction.MakingFriend }, null, 0);
+        Link.Frames(1);
+        UICamera.Notify(menu.grid.transform.GetChild(0).gameObject, "OnClick", null);
+        Link.Request ask = Link.Expect(103702);
+        Assert.Equal(0, ask.ReadByte());
+        Assert.Equal(1, ask.ReadByte());
+        Assert.Equal(4242, ask.ReadInt());
+    }
+
+    [Fact]
+    public void J071_AGuildIsCreatedFromTheGetWindowAndItsMembersAreListed()
+    {
+        InCity();
+        HKGuildNetData guild = HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance();
+        HKUIGuildGetWindow get = Ui.OpenWindow<HKUIGuildGetWindow>(HKUIDefine.WindowType.GuildGetWindow);
+        get.ShowCreateWin();
+
+        // A blank name is refused before anything is sent.
+        get.inputCreateName.value = "   ";
+        Click(get.btnCreate);
+        Assert.False(Link.Sent(102201));
+
+        get.inputCreateName.value = "Knights";
+        Click(get.btnCreate);
+        Link.Request create = Link.Expect(102201);
+        Assert.Equal("Knights", create.ReadString());
+        Link.Send(102201, 77, 1, 2, "Knights", 0, 10, 1, "Welcome all", 0);
+
+        Assert.True(guild.IsHaveGuild());
+        Assert.Equal("Knights", guild.GetGuildName());
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.GuildGetWindow));
+        HKUIGuildMainWindow main = Ui.GetWindow<HKUIGuildMainWindow>(HKUIDefine.WindowType.GuildMainWindow);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
+        Assert.Equal("Knights", main.titleLabel.text);
+
+        // The crest's collider, the apply button's red dot and the row template: parts of the prefab a blank one lacks.
+        HKUIGuildDetailsWindow prefab = Resources.Load<HKUIGuildDetailsWindow>("HKUI/Prefab/HKUIGuildDetailsWindow");
+        prefab.spriteIcon.gameObject.AddComponent<BoxCollider2D>();
+        prefab.btnApplyList.gameObject.AddComponent<HKUIButton>();
+        prefab.itemPrefab = Resources.Load<HKUIGuildDetailItem>("HKUI/Prefab/HKUIGuildDetailItem").gameObject;
+        HKUIGuildDetailsWindow details = Ui.OpenWindow<HKUIGuildDetailsWindow>(HKUIDefine.WindowType.GuildDetailsWindow);
+        Link.Expect(102210);
+        Link.Send(102210, Concat(new object[] { (byte)2 }, Member(1, "Ann", true), Member(2, "Bo", false)));
+        Assert.Equal("2/30", details.labelNum.text);
+        Assert.StartsWith("1", details.labelOnlineNum.text);
+
+        Link.Send(102204, 2);
+        Assert.Equal("1/30", details.labelNum.text);
+
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildDetailsWindow);
+        Link.Send(102205);
+        Assert.False(guild.IsHaveGuild());
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
+    }
+
+    // One member as the member list sends it (GuildManageItemModel's fields).
+    private static object[] Member(int id, string name, bool online)
+    {
+        return new object[] { id, name, (byte)1, (short)20, (byte)0, 0, (byte)5, 100, 1000, online, 0L, 0, 0 };
+    }
+
+    [Fact]
+    public void J076_TheSoulDonationWindowAsksForTheGuildsRequests()
+    {
+        InCity();
+        Ui.OpenWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+        Link.Expect(104301);
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+    }
+}
