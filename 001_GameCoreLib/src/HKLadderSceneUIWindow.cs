@@ -78,6 +78,8 @@ public class HKLadderSceneUIWindow : HKUIWindowBase
             {
                 countDownLabel.gameObject.SetActive(false);
             }
+            // The countdown is over: the fight begins once the server answers.
+            HKRequestManager.getInstance().ReqLadderFightBegin();
             return;
         }
         if (null != countDownLabel)
