@@ -14,6 +14,6 @@ public class C102707_LadderFight_Back
         HKPlayerAvatarCommand.parseSingleInfo(ref rival);
         data.rivalData = rival;
         data.freeFightCount = HKNetWorkMessageBack.ReadInt();
-        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_Ladder");
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_PveTianTi");
     }
 }
