@@ -45,6 +45,7 @@ public class HKUIHuntKillFightLogTip : HKUIHuntKillTipBase
         currLeftItem = null;
         // Both lists stay hidden until SetData supplies records.
         ChangeListObjActive(false);
+        HKRequestManager.getInstance().HuntKillRecord();
     }
 
     public override void OnClose()

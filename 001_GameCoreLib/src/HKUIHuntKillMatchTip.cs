@@ -76,6 +76,7 @@ public class HKUIHuntKillMatchTip : HKUIHuntKillTipBase
                 {
                     Debug.LogError("取消匹配");
                     //取消匹配 直接关闭界面
+                    HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance().RequestHuntKillCancelMatch();
                     CancelMatchBack();
                 }
             },

@@ -85,7 +85,8 @@ public class HKUIHuntKillWindow : HKUIWindowBase, HKGuideCommpant
 		}
 		else if (currentBtn == this.btnEnter)
 		{
-			this.matchTip.OnOpen();
+			// The matching tip opens when the server takes the join (101361).
+			HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance().RequestHuntKillMatch();
 		}
 		else if (currentBtn == this.btnShop)
 		{

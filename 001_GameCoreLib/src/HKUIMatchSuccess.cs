@@ -91,6 +91,7 @@ public class HKUIMatchSuccess : MonoBehaviour
             vp_Timer.In(1, delegate
             {
                HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.HuntKillWindow,true);
+               HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance().EnterLeiShaScene();
             });
         }
     }
