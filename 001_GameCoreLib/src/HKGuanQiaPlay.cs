@@ -247,6 +247,9 @@ public class HKGuanQiaPlay : HKSingletonMonoBehaviour<HKGuanQiaPlay>
     {
         Log("离开关卡：" + currentGuanQiaId + (_isPass ? " 通关" : ""));
         ToState(GuanQiaState.Paurse);
+        // 申请离开: the run's result goes to the server before the stage is cleared.
+        data.isPassCensorship = (byte)(_isPass ? 1 : 0);
+        HKRequestManager.getInstance().reqInsatanceLeave(data.dituId);
         ClearGuanQia();
     }
 

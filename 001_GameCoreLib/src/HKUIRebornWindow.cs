@@ -5,7 +5,7 @@ using UnityEngine;
 using GameCoreLib;
 using CatLib;
 
-
+[HKUITypeDefine(WindowType = HKUIDefine.WindowType.RebornWindow, LayerType = WindowLayerType.ModalWindow)]
 public class HKUIRebornWindow : HKUIWindowBase
 {
     public GameObject commonCenterObj;
@@ -27,6 +27,12 @@ public class HKUIRebornWindow : HKUIWindowBase
 
     private Dictionary<int, int> treasureData = new Dictionary<int, int>();
     List<HKRewardItem> itemList = new List<HKRewardItem>();
+
+    private void Awake()
+    {
+        UIEventListener.Get(rebornBtn).onClick = go => ReBorn();
+        EventDelegate.Add(btnBack.onClick, BackCity);
+    }
 
     public override void OnOpen()
     {
