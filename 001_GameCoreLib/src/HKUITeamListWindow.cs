@@ -13,12 +13,42 @@ public class HKUITeamListWindow : HKUIWindowBase
     public AdvenceListContent m_wrapList;
     public UILabel targetNameLabel;
     public GameObject emptyObj;
+    public UIButton btnTarget;
+    public UIButton btnCreate;
 
     private HKUITeamTargetModel currTarget;
 
     public HKUITeamTargetModel CurrTarget
     {
         get { return currTarget; }
+    }
+
+    public void Awake()
+    {
+        // A row's join button hands the row on through the list's click.
+        m_wrapList.onItemClick += OnJoinClick;
+        EventDelegate.Add(btnTarget.onClick, OnBtnClick);
+        EventDelegate.Add(btnCreate.onClick, OnBtnClick);
+    }
+
+    void OnBtnClick()
+    {
+        UIButton _button = UIButton.current;
+        if (_button == btnTarget)
+        {
+            // The target picker opens on the listed target's kind; its replies (102810) fill it.
+            teamTargetTip.OnOpen(currTarget != null ? currTarget.teamType : HKTeamDefine.TeamType.Rift);
+        }
+        else if (_button == btnCreate && currTarget != null)
+        {
+            HKRequestTeamManager.RequestTeamCreate(currTarget);
+        }
+    }
+
+    void OnJoinClick(BaseListItem _item)
+    {
+        HKUITeamListItemModel _model = ((HKUITeamListItem)_item).GetCurrData();
+        HKRequestTeamManager.RequestTeamJoin(_model.teamType, _model.teamId);
     }
 
     /// <summary>Shows the teams of a target (the server's list reply).</summary>
