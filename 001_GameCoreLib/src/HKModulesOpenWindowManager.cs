@@ -98,6 +98,7 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GuildTemple, Go2GuildHonor);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.KingOfWar, Go2KingOfWar);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Kuafuzhan, Go2Kuafu);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.DuoBao, Go2DuoBao);
         }
     }
 
@@ -1295,6 +1296,12 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
     }
 
     //王者之战
+    //去夺宝(其大厅由HKDuoBaoManager打开并填充)
+    private void Go2DuoBao()
+    {
+        HKSingletonInst<HKDuoBaoManager>.GetInstance().Refersh();
+    }
+
     private void Go2KingOfWar()
     {
         bool isHolder = CanHolderOn(HKUIDefine.WindowType.KingOfWarWindow);
