@@ -1,0 +1,102 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The team instance jobs (J116-J122) through the running game: a window opened by its type, its
+// button clicked as the host does, the request read at the server end and the reply sent back.
+[Collection("data")]
+public class TeamTests
+{
+    private const int HeroId = 9101;
+
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKTeamDataManager Teams
+    {
+        get { return HKSingletonMonoBehaviour<HKTeamDataManager>.GetInstance(); }
+    }
+
+    // Until RunningGame.InCity() is in main: the running game at its login state, the server end
+    // connected, a hero entered.
+    private static void InCity()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        Link.Connect();
+        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
+        if (sprites.Hero == null)
+        {
+            HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = HeroId, m_name_i18n = "Ann", HP = 500, hp_max = 500 });
+            HKSpriteManager.heroId = HeroId;
+            sprites.HeroEnterMap(Vector3.zero);
+        }
+    }
+
+    private static object[] Member(int id, string name, int level)
+    {
+        // As HKPlayerAvatarCommand.parseSingleInfo reads a player.
+        return new object[] { id, name, (byte)1, (short)level, "", "", 0, 0, 0, (byte)0, 1000L, 0, 0, (byte)0, "" };
+    }
+
+    private static object[] Join(params object[][] parts)
+    {
+        List<object> all = new List<object>();
+        foreach (object[] p in parts) all.AddRange(p);
+        return all.ToArray();
+    }
+
+    // A list's row as its prefab holds it (the blank list holds a plain BaseListItem).
+    private static T Row<T>() where T : BaseListItem
+    {
+        return Resources.Load<T>("HKUI/Item/" + typeof(T).Name);
+    }
+
+    [Fact]
+    public void TheTeamListPicksATargetListsItsTeamsAndJoinsOne()
+    {
+        InCity();
+        Teams.ExitTeam();
+        HKUITeamListWindow list = Manager.OpenWindow<HKUITeamListWindow>(HKUIDefine.WindowType.TeamListWindow);
+        list.m_wrapList.item = Row<HKUITeamListItem>();
+        list.teamTargetTip.m_wrapLeft.item = Row<HKUITeamTargetTypeItem>();
+        Link.Clear();
+        UICamera.Notify(list.btnTarget.gameObject, "OnClick", null);
+        // The picker selects its default kind (the rift) on the frame after it lists the kinds.
+        Assert.Equal((byte)HKTeamDefine.TeamType.Rift, Link.Expect(102810).ReadByte());
+
+        // The server lists two teams of the Abyss target.
+        Link.Send(102801, (byte)HKTeamDefine.TeamType.BattleOfAbyss, (byte)2,
+            11, "Bob", (byte)1, (byte)2, (short)30, 5000L, (byte)1,
+            12, "Cid", (byte)2, (byte)0, (short)41, 7000L, (byte)3);
+        Assert.Equal(HKTeamDefine.TeamType.BattleOfAbyss, list.CurrTarget.teamType);
+        List<BaseListItem> rows = list.m_wrapList.getItemList();
+        Assert.Equal(2, rows.Count);
+        HKUITeamListItem bob = (HKUITeamListItem)rows[0], cid = (HKUITeamListItem)rows[1];
+        Assert.Equal("Bob", bob.labelName.text);
+        Assert.Equal("41", cid.labelLevel.text);
+        // Cid's team is full: it has no join button.
+        Assert.True(bob.btnJoin.gameObject.activeSelf);
+        Assert.False(cid.btnJoin.gameObject.activeSelf);
+
+        Link.Clear();
+        UICamera.Notify(bob.btnJoin.gameObject, "OnClick", null);
+        Link.Request join = Link.Expect(102803);
+        Assert.Equal((byte)HKTeamDefine.TeamType.BattleOfAbyss, join.ReadByte());
+        Assert.Equal(11, join.ReadInt());
+
+        // Joined: Bob leads, the hero is the second member.
+        Link.Send(102803, Join(new object[] { (byte)HKTeamDefine.TeamType.BattleOfAbyss, 77, (byte)2 }, Member(77, "Bob", 30), Member(HeroId, "Ann", 12)));
+        Assert.True(Teams.IsHaveTeam());
+        Assert.Equal(new[] { "Bob", "Ann" }, Teams.GetMyTeamPlayers().ConvertAll(p => p.playerAvtarVo.name_i18n));
+        Assert.False(Teams.IsMyTeamLeader());
+
+        // Bob quits: the hero is left alone and leads.
+        Link.Send(102807, (byte)0, 77, HeroId, (byte)1);
+        Assert.Equal(new[] { "Ann" }, Teams.GetMyTeamPlayers().ConvertAll(p => p.playerAvtarVo.name_i18n));
+        Assert.True(Teams.IsMyTeamLeader());
+        Manager.CloseWindow(HKUIDefine.WindowType.TeamListWindow);
+        Teams.ExitTeam();
+    }
+}
