@@ -19,6 +19,16 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
     /// </summary>
     public bool IsJumpBack = true;//是否是跳转返回
 
+    /// <summary>
+    /// A module picked in the function menu or on the head bar (event 1019) or on a card of the
+    /// exploration hub (event 1133) opens as a jump to it does.
+    /// </summary>
+    void Awake()
+    {
+        HKEventSystem.getInstance().addEventListener(1019, _module => JumpToModulesById((int)(HKModuleDefine.moduleType)_module));
+        HKEventSystem.getInstance().addEventListener(1133, _module => JumpToModulesById((int)(HKModuleDefine.moduleType)_module));
+    }
+
     #region Public Method
 
     /// <summary> 初始化 </summary>
@@ -98,6 +108,7 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GuildTemple, Go2GuildHonor);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.KingOfWar, Go2KingOfWar);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Kuafuzhan, Go2Kuafu);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.DuoBao, Go2DuoBao);
         }
     }
 
@@ -1295,6 +1306,12 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
     }
 
     //王者之战
+    //去夺宝(其大厅由HKDuoBaoManager打开并填充)
+    private void Go2DuoBao()
+    {
+        HKSingletonInst<HKDuoBaoManager>.GetInstance().Refersh();
+    }
+
     private void Go2KingOfWar()
     {
         bool isHolder = CanHolderOn(HKUIDefine.WindowType.KingOfWarWindow);
