@@ -23,6 +23,7 @@ public class HKScene_MainCity : HKSceneStateBaseModel
         base.EnterScene(_nextName, _loadEndEvent);
         BathHolyLightFX = GameObject.Find("BathHolyLightFX");
         StatusWishModel = GameObject.Find("StatusWishModel");
+        // The city's spawn spot is in no line of the code (its scene isn't here): the origin.
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().HeroEnterMap(Vector3.zero);
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenCityMainUI();
         HKRequestManager.getInstance().reqConfirmSceneLoadComplete();
