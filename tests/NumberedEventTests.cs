@@ -14,16 +14,9 @@ public class NumberedEventTests
     public void AClickOnACardOfTheExplorationHubOpensItsModule()
     {
         Assert.Contains("HKAppLoginState", RunningGame.Log);
-        // The hub's cards and their modules are the prefab's: two cards, the vault and the seven-day ranking.
+        // The modules of the hub's cards are the prefab's: the first two cards, the vault and the seven-day ranking.
         HKMiJingTanXianWindow prefab = Resources.Load<HKMiJingTanXianWindow>("HKUI/Prefab/HKMiJingTanXianWindow");
-        foreach (HKModuleDefine.moduleType module in new[] { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven })
-        {
-            GameObject card = NGUITools.AddChild(prefab.gameObject, null);
-            card.AddComponent<BoxCollider2D>();
-            prefab.elementList.Add(card);
-            prefab.elementModuleList.Add(module);
-            prefab.lockLabelList.Add(NGUITools.AddChild(card, null).AddComponent<UILabel>());
-        }
+        prefab.elementModuleList.AddRange(new[] { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven });
         Manager.closeAllWindow();
         HKMiJingTanXianWindow hub = Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
         Link.Frames(2);

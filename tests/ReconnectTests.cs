@@ -12,9 +12,6 @@ public class ReconnectTests
     public void AFailedReconnectOpensTheConnectionFailedDialog()
     {
         Assert.Contains("HKAppLoginState", RunningGame.Log);
-        // Until the placeholders carry the component their GetComponent names (issue 15): the guide
-        // root's placeholder is loaded once naming its component, as the engine stand-in fills it.
-        Resources.Load<HKGuidePopUpManager>("HKUI/Prefab/Guide/HKGuideRoot");
         TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
         closed.Start();
         int port = ((IPEndPoint)closed.LocalEndpoint).Port;
