@@ -49,7 +49,6 @@ public class WelfareTests
     {
         InCity();
         HKGiftWindow window = Manager.OpenWindow<HKGiftWindow>(HKUIDefine.WindowType.GiftWindow);
-        window.giftItemPrefab = GiftRow();
         Link.Send(106931, (byte)2, (byte)1, "", (byte)1, 0, 0, (byte)2, "", (byte)0, 50, 1000);
 
         List<HKGiftData> gifts = HKSingletonMonoBehaviour<HKGiftDataManager>.GetInstance().giftDataList;
@@ -110,16 +109,5 @@ public class WelfareTests
 
         Link.Send(104702, (short)1, 8902, (byte)0, (byte)1);
         Assert.Equal(SevenDayTargetRewardState.GotReward, chests[0].ItemState);
-    }
-
-    // A gift row as its prefab holds it: the claim button with its collider, tips and sprite.
-    private static GameObject GiftRow()
-    {
-        HKGiftItem row = Resources.Load<HKGiftItem>("HKUI/Item/HKGiftItem");
-        row.stateBtn.gameObject.AddComponent<HKUIButton>();
-        row.stateBtn.gameObject.AddComponent<BoxCollider2D>();
-        row.stateBtn.tweenTarget = row.stateBtn.gameObject;
-        row.stateBtn.gameObject.AddComponent<UISprite>();
-        return row.gameObject;
     }
 }
