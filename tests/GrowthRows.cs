@@ -7,6 +7,9 @@ public static class GrowthRows
     {
         JoinRows.Row(c, "skill", "id", 7301, "skill_name_i18n", "Whirl", "tips_i18n", "Spins the blade", "skill_icon", "icon_7301");
         JoinRows.Row(c, "skill", "id", 7302, "skill_name_i18n", "Leap", "tips_i18n", "Jumps in", "skill_icon", "icon_7302");
+        JoinRows.Row(c, "wing", "id", 31, "name_i18n", "Dawn Wing", "compose_item_id", 8111, "compose_item_num", 10, "avatar_id", "HKSprite/HKWing/Wing01");
+        JoinRows.Row(c, "wing", "id", 32, "name_i18n", "Dusk Wing", "compose_item_id", 8111, "compose_item_num", 10, "avatar_id", "HKSprite/HKWing/Wing01");
+        JoinRows.Row(c, "wing", "id", 33, "name_i18n", "Storm Wing", "compose_item_id", 8111, "compose_item_num", 10, "avatar_id", "HKSprite/HKWing/Wing01");
         JoinRows.Row(c, "fashion", "id", 8101, "item_model_id", 8111);
         JoinRows.Row(c, "fashion", "id", 8102, "item_model_id", 8112);
         JoinRows.Row(c, "item_model", "id", 8111, "name_i18n", "Red Coat");

@@ -324,10 +324,12 @@ public class GrowthRuleTests
         GrowthTests.InCity();
         HKUIWingWindow window = Manager.OpenWindow<HKUIWingWindow>(HKUIDefine.WindowType.WingWindow);
         Link.Send(105402, 33);
-        window.currWingData = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingItemById(33);
+        // The wing chosen, as a wing picture clicked elsewhere chooses it.
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventSelectWing_InMainView, 33);
+        Assert.Equal(33, window.currWingData.Id);
         UICamera.Notify(window.upgradeGridBtn.gameObject, "OnClick", null);
-        HKUIWingUpgradeGridView view = Manager.GetWindow<HKUIWingUpgradeGridView>(HKUIDefine.WindowType.WingUpgradeGrid);
         Link.Frames(1);
+        HKUIWingUpgradeGridView view = Manager.GetWindow<HKUIWingUpgradeGridView>(HKUIDefine.WindowType.WingUpgradeGrid);
         Link.Clear();
         UICamera.Notify(view.upgradeGridBtn.gameObject, "OnClick", null);
         Assert.Equal(33, Link.Expect(105404).ReadInt());

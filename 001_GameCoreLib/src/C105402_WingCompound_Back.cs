@@ -7,7 +7,12 @@ public class C105402_WingCompound_Back
     public static void parseData()
     {
         int wingId = VelbeLio.HKNetWorkMessageBack.ReadInt();
-        HKWingItemData item = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetOrAddWingItem(wingId);
+        HKWingItemData item = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingItemById(wingId);
+        // A wing the wing table doesn't hold is not kept.
+        if (null == item)
+        {
+            return;
+        }
         item.GotState = HKWingItemData.WingGotState.GotState;
         if (item.Level <= 0)
         {

@@ -9,7 +9,12 @@ public class C105403_WingUpgradeLevel_Back
     {
         int wingId = VelbeLio.HKNetWorkMessageBack.ReadInt();
         int level = VelbeLio.HKNetWorkMessageBack.ReadInt();
-        HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetOrAddWingItem(wingId).Level = level;
+        HKWingItemData item = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingItemById(wingId);
+        if (null == item)
+        {
+            return;
+        }
+        item.Level = level;
         C105402_WingCompound_Back.ShowBack(HKWingDataManager.WingSuccessType.WingUpgradeLevel);
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventSelectWing_InMainAndUpLevel, wingId);
     }

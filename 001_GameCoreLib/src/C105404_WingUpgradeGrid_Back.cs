@@ -9,7 +9,12 @@ public class C105404_WingUpgradeGrid_Back
     {
         int wingId = VelbeLio.HKNetWorkMessageBack.ReadInt();
         int gridIndex = VelbeLio.HKNetWorkMessageBack.ReadInt();
-        HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetOrAddWingItem(wingId).GridIndex = gridIndex;
+        HKWingItemData item = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingItemById(wingId);
+        if (null == item)
+        {
+            return;
+        }
+        item.GridIndex = gridIndex;
         C105402_WingCompound_Back.ShowBack(HKWingDataManager.WingSuccessType.WingUpgradeGrid);
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventSelectWing_InMainAndUpGrid, wingId);
     }

@@ -10,6 +10,11 @@ public class C105405_WingWear_Back
     {
         int wingId = VelbeLio.HKNetWorkMessageBack.ReadInt();
         HKWingDataManager manager = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance();
+        HKWingItemData worn = manager.GetWingItemById(wingId);
+        if (null == worn)
+        {
+            return;
+        }
         List<HKWingItemData> wings = manager.GetSortedWingDatas();
         for (int i = 0; i < wings.Count; i++)
         {
@@ -18,7 +23,7 @@ public class C105405_WingWear_Back
                 wings[i].GotState = HKWingItemData.WingGotState.GotState;
             }
         }
-        manager.GetOrAddWingItem(wingId).GotState = HKWingItemData.WingGotState.WearingState;
+        worn.GotState = HKWingItemData.WingGotState.WearingState;
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventUpdate_WingMainView, null);
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventPutonWing_Success, wingId);
     }

@@ -140,17 +140,21 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
     }
 
     /// <summary>
-    /// 服务器给出的翅膀：没有时按id建一份（配置取自翅膀表）
+    /// 放入翅膀表的行，每个翅膀建一份数据（HKWingManager装载翅膀表时调用）
     /// </summary>
-    public HKWingItemData GetOrAddWingItem(int _wingId)
+    public void SetWingTableDatas(List<table_wing> _rows)
     {
-        HKWingItemData item = GetWingItemById(_wingId);
-        if (null == item)
+        wingTableDatas.Clear();
+        wingItemDatas.Clear();
+        if (null == _rows)
         {
-            item = new HKWingItemData(_wingId, 0);
-            wingItemDatas[_wingId] = item;
+            return;
         }
-        return item;
+        foreach (table_wing row in _rows)
+        {
+            wingTableDatas[row.id] = row;
+            wingItemDatas[row.id] = new HKWingItemData(row);
+        }
     }
 
     /// <summary>
