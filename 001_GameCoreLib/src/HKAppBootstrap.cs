@@ -22,6 +22,7 @@ public class HKAppBootstrap : MonoBehaviour
         {
             var temp = Resources.Load<GameObject>("HKFramework");
             gameStartMain = Instantiate(temp);
+            DontDestroyOnLoad(gameStartMain);
         }
         else
         {
