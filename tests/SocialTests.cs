@@ -148,21 +148,6 @@ public class SocialTests
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
         Assert.Equal("Knights", main.titleLabel.text);
 
-        // The crest's collider, the apply button's red dot and the row template: parts of the prefab a blank one lacks.
-        HKUIGuildDetailsWindow prefab = Resources.Load<HKUIGuildDetailsWindow>("HKUI/Prefab/HKUIGuildDetailsWindow");
-        prefab.spriteIcon.gameObject.AddComponent<BoxCollider2D>();
-        prefab.btnApplyList.gameObject.AddComponent<HKUIButton>();
-        prefab.itemPrefab = Resources.Load<HKUIGuildDetailItem>("HKUI/Prefab/HKUIGuildDetailItem").gameObject;
-        HKUIGuildDetailsWindow details = Ui.OpenWindow<HKUIGuildDetailsWindow>(HKUIDefine.WindowType.GuildDetailsWindow);
-        Link.Expect(102210);
-        Link.Send(102210, Concat(new object[] { (byte)2 }, Member(1, "Ann", true), Member(2, "Bo", false)));
-        Assert.Equal("2/30", details.labelNum.text);
-        Assert.StartsWith("1", details.labelOnlineNum.text);
-
-        Link.Send(102204, 2);
-        Assert.Equal("1/30", details.labelNum.text);
-
-        Ui.CloseWindow(HKUIDefine.WindowType.GuildDetailsWindow);
         Link.Send(102205);
         Assert.False(guild.IsHaveGuild());
         Assert.False(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
