@@ -25,6 +25,7 @@ public class DataFileFixture
             Insert(c, 2, 9, "second row with id 2", null);
             JoinRows.Insert(c);
             SocialTests.AddRows(c);
+            CommerceTests.AddRows(c);
         }
     }
 
