@@ -33,6 +33,8 @@ public class CommerceTests
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
         JoinRows.Row(c, "item_model", "id", 9001, "name_i18n", "Elixir", "grade", 2, "kind", 1, "des_i18n", "Heals");
+        JoinRows.Row(c, "recharge_shop", "id", 601, "view_order", 1, "rmb", 6f, "diamond", 60);
+        JoinRows.Row(c, "recharge_shop", "id", 602, "view_order", 2, "rmb", 30f, "diamond", 300);
         JoinRows.Row(c, "super_rights", "id", 1, "name_i18n", "Silver", "recharge_id", 601);
         JoinRows.Row(c, "super_rights", "id", 4, "name_i18n", "Star", "recharge_id", 604, "first_reward", "9001#1");
     }
@@ -94,5 +96,81 @@ public class CommerceTests
         Link.Send(107602, 1, false, (byte)12, true);
         Assert.False(tequan.isCanShowRedDotById(1));
         Ui.CloseWindow(HKUIDefine.WindowType.SuperTequanWindow);
+    }
+
+    // What the channel SDK hands the game when it starts and logs in (server type, channel ids,
+    // device, SDK user), and the object it reports to, as the first scene holds it.
+    private static void ChannelSdkStarted()
+    {
+        HKSDKUtils sdk = HKSingletonInst<HKSDKUtils>.GetInstance();
+        sdk.ServerTypeStr = "3";
+        sdk.NJAppid = 11;
+        sdk.NJSDKVer = "2.0";
+        sdk.NJImei = "imei-1";
+        sdk.LoginSuccessfulCallback("quick-user");
+        HKSingletonMonoBehaviour<AndroidListenerSwitch>.GetInstance();
+        Link.Frames(1);
+    }
+
+    // The order request (RequestRechargeOrderId's layout) up to the item id, which is returned.
+    private static int OrderedItem(Link.Request order)
+    {
+        Assert.Equal(11, order.ReadInt());
+        for (int i = 0; i < 4; i++) order.ReadInt();
+        Assert.Equal("2.0", order.ReadString());
+        Assert.Equal("imei-1", order.ReadString());
+        Assert.Equal("imei-1", order.ReadString());
+        Assert.Equal("quick-user", order.ReadString());
+        Assert.Equal(3, order.ReadInt());
+        return order.ReadInt();
+    }
+
+    private static HKRechargeItem Offer(HKUIRechargeWindow window, int id)
+    {
+        foreach (HKRechargeItem item in window.grid.GetComponentsInChildren<HKRechargeItem>())
+        {
+            if (item.myData != null && item.myData.id == id) return item;
+        }
+        return null;
+    }
+
+    [Fact]
+    public void J079_AnOfferIsPaidThroughTheChannelAndOnlyTheServersReplyCreditsIt()
+    {
+        InCity();
+        ChannelSdkStarted();
+        HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
+        HKUIRechargeWindow window = Ui.OpenWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
+        Assert.True(Offer(window, 601).icon.gameObject.activeSelf && Offer(window, 602).icon.gameObject.activeSelf);
+
+        // The channel answers unpaid: the wait ends and nothing is credited or asked for.
+        UICamera.Notify(Offer(window, 601).gameObject, "OnClick", null);
+        Assert.Equal(601, OrderedItem(Link.Expect(103204)));
+        Link.Send(103207, "Q-1", "60 diamonds", 6f, 1, "order-1");
+        Assert.False(Link.Sent(103201));
+        Assert.Empty(recharge.hasBuyID);
+        Assert.Equal(0, recharge.hasRechargeMoney);
+
+        // Paid: the game asks for its recharge record, and the server's reply is the credit.
+        quicksdk.QuickSDK.getInstance().AnswerPaid(true);
+        try
+        {
+            UICamera.Notify(Offer(window, 601).gameObject, "OnClick", null);
+            Assert.Equal(601, OrderedItem(Link.Expect(103204)));
+            Assert.Equal(0, recharge.hasRechargeMoney);
+            Link.Send(103207, "Q-2", "60 diamonds", 6f, 1, "order-2");
+            Link.Expect(103201);
+            Assert.Equal(0, recharge.hasRechargeMoney);
+            Link.Send(103201, (byte)1, 601, 6);
+        }
+        finally
+        {
+            quicksdk.QuickSDK.getInstance().AnswerPaid(false);
+        }
+        Assert.Equal(new List<int> { 601 }, recharge.hasBuyID);
+        Assert.Equal(6, recharge.hasRechargeMoney);
+        Assert.False(Offer(window, 601).icon.gameObject.activeSelf);
+        Assert.True(Offer(window, 602).icon.gameObject.activeSelf);
+        Ui.CloseWindow(HKUIDefine.WindowType.RechargeWindow);
     }
 }

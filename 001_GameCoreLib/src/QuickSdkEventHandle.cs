@@ -14,26 +14,41 @@ public class QuickSdkEventHandle : quicksdk.QuickSDKListener, IAndroidSDKManager
     public void SDKLogout() { NotAvailable("SDKLogout"); }
 
     /// <summary>
-    /// Pays the order the server made (the json of the recharge order replies, C103204): QuickSDK
-    /// answers through onPaySuccess / onPayFailed.
+    /// Pays the order the server made (the json of a recharge order reply: C103204 and C103207
+    /// name its fields differently, C103218 again): QuickSDK answers through onPaySuccess /
+    /// onPayFailed. The role fields are those C103204 sends.
     /// </summary>
     public void SDKPay(string _info)
     {
         LitJson.JsonData order = LitJson.JsonMapper.ToObject(_info);
         quicksdk.OrderInfo orderInfo = new quicksdk.OrderInfo();
-        orderInfo.cpOrderID = (string)order["order_no"];
-        orderInfo.goodsID = (string)order["ch_product_id"];
-        orderInfo.amount = double.Parse((string)order["amount"]);
+        orderInfo.cpOrderID = Field(order, "order_no", "cporderid");
+        orderInfo.goodsID = Field(order, "ch_product_id", "goods_no", "product");
+        orderInfo.amount = double.Parse(Field(order, "amount", "pay_amount"), System.Globalization.CultureInfo.InvariantCulture);
         orderInfo.count = 1;
         quicksdk.GameRoleInfo roleInfo = new quicksdk.GameRoleInfo();
-        roleInfo.gameRoleID = (string)order["roleID"];
-        roleInfo.gameRoleName = (string)order["roleName"];
-        roleInfo.gameRoleLevel = (string)order["roleLevel"];
-        roleInfo.serverName = (string)order["serverName"];
-        roleInfo.gameRoleBalance = (string)order["moneyNum"];
-        roleInfo.vipLevel = (string)order["vip"];
-        roleInfo.partyName = (string)order["partyRoleName"];
+        roleInfo.gameRoleID = Field(order, "roleID", "roleid");
+        roleInfo.gameRoleName = Field(order, "roleName");
+        roleInfo.gameRoleLevel = Field(order, "roleLevel");
+        roleInfo.serverName = Field(order, "serverName");
+        roleInfo.gameRoleBalance = Field(order, "moneyNum");
+        roleInfo.vipLevel = Field(order, "vip");
+        roleInfo.partyName = Field(order, "partyRoleName");
         quicksdk.QuickSDK.getInstance().pay(orderInfo, roleInfo);
+    }
+
+    // The first of the keys the order has, as text; empty when it has none of them.
+    private static string Field(LitJson.JsonData _order, params string[] _keys)
+    {
+        System.Collections.IDictionary fields = _order;
+        for (int i = 0; i < _keys.Length; i++)
+        {
+            if (fields.Contains(_keys[i]) && _order[_keys[i]] != null)
+            {
+                return _order[_keys[i]].ToString();
+            }
+        }
+        return string.Empty;
     }
 
     public override void onPaySuccess(quicksdk.PayResult payResult)
