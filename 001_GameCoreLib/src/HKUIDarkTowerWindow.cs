@@ -13,6 +13,11 @@ public class HKUIDarkTowerWindow : HKUIWindowBase
     public HKDarkTowerRank rank;
     public HKDarkTowerShop shop;
     public HKTreaSureManager treasureManager;
+    public UIButton enterBtn;      //进入塔
+    public UIButton sweepBtn;      //扫荡
+    public UIButton rankBtn;       //排行
+    public UILabel floorLabel;     //当前层/最高层
+    public HKDarkTowerSweep sweep; //扫荡结果
 
     [HideInInspector]
     public List<GameObject> uiList;
@@ -31,6 +36,41 @@ public class HKUIDarkTowerWindow : HKUIWindowBase
         this.treasureManager.treasureDefineList.Add(HKTreaSureDefine.TreaSureType.Diamond);
         this.treasureManager.Refresh();
         base.SetTitle(HKModuleDefine.moduleType.DarkTower);
+        EventDelegate.Add(this.enterBtn.onClick, this.OnBtnClick);
+        EventDelegate.Add(this.sweepBtn.onClick, this.OnBtnClick);
+        EventDelegate.Add(this.rankBtn.onClick, this.OnBtnClick);
+    }
+
+    /// <summary>
+    /// Enter and sweep ask for the tower and floor type the 105301 reply reported; rank shows the
+    /// ranking panel, which asks for its list.
+    /// </summary>
+    private void OnBtnClick()
+    {
+        HKDarkTowerManager manager = HKSingletonInst<HKDarkTowerManager>.GetInstance();
+        UIButton btn = UIButton.current;
+        if (btn == this.enterBtn)
+        {
+            HKRequestManager.getInstance().RequestEnterTower((byte)manager.nowType, (byte)manager.nowTowerInfo.currentType);
+        }
+        else if (btn == this.sweepBtn)
+        {
+            HKRequestManager.getInstance().RequestDarkTowerSweep((byte)manager.nowType, (byte)manager.nowTowerInfo.currentType);
+        }
+        else if (btn == this.rankBtn)
+        {
+            this.ShowTargetUI(this.rank.gameObject);
+            this.rank.Init(this);
+        }
+    }
+
+    /// <summary>
+    /// Shows the tower's progress kept by HKDarkTowerManager: current floor / best floor.
+    /// </summary>
+    public void RefreshFloor()
+    {
+        HKDarkTowerInfo info = HKSingletonInst<HKDarkTowerManager>.GetInstance().nowTowerInfo;
+        this.floorLabel.text = info.currentFloor + "/" + info.maxFloor;
     }
 
     public void ShowMainUI()
