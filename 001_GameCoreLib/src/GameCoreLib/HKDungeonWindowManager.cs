@@ -38,6 +38,8 @@ namespace GameCoreLib
         public List<UILabel> m_messageList = new List<UILabel>();
 
         public HKTreaSureManager treasureManager;
+        public UIButton m_unlockButton; //开启地牢
+        public UIButton m_attackButton; //攻打匹配到的对手
 
         void Start()
         {
@@ -51,6 +53,9 @@ namespace GameCoreLib
             EventDelegate.Add(Button_Close.onClick, CloseLayer);
             // Assigned with = rather than +=, which replaces any handler already on this object.
             UIEventListener.Get(m_findPlayerButton).onClick = FindPlayer;
+            EventDelegate.Add(m_unlockButton.onClick, () => HKRequestManager.getInstance().DungeonUnlock());
+            EventDelegate.Add(m_attackButton.onClick, () => HKSingletonMonoBehaviour<HKDungeonNetData>.GetInstance()
+                .DungeonAttack(HKSingletonMonoBehaviour<HKDungeonNetData>.GetInstance().m_dungeonMatchData.m_enemyId, 0));
 
             treasureManager.treasureDefineList.Clear();
             treasureManager.treasureDefineList.Add(HKTreaSureDefine.TreaSureType.Gold);
@@ -81,6 +86,7 @@ namespace GameCoreLib
             HKSingletonMonoBehaviour<HKDungeonNetData>.GetInstance().m_changeingScene = false;
 
             OpenLayer("Menu");
+            RefreshUnlockButton();
             UpdateMessageLabel();
             UpdateRedPoint();
 
@@ -145,6 +151,14 @@ namespace GameCoreLib
             }
         }
 
+
+        /// <summary>
+        /// The unlock button shows while the dungeon has no level yet (not opened).
+        /// </summary>
+        public void RefreshUnlockButton()
+        {
+            m_unlockButton.gameObject.SetActive(HKSingletonMonoBehaviour<HKDungeonNetData>.GetInstance().m_dungeonDataMyself.m_HKDungeonBaseData.m_dungeonLevel == 0);
+        }
 
         private void GatherOfAll(GameObject _gameObject)
         {
