@@ -44,12 +44,14 @@ public partial class HKSDKUtils
     }
 
     /// <summary>
-    /// The SDK logged the account in: the game keeps its user id for login and pay requests.
+    /// The SDK logged the account in: the game keeps its user id for login and pay requests, and
+    /// logs that account in to the game server (the SDK's session token as its password).
     /// </summary>
     public void LoginSuccessfulCallback(string _userId)
     {
         HKApplicationEvent.sdkUserId = _userId;
         HKDebug.Log("HKSDKUtils : SDK login, user " + _userId, "g", "HKDEBUG");
+        HKRequestManager.getInstance().reqLoginAccount(_userId, ChannelLoginToken ?? string.Empty);
     }
 
     public void LoginFailedCallback(string _backStr)
@@ -77,25 +79,34 @@ public partial class HKSDKUtils
     }
 
     /// <summary>
-    /// Hands a pay order (json) to the SDK. No billing SDK is here, so the pay fails at once.
+    /// Hands a pay order (json) to the channel SDK through AndroidListenerSwitch (as C103207 does);
+    /// the SDK answers through the callbacks below.
     /// </summary>
     public void PaySDK(string _order)
     {
-        payFailedCallback("pay not available: " + _order);
+        HKSingletonMonoBehaviour<AndroidListenerSwitch>.GetInstance().SDKPay(_order);
     }
 
+    /// <summary>
+    /// The SDK took the payment: the wait ends and the recharge record is asked for again; what it
+    /// credits comes with the server's reply (C103201_RechargeInfoBack).
+    /// </summary>
     public void PaySuccessfulCallback(string _backStr)
     {
         HKDebug.Log("HKSDKUtils : pay done " + _backStr, "g", "HKDEBUG");
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
+        HKRequestManager.getInstance().reqRechargeInfo();
     }
 
     public void payFailedCallback(string _backStr)
     {
         HKDebug.Error("HKSDKUtils : pay failed " + _backStr, "HKDEBUG");
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
     }
 
     public void PayCancelCallback(string _backStr)
     {
         HKDebug.Log("HKSDKUtils : pay cancelled " + _backStr, "g", "HKDEBUG");
+        HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
     }
 }
