@@ -24,6 +24,7 @@ public class DataFileFixture
             Insert(c, 2, 5, null, null);
             Insert(c, 2, 9, "second row with id 2", null);
             JoinRows.Insert(c);
+            TeamRows.Insert(c);
         }
     }
 

@@ -99,4 +99,34 @@ public class TeamTests
         Manager.CloseWindow(HKUIDefine.WindowType.TeamListWindow);
         Teams.ExitTeam();
     }
+
+    [Fact]
+    public void TheNobleRiftListsItsBossesFromTheServersKillsAndSetsARemind()
+    {
+        InCity();
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.level = 30;
+        Link.Clear();
+        HKUIRiftNobleWindow window = Manager.OpenWindow<HKUIRiftNobleWindow>(HKUIDefine.WindowType.RiftNobleWindow);
+        Assert.Equal((byte)HKRiftDefine.RiftType.RiftNobleWin, Link.Expect(107101).ReadByte());
+
+        // The ogre was killed and comes back in 300 seconds; the lich is alive.
+        Link.Send(107101, (byte)HKRiftDefine.RiftType.RiftNobleWin, (short)1, 3101, 1200L, 300, (byte)0);
+        HKUIRiftTypeItem[] rows = window.grid.GetComponentsInChildren<HKUIRiftTypeItem>();
+        Assert.Equal(new[] { "Noble Ogre", "Noble Lich" }, System.Array.ConvertAll(rows, r => r.labelBossName.text));
+        Assert.True(rows[0].killedObj.activeSelf);
+        Assert.Equal(CommonTools.GetMinHoursBySecond(300), rows[0].labelBossState.text);
+        Assert.Equal("Wait to kill", rows[1].labelBossState.text);
+
+        // The killed ogre is shown first, with its damage; its remind is set.
+        Link.Frames(30);
+        Assert.Equal("1200", window.riftCommonUI.labelSecondInjury.text);
+        Link.Clear();
+        UICamera.Notify(window.riftCommonUI.btnSetRemind.gameObject, "OnClick", null);
+        Link.Request remind = Link.Expect(107103);
+        Assert.Equal(3101, remind.ReadInt());
+        Assert.Equal(1, remind.ReadByte());
+        Link.Send(107103, 3101, (byte)1);
+        Assert.True(window.riftCommonUI.spriteSetRemind.gameObject.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.RiftNobleWindow);
+    }
 }

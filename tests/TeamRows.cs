@@ -1,0 +1,18 @@
+using Microsoft.Data.Sqlite;
+
+// The table rows the team instance tests read, put in the data file by DataFileFixture.
+public static class TeamRows
+{
+    public static void Insert(SqliteConnection c)
+    {
+        JoinRows.Row(c, "liexi_boss_config", "id", 3101, "type", 3, "monster_model_id", 4911, "level_limit", 20, "ui_postion", "0#0#0", "ui_angle", "0#0#0");
+        JoinRows.Row(c, "liexi_boss_config", "id", 3102, "type", 3, "monster_model_id", 4912, "level_limit", 25, "ui_postion", "0#0#0", "ui_angle", "0#0#0");
+        JoinRows.Row(c, "monster_model", "id", 4911, "avatarid", "M_Ogre", "m_name_i18n", "Noble Ogre", "hp_max", 900);
+        JoinRows.Row(c, "monster_model", "id", 4912, "avatarid", "M_Lich", "m_name_i18n", "Noble Lich", "hp_max", 900);
+        JoinRows.Row(c, "shop_multi_type", "id", (int)HKMallDefine.MallType.Shikong, "treasure_icon_id", 1, "red_point_rule", 1000000);
+        JoinRows.Row(c, "recharge_shop", "id", 10, "name_i18n", "Life Card");
+        JoinRows.Row(c, "recharge_shop", "id", 11, "name_i18n", "God Card");
+        JoinRows.Row(c, "recharge_shop", "id", 12, "name_i18n", "Sniper Card");
+        JoinRows.Row(c, "game_param", "name", "lxlz_level_diff_value_vip", "value", "20");
+    }
+}
