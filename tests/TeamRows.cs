@@ -13,6 +13,8 @@ public static class TeamRows
         JoinRows.Row(c, "recharge_shop", "id", 10, "name_i18n", "Life Card");
         JoinRows.Row(c, "recharge_shop", "id", 11, "name_i18n", "God Card");
         JoinRows.Row(c, "recharge_shop", "id", 12, "name_i18n", "Sniper Card");
+        JoinRows.Row(c, "cbdg_task", "id", 6201, "type", 1, "items_id", "", "condition_type", 1, "num", 5);
+        JoinRows.Row(c, "cbdg_task", "id", 6202, "type", 1, "items_id", "", "condition_type", 1, "num", 3);
         JoinRows.Row(c, "game_param", "name", "lxlz_level_diff_value_vip", "value", "20");
     }
 }

@@ -129,4 +129,31 @@ public class TeamTests
         Assert.True(window.riftCommonUI.spriteSetRemind.gameObject.activeSelf);
         Manager.CloseWindow(HKUIDefine.WindowType.RiftNobleWindow);
     }
+
+    [Fact]
+    public void TheRuinsTasksListTheServersProgressAndClaimAReachedOne()
+    {
+        InCity();
+        Link.Clear();
+        HKUIRuinsTaskWindow window = Manager.OpenWindow<HKUIRuinsTaskWindow>(HKUIDefine.WindowType.RuinsTaskWindow);
+        window.m_wrap.item = Row<HKUIRuinsTaskItem>();
+        Assert.Equal(1, Link.Expect(106202).ReadByte());
+
+        // Task 6202 has 1 of 3 kills, task 6201 all 5: the reached one comes first.
+        Link.Send(106202, (byte)1, 2, 6202, (byte)0, 1, 6201, (byte)0, 7);
+        List<BaseListItem> rows = window.m_wrap.getItemList();
+        HKUIRuinsTaskItem first = (HKUIRuinsTaskItem)rows[0], second = (HKUIRuinsTaskItem)rows[1];
+        Assert.Contains("( 5/5 )", first.labelprogress.text);
+        Assert.Contains("( 1/3 )", second.labelprogress.text);
+
+        Link.Clear();
+        UICamera.Notify(first.btnReceive.gameObject, "OnClick", null);
+        Assert.Equal(6201, Link.Expect(106203).ReadInt());
+        Link.Send(106203, 6201);
+        // Claimed, task 6201 goes below the unclaimed one.
+        Assert.Contains("( 1/3 )", first.labelprogress.text);
+        Assert.True(second.AlreadyReceiveObj.activeSelf);
+        Assert.False(second.btnReceive.gameObject.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.RuinsTaskWindow);
+    }
 }
