@@ -156,4 +156,33 @@ public class TeamTests
         Assert.False(second.btnReceive.gameObject.activeSelf);
         Manager.CloseWindow(HKUIDefine.WindowType.RuinsTaskWindow);
     }
+
+    [Fact]
+    public void TheTeamSceneShowsTheDamageRankingAndItsExitLeavesTheTeam()
+    {
+        InCity();
+        // The hero made an Abyss team: it holds him alone, as its leader.
+        Link.Send(102802, (byte)HKTeamDefine.TeamType.BattleOfAbyss);
+        Assert.True(Teams.IsMyTeamLeader());
+        HKUITeamSceneWindow window = Manager.OpenWindow<HKUITeamSceneWindow>(HKUIDefine.WindowType.TeamSceneWindow);
+
+        // Bob's team leads the damage, the hero's comes second.
+        Link.Send(107109, 2, (byte)2, "Bob", 9000L, 0.6f, (byte)1, "Ann", 4000L, 0.3f, 2, 4000L, 0.3f, 0);
+        Assert.Equal("BobTeam", window.hurt.hurtRankItems[0].labelName.text);
+        Assert.Equal(CommonTools.ItemValueFormat(9000), window.hurt.hurtRankItems[0].labelHurt.text);
+        Assert.Equal("Ann", window.hurt.hurtRankItems[1].labelName.text);
+        Assert.Equal("2", window.hurt.myHurtItem.labelRankingNum.text);
+        // Slots past the list show only their rank.
+        Assert.Equal("3", window.hurt.hurtRankItems[2].labelRankingNum.text);
+
+        // The team tab shows the hero's team; its exit asks to leave.
+        UICamera.Notify(window.btnTeam.gameObject, "OnClick", null);
+        Assert.True(window.team.haveTeamObj.activeSelf);
+        Link.Clear();
+        UICamera.Notify(window.team.btnTeamExit.gameObject, "OnClick", null);
+        Link.Expect(102807);
+        Link.Send(102807, (byte)0, HeroId, HeroId, (byte)1);
+        Assert.False(Teams.IsHaveTeam());
+        Manager.CloseWindow(HKUIDefine.WindowType.TeamSceneWindow);
+    }
 }
