@@ -185,4 +185,21 @@ public class TeamTests
         Assert.False(Teams.IsHaveTeam());
         Manager.CloseWindow(HKUIDefine.WindowType.TeamSceneWindow);
     }
+
+    [Fact]
+    public void TheAbyssFightShowsBothCampsCoresAndKillsFromTheServer()
+    {
+        InCity();
+        HKBattleOfAbyssFightUIWindow window = Manager.OpenWindow<HKBattleOfAbyssFightUIWindow>(HKUIDefine.WindowType.BattleOfAbyssFightUIWindow);
+        byte mine = (byte)HKScene_BattleOfAbyss.campType, theirs = (byte)(HKScene_BattleOfAbyss.campType + 1);
+
+        Link.Send(107804, mine, 4);
+        Link.Send(107804, theirs, 9);
+        Assert.Equal("My killing: 4", window.killNumLabel_1.text);
+        Assert.Equal("Enemy's Killing: 9", window.killNumLabel_2.text);
+
+        Link.Send(107802, theirs, 0.25f);
+        Assert.Equal(0.25f, window.coreHpBar_2.value);
+        Manager.CloseWindow(HKUIDefine.WindowType.BattleOfAbyssFightUIWindow);
+    }
 }
