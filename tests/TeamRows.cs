@@ -15,6 +15,8 @@ public static class TeamRows
         JoinRows.Row(c, "recharge_shop", "id", 12, "name_i18n", "Sniper Card");
         JoinRows.Row(c, "cbdg_task", "id", 6201, "type", 1, "items_id", "", "condition_type", 1, "num", 5);
         JoinRows.Row(c, "cbdg_task", "id", 6202, "type", 1, "items_id", "", "condition_type", 1, "num", 3);
+        JoinRows.Row(c, "monster_model", "id", 4921, "avatarid", "M_Titan", "m_name_i18n", "Frost Titan", "hp_max", 90000);
+        JoinRows.Row(c, "monster_model", "id", 4922, "avatarid", "M_Wyrm", "m_name_i18n", "Ember Wyrm", "hp_max", 90000);
         JoinRows.Row(c, "game_param", "name", "lxlz_level_diff_value_vip", "value", "20");
     }
 }

@@ -202,4 +202,26 @@ public class TeamTests
         Assert.Equal(0.25f, window.coreHpBar_2.value);
         Manager.CloseWindow(HKUIDefine.WindowType.BattleOfAbyssFightUIWindow);
     }
+
+    [Fact]
+    public void TheWorldBossWindowShowsTheServersBossesAndAsksToEnter()
+    {
+        InCity();
+        Link.Clear();
+        HKUIWorldBossWindow window = Manager.OpenWindow<HKUIWorldBossWindow>(HKUIDefine.WindowType.WorldBossWindow);
+        Link.Expect(102902);
+
+        // Today the titan, tomorrow the wyrm; 2 entries left, a revive costs 30 diamonds.
+        Link.Send(102902, 4921, 4922, (byte)2, (byte)2, (byte)1, 10, 30, (byte)2, 601, 602);
+        Assert.Equal("Frost Titan", window.labelBossName.text);
+        Assert.Equal("Ember Wyrm", window.labelNextBossName.text);
+        Assert.Equal("2", window.labelEnterTimes.text);
+        Assert.Equal(30, HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().RebornNeedDamon);
+        Assert.Equal(new List<int> { 601, 602 }, HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().Data.DropsItems);
+
+        Link.Clear();
+        UICamera.Notify(window.btnEnter.gameObject, "OnClick", null);
+        Link.Expect(102901);
+        Manager.CloseWindow(HKUIDefine.WindowType.WorldBossWindow);
+    }
 }
