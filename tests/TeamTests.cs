@@ -224,4 +224,29 @@ public class TeamTests
         Link.Expect(102901);
         Manager.CloseWindow(HKUIDefine.WindowType.WorldBossWindow);
     }
+
+    [Fact]
+    public void TheTreasureHuntHubShowsItsCardsAndACardOpensItsWindow()
+    {
+        InCity();
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.level = 30;
+        // The hub's group as its prefab holds it: the ruins and the infernal rift.
+        DuoBaoWindow hub = Manager.OpenWindow<DuoBaoWindow>(HKUIDefine.WindowType.DuoBaoWindow);
+        hub.ModulGroups = new[] { new DuoBaoWindow.Group { Systems = new[] { HKModuleDefine.moduleType.RiftInfernal, HKModuleDefine.moduleType.Ruins } } };
+
+        // The DuoBao module's way opens the hub through its manager.
+        HKSingletonMonoBehaviour<HKModulesOpenWindowManager>.GetInstance().JumpToModulesById((int)HKModuleDefine.moduleType.DuoBao);
+        HKUIOtherSystemCard[] cards = hub.CardRoot.GetComponentsInChildren<HKUIOtherSystemCard>();
+        Assert.Equal(new[] { "Infernal Rift", "Ruins" }, System.Array.ConvertAll(cards, c => c.NameUiLabel.text));
+        // The hero (level 30) has not unlocked the ruins (level 50).
+        Assert.False(cards[0].LockUnit.gameObject.activeSelf);
+        Assert.True(cards[1].LockUnit.gameObject.activeSelf);
+
+        Link.Clear();
+        UICamera.Notify(cards[0].gameObject, "OnClick", null);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RiftInfernalWindow));
+        Assert.Equal((byte)HKRiftDefine.RiftType.RiftInfernalWin, Link.Expect(107101).ReadByte());
+        Manager.CloseWindow(HKUIDefine.WindowType.RiftInfernalWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.DuoBaoWindow);
+    }
 }
