@@ -249,4 +249,35 @@ public class TeamTests
         Manager.CloseWindow(HKUIDefine.WindowType.RiftInfernalWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.DuoBaoWindow);
     }
+
+    [Fact]
+    public void TheTeamWindowShowsWhoJoinsAndRecruitsInTheWorldOnlyWithAText()
+    {
+        InCity();
+        Link.Send(102802, (byte)HKTeamDefine.TeamType.BattleOfAbyss);
+        HKUITeamInfoWindow window = Manager.OpenWindow<HKUITeamInfoWindow>(HKUIDefine.WindowType.TeamInfoWindow);
+        Assert.Equal("Abyss", window.labelTarget.text);
+        Assert.Equal("Ann", window.teamPlayerItems[0].labelName.text);
+        Assert.True(window.teamPlayerItems[0].leaderIcon.activeSelf);
+
+        // Bob joins the team: he takes the second slot.
+        Link.Send(102807, Join(new object[] { (byte)1 }, Member(78, "Bob", 33)));
+        Assert.Equal("Bob", window.teamPlayerItems[1].labelName.text);
+        Assert.Equal("Lv.33", window.teamPlayerItems[1].labelLevel.text);
+        Assert.Equal(2, Teams.GetMyTeamPlayserNum());
+
+        // The recruit tip offers the target's text; a blank text is refused, a text goes out.
+        UICamera.Notify(window.btnbattleOfAbyssWorldSend.gameObject, "OnClick", null);
+        Assert.Equal("Recruit partners, fight against Abyss!", window.worldSendTip.inputName.value);
+        window.worldSendTip.inputName.value = "   ";
+        Link.Clear();
+        UICamera.Notify(window.worldSendTip.btnSend.gameObject, "OnClick", null);
+        Assert.False(Link.Sent(102811));
+        window.worldSendTip.inputName.value = "Two more for the Abyss";
+        UICamera.Notify(window.worldSendTip.btnSend.gameObject, "OnClick", null);
+        Assert.Equal("Two more for the Abyss", Link.Expect(102811).ReadString());
+
+        Manager.CloseWindow(HKUIDefine.WindowType.TeamInfoWindow);
+        Teams.ExitTeam();
+    }
 }
