@@ -280,4 +280,56 @@ public class TeamTests
         Manager.CloseWindow(HKUIDefine.WindowType.TeamInfoWindow);
         Teams.ExitTeam();
     }
+
+    [Fact]
+    public void LeadershipPassesOnlyOnAQuitAndTheHeroExpelledLosesHisTeam()
+    {
+        InCity();
+        Link.Send(102803, Join(new object[] { (byte)HKTeamDefine.TeamType.BattleOfAbyss, 77, (byte)3 }, Member(77, "Bob", 30), Member(HeroId, "Ann", 12), Member(79, "Cid", 20)));
+        // Cid is expelled: Bob still leads.
+        Link.Send(102807, (byte)0, 79, HeroId, (byte)2);
+        Assert.Equal(new[] { "Bob", "Ann" }, Teams.GetMyTeamPlayers().ConvertAll(p => p.playerAvtarVo.name_i18n));
+        Assert.True(Teams.GetSpriteIdForMyTeam(77).isLeader);
+        // The hero is expelled: he has no team any more.
+        Link.Send(102807, (byte)0, HeroId, 77, (byte)2);
+        Assert.False(Teams.IsHaveTeam());
+    }
+
+    [Fact]
+    public void TheRiftTasksReplyKeepsEachKindsKillsClaimsAndEntries()
+    {
+        InCity();
+        HKRiftDataManager rifts = HKSingletonMonoBehaviour<HKRiftDataManager>.GetInstance();
+        Link.Send(107107, (byte)2, (byte)1, 3, 10, 400, (byte)3, 1, 2, 50, (short)2, 8001, 8002, (byte)2, (byte)1, 4, (byte)3, 1);
+        Assert.Equal(3, rifts.GetTaskData(HKRiftDefine.RiftType.RiftWin).dayKilledNum);
+        Assert.Equal(400, rifts.GetTaskData(HKRiftDefine.RiftType.RiftWin).allLeijiNum);
+        Assert.Equal(2, rifts.GetTaskData(HKRiftDefine.RiftType.RiftNobleWin).personalLeijiNum);
+        Assert.Equal(4, rifts.GetEnterNum(HKRiftDefine.RiftType.RiftWin));
+        Assert.Equal(1, rifts.GetEnterNum(HKRiftDefine.RiftType.RiftNobleWin));
+        // A kill-count change replaces the counts of its kind alone.
+        Link.Send(107110, (byte)1, 5, 11, 402);
+        Assert.Equal(5, rifts.GetTaskData(HKRiftDefine.RiftType.RiftWin).dayKilledNum);
+        Assert.Equal(2, rifts.GetTaskData(HKRiftDefine.RiftType.RiftNobleWin).personalLeijiNum);
+    }
+
+    [Fact]
+    public void AKillLogOfAnotherBossIsDroppedAndTheShownBossesLogIsNewestFirst()
+    {
+        InCity();
+        HKUIRiftWinTip tip = Manager.OpenWindow<HKUIRiftWinTip>(HKUIDefine.WindowType.RiftWinTip);
+        // The kill log panel as the prefab holds it (the blank one is the base panel).
+        HKUIRiftKilledLogTip log = Resources.Load<HKUIRiftKilledLogTip>("HKUI/Item/HKUIRiftKilledLogTip");
+        log.m_wrap.item = Row<HKUIRiftKilledLogTipItem>();
+        tip.killedLogTip = log;
+        Link.Clear();
+        tip.SetData(HKRiftDefine.RiftType.RiftNobleWin, HKRiftDefine.RiftWinTipType.killedLogTip, 3101);
+        Assert.Equal(3101, Link.Expect(107104).ReadInt());
+        Link.Send(107104, 3102, (short)1, 100L, "Eve", (byte)0);
+        Assert.Empty(log.m_wrap.getItemList());
+        Link.Send(107104, 3101, (short)2, 100L, "Bob", (byte)0, 300L, "Cid", (byte)1, 601);
+        List<object> shown = log.m_wrap.GetDataList();
+        Assert.Equal(new[] { "Cid", "Bob" }, shown.ConvertAll(o => ((HKUIRiftKilledLogTipItemModel)o).name));
+        Assert.Equal(new List<int> { 601 }, ((HKUIRiftKilledLogTipItemModel)shown[0]).rewardItems);
+        Manager.CloseWindow(HKUIDefine.WindowType.RiftWinTip);
+    }
 }
