@@ -332,4 +332,24 @@ public class TeamTests
         Assert.Equal(new List<int> { 601 }, ((HKUIRiftKilledLogTipItemModel)shown[0]).rewardItems);
         Manager.CloseWindow(HKUIDefine.WindowType.RiftWinTip);
     }
+
+    [Fact]
+    public void TheShenyunStageTimeAndGreedRepliesReachTheRankingPanel()
+    {
+        InCity();
+        HKUISceneRankingWindow window = Manager.OpenWindow<HKUISceneRankingWindow>(HKUIDefine.WindowType.SceneRankingWindow);
+        HKLandOfGodManager land = HKSingletonInst<HKLandOfGodManager>.GetInstance();
+        // Stage 2 runs 90 seconds, the grade is A.
+        Link.Send(107305, (byte)2, 90, (byte)2);
+        Assert.Equal(2, land.nowEvaluate);
+        Assert.Equal(90, land.time);
+        Assert.Equal(string.Format(HKI18NDefine.WB_RankingWindow_Tips, 90, "A"), window.l_DaoJiShi.text);
+
+        // Two greed effects left, then none.
+        Link.Send(107304, (byte)2);
+        Assert.Equal(string.Format(HKI18NDefine.LandOfGodTip7, 2, HKGameParam.tlys_effect_count), window.des.text);
+        Link.Send(107304, (byte)0);
+        Assert.Equal(HKI18NDefine.LandOfGodTip6, window.des.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.SceneRankingWindow);
+    }
 }
