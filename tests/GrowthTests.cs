@@ -13,20 +13,11 @@ public class GrowthTests
         get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
     }
 
-    // Until RunningGame.InCity() is in main: the running game at its login state, the server end
-    // connected, and a hero entered as the join reply would enter it.
+    /// <summary>The running game with the hero in the main city; gives the hero.</summary>
     public static HKHeroL InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
-        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
-        if (sprites.Hero == null)
-        {
-            HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 77, level = 30, HP = 500, hp_max = 500, gold = 100000 });
-            HKSpriteManager.heroId = 77;
-            sprites.HeroEnterMap(Vector3.zero);
-        }
-        return sprites.Hero;
+        RunningGame.InCity();
+        return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
     }
 
     private static void Click(Component _button)
