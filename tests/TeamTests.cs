@@ -7,7 +7,10 @@ using Xunit;
 [Collection("data")]
 public class TeamTests
 {
-    private const int HeroId = 9101;
+    private static int HeroId
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.id; }
+    }
 
     private static HKUIManager Manager
     {
@@ -23,15 +26,7 @@ public class TeamTests
     // connected, a hero entered.
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
-        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
-        if (sprites.Hero == null)
-        {
-            HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = HeroId, m_name_i18n = "Ann", HP = 500, hp_max = 500 });
-            HKSpriteManager.heroId = HeroId;
-            sprites.HeroEnterMap(Vector3.zero);
-        }
+        RunningGame.InCity();
     }
 
     private static object[] Member(int id, string name, int level)
