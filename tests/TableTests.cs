@@ -29,6 +29,10 @@ public class DataFileFixture
             JoinRows.Row(c, "occupation", "id", 100, "sex", 0, "name_i18n", "Shadow", "profile_i18n", "Daggers");
             JoinRows.Row(c, "occupation", "id", 101, "sex", 1, "name_i18n", "Wizard", "profile_i18n", "Spells");
             ItemRows.Insert(c);
+            GrowthRows.Insert(c);
+            SocialTests.AddRows(c);
+            CommerceTests.AddRows(c);
+            TeamRows.Insert(c);
         }
     }
 
