@@ -21,14 +21,14 @@ public class UIManagerTests
     {
         InGame();
         Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
-        Manager.OpenWindow(HKUIDefine.WindowType.WingWindow);
+        Manager.OpenWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
         Manager.OpenWindow(HKUIDefine.WindowType.RankSevenWindow);
         List<HKUIDefine.WindowType> open = Manager.GetActiveWindows();
         Assert.True(open.IndexOf(HKUIDefine.WindowType.VaultWindow) < open.IndexOf(HKUIDefine.WindowType.RankSevenWindow));
 
-        Manager.closeAllWindow(new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.WingWindow });
+        Manager.closeAllWindow(new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.SoulWeakenInfoWindow });
 
-        Assert.Equal(new[] { HKUIDefine.WindowType.WingWindow }, Manager.GetActiveWindows());
+        Assert.Equal(new[] { HKUIDefine.WindowType.SoulWeakenInfoWindow }, Manager.GetActiveWindows());
         Manager.closeAllWindow();
         Assert.Empty(Manager.GetActiveWindows());
     }
@@ -52,14 +52,14 @@ public class UIManagerTests
         InGame();
         Manager.closeAllWindow();
         Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
-        Manager.AddReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.WingWindow, HKUIDefine.WindowType.RankSevenWindow });
+        Manager.AddReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.SoulWeakenInfoWindow, HKUIDefine.WindowType.RankSevenWindow });
         Manager.RemoveReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.RankSevenWindow });
 
         Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
-        Assert.Equal(new[] { HKUIDefine.WindowType.WingWindow }, Manager.GetActiveWindows());
+        Assert.Equal(new[] { HKUIDefine.WindowType.SoulWeakenInfoWindow }, Manager.GetActiveWindows());
 
         Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
-        Manager.CloseWindow(HKUIDefine.WindowType.WingWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
         Assert.Empty(Manager.GetActiveWindows());
     }

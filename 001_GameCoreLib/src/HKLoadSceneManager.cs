@@ -340,25 +340,24 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
 
     /// <summary>
     /// Back to the main city from a stage or an activity scene (event 1123, with the window to
-    /// open there or null): the server is told (reqinstanceGoCity), the city loads, and the window
-    /// opens once the city is entered. The position sent (the hero's, where it leaves) and the type
-    /// byte (0) are guesses: the code names neither.
+    /// open there or null): the server is told (reqinstanceGoCity), its answer loads the city
+    /// (C101105_InstanceGoCity_Back), and the window opens once the city is entered. The position
+    /// sent (the hero's, where it leaves) and the type byte (0) are guesses: the code names neither.
     /// </summary>
     private void ReturnCity(object _openWindow)
     {
         HKUIDefine.WindowType window = null == _openWindow ? HKUIDefine.WindowType.None : (HKUIDefine.WindowType)_openWindow;
         HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
         HKRequestManager.getInstance().reqinstanceGoCity(null != hero ? hero.HKTransform.position : Vector3.zero, default(HKInstanceToCityOpenWinDefine.type), (int)window);
-        LoadSceneAsyncByName("HKScene_MainCity");
         if (window != HKUIDefine.WindowType.None)
         {
-            StartCoroutine(OpenWhenLoaded(window));
+            StartCoroutine(OpenInCity(window));
         }
     }
 
-    private System.Collections.IEnumerator OpenWhenLoaded(HKUIDefine.WindowType _window)
+    private System.Collections.IEnumerator OpenInCity(HKUIDefine.WindowType _window)
     {
-        while (!string.IsNullOrEmpty(nextSceneName))
+        while (GameCoreLib.Main.currentSceneName != "HKScene_MainCity" || !string.IsNullOrEmpty(nextSceneName))
         {
             yield return null;
         }
