@@ -1,0 +1,30 @@
+using UnityEngine;
+using Xunit;
+
+// The numbered events (HKEventSystem) that the jobs broadcast reach the classes that act on them.
+[Collection("data")]
+public class NumberedEventTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    [Fact]
+    public void AClickOnACardOfTheExplorationHubOpensItsModule()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        // The modules of the hub's cards are the prefab's: the first two cards, the vault and the seven-day ranking.
+        HKMiJingTanXianWindow prefab = Resources.Load<HKMiJingTanXianWindow>("HKUI/Prefab/HKMiJingTanXianWindow");
+        prefab.elementModuleList.AddRange(new[] { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven });
+        Manager.closeAllWindow();
+        HKMiJingTanXianWindow hub = Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
+        Link.Frames(2);
+
+        UICamera.Notify(hub.elementList[1], "OnClick", null);
+
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RankSevenWindow));
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.VaultWindow));
+        Manager.closeAllWindow();
+    }
+}
