@@ -35,6 +35,8 @@ public class CommerceTests
         JoinRows.Row(c, "item_model", "id", 9001, "name_i18n", "Elixir", "grade", 2, "kind", 1, "des_i18n", "Heals");
         JoinRows.Row(c, "recharge_shop", "id", 601, "view_order", 1, "rmb", 6f, "diamond", 60);
         JoinRows.Row(c, "recharge_shop", "id", 602, "view_order", 2, "rmb", 30f, "diamond", 300);
+        JoinRows.Row(c, "recharge_addup_hefu", "id", 801, "type", 1, "open_round", 2, "value", 300f, "reward_items", "9001#3", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
+        JoinRows.Row(c, "recharge_addup_hefu", "id", 802, "type", 1, "open_round", 2, "value", 100f, "reward_items", "9001#1", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
         JoinRows.Row(c, "super_rights", "id", 1, "name_i18n", "Silver", "recharge_id", 601);
         JoinRows.Row(c, "super_rights", "id", 4, "name_i18n", "Star", "recharge_id", 604, "first_reward", "9001#1");
     }
@@ -172,5 +174,56 @@ public class CommerceTests
         Assert.False(Offer(window, 601).icon.gameObject.activeSelf);
         Assert.True(Offer(window, 602).icon.gameObject.activeSelf);
         Ui.CloseWindow(HKUIDefine.WindowType.RechargeWindow);
+    }
+
+    [Fact]
+    public void J081_TheDailyRechargeRepliesSetWhatCanBeClaimed()
+    {
+        InCity();
+        HKDailyRechargeDataManager daily = HKSingletonMonoBehaviour<HKDailyRechargeDataManager>.GetInstance();
+        // Round 2, day 3: nothing paid today, so nothing to claim; paid 6, it can be claimed; the
+        // claim reply (type 1) marks it claimed.
+        Link.Send(103213, 2, 3, 0, 0f);
+        Assert.Equal(0, daily.DailyRechargeReceived);
+        Assert.Equal(3, daily.DailyRechargeDay);
+        Link.Send(103213, 2, 3, 0, 6f);
+        Assert.Equal(2, daily.DailyRechargeReceived);
+        Link.Send(103213, 2, 3, 1, 6f);
+        Assert.Equal(1, daily.DailyRechargeReceived);
+
+        // The treasure: 100 seconds left and 4 entries; joining raises the entries.
+        Link.Send(103215, 1, 5, 100, 4);
+        Assert.Equal(4, daily.RechargeTreasuerAllNum);
+        Assert.InRange(daily.GetNowCountDown(), 99, 100);
+        Link.Send(103214, 5);
+        Assert.Equal(5, daily.RechargeTreasuerAllNum);
+    }
+
+    [Fact]
+    public void J083_AMergeServerRechargeTierIsClaimedAndShownClaimed()
+    {
+        InCity();
+        // The merge-server activities: cumulative recharge (type 3) open, round 2.
+        Link.Send(109102, (byte)1, 3, (byte)1, 0, "", "", 2);
+        HKHeFuHuoDongDataManager hefu = HKSingletonMonoBehaviour<HKHeFuHuoDongDataManager>.GetInstance();
+        Assert.Equal(new[] { 802, 801 }, hefu.leiChongList.ConvertAll(v => v.id).ToArray());
+
+        HeFuLeiChongWindow window = Ui.OpenWindow<HeFuLeiChongWindow>(HKUIDefine.WindowType.HeFuLeiChongWindow);
+        // The 100 tier reached (the server's progress).
+        hefu.GetRechargeAddupById(802).state = HKHeFuRechargeAddUpVo.ProgressState.Completed;
+        window.ShowLeiChong();
+        Link.Frames(1);
+        HKHeFuAddUpItem reached = window.itemPrefab.GetComponent<HKHeFuAddUpItem>();
+        Assert.Equal(802, reached.vo.id);
+        Assert.True(reached.getBtn.gameObject.activeSelf);
+
+        Click(reached.getBtn);
+        Assert.Equal(802, Link.Expect(108107).ReadInt());
+        Link.Send(108107, 802, (byte)2);
+        Assert.Equal(HKHeFuRechargeAddUpVo.ProgressState.Finished, hefu.GetRechargeAddupById(802).state);
+        Assert.False(reached.getBtn.gameObject.activeSelf);
+        Assert.True(reached.finishedGo.activeSelf);
+
+        Ui.CloseWindow(HKUIDefine.WindowType.HeFuLeiChongWindow);
     }
 }
