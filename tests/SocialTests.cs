@@ -96,6 +96,7 @@ public class SocialTests
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
         JoinRows.Row(c, "guild_up", "level", 1, "max_member_number", 30, "next_level_exp", 100);
+        JoinRows.Row(c, "guild_red_model", "id", 1, "title_1_i18n", "Level-up envelope");
     }
 
     [Fact]
@@ -166,5 +167,51 @@ public class SocialTests
         Ui.OpenWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
         Link.Expect(104301);
         Ui.CloseWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+    }
+
+    [Fact]
+    public void J073_TheGuildsRedEnvelopesAreListedAndOneIsOpened()
+    {
+        InCity();
+        // Envelope 5 still has diamonds to hand out, envelope 6 is all handed out (state 2).
+        Link.Send(104901, (byte)2, 5, (short)1, "Ann", 0, (byte)1, 6, (short)1, "Bo", 0, (byte)2);
+        HKGuildRedEnvelopeWindow window = Ui.OpenWindow<HKGuildRedEnvelopeWindow>(HKUIDefine.WindowType.GuildRedEnvelopeWindow);
+        HKGuildRedEnvelopeItem open = Envelope(window, 5);
+        HKGuildRedEnvelopeItem done = Envelope(window, 6);
+        Assert.Equal("Ann", open.player_name_label.text);
+        Assert.Equal("Level-up envelope", open.param_label.text);
+        Assert.True(open.openMarkGo.activeSelf);
+        Assert.True(done.noneMarkGo.activeSelf);
+
+        // One handed out asks nothing; the other is opened and shows what it gave.
+        open.OnItemClick(done);
+        Assert.False(Link.Sent(104902));
+        open.OnItemClick(open);
+        Assert.Equal(5, Link.Expect(104902).ReadInt());
+        Link.Send(104903, 5, 88);
+        Assert.True(open.diamond_label.gameObject.activeSelf);
+        Assert.Contains("88", open.diamond_label.text);
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildRedEnvelopeWindow);
+    }
+
+    private static HKGuildRedEnvelopeItem Envelope(HKGuildRedEnvelopeWindow window, int id)
+    {
+        foreach (HKGuildRedEnvelopeItem item in window.GetComponentsInChildren<HKGuildRedEnvelopeItem>())
+        {
+            if (item.gameObject.activeSelf && item.voData != null && item.voData.id == id) return item;
+        }
+        return null;
+    }
+
+    [Fact]
+    public void J074_J075_TheGuildBossAndGuildWarWindowsAskForTheirState()
+    {
+        InCity();
+        Ui.OpenWindow(HKUIDefine.WindowType.GuildBossWindow);
+        Link.Expect(106903);
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildBossWindow);
+        Ui.OpenWindow(HKUIDefine.WindowType.GuildFightWindow);
+        Link.Expect(109801);
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildFightWindow);
     }
 }

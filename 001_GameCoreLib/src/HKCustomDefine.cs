@@ -18,10 +18,11 @@ public class HKCustomDefine
         Turned_Skill
     }
 
-    /// <summary>Read from the server as a byte; only 派完 (all handed out) is named by the code.</summary>
+    /// <summary>Read from the server as a byte; only 派完 (all handed out) is named by the code, as
+    /// the state 2 that C_104907 sets (HKGuildNetData.RedEnvelopeStateChange(id, 2)).</summary>
     public enum 公会红包状态
     {
-        派完
+        派完 = 2
     }
 
     public enum 宝箱类型
