@@ -32,6 +32,7 @@ public class DataFileFixture
             GrowthRows.Insert(c);
             SocialTests.AddRows(c);
             PvpTests.AddRows(c);
+            InstanceTests.AddRows(c);
         }
     }
 
