@@ -33,6 +33,8 @@ public class DataFileFixture
             SocialTests.AddRows(c);
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
+            PvpTests.AddRows(c);
+            InstanceTests.AddRows(c);
         }
     }
 
