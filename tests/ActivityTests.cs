@@ -16,8 +16,7 @@ public class ActivityTests
 
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
     }
 
     [Fact]

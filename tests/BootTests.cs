@@ -70,6 +70,7 @@ public static class RunningGame
     public static void InCity()
     {
         Assert.True(city.Value);
+        Link.Connect();
     }
 
     /// <summary>The login panel: the account "tester", the login button clicked as the host clicks.</summary>

@@ -17,8 +17,7 @@ public class CommerceTests
     // and the server end connected).
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
         Link.Clear();
     }
 

@@ -15,8 +15,7 @@ public class MonsterTests
     // Until RunningGame.InCity() is in main: the running game at its login state, the server end connected.
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
     }
 
     [Fact]

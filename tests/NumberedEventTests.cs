@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -13,12 +14,14 @@ public class NumberedEventTests
     [Fact]
     public void AClickOnACardOfTheExplorationHubOpensItsModule()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        RunningGame.InCity();
         // The modules of the hub's cards are the prefab's: the first two cards, the vault and the seven-day ranking.
-        HKMiJingTanXianWindow prefab = Resources.Load<HKMiJingTanXianWindow>("HKUI/Prefab/HKMiJingTanXianWindow");
-        prefab.elementModuleList.AddRange(new[] { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven });
+        HKMiJingTanXianWindow hub = Manager.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow, true);
+        hub.elementModuleList = new List<HKModuleDefine.moduleType> { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven };
+        hub.elementList = hub.elementList.GetRange(0, 2);
+        hub.lockLabelList = hub.lockLabelList.GetRange(0, 2);
         Manager.closeAllWindow();
-        HKMiJingTanXianWindow hub = Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
+        Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
         Link.Frames(2);
 
         UICamera.Notify(hub.elementList[1], "OnClick", null);

@@ -14,8 +14,7 @@ public class WelfareTests
 
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
     }
 
     [Fact]
