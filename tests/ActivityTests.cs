@@ -16,8 +16,7 @@ public class ActivityTests
 
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
     }
 
     [Fact]
@@ -47,6 +46,125 @@ public class ActivityTests
         Assert.True(HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().SingleTabDataDict[902].isComplete);
         Assert.Equal(new[] { "4/10", "5/5" }, Children(window.rewardGrid).Select(r => r.GetComponentInChildren<UILabel>().text));
         Manager.CloseWindow(HKUIDefine.WindowType.ActivityWindow);
+    }
+
+    [Fact]
+    public void TheCarnivalWindowOpensOnItsDayAndATabClickSelectsAnother()
+    {
+        InCity();
+        HKCarnivalWindow window = Manager.OpenWindow<HKCarnivalWindow>(HKUIDefine.WindowType.CarnivalWindow);
+        Assert.Equal(Enumerable.Range(1, 7), window.cacheMainTabList.Take(7).Select(t => t.Data));
+        Assert.True(window.cacheMainTabList[1].selectBg.enabled);
+        Assert.Equal(Color.black, window.cacheMainTabList[2].normalBg.color);
+
+        UICamera.Notify(window.cacheMainTabList[0].gameObject, "OnClick", null);
+        Assert.True(window.cacheMainTabList[0].selectBg.enabled);
+        Assert.False(window.cacheMainTabList[1].selectBg.enabled);
+        Manager.CloseWindow(HKUIDefine.WindowType.CarnivalWindow);
+    }
+
+    [Fact]
+    public void TheSevenDayRankingWindowListsTheRankingsAndClaimsAReward()
+    {
+        InCity();
+        HKServerOpenRankManager ranks = HKServerOpenRankManager.GetInstance();
+        ranks.OpenRankDic[71] = new table_server_open_rank { id = 71, order_id = 2, name_i18n = "Level" };
+        ranks.OpenRankDic[72] = new table_server_open_rank { id = 72, order_id = 1, name_i18n = "Stage" };
+        HKServerOpenRankRewardManager.GetInstance().OpenRankRewardDic[72] = new List<table_server_open_rank_reward>
+        {
+            new table_server_open_rank_reward { id = 7201, activity_rank_id = 72, rank_min = 1, rank_max = 1 },
+            new table_server_open_rank_reward { id = 7202, activity_rank_id = 72, rank_min = 2, rank_max = 3 },
+        };
+        HKUIRankSevenWindow shell = Manager.GetWindow<HKUIRankSevenWindow>(HKUIDefine.WindowType.RankSevenWindow, true);
+        shell.menuContent.item = Resources.Load<HKUIRankSevenMenuItem>("HKUI/Item/HKUIRankSevenMenuItem");
+        shell.rewardContent.item = Resources.Load<HKUIRankSevenRewardItem>("HKUI/Item/HKUIRankSevenRewardItem");
+        Link.Clear();
+        HKUIRankSevenWindow window = Manager.OpenWindow<HKUIRankSevenWindow>(HKUIDefine.WindowType.RankSevenWindow);
+        Assert.Equal(72, Link.Expect(108502).ReadInt());
+        Assert.Equal(new object[] { ranks.OpenRankDic[72], ranks.OpenRankDic[71] }, window.menuContent.GetDataList());
+        Assert.Equal(2, window.rewardContent.GetDataList().Count);
+
+        Link.Send(108502, 72, 3600, (short)2, 7201, 1, 7202, 0);
+        HKRankSevenNetData data = HKSingletonMonoBehaviour<HKRankSevenNetData>.GetInstance();
+        Assert.Equal(3600, data.m_rankDataDic[72]);
+        Assert.True(data.CanGetRewardByRankType(72));
+        Assert.Equal(CommonTools.GetDayHourMinuteBySecond(3600), window.surplusTimeLabel.text);
+
+        // The claimed reward is not asked for again; the claimable one is.
+        List<BaseListItem> rows = window.rewardContent.getItemList();
+        Link.Clear();
+        window.rewardContent.onItemClick(rows[0]);
+        window.rewardContent.onItemClick(rows[1]);
+        Assert.Equal(7202, Link.Expect(108503).ReadInt());
+        Assert.False(Link.Sent(108503));
+        Link.Send(108503, 7202, 1);
+        Assert.False(data.CanGetRewardByRankType(72));
+        Manager.CloseWindow(HKUIDefine.WindowType.RankSevenWindow);
+    }
+
+    [Fact]
+    public void TheLuckyDrawSpinsToThePrizeTheServerDrewAndSaysWhenItStops()
+    {
+        InCity();
+        HKLotteryLuckyManager lucky = HKLotteryLuckyManager.GetInstance();
+        lucky.stepData[1] = new List<table_lottery_lucky>
+        {
+            new table_lottery_lucky { id = 9201, lottery_count = 1, diamond = 10 },
+            new table_lottery_lucky { id = 9202, lottery_count = 1, diamond = 20 },
+        };
+        HKWonderfulActivityDataManager.GetInstance().ChouJiang_Count = 0;
+        List<HKChouJiangItem> slots = Manager.GetWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow, true).itemList;
+        slots.RemoveRange(2, slots.Count - 2);
+        HKXingYunChouJiangWindow window = Manager.OpenWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
+        Assert.Equal(new[] { 9201, 9202 }, window.itemList.Select(i => i.model.id));
+
+        Link.Clear();
+        UICamera.Notify(window.getBtn.gameObject, "OnClick", null);
+        Link.Expect(108802);
+        Link.Send(108802, 9202, 1);
+        Assert.Equal(1, HKWonderfulActivityDataManager.GetInstance().ChouJiang_Random_Index);
+        Link.Expect(108803, 300);
+        Assert.True(window.rewardUI.activeSelf);
+        Assert.Equal("20", window.rewardDiamondLabel.text);
+        // The last step drawn, the draw button is hidden.
+        Assert.False(window.getBtn.gameObject.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
+        lucky.stepData.Remove(1);
+    }
+
+    [Fact]
+    public void TheFestivalWindowNamesItsTabsAndItsFireworksAreBoughtThroughTheBuyTip()
+    {
+        InCity();
+        const int fest = 93;
+        ActivityFestivalGiftbagManager.GetInstance().Datas[fest] = new table_activity_festival_giftbag { activity_festival_id = fest, name_i18n = "Pack", limit_diamond = 5 };
+        ActivityFestivalFirewroksManager.GetInstance().Datas[fest] = new table_activity_festival_firewroks { activity_festival_id = fest, name_i18n = "Fireworks", item_model_id = 9301, item_price = 20 };
+        ActivityFestivalScoreRewardManager.GetInstance().Datas[9311] = new table_activity_festival_score_reward { id = 9311, activity_festival_id = fest, score = 10, name_i18n = "Points" };
+        ActivityFestivalRankManager.GetInstance().Datas[fest] = new table_activity_festival_rank { activity_festival_id = fest, name_i18n = "Ranking" };
+        HKItemDataManager.GetInstance().itemDatas[9301] = new table_item_model { id = 9301, des_i18n = "", com_from_des_i18n = "" };
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.Diamond = 50;
+        Link.Send(110401, fest, (byte)1, (short)0, (short)0, true, 600);
+
+        HKUIGrandEventWindow window = Manager.OpenWindow<HKUIGrandEventWindow>(HKUIDefine.WindowType.ShengDianHuoDongWindow);
+        Assert.Equal(new[] { "Pack", "Fireworks", "Points", "Ranking" }, new[] { window.libao, window.yanhua, window.jifen, window.chongbang }.Select(t => t.labelName.text));
+        Assert.True(window.libao.spriteRed.gameObject.activeSelf);
+
+        UICamera.Notify(window.yanhua.gameObject, "OnClick", null);
+        Assert.True(window.fireWorksUI.gameObject.activeSelf);
+        Assert.Equal("20", window.fireWorksUI.price.text);
+        UICamera.Notify(window.fireWorksUI.buyBtn.gameObject, "OnClick", null);
+        HKUIBuyFireWorksTip tip = Manager.GetWindow<HKUIBuyFireWorksTip>(HKUIDefine.WindowType.ShengDianBuyFireWorksWindow);
+        Link.Frames(1);
+        // The most the 50 diamonds pay for at 20 each.
+        UICamera.Notify(tip.m_BtnMax.gameObject, "OnClick", null);
+        Assert.Equal("2", tip.inputBuyNum.value);
+        Link.Clear();
+        UICamera.Notify(tip.m_BtnBuy.gameObject, "OnClick", null);
+        Assert.Equal(2, Link.Expect(110403).ReadInt());
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.ShengDianBuyFireWorksWindow));
+        Link.Send(110403, 11, 2);
+        Assert.Equal(2, HKSingletonInst<HKGrandEventManager>.GetInstance().modelJindu[11]);
+        Manager.CloseWindow(HKUIDefine.WindowType.ShengDianHuoDongWindow);
     }
 
     [Fact]
@@ -83,10 +201,25 @@ public class ActivityTests
     public void TheRecoveryViewListsTheServersEntriesAndDropsThoseFound()
     {
         InCity();
-        Link.Send(106301, (short)2, 8701, 2, 8702, 1);
+        HKResourceRecoverManager table = HKResourceRecoverManager.GetInstance();
+        table.resourceRecoverData[8701] = new table_resource_recover { id = 8701, model_name_i18n = "Dungeon", consume_gold = 100 };
+        table.resourceRecoverData[8702] = new table_resource_recover { id = 8702, model_name_i18n = "Arena", consume_gold = 100 };
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.gold = 150;
+        Link.Send(106301, (short)2, 8701, 1, 8702, 2);
         HKUIResourceRecoverView view = Manager.OpenWindow<HKUIResourceRecoverView>(HKUIDefine.WindowType.ResourceRecoverView);
-        Assert.Equal(2, view.cacheResourceRecoverItems.FindAll(i => i.gameObject.activeSelf).Count);
-        Assert.True(HKSingletonMonoBehaviour<HKResourceRecoverDataManager>.GetInstance().HasResourceRecoverData());
+        Link.Frames(1);
+        List<HKUIResourceRecoverItem> rows = view.cacheResourceRecoverItems.FindAll(i => i.gameObject.activeSelf);
+        Assert.Equal(new[] { "Dungeon", "Arena" }, rows.Select(r => r.activityName.text));
+        Assert.Equal(new[] { "100", "200" }, rows.Select(r => r.goldCostLabel.text));
+
+        // Two missed runs cost 200 gold, more than the 150 held: nothing is asked for.
+        Link.Clear();
+        UICamera.Notify(rows[1].btnGoldFind.gameObject, "OnClick", null);
+        UICamera.Notify(rows[0].btnGoldFind.gameObject, "OnClick", null);
+        Link.Request find = Link.Expect(106302);
+        Assert.Equal(1, find.ReadByte());
+        Assert.Equal(8701, find.ReadInt());
+        Assert.False(Link.Sent(106302));
 
         Link.Send(106302, 8701);
         Assert.Equal(new[] { 8702 }, HKSingletonMonoBehaviour<HKResourceRecoverDataManager>.GetInstance().GetAllResourceRecoverData().ConvertAll(d => d.id));
@@ -140,16 +273,28 @@ public class ActivityTests
     }
 
     [Fact]
-    public void TheNextDayRewardInfoSetsItsStageStateAndWait()
+    public void TheNextDayRewardAsksForItsInfoWhenShownAndClaimsOnceTheWaitIsOver()
     {
         InCity();
         HKTomorrowReceiveDataManager tomorrow = HKSingletonMonoBehaviour<HKTomorrowReceiveDataManager>.GetInstance();
-        Link.Send(105501, 4, (byte)1, 90L);
-        Assert.Equal(4, tomorrow.CurrStageId);
-        Assert.Equal(HKTomorrowReceiveDataManager.ReceiveStateType.NoReceive, tomorrow.ReceiveState);
-        Assert.Equal(90L, tomorrow.LastTime);
+        Link.Clear();
+        HKUITomorrowReceiveWindow window = Manager.OpenWindow<HKUITomorrowReceiveWindow>(HKUIDefine.WindowType.TomorrowReceiveWindow);
+        window.SetShowLayer(HKUITomorrowReceiveWindow.ViewType.ReceiveView);
+        Link.Expect(105501);
+        Link.Send(105501, 4, (byte)1, 0L);
+        Assert.Equal(HKI18NDefine.canReceiveText, window.receiveView.receiveBtnTitle.text);
+        Link.Frames(1);
+
+        Link.Clear();
+        UICamera.Notify(window.receiveView.receiveBtn.gameObject, "OnClick", null);
+        Link.Expect(105502);
         Link.Send(105502, (byte)2);
-        Assert.Equal(HKTomorrowReceiveDataManager.ReceiveStateType.Received, tomorrow.ReceiveState);
+        Assert.Equal(HKI18NDefine.receivedText, window.receiveView.receiveBtnTitle.text);
+        // Claimed, its button is disabled: a second click sends nothing.
+        Link.Clear();
+        UICamera.Notify(window.receiveView.receiveBtn.gameObject, "OnClick", null);
+        Assert.False(Link.Sent(105502));
+        Manager.CloseWindow(HKUIDefine.WindowType.TomorrowReceiveWindow);
     }
 
     private static List<GameObject> Children(UIGrid grid)

@@ -41,6 +41,11 @@ public static class Link
     {
         if (RunningGame.Server != null)
         {
+            // A test that dropped the session (a failed reconnect) leaves it to the stand-in again.
+            if (!HKNetManager.GetInstance().getConnectState())
+            {
+                Assert.Equal(0, HKNetManager.GetInstance().ConnectServer("127.0.0.1", RunningGame.Server.Port));
+            }
             return;
         }
         if (peer != null && peer.Connected && HKNetManager.GetInstance().getConnectState())
