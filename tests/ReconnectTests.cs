@@ -16,6 +16,7 @@ public class ReconnectTests
         closed.Start();
         int port = ((IPEndPoint)closed.LocalEndpoint).Port;
         closed.Stop();
+        int serverPort = PlayerPrefs.GetInt(HKNetReconnection.ServerPortKey, -1);
         PlayerPrefs.SetInt(HKNetReconnection.ServerPortKey, port);
         try
         {
@@ -23,7 +24,9 @@ public class ReconnectTests
         }
         finally
         {
-            PlayerPrefs.DeleteKey(HKNetReconnection.ServerPortKey);
+            // The game's own server setting comes back for the tests after this one.
+            if (serverPort < 0) PlayerPrefs.DeleteKey(HKNetReconnection.ServerPortKey);
+            else PlayerPrefs.SetInt(HKNetReconnection.ServerPortKey, serverPort);
         }
 
         HKUIReconnectDialogWindow dialog = HKGuidePopUpManager.GetInstance().reconnectDialogWin;
