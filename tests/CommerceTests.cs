@@ -13,12 +13,10 @@ public class CommerceTests
         get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
     }
 
-    // The running game with the hero in the city (until RunningGame.InCity lands: the login state
-    // and the server end connected).
+    // The running game with the hero in the city.
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
         Link.Clear();
     }
 
@@ -33,6 +31,7 @@ public class CommerceTests
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
         JoinRows.Row(c, "item_model", "id", 9001, "name_i18n", "Elixir", "grade", 2, "kind", 1, "des_i18n", "Heals");
+        JoinRows.Row(c, "shop_multi_type", "id", (int)HKMallDefine.MallType.hot, "treasure_icon_id", 1, "red_point_rule", 100000);
         JoinRows.Row(c, "recharge_shop", "id", 601, "view_order", 1, "rmb", 6f, "diamond", 60);
         JoinRows.Row(c, "recharge_shop", "id", 602, "view_order", 2, "rmb", 30f, "diamond", 300);
         JoinRows.Row(c, "recharge_addup_hefu", "id", 801, "type", 1, "open_round", 2, "value", 300f, "reward_items", "9001#3", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
@@ -225,5 +224,82 @@ public class CommerceTests
         Assert.True(reached.finishedGo.activeSelf);
 
         Ui.CloseWindow(HKUIDefine.WindowType.HeFuLeiChongWindow);
+    }
+
+    // One hot good as the hot list sends it (C_101801's layout): id, item, prices, sale, stock.
+    private static object[] HotGood(int id, short price, int surplus)
+    {
+        return new object[] { id, 9001, price, price, (byte)0, surplus, (short)surplus };
+    }
+
+    [Fact]
+    public void J077_AHotGoodIsBoughtWithDiamondsUpToWhatTheHeroHas()
+    {
+        InCity();
+        // The hero's diamonds, as the server's hero data gives them.
+        var hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
+        hero.Diamond = 120;
+        HKUIMallWindow prefab = Resources.Load<HKUIMallWindow>("HKUI/Prefab/HKUIMallWindow");
+        // The window's one tab here: the hot mall.
+        prefab.menuItems.RemoveRange(1, prefab.menuItems.Count - 1);
+        prefab.menuItems[0].mallType = HKMallDefine.MallType.hot;
+        CommonTools.OpenMall(HKMallDefine.MallType.hot);
+        HKUIMallWindow window = Ui.GetWindow<HKUIMallWindow>(HKUIDefine.WindowType.MallWindow);
+        window.SelectTab(window.menuItems[0]);
+        Link.Expect(101801);
+        List<object> list = new List<object> { (byte)2 };
+        list.AddRange(HotGood(71, 50, 5));
+        list.AddRange(HotGood(72, 200, 5));
+        list.Add((byte)0);
+        list.Add(3600);
+        Link.Send(101801, list.ToArray());
+
+        HKUIMallHotItem row = window.mallHot.gridMallItem.transform.GetChild(0).GetComponent<HKUIMallHotItem>();
+        Assert.Equal(71, row.GetCurrData().id);
+        UICamera.Notify(row.gameObject, "OnClick", null);
+        HKUIMallBuyTip tip = Ui.GetWindow<HKUIMallBuyTip>(HKUIDefine.WindowType.MallBuyTip);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.MallBuyTip));
+
+        // Three would cost 150: the count stops at the two the 120 diamonds pay for.
+        Click(tip.m_BtnMax);
+        Assert.Equal("2", tip.inputBuyNum.value);
+        Click(tip.m_BtnBuy);
+        Link.Request buy = Link.Expect(101802);
+        Assert.Equal((int)HKMallDefine.MallType.hot, buy.ReadByte());
+        Assert.Equal(71, buy.ReadInt());
+        Assert.Equal(2, buy.ReadInt());
+
+        Link.Send(101802, (byte)HKMallDefine.MallType.hot, 71, (byte)0, 3, (short)3);
+        Assert.Equal(3, row.GetCurrData().surplusNum);
+
+        // The 200-diamond good is refused: nothing is sent.
+        HKUIMallHotItem dear = window.mallHot.gridMallItem.transform.GetChild(1).GetComponent<HKUIMallHotItem>();
+        UICamera.Notify(dear.gameObject, "OnClick", null);
+        Link.Clear();
+        Click(Ui.GetWindow<HKUIMallBuyTip>(HKUIDefine.WindowType.MallBuyTip).m_BtnBuy);
+        Assert.False(Link.Sent(101802));
+        Ui.CloseWindow(HKUIDefine.WindowType.MallBuyTip);
+        Ui.CloseWindow(HKUIDefine.WindowType.MallWindow);
+    }
+
+    [Fact]
+    public void J085_StaminaIsBoughtWithDiamondsAndTheTipCountsThePurchase()
+    {
+        InCity();
+        HKUIDiamondBuyTimeTip tip = Ui.OpenWindow<HKUIDiamondBuyTimeTip>(HKUIDefine.WindowType.DiamondBuyTimeTip);
+        tip.SetData(HKBuySpConfirmUI.styleTypeDefine.Sp);
+        Link.Frames(1);
+        HKUIDiamondBuyTimeBase sp = tip.tips[0];
+        Click(sp.btnBuy);
+        Link.Request buy = Link.Expect(100606);
+        Assert.Equal((int)HKBuySpConfirmUI.styleTypeDefine.Sp, buy.ReadByte());
+        Assert.Equal(1, buy.ReadByte());
+
+        Link.Send(100606, (byte)HKBuySpConfirmUI.styleTypeDefine.Sp, 3);
+        Assert.Equal(3, HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.Sp_buyNum);
+        tip = Ui.OpenWindow<HKUIDiamondBuyTimeTip>(HKUIDefine.WindowType.DiamondBuyTimeTip);
+        tip.SetData(HKBuySpConfirmUI.styleTypeDefine.Sp);
+        Assert.Equal(3, tip.tips[0].currModel.HasBuytimes);
+        Ui.CloseWindow(HKUIDefine.WindowType.DiamondBuyTimeTip);
     }
 }

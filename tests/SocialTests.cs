@@ -13,12 +13,10 @@ public class SocialTests
         get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
     }
 
-    // The running game with the hero in the city (until RunningGame.InCity lands: the login state
-    // and the server end connected).
+    // The running game with the hero in the city.
     private static void InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
+        RunningGame.InCity();
         Link.Clear();
     }
 
@@ -96,6 +94,7 @@ public class SocialTests
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
         JoinRows.Row(c, "guild_up", "level", 1, "max_member_number", 30, "next_level_exp", 100);
+        JoinRows.Row(c, "game_param", "name", "gmc_tired_value", "value", "10");
         JoinRows.Row(c, "guild_red_model", "id", 1, "title_1_i18n", "Level-up envelope");
     }
 
@@ -160,12 +159,40 @@ public class SocialTests
         return new object[] { id, name, (byte)1, (short)20, (byte)0, 0, (byte)5, 100, 1000, online, 0L, 0, 0 };
     }
 
+    // One request for a soul as the guild's list sends it (C_104301's layout), not yet donated.
+    private static object[] SoulRequest(int id, int roleId, string name, int soulId)
+    {
+        return new object[] { id, roleId, name, (short)30, (byte)1, (byte)5, soulId, (byte)0, "", 600 };
+    }
+
     [Fact]
-    public void J076_TheSoulDonationWindowAsksForTheGuildsRequests()
+    public void J076_ASoulIsDonatedOnlyOnceTheHeroHoldsIt()
     {
         InCity();
-        Ui.OpenWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+        // The list's row template (a prefab reference a blank prefab can't know).
+        HKGuildMercenDonationWindow prefab = Resources.Load<HKGuildMercenDonationWindow>("HKUI/Prefab/HKGuildMercenDonationWindow");
+        prefab.m_wrap.item = Resources.Load<HKGuildMercenDonationItem>("HKUI/Prefab/HKGuildMercenDonationItem");
+        HKGuildMercenDonationWindow window = Ui.OpenWindow<HKGuildMercenDonationWindow>(HKUIDefine.WindowType.GuildMercenDonationWindow);
         Link.Expect(104301);
+        Link.Send(104301, Concat(new object[] { 0, 2, 2 }, SoulRequest(41, 900, "Bo", 3001), SoulRequest(42, 901, "Cy", 3002)));
+        HKGuildMercenDonationItem row = null;
+        foreach (BaseListItem item in window.m_wrap.getItemList())
+        {
+            HKGuildMercenDonationItem r = (HKGuildMercenDonationItem)item;
+            if (r.currData.id == 41) row = r;
+        }
+        Assert.NotNull(row);
+        Link.Frames(1);
+
+        // Without soul 3001 the donation is refused.
+        Link.Clear();
+        Click(row.btnDonation);
+        Assert.False(Link.Sent(104304));
+
+        // The souls held, as reply 103802 gives them: two of soul 3001.
+        Link.Send(103802, (short)1, 3001, 7, 2);
+        Click(row.btnDonation);
+        Assert.Equal(41, Link.Expect(104304).ReadInt());
         Ui.CloseWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
     }
 
@@ -213,5 +240,59 @@ public class SocialTests
         Ui.OpenWindow(HKUIDefine.WindowType.GuildFightWindow);
         Link.Expect(109801);
         Ui.CloseWindow(HKUIDefine.WindowType.GuildFightWindow);
+    }
+
+    [Fact]
+    public void J071_TheGuildMembersAreListedAndARemovedOneLeavesTheCount()
+    {
+        InCity();
+        Link.Send(102201, 78, 1, 0, "Lions", 0, 0, 1, "", 0);
+        HKUIGuildDetailsWindow details = Ui.OpenWindow<HKUIGuildDetailsWindow>(HKUIDefine.WindowType.GuildDetailsWindow);
+        Link.Expect(102210);
+        Link.Send(102210, Concat(new object[] { (byte)2 }, Member(1, "Ann", true), Member(2, "Bo", false)));
+        Assert.Equal("2/30", details.labelNum.text);
+        Assert.StartsWith("1", details.labelOnlineNum.text);
+
+        Link.Send(102204, 2);
+        Assert.Equal("1/30", details.labelNum.text);
+
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildDetailsWindow);
+        Link.Send(102208);
+        Assert.False(HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance().IsHaveGuild());
+    }
+
+    // One chat message as C101011_Chat_Back reads it: a plain text in a channel.
+    private static object[] ChatLine(HKSocialDefine.ChatChannel channel, int senderId, string sender, string text)
+    {
+        return new object[] { (byte)channel, senderId, 500L, sender, (short)12, (byte)1, (byte)0, 0, "", (byte)HKSocialDefine.ChatType.NormalChat, text };
+    }
+
+    [Fact]
+    public void J067_WorldChatShowsTheServersLinesAndSendsWhatIsTyped()
+    {
+        InCity();
+        HKChatWindow window = Ui.OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow);
+        window.SelectTab(window.worldChannel);
+        Link.Send(101011, ChatLine(HKSocialDefine.ChatChannel.WorldChat, 900, "Bo", "hello world"));
+        Link.Send(101011, ChatLine(HKSocialDefine.ChatChannel.WorldChat, 901, "Cy", "good day"));
+        List<HKChatVo> world = HKSingletonMonoBehaviour<HKChatDataManager>.GetInstance().worldChatData.ChatList;
+        Assert.Equal("good day", world[world.Count - 1].raw_content);
+        HKChatBubbleItem[] bubbles = window.chatArea.item_table.GetComponentsInChildren<HKChatBubbleItem>();
+        Assert.Contains(bubbles, b => b.contentLabel.text.Contains("hello world"));
+        Assert.Contains(bubbles, b => b.playerNameLabel.text.Contains("Cy"));
+
+        Link.Frames(1);
+        window.chatArea.msgInput.value = "hi all";
+        Click(window.chatArea.sendBtn);
+        Link.Request line = Link.Expect(101011);
+        Assert.Equal((int)HKSocialDefine.ChatChannel.WorldChat, line.ReadByte());
+
+        // Without a guild the guild channel sends nothing.
+        window.SelectTab(window.guildChannel);
+        window.chatArea.msgInput.value = "anyone?";
+        Link.Clear();
+        Click(window.chatArea.sendBtn);
+        Assert.False(Link.Sent(101011));
+        Ui.CloseWindow(HKUIDefine.WindowType.ChatWindow);
     }
 }
