@@ -238,7 +238,20 @@ public class CommerceTests
         InCity();
         // The hero's diamonds, as the server's hero data gives them.
         var hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
+        int diamonds = hero.Diamond;
         hero.Diamond = 120;
+        try
+        {
+            BuyHotGoods();
+        }
+        finally
+        {
+            hero.Diamond = diamonds;
+        }
+    }
+
+    private static void BuyHotGoods()
+    {
         HKUIMallWindow prefab = Resources.Load<HKUIMallWindow>("HKUI/Prefab/HKUIMallWindow");
         // The window's one tab here: the hot mall.
         prefab.menuItems.RemoveRange(1, prefab.menuItems.Count - 1);
