@@ -11,17 +11,11 @@ public class EventBusTests
         get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
     }
 
-    // Until RunningGame.InCity() is in main: the running game at its login state, the server end connected.
-    private static void InCity()
-    {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
-    }
-
     [Fact]
     public void AParsersEventReachesTheOpenWindow()
     {
-        InCity();
+        RunningGame.InCity();
+        Link.Connect();
         Link.Clear();
         HKBattleOfAbyssWindow window = Manager.OpenWindow<HKBattleOfAbyssWindow>(HKUIDefine.WindowType.BattleOfAbyssWindow);
         Link.Expect(107806);

@@ -12,17 +12,11 @@ public class MonsterTests
         get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance(); }
     }
 
-    // Until RunningGame.InCity() is in main: the running game at its login state, the server end connected.
-    private static void InCity()
-    {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
-    }
-
     [Fact]
     public void AMonsterSummonedByModelIdComesWithItsAi()
     {
-        InCity();
+        RunningGame.InCity();
+        Link.Connect();
         HKSpriteMonsterL mother = Sprites.AddMonsterEnterMap(4901, new Vector3(2, 0, 0), Vector3.zero);
         HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(4, 0, 0), Vector3.zero);
 
@@ -45,7 +39,8 @@ public class MonsterTests
     [Fact]
     public void AHitOnASummonedMonsterIsReportedUnderItsLocalId()
     {
-        InCity();
+        RunningGame.InCity();
+        Link.Connect();
         HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, Vector3.zero, Vector3.zero);
         var hit = new HKAttackParams { target = wolf };
         var hits = new Dictionary<int, Dictionary<int, List<HKAttackParams>>>

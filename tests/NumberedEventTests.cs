@@ -1,7 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// The numbered events (HKEventSystem) that the jobs broadcast reach the classes that act on them.
+// The numbered events (HKEventSystem) that the jobs broadcast reach the classes that act on them
+// (the exploration hub's cards, 1133: PvpTests).
 [Collection("data")]
 public class NumberedEventTests
 {
@@ -11,20 +12,28 @@ public class NumberedEventTests
     }
 
     [Fact]
-    public void AClickOnACardOfTheExplorationHubOpensItsModule()
+    public void LeavingForTheCityTellsTheServerAndOpensTheNamedWindowThere()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        // The modules of the hub's cards are the prefab's: the first two cards, the vault and the seven-day ranking.
-        HKMiJingTanXianWindow prefab = Resources.Load<HKMiJingTanXianWindow>("HKUI/Prefab/HKMiJingTanXianWindow");
-        prefab.elementModuleList.AddRange(new[] { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven });
-        Manager.closeAllWindow();
-        HKMiJingTanXianWindow hub = Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
-        Link.Frames(2);
+        RunningGame.InCity();
+        Link.Connect();
+        Link.Clear();
+        Vector3 at = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.HKTransform.position;
+        HKDarkTowerFailWindow fail = Manager.OpenWindow<HKDarkTowerFailWindow>(HKUIDefine.WindowType.DarkTowerFailWindow);
 
-        UICamera.Notify(hub.elementList[1], "OnClick", null);
+        UICamera.Notify(fail.CloseGo, "OnClick", null);
 
-        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RankSevenWindow));
-        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.VaultWindow));
-        Manager.closeAllWindow();
+        Link.Request back = Link.Expect(101105);
+        Assert.Equal(new[] { at.x, at.y, at.z }, new[] { back.ReadFloat(), back.ReadFloat(), back.ReadFloat() });
+        Assert.Equal(0, back.ReadByte());
+        Assert.Equal((int)HKUIDefine.WindowType.WorldBossWindow, back.ReadInt());
+        Link.Frames(5);
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.WorldBossWindow));
+
+        Link.Send(101105);
+        Link.Frames(30);
+
+        Assert.Equal("HKScene_MainCity", GameCoreLib.Main.currentSceneName);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.WorldBossWindow));
+        Manager.CloseWindow(HKUIDefine.WindowType.WorldBossWindow);
     }
 }

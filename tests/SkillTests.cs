@@ -9,7 +9,7 @@ public class SkillTests
     [Fact]
     public void ASkillWhoseConstructorTakesTheScriptNameIsInstalledFromTheTable()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        RunningGame.InCity();
         HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
         HKPlayerL robot = sprites.AddPVPRobot(new HKSpriteData { id = 61, HP = 100, hp_max = 100 }, Vector3.zero, "CH_H002", "1018#1001#9999", "robot_61");
 
@@ -18,6 +18,9 @@ public class SkillTests
         Assert.Equal(6.5f, raid.RunTimeCD);
         Assert.Equal(typeof(HKSpellDataL), robot.InstallSpellDataById(1001).GetType());
         Assert.Null(robot.InstallSpellDataById(9999));
+
+        Assert.Same(raid, robot.PlaySpell(1018));
+        Assert.Equal(0, raid.frameIndex);
         sprites.RemoveSpriteL(robot, true);
     }
 }

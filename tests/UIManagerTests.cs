@@ -17,20 +17,22 @@ public class UIManagerTests
     }
 
     [Fact]
-    public void CloseAllWindowKeepsTheHeldWindowOpen()
+    public void CloseAllWindowKeepsTheHeldWindowsOpen()
     {
         InGame();
+        List<HKUIDefine.WindowType> held = Manager.GetActiveWindows();
         Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
         Manager.OpenWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
         Manager.OpenWindow(HKUIDefine.WindowType.RankSevenWindow);
         List<HKUIDefine.WindowType> open = Manager.GetActiveWindows();
+        Assert.Equal(held.Count + 3, open.Count);
         Assert.True(open.IndexOf(HKUIDefine.WindowType.VaultWindow) < open.IndexOf(HKUIDefine.WindowType.RankSevenWindow));
 
-        Manager.closeAllWindow(new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.SoulWeakenInfoWindow });
+        held.Add(HKUIDefine.WindowType.SoulWeakenInfoWindow);
+        Manager.closeAllWindow(held);
 
-        Assert.Equal(new[] { HKUIDefine.WindowType.SoulWeakenInfoWindow }, Manager.GetActiveWindows());
-        Manager.closeAllWindow();
-        Assert.Empty(Manager.GetActiveWindows());
+        Assert.Equal(held, Manager.GetActiveWindows());
+        Manager.CloseWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
     }
 
     [Fact]
@@ -50,17 +52,19 @@ public class UIManagerTests
     public void RegisteredWindowsReopenOnceWhenTheirWindowCloses()
     {
         InGame();
-        Manager.closeAllWindow();
+        List<HKUIDefine.WindowType> before = Manager.GetActiveWindows();
         Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
         Manager.AddReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.SoulWeakenInfoWindow, HKUIDefine.WindowType.RankSevenWindow });
         Manager.RemoveReopenWindow(HKUIDefine.WindowType.VaultWindow, new List<HKUIDefine.WindowType> { HKUIDefine.WindowType.RankSevenWindow });
 
         Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
-        Assert.Equal(new[] { HKUIDefine.WindowType.SoulWeakenInfoWindow }, Manager.GetActiveWindows());
+        before.Add(HKUIDefine.WindowType.SoulWeakenInfoWindow);
+        Assert.Equal(before, Manager.GetActiveWindows());
 
         Manager.OpenWindow(HKUIDefine.WindowType.VaultWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.VaultWindow);
-        Assert.Empty(Manager.GetActiveWindows());
+        before.Remove(HKUIDefine.WindowType.SoulWeakenInfoWindow);
+        Assert.Equal(before, Manager.GetActiveWindows());
     }
 }

@@ -355,10 +355,15 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
         }
     }
 
+    /// <summary>
+    /// Waits for the city's load to start (the server's answer) and to end, then opens the window.
+    /// </summary>
     private System.Collections.IEnumerator OpenInCity(HKUIDefine.WindowType _window)
     {
-        while (GameCoreLib.Main.currentSceneName != "HKScene_MainCity" || !string.IsNullOrEmpty(nextSceneName))
+        bool loading = false;
+        while (!loading || !string.IsNullOrEmpty(nextSceneName))
         {
+            loading |= nextSceneName == "HKScene_MainCity";
             yield return null;
         }
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(_window);
