@@ -31,7 +31,7 @@ public class DataFileFixture
             ItemRows.Insert(c);
             GrowthRows.Insert(c);
             SocialTests.AddRows(c);
-            PvpTests.AddRows(c);
+            ArenaTests.AddRows(c);
             InstanceTests.AddRows(c);
         }
     }

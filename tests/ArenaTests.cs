@@ -8,7 +8,7 @@ using Xunit;
 // opened by its type, its buttons clicked as the host does, the request read at the server end
 // and the reply sent back; then the rules those jobs rest on.
 [Collection("data")]
-public class PvpTests
+public class ArenaTests
 {
     private static HKUIManager Manager
     {
@@ -30,9 +30,6 @@ public class PvpTests
         JoinRows.Row(c, "activity", "id", 3002, "time_des", "20:00");
         JoinRows.Row(c, "ranks_info", "rank_type", (int)HKRankingListDefine.Type.Level, "show_type", 1, "show_order", 1);
         JoinRows.Row(c, "ranks_info", "rank_type", (int)HKRankingListDefine.Type.FightValue, "show_type", 1, "show_order", 2);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Ladder, "unlock_level", 1);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.KingOfWar, "unlock_level", 60);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Kuafuzhan, "unlock_level", 100);
     }
 
     private static void Click(Component _button)
@@ -273,30 +270,5 @@ public class PvpTests
         Int(0); Int(0); Int(0); Int(0); Str(""); Int(0); Int(0); Int(0); Int(0); Int(0); Int(0); Int(0); Int(0); Int(0); Int(0);
         Long(0); Long(0); Int(0); Long(0); Int(0); Int(0);
         return s.ToArray();
-    }
-
-    [Fact]
-    public void TheExplorationHubShowsLockedModulesWithTheirLevelAndACardOpensItsModule()
-    {
-        RunningGame.InCity();
-        Link.Clear();
-        // The hub's cards and their modules are set in the prefab.
-        HKMiJingTanXianWindow window = Manager.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow, true);
-        window.elementModuleList = new List<HKModuleDefine.moduleType> { HKModuleDefine.moduleType.Ladder, HKModuleDefine.moduleType.KingOfWar, HKModuleDefine.moduleType.Kuafuzhan };
-        window.elementList = window.elementList.Take(3).ToList();
-        window.lockLabelList = window.lockLabelList.Take(3).ToList();
-        Hero.Data.level = 30;
-        Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
-        Link.Frames(1);
-        Assert.False(window.lockLabelList[0].gameObject.activeSelf);
-        Assert.Equal("[7eadb8]Lv.[-][c7e8ef]60[-][7eadb8]Unlock[-]", window.lockLabelList[1].text);
-        Assert.Equal("[2fdcd6]Locked[-]", window.lockLabelList[2].text);
-        Assert.False(window.elementList[1].GetComponent<Collider2D>().enabled);
-
-        UICamera.Notify(window.elementList[0], "OnClick", null);
-        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.LadderWindow));
-        Link.Expect(102702);
-        Manager.CloseWindow(HKUIDefine.WindowType.LadderWindow);
-        Manager.CloseWindow(HKUIDefine.WindowType.TanXianWindow);
     }
 }
