@@ -272,3 +272,76 @@ public class ArenaTests
         return s.ToArray();
     }
 }
+
+// The rules the PvP jobs rest on: what each reply's branches show or keep.
+[Collection("data")]
+public class ArenaRuleTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    [Fact]
+    public void KingOfWarsResultShowsAWinOrALossWithItsKiller()
+    {
+        RunningGame.InCity();
+        Link.Send(107005, (byte)1, "");
+        HKKingOfWarFightResultWindow window = Manager.GetWindow<HKKingOfWarFightResultWindow>(HKUIDefine.WindowType.KingOfWarFightResultWindow);
+        Assert.True(window.winUI.activeSelf);
+        Assert.False(window.failUI.activeSelf);
+        Link.Send(107005, (byte)0, "Bo killed you");
+        Assert.False(window.winUI.activeSelf);
+        Assert.True(window.failUI.activeSelf);
+        Assert.Equal("Bo killed you", window.killerLabel.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.KingOfWarFightResultWindow);
+    }
+
+    [Fact]
+    public void TheBattlefieldsChestStateKeepsAKnownTypeAndReadsAnUnknownOneAsNone()
+    {
+        RunningGame.InCity();
+        HKKuafuzhanBossRewardServerModel chest = HKSingletonMonoBehaviour<HKKuafuzhanDataManager>.GetInstance().bossRewardServerModel;
+        Link.Send(110103, (byte)HKKuafuzhanDefine.BossRewardType.Camp, false);
+        Assert.True(chest.IsShowRed(HKKuafuzhanDefine.BossRewardType.Camp));
+        Link.Send(110103, (byte)HKKuafuzhanDefine.BossRewardType.Camp, true);
+        Assert.True(chest.IsReceived(HKKuafuzhanDefine.BossRewardType.Camp));
+        Assert.False(chest.IsShowRed());
+        Link.Send(110103, (byte)9, false);
+        Assert.Equal(HKKuafuzhanDefine.BossRewardType.None, chest.receiveState);
+        Assert.False(chest.IsShowRed());
+    }
+
+    [Fact]
+    public void AHuntCancelledByTheServerEndsMatchingAndClosesTheTip()
+    {
+        RunningGame.InCity();
+        HKHuntKillManager manager = HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance();
+        HKUIHuntKillWindow window = Manager.OpenWindow<HKUIHuntKillWindow>(HKUIDefine.WindowType.HuntKillWindow);
+        Link.Send(101360, true);
+        Link.Send(101361, (short)1, 77, "Ann", 1, (byte)2, 0, false, 9);
+        Assert.Equal(HKHuntKillDefine.HuntKillRoom.B, manager.heroList[0].room);
+        Assert.True(window.matchTip.gameObject.activeSelf);
+        Link.Send(101362);
+        Assert.False(window.matchTip.gameObject.activeSelf);
+        Assert.Empty(manager.heroList);
+        Assert.Equal(HKHuntKillDefine.HuntKillMatchState.None, manager.huntKillMatchState);
+        Manager.CloseWindow(HKUIDefine.WindowType.HuntKillWindow);
+    }
+
+    [Fact]
+    public void ARankingListReplacesTheOneBeforeAndTypeZeroIsTheArenas()
+    {
+        RunningGame.InCity();
+        HKRankingDataManager data = HKSingletonMonoBehaviour<HKRankingDataManager>.GetInstance();
+        Link.Send(101310, (byte)HKRankingListDefine.Type.Wing, 4, (short)0);
+        Assert.Empty(data.GetRankingListDataByType(HKRankingListDefine.Type.Wing));
+        Assert.Equal(4, data.GetMyRankingByType(HKRankingListDefine.Type.Wing));
+        Link.Send(101310, (byte)HKRankingListDefine.Type.Wing, 0, (short)0);
+        Assert.Equal(0, data.GetMyRankingByType(HKRankingListDefine.Type.Wing));
+        // Type 0: the arena's rows, kept by place; the typed lists are left alone.
+        Link.Send(101310, (byte)0, (short)1, 3, 3, "Cy", 1, 20, 90, 1, 1, 1);
+        Assert.Equal("Cy", HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance().RankingDataDict[3].RoleName);
+        Assert.Null(data.GetRankingListDataByType(HKRankingListDefine.Type.None));
+    }
+}

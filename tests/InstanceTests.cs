@@ -195,3 +195,47 @@ public class InstanceTests
         Manager.CloseWindow(HKUIDefine.WindowType.DungeonWindow);
     }
 }
+
+// The rules the solo instance jobs rest on.
+[Collection("data")]
+public class InstanceRuleTests
+{
+    [Fact]
+    public void AStagesBestPassAndAPlacedMercenaryAreKept()
+    {
+        RunningGame.InCity();
+        HKChapterDataManager chapter = HKSingletonMonoBehaviour<HKChapterDataManager>.GetInstance();
+        Link.Send(101118, (short)4101, "Wolves", "Gus", 125, 9);
+        Assert.Equal(4101, chapter.m_InstanceBastPass.m_instanceId);
+        Assert.Equal("02:05", chapter.m_InstanceBastPass.m_passTimeStr);
+
+        // A mercenary the roster holds, placed in room 1 at (3, 4).
+        HKMercenBaseData mercen = new HKMercenBaseData { id = 5501 };
+        HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().m_mercenNetData.Add(mercen);
+        Assert.False(mercen.MercenInDungeon());
+        Link.Send(101237, (byte)0, (byte)1, (short)3, (short)4, 5501);
+        Assert.True(mercen.MercenInDungeon());
+        Assert.Equal(3, mercen.m_indexH);
+        Assert.Equal(4, mercen.m_indexV);
+        HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().m_mercenNetData.Remove(mercen);
+    }
+
+    [Fact]
+    public void LeavingWithoutPassingReportsNoRunDetails()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+        HKGuanQiaPlay.Instance.data = new GuanQiaPlayData { dituId = 4102, PassTime = 40 };
+        HKGuanQiaPlay.Instance.ApplayLeaveGuanQia(false);
+        Link.Request leave = Link.Expect(101102);
+        if (HKDevSystemConfig.RandomSeed)
+        {
+            leave.ReadShort();
+        }
+        Assert.Equal(0, leave.ReadByte());
+        // Straight on to the spell fields: no pass time, injuries or drops.
+        leave.ReadInt();
+        leave.ReadInt();
+        Assert.True(leave.AtEnd);
+    }
+}
