@@ -13,20 +13,11 @@ public class GrowthTests
         get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
     }
 
-    // Until RunningGame.InCity() is in main: the running game at its login state, the server end
-    // connected, and a hero entered as the join reply would enter it.
+    /// <summary>The running game with the hero in the main city; gives the hero.</summary>
     public static HKHeroL InCity()
     {
-        Assert.Contains("HKAppLoginState", RunningGame.Log);
-        Link.Connect();
-        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
-        if (sprites.Hero == null)
-        {
-            HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 77, level = 30, HP = 500, hp_max = 500, gold = 100000 });
-            HKSpriteManager.heroId = 77;
-            sprites.HeroEnterMap(Vector3.zero);
-        }
-        return sprites.Hero;
+        RunningGame.InCity();
+        return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
     }
 
     private static void Click(Component _button)
@@ -324,10 +315,12 @@ public class GrowthRuleTests
         GrowthTests.InCity();
         HKUIWingWindow window = Manager.OpenWindow<HKUIWingWindow>(HKUIDefine.WindowType.WingWindow);
         Link.Send(105402, 33);
-        window.currWingData = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingItemById(33);
+        // The wing chosen, as a wing picture clicked elsewhere chooses it.
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.EventSelectWing_InMainView, 33);
+        Assert.Equal(33, window.currWingData.Id);
         UICamera.Notify(window.upgradeGridBtn.gameObject, "OnClick", null);
-        HKUIWingUpgradeGridView view = Manager.GetWindow<HKUIWingUpgradeGridView>(HKUIDefine.WindowType.WingUpgradeGrid);
         Link.Frames(1);
+        HKUIWingUpgradeGridView view = Manager.GetWindow<HKUIWingUpgradeGridView>(HKUIDefine.WindowType.WingUpgradeGrid);
         Link.Clear();
         UICamera.Notify(view.upgradeGridBtn.gameObject, "OnClick", null);
         Assert.Equal(33, Link.Expect(105404).ReadInt());

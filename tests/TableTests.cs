@@ -32,6 +32,9 @@ public class DataFileFixture
             GrowthRows.Insert(c);
             SocialTests.AddRows(c);
             ArenaTests.AddRows(c);
+            CommerceTests.AddRows(c);
+            TeamRows.Insert(c);
+            PvpTests.AddRows(c);
             InstanceTests.AddRows(c);
         }
     }
