@@ -6,7 +6,7 @@ public class C102101_CDK_Back
 {
     /// <summary>
     /// Builds reward entries from a redeem-code reply: the listed items first, then coin and
-    /// diamond entries, each added only when its amount is above zero.
+    /// diamond entries, each added only when its amount is above zero; the reward window shows them.
     /// </summary>
     static public void parseData()
     {
@@ -42,5 +42,6 @@ public class C102101_CDK_Back
             itemL.num = _diamond;
             itemList.Add(itemL);
         }
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKGetItemWindow>(HKUIDefine.WindowType.GetItemWindow).SetItems(itemList);
     }
 }

@@ -4,8 +4,10 @@ using CatLib;
 
 /// <summary>
 /// Developer panel: each button builds a text command and sends it to the server with a "#" prefix.
+/// It is the window that ShowFPS's button opens as NewGMWindow.
 /// </summary>
-public class GMWindow : MonoBehaviour
+[GameCoreLib.HKUITypeDefine(WindowType = HKUIDefine.WindowType.NewGMWindow, LayerType = GameCoreLib.WindowLayerType.ModalWindow)]
+public class GMWindow : HKUIWindowBase
 {
     public UILabel gold;
     public UILabel itemid;
