@@ -26,6 +26,8 @@ public class HKScene_MainCity : HKSceneStateBaseModel
         // The city's spawn spot is in no line of the code (its scene isn't here): the origin.
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().HeroEnterMap(Vector3.zero);
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenCityMainUI();
+        // The city's intro shows on the hero's first entry; the window records that it showed.
+        if (!PlayerPrefs.HasKey(HKSpriteManager.heroId + "ShowFirstLoginMainCity")) HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.FirstLoginMainCityWindow);
         HKRequestManager.getInstance().reqConfirmSceneLoadComplete();
         if (_loadEndEvent != null)
         {
