@@ -76,4 +76,83 @@ public class TaskTests
         Assert.Equal(new[] { "Find Ed" }, window.m_taskItemTable.GetComponentsInChildren<HKAllTaskListItem>().Select(r => r.m_taskNameLabel.text));
         UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
     }
+
+    [Fact]
+    public void TheBountyBoardShowsTheChapterAndAHuntsRewardIsAskedForWhenItsRewardsClose()
+    {
+        RunningGame.InCity();
+        Link.Send(100861, (short)2, (short)502, (byte)1, (short)503, (byte)0);
+        HKTaskXuanShangWindow window = UI.OpenWindow<HKTaskXuanShangWindow>(HKUIDefine.WindowType.Task_XuanShang);
+        Assert.Equal("Wolves at the gate", window.m_chapterLabel.text);
+        HKTaskXuanShangItem[] items = window.m_taskGrid.GetComponentsInChildren<HKTaskXuanShangItem>();
+        Assert.Equal(new[] { "Clear the gate", "Kill ten wolves", "Kill the leader" }, items.Select(i => i.m_targetLabel.text));
+        // Only the hunt whose reward is due has its button; the story quest waits for the hunts.
+        Assert.Equal(new[] { false, true, false }, items.Select(i => i.m_rewardButton.gameObject.activeSelf));
+
+        Link.Clear();
+        Click(items[1].m_rewardButton);
+        Assert.Equal("1311x50,1312x2", Rewards());
+        UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
+        Assert.Equal(502, Link.Expect(100862).ReadShort());
+        Link.Send(100862, (short)502, (byte)2);
+        Link.Send(100862, (short)503, (byte)2);
+        HKTaskXuanShangNetManager states = HKSingletonMonoBehaviour<HKTaskXuanShangNetManager>.GetInstance();
+        // With both hunts taken the chapter's story quest is due.
+        Assert.Equal(1, states.GetTaskState(501));
+        Assert.Equal(new[] { true, false, false }, items.Select(i => i.m_rewardButton.gameObject.activeSelf));
+        UI.CloseWindow(HKUIDefine.WindowType.Task_XuanShang);
+    }
+
+    [Fact]
+    public void TheAchievementTabListsTheServersRecordsAndATakenRewardMarksItsAchievementDone()
+    {
+        RunningGame.InCity();
+        // Each record: id, progress, completion time, state (1 claimable).
+        Link.Send(106001, (short)2, 7001, 1L, 1500000000000L, (byte)1, 7002, 2L, 0L, (byte)0);
+        HKRoleInfoWindow window = UI.OpenWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
+        Click(window.menuItemAchieve);
+        Link.Frames(2);
+        HKUIAchieveItem[] items = window.achieveView.achievesList.AchieveList.GetComponentsInChildren<HKUIAchieveItem>().OrderBy(i => int.Parse(i.name)).ToArray();
+        Assert.Equal(new[] { "First steps", "Sharp blade" }, items.Select(i => i.achieveName.text));
+        Assert.Equal("Temper[ff5656](2/4)[-]", items[1].achieveDes.text);
+        Assert.True(items[0].receiveBtn.GetComponent<Collider>().enabled);
+        Assert.False(items[1].receiveBtn.GetComponent<Collider>().enabled);
+
+        Link.Clear();
+        Click(items[0].receiveBtn);
+        Assert.Equal(7001, Link.Expect(106003).ReadInt());
+        HKAchieveDataManager achieves = HKSingletonMonoBehaviour<HKAchieveDataManager>.GetInstance();
+        int points = achieves.GetAllAchieveGotPoint();
+        Link.Send(106003, 7001, 1L, 1500000000000L, (byte)2);
+        Assert.Equal(points + 10, achieves.GetAllAchieveGotPoint());
+        // A done achievement goes after the others.
+        items = window.achieveView.achievesList.AchieveList.GetComponentsInChildren<HKUIAchieveItem>();
+        Assert.Equal(new[] { "Sharp blade", "First steps" }, items.OrderBy(i => int.Parse(i.name)).Select(i => i.achieveName.text));
+        Assert.True(items.Single(i => i.achieveName.text == "First steps").receivedFlag.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+    }
+
+    [Fact]
+    public void ALivenessBoxAndAnActivitysRewardShowWhatTheirTablesGiveTheHero()
+    {
+        RunningGame.InCity();
+        HKSpriteData hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
+        int level = hero.level, occupation = hero.occupation;
+        hero.level = 30;
+        hero.occupation = 100;
+        Link.Send(100843, (byte)2);
+        Assert.Equal("1311x300,1312x5", Rewards());
+        // The activity's row at the hero's level, its items for every class or the hero's.
+        Link.Send(100844, 801);
+        Assert.Equal("1311x60,8111x1", Rewards());
+        hero.level = level;
+        hero.occupation = occupation;
+        UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
+
+        HKResourceRecoverDataManager recover = HKSingletonMonoBehaviour<HKResourceRecoverDataManager>.GetInstance();
+        recover.AddLivenessResourceRecoverData(new HKResourceRecoverDataItem(recover.ResourceRecoverLivenessFindId, 2));
+        int entries = recover.GetAllResourceRecoverData().Count;
+        Link.Send(100845, recover.ResourceRecoverLivenessFindId);
+        Assert.Equal(entries - 1, recover.GetAllResourceRecoverData().Count);
+    }
 }
