@@ -1,0 +1,146 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The city HUD and system jobs (J024-J037) through the running game: a window opened by its type
+// or by the step that opens it, its button clicked as the host does, the request read at the server
+// end and the reply sent back.
+[Collection("data")]
+public class HudTests
+{
+    private static HKUIManager UI
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKHeroL Hero
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero; }
+    }
+
+    private static void Click(Component _c)
+    {
+        UICamera.Notify(_c.gameObject, "OnClick", null);
+    }
+
+    [Fact]
+    public void TheRenameWindowAsksForTheTypedNameAndTheServersAnswerRenamesTheHero()
+    {
+        RunningGame.InCity();
+        Hero.Data.Diamond = HKGameParam.role_change_name_diamond;
+        HKChangeRoleNameWindow window = UI.OpenWindow<HKChangeRoleNameWindow>(HKUIDefine.WindowType.ChangeNameWindow);
+        Link.Frames(2);
+        Link.Clear();
+        // A name with a sign outside the allowed ones is refused before anything is sent.
+        window.m_randomName.text = "Ann\u263A";
+        Click(window.m_createRoleButton);
+        Assert.False(Link.Sent(100015));
+
+        window.m_randomName.text = "Bea";
+        Click(window.m_createRoleButton);
+        Assert.Equal("Bea", Link.Expect(100015).ReadString());
+        Link.Send(100015, Hero.Data.id, "Bea");
+        Assert.Equal("Bea", Hero.Data.m_name);
+        Assert.Equal("Bea", UI.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo).roleName_City.text);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.ChangeNameWindow));
+        Link.Send(100015, Hero.Data.id, "Ann");
+    }
+
+    [Fact]
+    public void TheCitysIntroShowsOnTheHerosFirstEntryOnly()
+    {
+        RunningGame.InCity();
+        string shown = Hero.Data.id + "ShowFirstLoginMainCity";
+        PlayerPrefs.DeleteKey(shown);
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_MainCity");
+        RunningGame.UntilInCity("Ann");
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.FirstLoginMainCityWindow));
+        Assert.True(PlayerPrefs.HasKey(shown));
+        HKFirstLoginMainCityWindow window = UI.GetWindow<HKFirstLoginMainCityWindow>(HKUIDefine.WindowType.FirstLoginMainCityWindow);
+        Click(window.m_enterObjectButton.transform);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.FirstLoginMainCityWindow));
+
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_MainCity");
+        RunningGame.UntilInCity("Ann");
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.FirstLoginMainCityWindow));
+    }
+
+    [Fact]
+    public void ALevelRiseShowsTheLevelUpPopupWithTheOldAndNewLevel()
+    {
+        RunningGame.InCity();
+        int level = Hero.Data.level;
+        // The same level changes the experience only.
+        Link.Send(100017, level, 40, 100);
+        Assert.Equal(40, Hero.Data.curr_exp);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.PlayerLevelUpgrade));
+
+        Link.Send(100017, level + 2, 5, 300);
+        HkPlayerLevelUpgradeWindow popup = UI.GetWindow<HkPlayerLevelUpgradeWindow>(HKUIDefine.WindowType.PlayerLevelUpgrade);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.PlayerLevelUpgrade));
+        Assert.Equal((level + 2).ToString(), popup.l_Lv.text);
+        Assert.Equal(level.ToString(), popup.l_OldLv.text);
+        Assert.Equal((level + 2).ToString(), UI.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo).Lv_City.text);
+        UI.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
+        Hero.Data.level = level;
+    }
+
+    [Fact]
+    public void TheQuestTrackerShowsTheMainQuestAMainQuestWithoutAGiverIsAcceptedAtOnce()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+        Link.Send(100801, (short)1, (short)3004, (byte)0, 0);
+        Assert.Equal(3004, Link.Expect(100803).ReadShort());
+        Link.Send(100803, (short)3004, (byte)1, 0);
+        HKTaskProgressWindow tracker = UI.GetWindow<HKTaskProgressWindow>(HKUIDefine.WindowType.TaskProgressWindow);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.TaskProgressWindow));
+        Assert.Equal("Walk on[FFFFFFFF]  (0/1)[-]", tracker.m_taskLabel.text);
+        Click(tracker.m_taskButton.transform);
+        Assert.Equal(3004, HKSingletonMonoBehaviour<HKTaskManager>.GetInstance().m_currentTaskId);
+
+        // A quest with a giver waits for its talk.
+        Link.Clear();
+        Link.Send(100801, (short)1, (short)3001, (byte)0, 0);
+        Assert.False(Link.Sent(100803));
+        Assert.Equal("Temper the blade[FFFFFFFF]  (0/4)[-]", tracker.m_taskLabel.text);
+        Link.Send(100805, (short)3001, (byte)3, 0);
+        Assert.Equal("", tracker.m_taskLabel.text);
+    }
+
+    [Fact]
+    public void TheGMPanelOpensByItsTypeAndSendsItsCommandsAsText()
+    {
+        RunningGame.InCity();
+        GMWindow window = UI.OpenWindow<GMWindow>(HKUIDefine.WindowType.NewGMWindow);
+        Link.Clear();
+        window.gold.text = "500";
+        window.sendGoldCommd();
+        Assert.Equal("#ADDGOLD 500", Link.Expect(100099).ReadString());
+        window.itemid.text = "8111";
+        window.itemNum.text = "3";
+        window.sendItemCommd();
+        Assert.Equal("#ADDITEM 8111 3", Link.Expect(100099).ReadString());
+        UI.CloseWindow(HKUIDefine.WindowType.NewGMWindow);
+    }
+
+    [Fact]
+    public void ARedeemedCodesRewardsShowInTheRewardWindow()
+    {
+        RunningGame.InCity();
+        HKUIGiftExchangeView window = UI.OpenWindow<HKUIGiftExchangeView>(HKUIDefine.WindowType.GiftChangeView);
+        Link.Frames(2);
+        Link.Clear();
+        // An empty code is refused before anything is sent.
+        Click(window.getBtn);
+        Assert.False(Link.Sent(102101));
+        window.codeInput.value = " AB12 CD ";
+        Click(window.getBtn);
+        Assert.Equal("AB12CD", Link.Expect(102101).ReadString());
+        // Coin, diamond, then the items: model id and count.
+        Link.Send(102101, 300, 0, (short)2, 8111, 1, 8112, 2);
+        Assert.Equal("8111x1,8112x2,1311x300", TaskTests.Rewards());
+        UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
+        UI.CloseWindow(HKUIDefine.WindowType.GiftChangeView);
+    }
+}
