@@ -34,6 +34,8 @@ public class DataFileFixture
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
             HudRows.Insert(c);
+            PvpTests.AddRows(c);
+            InstanceTests.AddRows(c);
         }
     }
 
