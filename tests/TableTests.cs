@@ -34,6 +34,7 @@ public class DataFileFixture
             ArenaTests.AddRows(c);
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
+            HudRows.Insert(c);
             PvpTests.AddRows(c);
             InstanceTests.AddRows(c);
         }
