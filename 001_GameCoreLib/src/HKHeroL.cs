@@ -156,6 +156,32 @@ public partial class HKHeroL : HKPlayerL
             spellPlayDic.Add(_spell.Data.id, times);
         }
         times.Add(Time.time);
+        if (this == HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero)
+        {
+            ReportSpellPlay(_spell);
+        }
+    }
+
+    /// <summary>
+    /// 技能出手上送（100902）：技能、它自动找到的目标、出手后的朝向；带着佣兵时再确认释放（100905），
+    /// 服务器据此塞给佣兵的技能。Target codes from attackPlaySkill's summary (2 hero/player,
+    /// 3 monster, 4 mercenary); no target is sent as type 0, id -1 (guessed).
+    /// </summary>
+    private void ReportSpellPlay(HKSpellDataL _spell)
+    {
+        HKSpriteL target = _spell.AutoFindTarget();
+        sbyte targetType = 0;
+        int targetId = -1;
+        if (null != target)
+        {
+            targetType = (sbyte)(target is HKSpriteMonsterL ? 3 : target is HKMercenL ? 4 : 2);
+            int.TryParse(target.LocalId, out targetId);
+        }
+        HKRequestManager.getInstance().attackPlaySkill(_spell.Data.id, targetType, targetId, HKTransform.eulerAngles.y);
+        if (mercenLs.Count > 0)
+        {
+            HKRequestManager.getInstance().attackConfirmPlaySkill(_spell.Data.id);
+        }
     }
 
     /// <summary>

@@ -127,6 +127,11 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         Place(hero, _position, Vector3.zero);
         hero.Init(data, data.id.ToString());
         Hero = hero;
+        // A new hero object fights with the skills learned so far (HKSpellNetData outlives scenes).
+        foreach (KeyValuePair<int, HKSpellItemData> learned in HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance().m_spellItemList)
+        {
+            hero.LearnAndInstallByid(learned.Key, learned.Value.level);
+        }
         hero.ui = HKSpriteUI.AddSpriteUI(hero);
         UnityEngine.Object.DontDestroyOnLoad(hero.gameObject);
         hero.Birth();

@@ -85,6 +85,8 @@ public class HKUIBianShenControlWindow : HKUIWindowBase
             return null;
         }
         hero.TurnPlayerState(state, HKGameParam.turned_lv1_time);
+        // The hero turns at once; the server is told, and its 100906 back only syncs the button.
+        HKRequestManager.getInstance().tellServerBianShen((int)state);
         IsTurning = true;
         IsStateLv2 = false;
         UpdateInfo();
