@@ -33,6 +33,7 @@ public class DataFileFixture
             SocialTests.AddRows(c);
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
+            CombatRows.Insert(c);
         }
     }
 

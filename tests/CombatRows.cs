@@ -1,0 +1,11 @@
+using Microsoft.Data.Sqlite;
+
+// The table rows the combat tests read, put in the data file with the others.
+public static class CombatRows
+{
+    public static void Insert(SqliteConnection c)
+    {
+        JoinRows.Row(c, "skill", "id", 9011, "skill_name_i18n", "Cleave", "skill_icon", "icon_9011", "cool_time", 0.5);
+        JoinRows.Row(c, "skill", "id", 9021, "skill_name_i18n", "Quake", "skill_icon", "icon_9021", "cool_time", 8);
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Combat (P06) through the running game: the hero in the city learns through the server's
+// replies, then fights in the Rift (HKScene_ShiKongLieXi), whose scene state opens the fight HUD,
+// the transform button and the joystick and starts the hit reports. Each test returns the hero to
+// the city.
+[Collection("data")]
+public class CombatTests
+{
+    private const string Rift = "HKScene_ShiKongLieXi";
+
+    private static HKSpriteManager Sprites
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance(); }
+    }
+
+    private static HKUIManager UI
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKHeroL Hero
+    {
+        get { return Sprites.Hero; }
+    }
+
+    // The fight HUD as its prefab holds it: six buttons, one of each kind, each with its icon,
+    // two cooldown rings, the cooldown label, the shade and the lock. The order is the one the
+    // HUD's pad keys imply (index 2 the held normal attack); guessed for the others.
+    private static readonly Lazy<bool> fightHud = new Lazy<bool>(() =>
+    {
+        GameObject view = new GameObject("HKUISkillControlWindow");
+        HKUISkillControlWindow hud = view.AddComponent<HKUISkillControlWindow>();
+        hud.m_showGuideObject = NGUITools.AddChild(view, null);
+        hud.styleBtns = new ControlBtnAniChange[0];
+        hud.skillsObject = new HKUISkillAttack[]
+        {
+            Button<HKUISkillBlock>(view), Button<HKUISkillAtack1>(view), Button<HKUINormalAttack>(view),
+            Button<HKUISkillAtack2>(view), Button<HKUISkillAtack3>(view), Button<HKUISkillAtack4>(view),
+        };
+        Resources.Provide("HKUI/Prefab/HKUISkillControlWindow", view);
+        return true;
+    });
+
+    private static HKUISkillAttack Button<T>(GameObject _hud) where T : HKUISkillAttack
+    {
+        T button = NGUITools.AddChild(_hud, null).AddComponent<T>();
+        button.icon = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.cdGameobj = new[] { NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>(), NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>() };
+        button.CdNumUiLabel = NGUITools.AddChild(button.gameObject, null).AddComponent<UILabel>();
+        button.Shader = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.LockUiSprite = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        return button;
+    }
+
+    /// <summary>The hero enters the Rift; its scene state opens the fight windows.</summary>
+    private static void InRift()
+    {
+        RunningGame.InCity();
+        Assert.True(fightHud.Value);
+        // The join reply gives no HP and the hero's property replies have no parser yet: the HP
+        // they would give.
+        Hero.Data.hp_max = 1000;
+        Hero.Data.HP = 1000;
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(Rift);
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == Rift && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the Rift");
+        Link.Frames(2);
+        Link.Clear();
+    }
+
+    /// <summary>The hero goes back to the city, as the other tests expect it.</summary>
+    private static void BackToCity()
+    {
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_MainCity");
+        RunningGame.UntilInCity("Ann");
+        Link.Clear();
+    }
+
+    /// <summary>A tap on a HUD button, as the host's touch sends it.</summary>
+    private static void Tap(HKUISkillAttack _button)
+    {
+        UICamera.Notify(_button.gameObject, "OnPress", true);
+        UICamera.Notify(_button.gameObject, "OnPress", false);
+        Link.Frames(1);
+    }
+
+    [Fact]
+    public void TheAttackButtonCastsTheLearnedSkillAtTheNearestMonsterAndTellsTheServer()
+    {
+        RunningGame.InCity();
+        Link.Send(100303, (short)9011, (short)1);
+        InRift();
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(3, 0, 4), Vector3.zero);
+        try
+        {
+            HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
+            HKUISkillAttack attack = hud.skillsObject[2], first = hud.skillsObject[1];
+            Assert.True(attack.isUnLock());
+            Assert.Equal("icon_9011", attack.icon.spriteName);
+            Assert.False(first.isUnLock());
+            Assert.True(first.LockUiSprite.gameObject.activeSelf);
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.NGUIJoystick));
+
+            // A button with no skill on its key casts nothing.
+            Tap(first);
+            Assert.False(Link.Sent(100902));
+
+            Tap(attack);
+            Link.Request cast = Link.Expect(100902);
+            Assert.Equal(9011, cast.ReadInt());
+            Assert.Equal(3, cast.ReadByte());
+            Assert.Equal(int.Parse(wolf.LocalId), cast.ReadInt());
+            Assert.Equal(36.87f, cast.ReadFloat(), 1);
+            Assert.Same(Hero.GetSpellDataById(9011), Hero.CurrentSpellDataL);
+            // Without a mercenary there is nothing for the server to confirm.
+            Assert.False(Link.Sent(100905));
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+        Assert.NotNull(Hero.GetSpellDataById(9011));
+    }
+}
