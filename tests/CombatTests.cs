@@ -124,4 +124,42 @@ public class CombatTests
         }
         Assert.NotNull(Hero.GetSpellDataById(9011));
     }
+
+    [Fact]
+    public void TheHeroTransformsAtOnceAndTellsTheServerWhichSyncsOnlyOthers()
+    {
+        InRift();
+        HKPlayerL other = Sprites.AddPlayerEnterMap(new HKSpriteData { id = 77, HP = 500, hp_max = 500 }, new Vector3(5, 0, 0), false, false, "77");
+        try
+        {
+            HKUIBianShenControlWindow button = UI.GetWindow<HKUIBianShenControlWindow>(HKUIDefine.WindowType.BianShenControlWindow);
+            // The form chosen in the turned window (nothing there sets it yet).
+            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.Fire;
+
+            UICamera.Notify(button.bianShenButton.gameObject, "OnClick", null);
+            Assert.Equal((int)HKSpriteDefine.HKPlayerState.Fire, Link.Expect(100906).ReadInt());
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Fire, Hero.playerState);
+            Assert.True(button.IsTurning);
+
+            // The server's echo for the hero only syncs the button: no second transform, no request.
+            Link.Send(100906, true, Hero.Data.id, (int)HKSpriteDefine.HKPlayerState.Fire, (short)30);
+            Assert.False(Link.Sent(100906));
+            // Another player transforms from the server's reply; a reconnect tells the state again.
+            Link.Send(100906, false, 77, (int)HKSpriteDefine.HKPlayerState.Thunder, (short)30);
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Thunder, other.playerState);
+            Link.Send(100925, (sbyte)0, 77, 0);
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Human, other.playerState);
+
+            // The server turns the hero back: human again, the button ready.
+            Link.Send(100906, false, Hero.Data.id, 0, (short)0);
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Human, Hero.playerState);
+            Assert.False(button.IsTurning);
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.None;
+            Sprites.RemoveSpriteL(other, true);
+            BackToCity();
+        }
+    }
 }
