@@ -162,4 +162,40 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void TheHitsOfTheHerosCastAreReportedTwiceASecondWithTheServersCheckCode()
+    {
+        RunningGame.InCity();
+        Link.Send(100303, (short)9011, (short)1);
+        InRift();
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(0, 0, 2), Vector3.zero);
+        try
+        {
+            Link.Send(100926, 4242);
+            Tap(UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2]);
+            Link.Clear();
+            // The cast's attack judgement touches the wolf twice (the trigger the engine's physics
+            // would send).
+            Hero.CurrentSpellDataL.SpriteCollisionEvent(wolf);
+            Hero.CurrentSpellDataL.SpriteCollisionEvent(wolf);
+
+            Link.Request report = Link.Expect(100920, 20);
+            Assert.Equal(4242, report.ReadInt());
+            Assert.Equal(1, report.ReadByte());
+            Assert.Equal(Hero.CurrentSpellDataL.Data.id, report.ReadInt());
+            Assert.Equal(1, report.ReadByte());
+            Assert.Equal(2, report.ReadByte());
+            Assert.Equal(int.Parse(wolf.LocalId), report.ReadInt());
+            Assert.Equal(2, report.ReadByte());
+            Assert.True(wolf.Data.HP < wolf.Data.hp_max);
+            // Sent hits are not sent again.
+            Assert.False(Link.Sent(100920));
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+    }
 }
