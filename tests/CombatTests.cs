@@ -198,4 +198,31 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void TheServersBuffsOnTheHeroShowInItsBuffTipsUntilRemoved()
+    {
+        InRift();
+        try
+        {
+            HKBuffTipWindow tips = UI.GetWindow<HKBuffTipWindow>(HKUIDefine.WindowType.PlayerBuffTipWindow);
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.PlayerBuffTipWindow));
+            int hero = Hero.Data.id;
+            // A buff lasting its runtime (time type 3), one without, and one at a level the table lacks.
+            Link.Send(101401, (byte)1, hero, 9101, (byte)1, 5000, "");
+            Link.Send(101401, (byte)1, hero, 9102, (byte)2, "");
+            Link.Send(101401, (byte)1, hero, 9102, (byte)7, "");
+
+            Assert.Equal(new[] { 9101, 9102 }, Hero.spriteServerBackBuff.buffList.ConvertAll(b => b.data.id));
+            Assert.Equal(new[] { "buff_9101", "buff_9102" }, Array.ConvertAll(tips.buffGrid.GetComponentsInChildren<HKUIBuffItem>(), i => i.spriteIcon.spriteName));
+
+            Link.Send(101402, (byte)1, hero, 9101, (byte)1);
+            Assert.Equal(new[] { "buff_9102" }, Array.ConvertAll(tips.buffGrid.GetComponentsInChildren<HKUIBuffItem>(), i => i.spriteIcon.spriteName));
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKBuffServerDataManager>.GetInstance().ClearHeroBuffServers();
+            BackToCity();
+        }
+    }
 }
