@@ -225,4 +225,35 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void ADamageZoneHurtsTheHeroStandingInItOncePerOpeningAndAgainAfterItsSpan()
+    {
+        InRift();
+        GameObject zone = new GameObject("Evn_Trap_StayDam");
+        try
+        {
+            Evn_Trap_StayDam trap = zone.AddComponent<Evn_Trap_StayDam>();
+            trap.DamRadio = 0.3f;
+            trap.isLoopDam = true;
+            Collider body = Hero.GetComponent<CharacterController>();
+
+            // Closed, the zone does nothing to the hero standing in it (the engine's trigger message).
+            zone.SendMessage("OnTriggerStay", body);
+            Assert.Equal(1000, Hero.Data.HP);
+            trap.Attack();
+            zone.SendMessage("OnTriggerStay", body);
+            zone.SendMessage("OnTriggerStay", body);
+            Assert.Equal(700, Hero.Data.HP);
+            Link.Frames(20);
+            zone.SendMessage("OnTriggerStay", body);
+            zone.SendMessage("OnTriggerStay", body);
+            Assert.Equal(400, Hero.Data.HP);
+        }
+        finally
+        {
+            UnityEngine.Object.Destroy(zone);
+            BackToCity();
+        }
+    }
 }
