@@ -256,4 +256,37 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void APvpRobotTurnsAndRunsToTheHeroAndCastsOnceInReach()
+    {
+        InRift();
+        HKPlayerL robot = Sprites.AddPVPRobot(new HKSpriteData { id = 62, HP = 500, hp_max = 500 }, new Vector3(8, 0, 0), "CH_H002", "9031", "62");
+        try
+        {
+            // As the ladder builds its rival's transformed form.
+            robot.power = HKSpriteDefine.HKSpritePower.Enemy;
+            HKSingletonMonoBehaviour<HKLadderManager>.GetInstance().BindTurnedAI(robot);
+
+            Link.Frames(3);
+            Assert.Same(Hero, robot.Behavior.targetSpriteL);
+            Assert.True(robot.IsRun());
+            Assert.Equal(270f, robot.HKTransform.eulerAngles.y, 1);
+            Assert.Null(robot.CurrentSpellDataL);
+
+            robot.HKTransform.position = new Vector3(2, 0, 0);
+            robot.Idle();
+            Link.Frames(2);
+            Assert.Equal(9031, robot.CurrentSpellDataL.Data.id);
+            // Cooling down, the skill is not cast again.
+            robot.CurrentSpellDataL = null;
+            Link.Frames(2);
+            Assert.Null(robot.CurrentSpellDataL);
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(robot, true);
+            BackToCity();
+        }
+    }
 }

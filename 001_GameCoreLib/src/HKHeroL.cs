@@ -53,10 +53,6 @@ public partial class HKHeroL : HKPlayerL
         {
             UpdateNav();
         }
-        if (null != Behavior)
-        {
-            Behavior.Process();
-        }
     }
 
     #region 技能

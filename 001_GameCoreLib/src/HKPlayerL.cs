@@ -61,6 +61,18 @@ public partial class HKPlayerL : HKSpriteL
         heroAttackPackageList.Clear();
     }
 
+    /// <summary>
+    /// 玩家的AI（自动战斗的主角、PVP机器人、天梯对手）每帧运行，如佣兵与怪物的一样
+    /// </summary>
+    public override void Update()
+    {
+        base.Update();
+        if (null != Behavior)
+        {
+            Behavior.Process();
+        }
+    }
+
     public virtual bool isSceneRobot()
     {
         return false;
