@@ -289,4 +289,37 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void TheHeroTouchingAScenePickupAsksTheServerForItsBuffOnce()
+    {
+        InRift();
+        HKSceneBuffDataManager pickups = HKSingletonMonoBehaviour<HKSceneBuffDataManager>.GetInstance();
+        HKPlayerL other = Sprites.AddPlayerEnterMap(new HKSpriteData { id = 78, HP = 500, hp_max = 500 }, new Vector3(9, 0, 0), false, false, "78");
+        try
+        {
+            // Two pickups placed as the scene's data gives them (A* cells, model path).
+            pickups.AddSceneSpriteBuff(31, 4, 6, "HKSprite/HKSceneItem/Evn_Buff_Red");
+            pickups.AddSceneSpriteBuff(32, 9, 0, "HKSprite/HKSceneItem/Evn_Buff_Blue");
+            HKSceneBuffItem red = GameObject.Find("SceneItemParent").GetComponentsInChildren<HKSceneBuffItem>()[0];
+            Assert.Equal(31, red.id);
+            Assert.Equal(new Vector3(4, 0, 6), red.transform.position);
+
+            // Another player walking through takes nothing; the hero's touch asks for the buff once.
+            red.SendMessage("OnTriggerEnter", other.GetComponent<CharacterController>());
+            Assert.False(Link.Sent(101405));
+            red.SendMessage("OnTriggerEnter", Hero.GetComponent<CharacterController>());
+            Assert.Equal(31, Link.Expect(101405).ReadInt());
+            Assert.True(red.isDead);
+            red.SendMessage("OnTriggerEnter", Hero.GetComponent<CharacterController>());
+            Assert.False(Link.Sent(101405));
+        }
+        finally
+        {
+            pickups.RemoveSceneBuff(31);
+            pickups.RemoveSceneBuff(32);
+            Sprites.RemoveSpriteL(other, true);
+            BackToCity();
+        }
+    }
 }
