@@ -64,6 +64,10 @@ public class CombatTests
         // they would give.
         Hero.Data.hp_max = 1000;
         Hero.Data.HP = 1000;
+        // The server gives the hero its normal attack (a new skill: 100303) before its first fight,
+        // so the fight HUD shows it from its start. The HUD window is kept across scenes (its
+        // buttons refresh only when it starts).
+        Link.Send(100303, (short)9011, (short)1);
         HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(Rift);
         RunningGame.Until(() => GameCoreLib.Main.currentSceneName == Rift && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the Rift");
         Link.Frames(2);
@@ -89,8 +93,6 @@ public class CombatTests
     [Fact]
     public void TheAttackButtonCastsTheLearnedSkillAtTheNearestMonsterAndTellsTheServer()
     {
-        RunningGame.InCity();
-        Link.Send(100303, (short)9011, (short)1);
         InRift();
         HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(3, 0, 4), Vector3.zero);
         try
@@ -166,8 +168,6 @@ public class CombatTests
     [Fact]
     public void TheHitsOfTheHerosCastAreReportedTwiceASecondWithTheServersCheckCode()
     {
-        RunningGame.InCity();
-        Link.Send(100303, (short)9011, (short)1);
         InRift();
         HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(0, 0, 2), Vector3.zero);
         try
