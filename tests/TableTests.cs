@@ -37,6 +37,7 @@ public class DataFileFixture
             HudRows.Insert(c);
             PvpTests.AddRows(c);
             InstanceTests.AddRows(c);
+            CombatRows.Insert(c);
         }
     }
 

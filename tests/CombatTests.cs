@@ -1,0 +1,325 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Combat (P06) through the running game: the hero in the city learns through the server's
+// replies, then fights in the Rift (HKScene_ShiKongLieXi), whose scene state opens the fight HUD,
+// the transform button and the joystick and starts the hit reports. Each test returns the hero to
+// the city.
+[Collection("data")]
+public class CombatTests
+{
+    private const string Rift = "HKScene_ShiKongLieXi";
+
+    private static HKSpriteManager Sprites
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance(); }
+    }
+
+    private static HKUIManager UI
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKHeroL Hero
+    {
+        get { return Sprites.Hero; }
+    }
+
+    // The fight HUD as its prefab holds it: six buttons, one of each kind, each with its icon,
+    // two cooldown rings, the cooldown label, the shade and the lock. The order is the one the
+    // HUD's pad keys imply (index 2 the held normal attack); guessed for the others.
+    private static readonly Lazy<bool> fightHud = new Lazy<bool>(() =>
+    {
+        GameObject view = new GameObject("HKUISkillControlWindow");
+        HKUISkillControlWindow hud = view.AddComponent<HKUISkillControlWindow>();
+        hud.m_showGuideObject = NGUITools.AddChild(view, null);
+        hud.styleBtns = new ControlBtnAniChange[0];
+        hud.skillsObject = new HKUISkillAttack[]
+        {
+            Button<HKUISkillBlock>(view), Button<HKUISkillAtack1>(view), Button<HKUINormalAttack>(view),
+            Button<HKUISkillAtack2>(view), Button<HKUISkillAtack3>(view), Button<HKUISkillAtack4>(view),
+        };
+        Resources.Provide("HKUI/Prefab/HKUISkillControlWindow", view);
+        return true;
+    });
+
+    private static HKUISkillAttack Button<T>(GameObject _hud) where T : HKUISkillAttack
+    {
+        T button = NGUITools.AddChild(_hud, null).AddComponent<T>();
+        button.icon = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.cdGameobj = new[] { NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>(), NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>() };
+        button.CdNumUiLabel = NGUITools.AddChild(button.gameObject, null).AddComponent<UILabel>();
+        button.Shader = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.LockUiSprite = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        return button;
+    }
+
+    /// <summary>The hero enters the Rift; its scene state opens the fight windows.</summary>
+    private static void InRift()
+    {
+        RunningGame.InCity();
+        Assert.True(fightHud.Value);
+        // The join reply gives no HP and the hero's property replies have no parser yet: the HP
+        // they would give.
+        Hero.Data.hp_max = 1000;
+        Hero.Data.HP = 1000;
+        // The server gives the hero its normal attack (a new skill: 100303) before its first fight,
+        // so the fight HUD shows it from its start. The HUD window is kept across scenes (its
+        // buttons refresh only when it starts).
+        Link.Send(100303, (short)9011, (short)1);
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(Rift);
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == Rift && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the Rift");
+        Link.Frames(2);
+        Link.Clear();
+    }
+
+    /// <summary>The hero goes back to the city, as the other tests expect it.</summary>
+    private static void BackToCity()
+    {
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_MainCity");
+        RunningGame.UntilInCity("Ann");
+        Link.Clear();
+    }
+
+    /// <summary>A tap on a HUD button, as the host's touch sends it.</summary>
+    private static void Tap(HKUISkillAttack _button)
+    {
+        UICamera.Notify(_button.gameObject, "OnPress", true);
+        UICamera.Notify(_button.gameObject, "OnPress", false);
+        Link.Frames(1);
+    }
+
+    [Fact]
+    public void TheAttackButtonCastsTheLearnedSkillAtTheNearestMonsterAndTellsTheServer()
+    {
+        InRift();
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(3, 0, 4), Vector3.zero);
+        try
+        {
+            HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
+            HKUISkillAttack attack = hud.skillsObject[2], first = hud.skillsObject[1];
+            Assert.True(attack.isUnLock());
+            Assert.Equal("icon_9011", attack.icon.spriteName);
+            Assert.False(first.isUnLock());
+            Assert.True(first.LockUiSprite.gameObject.activeSelf);
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.NGUIJoystick));
+
+            // A button with no skill on its key casts nothing.
+            Tap(first);
+            Assert.False(Link.Sent(100902));
+
+            Tap(attack);
+            Link.Request cast = Link.Expect(100902);
+            Assert.Equal(9011, cast.ReadInt());
+            Assert.Equal(3, cast.ReadByte());
+            Assert.Equal(int.Parse(wolf.LocalId), cast.ReadInt());
+            Assert.Equal(36.87f, cast.ReadFloat(), 1);
+            Assert.Same(Hero.GetSpellDataById(9011), Hero.CurrentSpellDataL);
+            // Without a mercenary there is nothing for the server to confirm.
+            Assert.False(Link.Sent(100905));
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+        Assert.NotNull(Hero.GetSpellDataById(9011));
+    }
+
+    [Fact]
+    public void TheHeroTransformsAtOnceAndTellsTheServerWhichSyncsOnlyOthers()
+    {
+        InRift();
+        HKPlayerL other = Sprites.AddPlayerEnterMap(new HKSpriteData { id = 77, HP = 500, hp_max = 500 }, new Vector3(5, 0, 0), false, false, "77");
+        try
+        {
+            HKUIBianShenControlWindow button = UI.GetWindow<HKUIBianShenControlWindow>(HKUIDefine.WindowType.BianShenControlWindow);
+            // The form chosen in the turned window (nothing there sets it yet).
+            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.Fire;
+
+            UICamera.Notify(button.bianShenButton.gameObject, "OnClick", null);
+            Assert.Equal((int)HKSpriteDefine.HKPlayerState.Fire, Link.Expect(100906).ReadInt());
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Fire, Hero.playerState);
+            Assert.True(button.IsTurning);
+
+            // The server's echo for the hero only syncs the button: no second transform, no request.
+            Link.Send(100906, true, Hero.Data.id, (int)HKSpriteDefine.HKPlayerState.Fire, (short)30);
+            Assert.False(Link.Sent(100906));
+            // Another player transforms from the server's reply; a reconnect tells the state again.
+            Link.Send(100906, false, 77, (int)HKSpriteDefine.HKPlayerState.Thunder, (short)30);
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Thunder, other.playerState);
+            Link.Send(100925, (sbyte)0, 77, 0);
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Human, other.playerState);
+
+            // The server turns the hero back: human again, the button ready.
+            Link.Send(100906, false, Hero.Data.id, 0, (short)0);
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Human, Hero.playerState);
+            Assert.False(button.IsTurning);
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.None;
+            Sprites.RemoveSpriteL(other, true);
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void TheHitsOfTheHerosCastAreReportedTwiceASecondWithTheServersCheckCode()
+    {
+        InRift();
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(0, 0, 2), Vector3.zero);
+        try
+        {
+            Link.Send(100926, 4242);
+            Tap(UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2]);
+            Link.Clear();
+            // The cast's attack judgement touches the wolf twice (the trigger the engine's physics
+            // would send).
+            Hero.CurrentSpellDataL.SpriteCollisionEvent(wolf);
+            Hero.CurrentSpellDataL.SpriteCollisionEvent(wolf);
+
+            Link.Request report = Link.Expect(100920, 20);
+            Assert.Equal(4242, report.ReadInt());
+            Assert.Equal(1, report.ReadByte());
+            Assert.Equal(Hero.CurrentSpellDataL.Data.id, report.ReadInt());
+            Assert.Equal(1, report.ReadByte());
+            Assert.Equal(2, report.ReadByte());
+            Assert.Equal(int.Parse(wolf.LocalId), report.ReadInt());
+            Assert.Equal(2, report.ReadByte());
+            Assert.True(wolf.Data.HP < wolf.Data.hp_max);
+            // Sent hits are not sent again.
+            Assert.False(Link.Sent(100920));
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void TheServersBuffsOnTheHeroShowInItsBuffTipsUntilRemoved()
+    {
+        InRift();
+        try
+        {
+            HKBuffTipWindow tips = UI.GetWindow<HKBuffTipWindow>(HKUIDefine.WindowType.PlayerBuffTipWindow);
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.PlayerBuffTipWindow));
+            int hero = Hero.Data.id;
+            // A buff lasting its runtime (time type 3), one without, and one at a level the table lacks.
+            Link.Send(101401, (byte)1, hero, 9101, (byte)1, 5000, "");
+            Link.Send(101401, (byte)1, hero, 9102, (byte)2, "");
+            Link.Send(101401, (byte)1, hero, 9102, (byte)7, "");
+
+            Assert.Equal(new[] { 9101, 9102 }, Hero.spriteServerBackBuff.buffList.ConvertAll(b => b.data.id));
+            Assert.Equal(new[] { "buff_9101", "buff_9102" }, Array.ConvertAll(tips.buffGrid.GetComponentsInChildren<HKUIBuffItem>(), i => i.spriteIcon.spriteName));
+
+            Link.Send(101402, (byte)1, hero, 9101, (byte)1);
+            Assert.Equal(new[] { "buff_9102" }, Array.ConvertAll(tips.buffGrid.GetComponentsInChildren<HKUIBuffItem>(), i => i.spriteIcon.spriteName));
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKBuffServerDataManager>.GetInstance().ClearHeroBuffServers();
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void ADamageZoneHurtsTheHeroStandingInItOncePerOpeningAndAgainAfterItsSpan()
+    {
+        InRift();
+        GameObject zone = new GameObject("Evn_Trap_StayDam");
+        try
+        {
+            Evn_Trap_StayDam trap = zone.AddComponent<Evn_Trap_StayDam>();
+            trap.DamRadio = 0.3f;
+            trap.isLoopDam = true;
+            Collider body = Hero.GetComponent<CharacterController>();
+
+            // Closed, the zone does nothing to the hero standing in it (the engine's trigger message).
+            zone.SendMessage("OnTriggerStay", body);
+            Assert.Equal(1000, Hero.Data.HP);
+            trap.Attack();
+            zone.SendMessage("OnTriggerStay", body);
+            zone.SendMessage("OnTriggerStay", body);
+            Assert.Equal(700, Hero.Data.HP);
+            Link.Frames(20);
+            zone.SendMessage("OnTriggerStay", body);
+            zone.SendMessage("OnTriggerStay", body);
+            Assert.Equal(400, Hero.Data.HP);
+        }
+        finally
+        {
+            UnityEngine.Object.Destroy(zone);
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void APvpRobotTurnsAndRunsToTheHeroAndCastsOnceInReach()
+    {
+        InRift();
+        HKPlayerL robot = Sprites.AddPVPRobot(new HKSpriteData { id = 62, HP = 500, hp_max = 500 }, new Vector3(8, 0, 0), "CH_H002", "9031", "62");
+        try
+        {
+            // As the ladder builds its rival's transformed form.
+            robot.power = HKSpriteDefine.HKSpritePower.Enemy;
+            HKSingletonMonoBehaviour<HKLadderManager>.GetInstance().BindTurnedAI(robot);
+
+            Link.Frames(3);
+            Assert.Same(Hero, robot.Behavior.targetSpriteL);
+            Assert.True(robot.IsRun());
+            Assert.Equal(270f, robot.HKTransform.eulerAngles.y, 1);
+            Assert.Null(robot.CurrentSpellDataL);
+
+            robot.HKTransform.position = new Vector3(2, 0, 0);
+            robot.Idle();
+            Link.Frames(2);
+            Assert.Equal(9031, robot.CurrentSpellDataL.Data.id);
+            // Cooling down, the skill is not cast again.
+            robot.CurrentSpellDataL = null;
+            Link.Frames(2);
+            Assert.Null(robot.CurrentSpellDataL);
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(robot, true);
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void TheHeroTouchingAScenePickupAsksTheServerForItsBuffOnce()
+    {
+        InRift();
+        HKSceneBuffDataManager pickups = HKSingletonMonoBehaviour<HKSceneBuffDataManager>.GetInstance();
+        HKPlayerL other = Sprites.AddPlayerEnterMap(new HKSpriteData { id = 78, HP = 500, hp_max = 500 }, new Vector3(9, 0, 0), false, false, "78");
+        try
+        {
+            // Two pickups placed as the scene's data gives them (A* cells, model path).
+            pickups.AddSceneSpriteBuff(31, 4, 6, "HKSprite/HKSceneItem/Evn_Buff_Red");
+            pickups.AddSceneSpriteBuff(32, 9, 0, "HKSprite/HKSceneItem/Evn_Buff_Blue");
+            HKSceneBuffItem red = GameObject.Find("SceneItemParent").GetComponentsInChildren<HKSceneBuffItem>()[0];
+            Assert.Equal(31, red.id);
+            Assert.Equal(new Vector3(4, 0, 6), red.transform.position);
+
+            // Another player walking through takes nothing; the hero's touch asks for the buff once.
+            red.SendMessage("OnTriggerEnter", other.GetComponent<CharacterController>());
+            Assert.False(Link.Sent(101405));
+            red.SendMessage("OnTriggerEnter", Hero.GetComponent<CharacterController>());
+            Assert.Equal(31, Link.Expect(101405).ReadInt());
+            Assert.True(red.isDead);
+            red.SendMessage("OnTriggerEnter", Hero.GetComponent<CharacterController>());
+            Assert.False(Link.Sent(101405));
+        }
+        finally
+        {
+            pickups.RemoveSceneBuff(31);
+            pickups.RemoveSceneBuff(32);
+            Sprites.RemoveSpriteL(other, true);
+            BackToCity();
+        }
+    }
+}
