@@ -34,7 +34,6 @@ public class DataFileFixture
             ArenaTests.AddRows(c);
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
-            PvpTests.AddRows(c);
             InstanceTests.AddRows(c);
         }
     }
