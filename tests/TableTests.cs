@@ -35,7 +35,6 @@ public class DataFileFixture
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
             HudRows.Insert(c);
-            PvpTests.AddRows(c);
             InstanceTests.AddRows(c);
             CombatRows.Insert(c);
         }
