@@ -143,4 +143,47 @@ public class HudTests
         UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
         UI.CloseWindow(HKUIDefine.WindowType.GiftChangeView);
     }
+
+    [Fact]
+    public void TheSettingsTabsShowTheStoredQualityAndTheAudioLayer()
+    {
+        RunningGame.InCity();
+        HKCommondSetting.GameQuality = GameQualityLevel.Medium;
+        HKCommondSetting.SettingType = 1;
+        HKUIGameSettingWindow window = UI.OpenWindow<HKUIGameSettingWindow>(HKUIDefine.WindowType.GameSettingWindow);
+        Link.Frames(2);
+        HKUIGameSetting_Quality quality = window.m_qualitySetting.GetComponent<HKUIGameSetting_Quality>();
+        Click(window.yinpinBtn);
+        Assert.Equal(HKI18NDefine.Translate_93, window.titleLabel.text);
+        Assert.True(quality.m_audioSettingLayer.activeSelf);
+        Assert.False(quality.m_pictureSettingLayer.activeSelf);
+
+        Click(window.huamianBtn);
+        Assert.True(quality.m_pictureSettingLayer.activeSelf);
+        Assert.True(quality.m_pictureBetter.value);
+        Assert.Equal("5", quality.Label_PlayerCount.text);
+        UI.CloseWindow(HKUIDefine.WindowType.GameSettingWindow);
+        Assert.False(quality.m_pictureSettingLayer.activeSelf);
+    }
+
+    [Fact]
+    public void APickedFightModeIsAskedForAndTheHeroTakesTheOneTheServerConfirms()
+    {
+        RunningGame.InCity();
+        HKUIPlayerFightModeWin window = UI.OpenWindow<HKUIPlayerFightModeWin>(HKUIDefine.WindowType.PlayerFightModeWin);
+        Link.Frames(2);
+        Click(window.btnFightMode.transform);
+        Assert.True(window.fightModeObj.activeSelf);
+        HKUIPlayerFightModeItem[] items = window.grid.GetComponentsInChildren<HKUIPlayerFightModeItem>();
+        Assert.Equal(new[] { HKFightModeDefine.FightMode.Peace, HKFightModeDefine.FightMode.Union, HKFightModeDefine.FightMode.Kill }, items.Select(i => i.GetFightMode()));
+
+        Link.Clear();
+        Click(items[2].transform);
+        Assert.Equal((byte)HKFightModeDefine.FightMode.Kill, Link.Expect(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE).ReadByte());
+        Assert.False(window.fightModeObj.activeSelf);
+        Link.Send(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE, (byte)HKFightModeDefine.FightMode.Kill);
+        Assert.Equal(HKFightModeDefine.FightMode.Kill, Hero.fightMode);
+        Assert.Equal(HKFightModeDefine.GetFightModel(HKFightModeDefine.FightMode.Kill).name, window.currFightModelitem.labelName.text);
+        Link.Send(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE, (byte)HKFightModeDefine.FightMode.Peace);
+    }
 }
