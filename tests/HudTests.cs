@@ -186,4 +186,31 @@ public class HudTests
         Assert.Equal(HKFightModeDefine.GetFightModel(HKFightModeDefine.FightMode.Kill).name, window.currFightModelitem.labelName.text);
         Link.Send(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE, (byte)HKFightModeDefine.FightMode.Peace);
     }
+
+    [Fact]
+    public void AGoButtonOpensItsModulesWindowOnItsTabOnlyOnceTheModuleIsOpen()
+    {
+        RunningGame.InCity();
+        HKAllTaskListWindow list = UI.GetWindow<HKAllTaskListWindow>(HKUIDefine.WindowType.TaskListWindow, true);
+        // The tabs are told apart by their objects' names in the window's prefab.
+        list.m_menuLit[0].gameObject.name = "1_Button_Main";
+        list.m_menuLit[1].gameObject.name = "2_Button_Branch";
+        HKModulesOpenWindowManager jumps = HKSingletonMonoBehaviour<HKModulesOpenWindowManager>.GetInstance();
+        jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Branch);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
+
+        jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Main);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
+        Assert.True(list.m_menuLit[0].spriteSelect.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
+
+        int level = Hero.Data.level;
+        Hero.Data.level = 50;
+        jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Branch);
+        Hero.Data.level = level;
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
+        Assert.True(list.m_menuLit[1].spriteSelect.gameObject.activeSelf);
+        Assert.False(list.m_menuLit[0].spriteSelect.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
+    }
 }
