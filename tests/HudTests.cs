@@ -213,4 +213,61 @@ public class HudTests
         Assert.False(list.m_menuLit[0].spriteSelect.gameObject.activeSelf);
         UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
     }
+
+    [Fact]
+    public void APlotLineShowsItsSpeakerAndTextAndFadesAfterItsStay()
+    {
+        RunningGame.InCity();
+        GameCoreLib.HKPlotDialogModalWindow.PlayPlot("Elder", "Beware the gate", 0.5f);
+        GameCoreLib.HKPlotDialogModalWindow window = UI.GetWindow<GameCoreLib.HKPlotDialogModalWindow>(HKUIDefine.WindowType.PlotDialogModalWindow);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.PlotDialogModalWindow));
+        Assert.Equal("Elder", window.titleLabel.text);
+        Assert.Equal("Beware the gate", window.textLabel.text);
+        Assert.True(window.tween.amountPerDelta > 0f);
+        // A line while one shows replaces its text.
+        GameCoreLib.HKPlotDialogModalWindow.PlayPlot("Elder", "Run", 0.5f);
+        Assert.Equal("Run", window.textLabel.text);
+        RunningGame.Until(() => window.tween.amountPerDelta < 0f, "the line fades out", 120);
+        UI.CloseWindow(HKUIDefine.WindowType.PlotDialogModalWindow);
+    }
+
+    [Fact]
+    public void TheAdsOfTheHerosLevelShowOneAfterAnotherOnceADay()
+    {
+        RunningGame.InCity();
+        HKPlayerPrefs.DeleteKey("HKAdDataManager.ShowedDay");
+        HKUIAdWindow window = UI.OpenWindow<HKUIAdWindow>(HKUIDefine.WindowType.LittleAdsWindow);
+        Link.Frames(2);
+        Assert.Equal("ad_sword", window.picTexture.mainTexture.name);
+        Click(window.CloseGo.transform);
+        Assert.Equal("ad_wing", window.picTexture.mainTexture.name);
+        Click(window.CloseGo.transform);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.LittleAdsWindow));
+        // Shown today: the next opening closes at once.
+        UI.OpenWindow(HKUIDefine.WindowType.LittleAdsWindow);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.LittleAdsWindow));
+    }
+
+    [Fact]
+    public void TheServersInGameAdIsKeptForItsWindow()
+    {
+        RunningGame.InCity();
+        Link.Send(103901, "Summer sale", "bg_sun", (byte)1, (byte)2, 1.5f, "1001", "0,1,0", "Half price", "The mall");
+        HKInnerAdDefine.InnerAdData ad = HKUIInnerAdWndow.data;
+        Assert.Equal("Summer sale", ad.title);
+        Assert.Equal("bg_sun", ad.backgroundName);
+        Assert.Equal(1.5f, ad.modelScale);
+        Assert.Equal("The mall", ad.chan_chu_tu_jing);
+        Assert.True(HKActivityDataManager.GetInstance().innerAD_isOpen);
+    }
+
+    [Fact]
+    public void TheExpPopupShowsTheHerosLevelAndExperienceAndClosesItself()
+    {
+        RunningGame.InCity();
+        Link.Send(100017, Hero.Data.level, 70, 250);
+        HKUIShowExpWindow window = UI.OpenWindow<HKUIShowExpWindow>(HKUIDefine.WindowType.ShowExpWindow);
+        Assert.Equal("Lv." + Hero.Data.level + "  EXP:70/250", window.labelExp.text);
+        RunningGame.Until(() => !UI.IsOpen(HKUIDefine.WindowType.ShowExpWindow), "the popup closes itself", 600);
+    }
 }
