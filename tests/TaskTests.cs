@@ -155,4 +155,35 @@ public class TaskTests
         Link.Send(100845, recover.ResourceRecoverLivenessFindId);
         Assert.Equal(entries - 1, recover.GetAllResourceRecoverData().Count);
     }
+
+    [Fact]
+    public void AQuestRecordKeepsOnlyTableQuestsAQuestDueForHandInIsFullAndAFinishedMainQuestIsRemembered()
+    {
+        RunningGame.InCity();
+        SendTasks(3001, 2, 1, 9999, 1, 0);
+        // Waiting for hand-in, the progress is the total whatever the server counted.
+        Assert.Equal(4, Tasks.GetTaskById(3001).m_progress);
+        Assert.Null(Tasks.GetTaskById(9999));
+        Assert.True(Tasks.HaveNoCommitTask_ByType(HKTaskDefine.HKTaskType.MainLine));
+        Link.Send(100804, (short)3001, (byte)3, 0);
+        Assert.Null(Tasks.GetTaskById(3001));
+        Assert.Equal(3001, HKTaskManager.NewestFinishMainTaskId);
+        Assert.False(Tasks.HaveNoCommitTask_ByType(HKTaskDefine.HKTaskType.MainLine));
+    }
+
+    [Fact]
+    public void AnAchievementTurnedClaimableShowsItsTipAndOneStillInProgressDoesNot()
+    {
+        RunningGame.InCity();
+        HKShowAchieveTipsTools tips = HKSingletonMonoBehaviour<HKShowAchieveTipsTools>.GetInstance();
+        UI.CloseWindow(HKUIDefine.WindowType.AchieveTipsWindow);
+        Link.Send(106002, 7002, 3L, 0L, (byte)0);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.AchieveTipsWindow));
+        Link.Send(106002, 7002, 4L, 0L, (byte)1);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.AchieveTipsWindow));
+        HKUIAchieveTipsWindow window = UI.GetWindow<HKUIAchieveTipsWindow>(HKUIDefine.WindowType.AchieveTipsWindow);
+        Assert.Contains(new[] { window.tipsUper, window.tipsDown }, t => t.AchieveName.text == "Sharp blade" && t.AchievePoint.text == "20");
+        Assert.Empty(tips.needShowAchieveDataList);
+        Assert.True(HKSingletonMonoBehaviour<HKAchieveDataManager>.GetInstance().isShowRedDotByOneType(1));
+    }
 }
