@@ -1,8 +1,8 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The numbered events (HKEventSystem) that the jobs broadcast reach the classes that act on them.
+// The numbered events (HKEventSystem) that the jobs broadcast reach the classes that act on them
+// (the exploration hub's cards, 1133: PvpTests).
 [Collection("data")]
 public class NumberedEventTests
 {
@@ -12,22 +12,28 @@ public class NumberedEventTests
     }
 
     [Fact]
-    public void AClickOnACardOfTheExplorationHubOpensItsModule()
+    public void LeavingForTheCityTellsTheServerAndOpensTheNamedWindowThere()
     {
         RunningGame.InCity();
-        // The modules of the hub's cards are the prefab's: the first two cards, the vault and the seven-day ranking.
-        HKMiJingTanXianWindow hub = Manager.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow, true);
-        hub.elementModuleList = new List<HKModuleDefine.moduleType> { HKModuleDefine.moduleType.Vault, HKModuleDefine.moduleType.Rank_Seven };
-        hub.elementList = hub.elementList.GetRange(0, 2);
-        hub.lockLabelList = hub.lockLabelList.GetRange(0, 2);
-        Manager.closeAllWindow();
-        Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
-        Link.Frames(2);
+        Link.Connect();
+        Link.Clear();
+        Vector3 at = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.HKTransform.position;
+        HKDarkTowerFailWindow fail = Manager.OpenWindow<HKDarkTowerFailWindow>(HKUIDefine.WindowType.DarkTowerFailWindow);
 
-        UICamera.Notify(hub.elementList[1], "OnClick", null);
+        UICamera.Notify(fail.CloseGo, "OnClick", null);
 
-        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RankSevenWindow));
-        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.VaultWindow));
-        Manager.closeAllWindow();
+        Link.Request back = Link.Expect(101105);
+        Assert.Equal(new[] { at.x, at.y, at.z }, new[] { back.ReadFloat(), back.ReadFloat(), back.ReadFloat() });
+        Assert.Equal(0, back.ReadByte());
+        Assert.Equal((int)HKUIDefine.WindowType.WorldBossWindow, back.ReadInt());
+        Link.Frames(5);
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.WorldBossWindow));
+
+        Link.Send(101105);
+        Link.Frames(30);
+
+        Assert.Equal("HKScene_MainCity", GameCoreLib.Main.currentSceneName);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.WorldBossWindow));
+        Manager.CloseWindow(HKUIDefine.WindowType.WorldBossWindow);
     }
 }

@@ -31,11 +31,12 @@ public class DataFileFixture
             ItemRows.Insert(c);
             GrowthRows.Insert(c);
             SocialTests.AddRows(c);
+            ArenaTests.AddRows(c);
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
             HudRows.Insert(c);
-            PvpTests.AddRows(c);
             InstanceTests.AddRows(c);
+            CombatRows.Insert(c);
         }
     }
 

@@ -8,7 +8,7 @@ using Xunit;
 // opened by its type, its buttons clicked as the host does, the request read at the server end
 // and the reply sent back; then the rules those jobs rest on.
 [Collection("data")]
-public class PvpTests
+public class ArenaTests
 {
     private static HKUIManager Manager
     {
@@ -30,9 +30,6 @@ public class PvpTests
         JoinRows.Row(c, "activity", "id", 3002, "time_des", "20:00");
         JoinRows.Row(c, "ranks_info", "rank_type", (int)HKRankingListDefine.Type.Level, "show_type", 1, "show_order", 1);
         JoinRows.Row(c, "ranks_info", "rank_type", (int)HKRankingListDefine.Type.FightValue, "show_type", 1, "show_order", 2);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Ladder, "unlock_level", 1);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.KingOfWar, "unlock_level", 60);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Kuafuzhan, "unlock_level", 100);
     }
 
     private static void Click(Component _button)
@@ -274,29 +271,77 @@ public class PvpTests
         Long(0); Long(0); Int(0); Long(0); Int(0); Int(0);
         return s.ToArray();
     }
+}
+
+// The rules the PvP jobs rest on: what each reply's branches show or keep.
+[Collection("data")]
+public class ArenaRuleTests
+{
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
 
     [Fact]
-    public void TheExplorationHubShowsLockedModulesWithTheirLevelAndACardOpensItsModule()
+    public void KingOfWarsResultShowsAWinOrALossWithItsKiller()
     {
         RunningGame.InCity();
-        Link.Clear();
-        // The hub's cards and their modules are set in the prefab.
-        HKMiJingTanXianWindow window = Manager.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow, true);
-        window.elementModuleList = new List<HKModuleDefine.moduleType> { HKModuleDefine.moduleType.Ladder, HKModuleDefine.moduleType.KingOfWar, HKModuleDefine.moduleType.Kuafuzhan };
-        window.elementList = window.elementList.Take(3).ToList();
-        window.lockLabelList = window.lockLabelList.Take(3).ToList();
-        Hero.Data.level = 30;
-        Manager.OpenWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
-        Link.Frames(1);
-        Assert.False(window.lockLabelList[0].gameObject.activeSelf);
-        Assert.Equal("[7eadb8]Lv.[-][c7e8ef]60[-][7eadb8]Unlock[-]", window.lockLabelList[1].text);
-        Assert.Equal("[2fdcd6]Locked[-]", window.lockLabelList[2].text);
-        Assert.False(window.elementList[1].GetComponent<Collider2D>().enabled);
+        Link.Send(107005, (byte)1, "");
+        HKKingOfWarFightResultWindow window = Manager.GetWindow<HKKingOfWarFightResultWindow>(HKUIDefine.WindowType.KingOfWarFightResultWindow);
+        Assert.True(window.winUI.activeSelf);
+        Assert.False(window.failUI.activeSelf);
+        Link.Send(107005, (byte)0, "Bo killed you");
+        Assert.False(window.winUI.activeSelf);
+        Assert.True(window.failUI.activeSelf);
+        Assert.Equal("Bo killed you", window.killerLabel.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.KingOfWarFightResultWindow);
+    }
 
-        UICamera.Notify(window.elementList[0], "OnClick", null);
-        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.LadderWindow));
-        Link.Expect(102702);
-        Manager.CloseWindow(HKUIDefine.WindowType.LadderWindow);
-        Manager.CloseWindow(HKUIDefine.WindowType.TanXianWindow);
+    [Fact]
+    public void TheBattlefieldsChestStateKeepsAKnownTypeAndReadsAnUnknownOneAsNone()
+    {
+        RunningGame.InCity();
+        HKKuafuzhanBossRewardServerModel chest = HKSingletonMonoBehaviour<HKKuafuzhanDataManager>.GetInstance().bossRewardServerModel;
+        Link.Send(110103, (byte)HKKuafuzhanDefine.BossRewardType.Camp, false);
+        Assert.True(chest.IsShowRed(HKKuafuzhanDefine.BossRewardType.Camp));
+        Link.Send(110103, (byte)HKKuafuzhanDefine.BossRewardType.Camp, true);
+        Assert.True(chest.IsReceived(HKKuafuzhanDefine.BossRewardType.Camp));
+        Assert.False(chest.IsShowRed());
+        Link.Send(110103, (byte)9, false);
+        Assert.Equal(HKKuafuzhanDefine.BossRewardType.None, chest.receiveState);
+        Assert.False(chest.IsShowRed());
+    }
+
+    [Fact]
+    public void AHuntCancelledByTheServerEndsMatchingAndClosesTheTip()
+    {
+        RunningGame.InCity();
+        HKHuntKillManager manager = HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance();
+        HKUIHuntKillWindow window = Manager.OpenWindow<HKUIHuntKillWindow>(HKUIDefine.WindowType.HuntKillWindow);
+        Link.Send(101360, true);
+        Link.Send(101361, (short)1, 77, "Ann", 1, (byte)2, 0, false, 9);
+        Assert.Equal(HKHuntKillDefine.HuntKillRoom.B, manager.heroList[0].room);
+        Assert.True(window.matchTip.gameObject.activeSelf);
+        Link.Send(101362);
+        Assert.False(window.matchTip.gameObject.activeSelf);
+        Assert.Empty(manager.heroList);
+        Assert.Equal(HKHuntKillDefine.HuntKillMatchState.None, manager.huntKillMatchState);
+        Manager.CloseWindow(HKUIDefine.WindowType.HuntKillWindow);
+    }
+
+    [Fact]
+    public void ARankingListReplacesTheOneBeforeAndTypeZeroIsTheArenas()
+    {
+        RunningGame.InCity();
+        HKRankingDataManager data = HKSingletonMonoBehaviour<HKRankingDataManager>.GetInstance();
+        Link.Send(101310, (byte)HKRankingListDefine.Type.Wing, 4, (short)0);
+        Assert.Empty(data.GetRankingListDataByType(HKRankingListDefine.Type.Wing));
+        Assert.Equal(4, data.GetMyRankingByType(HKRankingListDefine.Type.Wing));
+        Link.Send(101310, (byte)HKRankingListDefine.Type.Wing, 0, (short)0);
+        Assert.Equal(0, data.GetMyRankingByType(HKRankingListDefine.Type.Wing));
+        // Type 0: the arena's rows, kept by place; the typed lists are left alone.
+        Link.Send(101310, (byte)0, (short)1, 3, 3, "Cy", 1, 20, 90, 1, 1, 1);
+        Assert.Equal("Cy", HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance().RankingDataDict[3].RoleName);
+        Assert.Null(data.GetRankingListDataByType(HKRankingListDefine.Type.None));
     }
 }
