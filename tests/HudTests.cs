@@ -143,4 +143,131 @@ public class HudTests
         UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
         UI.CloseWindow(HKUIDefine.WindowType.GiftChangeView);
     }
+
+    [Fact]
+    public void TheSettingsTabsShowTheStoredQualityAndTheAudioLayer()
+    {
+        RunningGame.InCity();
+        HKCommondSetting.GameQuality = GameQualityLevel.Medium;
+        HKCommondSetting.SettingType = 1;
+        HKUIGameSettingWindow window = UI.OpenWindow<HKUIGameSettingWindow>(HKUIDefine.WindowType.GameSettingWindow);
+        Link.Frames(2);
+        HKUIGameSetting_Quality quality = window.m_qualitySetting.GetComponent<HKUIGameSetting_Quality>();
+        Click(window.yinpinBtn);
+        Assert.Equal(HKI18NDefine.Translate_93, window.titleLabel.text);
+        Assert.True(quality.m_audioSettingLayer.activeSelf);
+        Assert.False(quality.m_pictureSettingLayer.activeSelf);
+
+        Click(window.huamianBtn);
+        Assert.True(quality.m_pictureSettingLayer.activeSelf);
+        Assert.True(quality.m_pictureBetter.value);
+        Assert.Equal("5", quality.Label_PlayerCount.text);
+        UI.CloseWindow(HKUIDefine.WindowType.GameSettingWindow);
+        Assert.False(quality.m_pictureSettingLayer.activeSelf);
+    }
+
+    [Fact]
+    public void APickedFightModeIsAskedForAndTheHeroTakesTheOneTheServerConfirms()
+    {
+        RunningGame.InCity();
+        HKUIPlayerFightModeWin window = UI.OpenWindow<HKUIPlayerFightModeWin>(HKUIDefine.WindowType.PlayerFightModeWin);
+        Link.Frames(2);
+        Click(window.btnFightMode.transform);
+        Assert.True(window.fightModeObj.activeSelf);
+        HKUIPlayerFightModeItem[] items = window.grid.GetComponentsInChildren<HKUIPlayerFightModeItem>();
+        Assert.Equal(new[] { HKFightModeDefine.FightMode.Peace, HKFightModeDefine.FightMode.Union, HKFightModeDefine.FightMode.Kill }, items.Select(i => i.GetFightMode()));
+
+        Link.Clear();
+        Click(items[2].transform);
+        Assert.Equal((byte)HKFightModeDefine.FightMode.Kill, Link.Expect(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE).ReadByte());
+        Assert.False(window.fightModeObj.activeSelf);
+        Link.Send(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE, (byte)HKFightModeDefine.FightMode.Kill);
+        Assert.Equal(HKFightModeDefine.FightMode.Kill, Hero.fightMode);
+        Assert.Equal(HKFightModeDefine.GetFightModel(HKFightModeDefine.FightMode.Kill).name, window.currFightModelitem.labelName.text);
+        Link.Send(HKRequestPlayerFightModeManager.REQ_CHANGE_FIGHT_MODE, (byte)HKFightModeDefine.FightMode.Peace);
+    }
+
+    [Fact]
+    public void AGoButtonOpensItsModulesWindowOnItsTabOnlyOnceTheModuleIsOpen()
+    {
+        RunningGame.InCity();
+        HKAllTaskListWindow list = UI.GetWindow<HKAllTaskListWindow>(HKUIDefine.WindowType.TaskListWindow, true);
+        // The tabs are told apart by their objects' names in the window's prefab.
+        list.m_menuLit[0].gameObject.name = "1_Button_Main";
+        list.m_menuLit[1].gameObject.name = "2_Button_Branch";
+        HKModulesOpenWindowManager jumps = HKSingletonMonoBehaviour<HKModulesOpenWindowManager>.GetInstance();
+        jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Branch);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
+
+        jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Main);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
+        Assert.True(list.m_menuLit[0].spriteSelect.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
+
+        int level = Hero.Data.level;
+        Hero.Data.level = 50;
+        jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Branch);
+        Hero.Data.level = level;
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
+        Assert.True(list.m_menuLit[1].spriteSelect.gameObject.activeSelf);
+        Assert.False(list.m_menuLit[0].spriteSelect.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
+    }
+
+    [Fact]
+    public void APlotLineShowsItsSpeakerAndTextAndFadesAfterItsStay()
+    {
+        RunningGame.InCity();
+        GameCoreLib.HKPlotDialogModalWindow.PlayPlot("Elder", "Beware the gate", 0.5f);
+        GameCoreLib.HKPlotDialogModalWindow window = UI.GetWindow<GameCoreLib.HKPlotDialogModalWindow>(HKUIDefine.WindowType.PlotDialogModalWindow);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.PlotDialogModalWindow));
+        Assert.Equal("Elder", window.titleLabel.text);
+        Assert.Equal("Beware the gate", window.textLabel.text);
+        Assert.True(window.tween.amountPerDelta > 0f);
+        // A line while one shows replaces its text.
+        GameCoreLib.HKPlotDialogModalWindow.PlayPlot("Elder", "Run", 0.5f);
+        Assert.Equal("Run", window.textLabel.text);
+        RunningGame.Until(() => window.tween.amountPerDelta < 0f, "the line fades out", 120);
+        UI.CloseWindow(HKUIDefine.WindowType.PlotDialogModalWindow);
+    }
+
+    [Fact]
+    public void TheAdsOfTheHerosLevelShowOneAfterAnotherOnceADay()
+    {
+        RunningGame.InCity();
+        HKPlayerPrefs.DeleteKey("HKAdDataManager.ShowedDay");
+        HKUIAdWindow window = UI.OpenWindow<HKUIAdWindow>(HKUIDefine.WindowType.LittleAdsWindow);
+        Link.Frames(2);
+        Assert.Equal("ad_sword", window.picTexture.mainTexture.name);
+        Click(window.CloseGo.transform);
+        Assert.Equal("ad_wing", window.picTexture.mainTexture.name);
+        Click(window.CloseGo.transform);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.LittleAdsWindow));
+        // Shown today: the next opening closes at once.
+        UI.OpenWindow(HKUIDefine.WindowType.LittleAdsWindow);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.LittleAdsWindow));
+    }
+
+    [Fact]
+    public void TheServersInGameAdIsKeptForItsWindow()
+    {
+        RunningGame.InCity();
+        Link.Send(103901, "Summer sale", "bg_sun", (byte)1, (byte)2, 1.5f, "1001", "0,1,0", "Half price", "The mall");
+        HKInnerAdDefine.InnerAdData ad = HKUIInnerAdWndow.data;
+        Assert.Equal("Summer sale", ad.title);
+        Assert.Equal("bg_sun", ad.backgroundName);
+        Assert.Equal(1.5f, ad.modelScale);
+        Assert.Equal("The mall", ad.chan_chu_tu_jing);
+        Assert.True(HKActivityDataManager.GetInstance().innerAD_isOpen);
+    }
+
+    [Fact]
+    public void TheExpPopupShowsTheHerosLevelAndExperienceAndClosesItself()
+    {
+        RunningGame.InCity();
+        Link.Send(100017, Hero.Data.level, 70, 250);
+        HKUIShowExpWindow window = UI.OpenWindow<HKUIShowExpWindow>(HKUIDefine.WindowType.ShowExpWindow);
+        Assert.Equal("Lv." + Hero.Data.level + "  EXP:70/250", window.labelExp.text);
+        RunningGame.Until(() => !UI.IsOpen(HKUIDefine.WindowType.ShowExpWindow), "the popup closes itself", 600);
+    }
 }
