@@ -322,4 +322,32 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void TheHerosHeadBarFollowsItsHpAndHidesWhenAsked()
+    {
+        InRift();
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(0, 0, 2), Vector3.zero);
+        try
+        {
+            HKUIXueTiao bar = Hero.ui.XueTiao;
+            Assert.Same(Hero, bar.data);
+            Assert.False(bar.MercenSprite.gameObject.activeSelf);
+            Link.Frames(2);
+            Assert.Equal(1f, bar.GetComponent<UISlider>().value, 3);
+
+            Hero.SpriteInjured(new HKAttackParams { source = wolf, target = Hero, dam = new HKDamage.DamHandle { damNum = 250 } });
+            Link.Frames(2);
+            Assert.Equal(0.75f, bar.GetComponent<UISlider>().value, 3);
+
+            Hero.ui.HideXueTiao();
+            Assert.False(bar.gameObject.activeSelf);
+            Hero.ui.HideXueTiao(false);
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+    }
 }

@@ -55,6 +55,11 @@ public class HKSpriteUI : MonoBehaviour
     /// <summary>
     /// 给精灵加上（或取得已有的）头顶界面
     /// </summary>
+    /// <summary>
+    /// 头顶血条，由它的预制体生成（预制体的文件夹是猜的：与其它头顶界面一起，HKUI/Prefab/Prefab_N/）
+    /// </summary>
+    public HKUIXueTiao XueTiao;
+
     public static HKSpriteUI AddSpriteUI(HKSpriteL _spriteL)
     {
         if (_spriteL == null)
@@ -88,6 +93,20 @@ public class HKSpriteUI : MonoBehaviour
             }
         }
         HubIcon.Init(spriteL);
+        if (XueTiao == null && spriteL != null)
+        {
+            GameObject bar = HKResLoad.GetInstance().Load("HKUIXueTiao", true, AssetBundleType.Prefab, "HKUI/Prefab/Prefab_N/", true) as GameObject;
+            if (bar != null)
+            {
+                bar.transform.parent = transform;
+                XueTiao = bar.GetComponent<HKUIXueTiao>();
+            }
+        }
+        if (XueTiao != null)
+        {
+            XueTiao.Init(spriteL);
+            XueTiao.gameObject.SetActive(!isXueTiaoHide);
+        }
         ChangeNameColor();
         SetVIPLevel();
     }
@@ -95,6 +114,10 @@ public class HKSpriteUI : MonoBehaviour
     public void HideXueTiao(bool _hide = true)
     {
         isXueTiaoHide = _hide;
+        if (XueTiao != null)
+        {
+            XueTiao.gameObject.SetActive(!_hide);
+        }
     }
 
     /// <summary>
