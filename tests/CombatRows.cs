@@ -10,6 +10,8 @@ public static class CombatRows
         JoinRows.Row(c, "buff", "id", 9102, "buff_level", 2, "name_i18n", "Haste", "time_type", 1, "head_icon", "buff_9102");
         JoinRows.Row(c, "skill", "id", 9031, "skill_name_i18n", "Lunge", "spell_type", "0", "spell_attack_distance", 3, "cool_time", 4);
         JoinRows.Row(c, "monster_model", "id", 9401, "avatarid", "Static", "m_name_i18n", "Crate", "hp_max", 1);
+        JoinRows.Row(c, "monster_model", "id", 9402, "avatarid", "M_Ghoul", "m_name_i18n", "Ghoul", "hp_max", 300);
+        JoinRows.Row(c, "bullet", "id", 9501, "avatar", "Bullet_Soul", "speed", 10, "max_duration", 0.5);
         JoinRows.Row(c, "skill", "id", 9021, "skill_name_i18n", "Quake", "skill_icon", "icon_9021", "cool_time", 8);
     }
 }

@@ -382,4 +382,51 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void SoulRaidsFirstKeyFrameFiresAVolleyWhoseBulletsHitOnceAndEndAfterTheirFlight()
+    {
+        InRift();
+        // The ghoul's model as its prefab holds it (a blank one would answer its colliders with a
+        // blank sprite of its own).
+        GameObject model = new GameObject("M_Ghoul");
+        model.AddComponent<CharacterController>();
+        model.AddComponent<HKSpriteMonsterL>();
+        model.SetActive(false);
+        Resources.Provide("HKSprite/HKMonster/M_Ghoul", model);
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(9402, new Vector3(0, 0, 3), Vector3.zero, 402);
+        wolf.gameObject.SetActive(true);
+        try
+        {
+            // Soul Raid cast as the auto fight casts it, with the volley its authored data gives
+            // (nothing loads it into the spell yet): three bullets, 0.1 s apart.
+            Link.Send(100303, (short)1018, (short)1);
+            HKSpell_1018 raid = (HKSpell_1018)Hero.GetSpellDataById(1018);
+            for (int i = 0; i < 3; i++)
+            {
+                raid.bulletAttackParams.Add(new AttackParamsBullet { bulletId = 9501, delayTime = 0.1f * i, angle = 20f * (i - 1) });
+            }
+            Assert.Same(raid, Hero.PlaySpell(1018));
+            raid.AttackKeyFrame();
+            Link.Frames(8);
+
+            HKBulletMove[] bullets = Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(HKBulletMove)), o => (HKBulletMove)o);
+            Assert.Equal(3, bullets.Length);
+            Assert.All(bullets, b => Assert.Equal(10f, b.bulletSpeed));
+            long hp = wolf.Data.HP;
+            bullets[0].SendMessage("OnTriggerEnter", wolf.GetComponent<CharacterController>());
+            Assert.True(wolf.Data.HP < hp);
+            hp = wolf.Data.HP;
+            bullets[0].SendMessage("OnTriggerEnter", wolf.GetComponent<CharacterController>());
+            Assert.Equal(hp, wolf.Data.HP);
+
+            Link.Frames(20);
+            Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(HKBulletMove)));
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+    }
 }
