@@ -429,4 +429,30 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void ACastWithNoEnemyNearIsReportedWhereTheHeroFacesAndConfirmedForItsMercenary()
+    {
+        InRift();
+        // The mercenary the server gave the hero follows it into the fight.
+        HKMercenBaseData archer = new HKMercenBaseData { model = new table_mercen_model { mercen_name_i18n = "Archer", avatarid = "Archer" } };
+        HKMercenL mercen = Sprites.AddMercenEnterMap(Hero, archer, new Vector3(-1, 0, 0), Vector3.zero, archer);
+        try
+        {
+            Hero.HKTransform.eulerAngles = new Vector3(0, 90, 0);
+            Tap(UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2]);
+
+            Link.Request cast = Link.Expect(100902);
+            Assert.Equal(9011, cast.ReadInt());
+            Assert.Equal(0, cast.ReadByte());
+            Assert.Equal(-1, cast.ReadInt());
+            Assert.Equal(90f, cast.ReadFloat(), 1);
+            Assert.Equal(9011, Link.Expect(100905).ReadInt());
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(mercen, true);
+            BackToCity();
+        }
+    }
 }
