@@ -31,8 +31,11 @@ public class DataFileFixture
             ItemRows.Insert(c);
             GrowthRows.Insert(c);
             SocialTests.AddRows(c);
+            ArenaTests.AddRows(c);
             CommerceTests.AddRows(c);
             TeamRows.Insert(c);
+            HudRows.Insert(c);
+            InstanceTests.AddRows(c);
             CombatRows.Insert(c);
         }
     }
