@@ -322,4 +322,137 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void TheHerosHeadBarFollowsItsHpAndHidesWhenAsked()
+    {
+        InRift();
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(4902, new Vector3(0, 0, 2), Vector3.zero);
+        try
+        {
+            HKUIXueTiao bar = Hero.ui.XueTiao;
+            Assert.Same(Hero, bar.data);
+            Assert.False(bar.MercenSprite.gameObject.activeSelf);
+            Link.Frames(2);
+            Assert.Equal(1f, bar.GetComponent<UISlider>().value, 3);
+
+            Hero.SpriteInjured(new HKAttackParams { source = wolf, target = Hero, dam = new HKDamage.DamHandle { damNum = 250 } });
+            Link.Frames(2);
+            Assert.Equal(0.75f, bar.GetComponent<UISlider>().value, 3);
+
+            Hero.ui.HideXueTiao();
+            Assert.False(bar.gameObject.activeSelf);
+            Hero.ui.HideXueTiao(false);
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void ACrateTheHerosCastTouchesBreaksDropsAndIsGoneAfterItsDeath()
+    {
+        InRift();
+        // The crate's model as its prefab holds it: its class, one break effect, no sound.
+        GameObject model = new GameObject("Static");
+        HKMonster_Static body = model.AddComponent<HKMonster_Static>();
+        body.DeadFx = new[] { "FX/EVN/COM/FX_Crate_Break" };
+        body.DeadAudio = new string[0];
+        // An asset, not a live sprite of the scene: inactive until its copy is placed.
+        model.SetActive(false);
+        Resources.Provide("HKSprite/HKMonster/Static", model);
+        // Under the id the server gives it (a spawned monster's first local ids are the hero's too).
+        HKSpriteMonsterL crate = Sprites.AddMonsterEnterMap(9401, new Vector3(0, 0, 2), Vector3.zero, 401);
+        crate.gameObject.SetActive(true);
+        Assert.IsType<HKMonster_Static>(crate);
+        Tap(UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2]);
+        try
+        {
+            Hero.CurrentSpellDataL.SpriteCollisionEvent(crate);
+            Assert.Equal(30, crate.lastDropAction);
+            Assert.Equal("STATE_DEAD.dead", crate.ActionPlayAction.currentActionName);
+            Assert.Same(crate, Sprites.FindSpriteByLocalId(crate.LocalId));
+            Link.Frames(70);
+            Assert.Null(Sprites.FindSpriteByLocalId(crate.LocalId));
+        }
+        finally
+        {
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void SoulRaidsFirstKeyFrameFiresAVolleyWhoseBulletsHitOnceAndEndAfterTheirFlight()
+    {
+        InRift();
+        // The ghoul's model as its prefab holds it (a blank one would answer its colliders with a
+        // blank sprite of its own).
+        GameObject model = new GameObject("M_Ghoul");
+        model.AddComponent<CharacterController>();
+        model.AddComponent<HKSpriteMonsterL>();
+        model.SetActive(false);
+        Resources.Provide("HKSprite/HKMonster/M_Ghoul", model);
+        HKSpriteMonsterL wolf = Sprites.AddMonsterEnterMap(9402, new Vector3(0, 0, 3), Vector3.zero, 402);
+        wolf.gameObject.SetActive(true);
+        try
+        {
+            // Soul Raid cast as the auto fight casts it, with the volley its authored data gives
+            // (nothing loads it into the spell yet): three bullets, 0.1 s apart.
+            Link.Send(100303, (short)1018, (short)1);
+            HKSpell_1018 raid = (HKSpell_1018)Hero.GetSpellDataById(1018);
+            for (int i = 0; i < 3; i++)
+            {
+                raid.bulletAttackParams.Add(new AttackParamsBullet { bulletId = 9501, delayTime = 0.1f * i, angle = 20f * (i - 1) });
+            }
+            Assert.Same(raid, Hero.PlaySpell(1018));
+            raid.AttackKeyFrame();
+            Link.Frames(8);
+
+            HKBulletMove[] bullets = Array.ConvertAll(UnityEngine.Object.FindObjectsOfType(typeof(HKBulletMove)), o => (HKBulletMove)o);
+            Assert.Equal(3, bullets.Length);
+            Assert.All(bullets, b => Assert.Equal(10f, b.bulletSpeed));
+            long hp = wolf.Data.HP;
+            bullets[0].SendMessage("OnTriggerEnter", wolf.GetComponent<CharacterController>());
+            Assert.True(wolf.Data.HP < hp);
+            hp = wolf.Data.HP;
+            bullets[0].SendMessage("OnTriggerEnter", wolf.GetComponent<CharacterController>());
+            Assert.Equal(hp, wolf.Data.HP);
+
+            Link.Frames(20);
+            Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(HKBulletMove)));
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(wolf, true);
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void ACastWithNoEnemyNearIsReportedWhereTheHeroFacesAndConfirmedForItsMercenary()
+    {
+        InRift();
+        // The mercenary the server gave the hero follows it into the fight.
+        HKMercenBaseData archer = new HKMercenBaseData { model = new table_mercen_model { mercen_name_i18n = "Archer", avatarid = "Archer" } };
+        HKMercenL mercen = Sprites.AddMercenEnterMap(Hero, archer, new Vector3(-1, 0, 0), Vector3.zero, archer);
+        try
+        {
+            Hero.HKTransform.eulerAngles = new Vector3(0, 90, 0);
+            Tap(UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2]);
+
+            Link.Request cast = Link.Expect(100902);
+            Assert.Equal(9011, cast.ReadInt());
+            Assert.Equal(0, cast.ReadByte());
+            Assert.Equal(-1, cast.ReadInt());
+            Assert.Equal(90f, cast.ReadFloat(), 1);
+            Assert.Equal(9011, Link.Expect(100905).ReadInt());
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(mercen, true);
+            BackToCity();
+        }
+    }
 }
