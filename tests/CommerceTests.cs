@@ -36,6 +36,8 @@ public class CommerceTests
         JoinRows.Row(c, "recharge_shop", "id", 602, "view_order", 2, "rmb", 30f, "diamond", 300);
         JoinRows.Row(c, "recharge_addup_hefu", "id", 801, "type", 1, "open_round", 2, "value", 300f, "reward_items", "9001#3", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
         JoinRows.Row(c, "recharge_addup_hefu", "id", 802, "type", 1, "open_round", 2, "value", 100f, "reward_items", "9001#1", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
+        JoinRows.Row(c, "recharge_addup", "id", 811, "type", 1, "open_round", 3, "value", 300f, "reward_items", "9001#3", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
+        JoinRows.Row(c, "recharge_addup", "id", 812, "type", 1, "open_round", 3, "value", 100f, "reward_items", "9001#1", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
         JoinRows.Row(c, "super_rights", "id", 1, "name_i18n", "Silver", "recharge_id", 601);
         JoinRows.Row(c, "super_rights", "id", 4, "name_i18n", "Star", "recharge_id", 604, "first_reward", "9001#1");
     }
@@ -224,6 +226,40 @@ public class CommerceTests
         Assert.True(reached.finishedGo.activeSelf);
 
         Ui.CloseWindow(HKUIDefine.WindowType.HeFuLeiChongWindow);
+    }
+
+    [Fact]
+    public void J084_TheOpenServiceListCreatesTheRechargeTiersAndAReachedOneIsClaimed()
+    {
+        InCity();
+        // The open-service activities: cumulative recharge (type 1) open, round 3; the lucky draw (4) closed.
+        Link.Send(109101, (byte)2, 1, (byte)1, 0, "", "", 3, 4, (byte)0);
+        HKWonderfulActivityDataManager wa = HKSingletonMonoBehaviour<HKWonderfulActivityDataManager>.GetInstance();
+        Assert.Equal(new[] { 812, 811 }, wa.leiChongList.ConvertAll(v => v.id).ToArray());
+        Assert.True(wa.LeiChong_IsOpen);
+        Assert.False(HKSingletonMonoBehaviour<HKOpenServiceActivityDataManager>.GetInstance().IsOpen(HKOpenServiceActivityDefine.type.Xingyunchoujiang));
+
+        HKLeiChongHaoLiWindow window = Ui.OpenWindow<HKLeiChongHaoLiWindow>(HKUIDefine.WindowType.WALeiChongHaoLiWindow);
+        // The 100 tier reached (the server's progress); the 300 tier not.
+        wa.GetRechargeAddupById(812).state = HKRechargeAddUpVo.ProgressState.Completed;
+        window.ShowLeiChong();
+        HKAddUpItem reached = window.myGrid.transform.GetChild(0).GetComponent<HKAddUpItem>();
+        HKAddUpItem notYet = window.myGrid.transform.GetChild(1).GetComponent<HKAddUpItem>();
+        Assert.Equal(812, reached.vo.id);
+        Assert.Equal("Class 2", notYet.indexLabel.text);
+        Assert.True(reached.getBtn.gameObject.activeSelf);
+
+        // The tier not reached is refused at the client.
+        Link.Clear();
+        Click(notYet.getBtn);
+        Assert.False(Link.Sent(108103));
+        Click(reached.getBtn);
+        Assert.Equal(812, Link.Expect(108103).ReadInt());
+        Link.Send(108103, 812, (byte)2);
+        Assert.Equal(HKRechargeAddUpVo.ProgressState.Finished, wa.GetRechargeAddupById(812).state);
+        Assert.False(reached.getBtn.gameObject.activeSelf);
+        Assert.True(reached.finishedGo.activeSelf);
+        Ui.CloseWindow(HKUIDefine.WindowType.WALeiChongHaoLiWindow);
     }
 
     // One hot good as the hot list sends it (C_101801's layout): id, item, prices, sale, stock.

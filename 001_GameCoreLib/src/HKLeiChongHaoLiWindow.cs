@@ -39,11 +39,8 @@ public class HKLeiChongHaoLiWindow : HKUIWindowBase
         foreach (var vo in list)
         {
             GameObject go = HKSingletonInst<HKNGUIGridTools>.GetInstance().GetNewItemObj(itemList, myGrid.gameObject, temp);
-            UILabel label = go.GetComponentInChildren<UILabel>();
-            if (label != null)
-            {
-                label.text = string.Format("{0}%  {1}", Mathf.RoundToInt(vo.progress * 100f), vo.state);
-            }
+            // Each row is a tier item (HKAddUpItem): its title, progress, rewards and claim button.
+            go.GetComponent<HKAddUpItem>().SetData(vo);
         }
         HKSingletonInst<HKNGUIGridTools>.GetInstance().UnActiveUnuseItem(itemList);
         myGrid.Reposition();
