@@ -38,6 +38,10 @@ public class CommerceTests
         JoinRows.Row(c, "recharge_addup_hefu", "id", 802, "type", 1, "open_round", 2, "value", 100f, "reward_items", "9001#1", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
         JoinRows.Row(c, "recharge_addup", "id", 811, "type", 1, "open_round", 3, "value", 300f, "reward_items", "9001#3", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
         JoinRows.Row(c, "recharge_addup", "id", 812, "type", 1, "open_round", 3, "value", 100f, "reward_items", "9001#1", "model_scale", "1", "model_position", "0#0#0", "model_angle", "0#0#0");
+        JoinRows.Row(c, "xianshitehui_type", "id", 51, "name_i18n", "Gems", "bag_discount", 0, "bag_res", "");
+        JoinRows.Row(c, "xianshitehui_type", "id", 52, "name_i18n", "Mounts", "bag_discount", 0, "bag_res", "");
+        JoinRows.Row(c, "xianshitehui_item", "id", 5101, "type", 51, "occupation", -1, "item_id", 9001, "item_num", 1, "consume_diamond", 100, "discount", 50, "discount_consume_diamond", 50);
+        JoinRows.Row(c, "xianshitehui_item", "id", 5102, "type", 51, "occupation", -1, "item_id", 9001, "item_num", 2, "consume_diamond", 200, "discount", 50, "discount_consume_diamond", 100);
         JoinRows.Row(c, "super_rights", "id", 1, "name_i18n", "Silver", "recharge_id", 601);
         JoinRows.Row(c, "super_rights", "id", 4, "name_i18n", "Star", "recharge_id", 604, "first_reward", "9001#1");
     }
@@ -260,6 +264,31 @@ public class CommerceTests
         Assert.False(reached.getBtn.gameObject.activeSelf);
         Assert.True(reached.finishedGo.activeSelf);
         Ui.CloseWindow(HKUIDefine.WindowType.WALeiChongHaoLiWindow);
+    }
+
+    [Fact]
+    public void J082_TheSpecialsListOpensItsCategoriesAndTheSelectedOneShowsItsGoodsAndWhatWasBought()
+    {
+        InCity();
+        // Category 51 open for an hour, 52 already over: only 51 is listed.
+        Link.Send(104401, (byte)2, 51, 3600L, 52, 0L);
+        List<HKXianshitehuiTypeItemModel> types = HKSingletonMonoBehaviour<HKXianshitehuiDataManager>.GetInstance().GetXianshitehuiTypeList();
+        Assert.Equal(new[] { 51 }, types.ConvertAll(t => t.id).ToArray());
+        Assert.Equal("Gems", types[0].TableXianshitehui.name_i18n);
+
+        // The window selects the first category and asks for its goods; 5102 was bought.
+        HKUIXianshitehuiWindow window = Ui.OpenWindow<HKUIXianshitehuiWindow>(HKUIDefine.WindowType.XianshitehuiWindow);
+        Assert.Equal(51, Link.Expect(104402).ReadInt());
+        // A reply for a category not shown changes nothing.
+        Link.Send(104402, 52, (byte)0);
+        Assert.Empty(window.normalGridItem.GetComponentsInChildren<HKUIXianshitehuiItemItem>());
+        Link.Send(104402, 51, (byte)1, 5102);
+        HKUIXianshitehuiItemItem[] goods = window.normalGridItem.GetComponentsInChildren<HKUIXianshitehuiItemItem>();
+        Assert.Equal(new[] { 5101, 5102 }, System.Array.ConvertAll(goods, g => g.currModel.id));
+        Assert.True(goods[0].m_BtnBuy.gameObject.activeSelf);
+        Assert.False(goods[1].m_BtnBuy.gameObject.activeSelf);
+        Assert.True(goods[1].m_BuyOver.gameObject.activeSelf);
+        Ui.CloseWindow(HKUIDefine.WindowType.XianshitehuiWindow);
     }
 
     // One hot good as the hot list sends it (C_101801's layout): id, item, prices, sale, stock.

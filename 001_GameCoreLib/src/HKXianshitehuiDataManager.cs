@@ -22,6 +22,16 @@ public class HKXianshitehuiDataManager : HKSingletonMonoBehaviour<HKXianshitehui
     }
 
     /// <summary>
+    /// A category the server reports open (C104401), with the seconds it has left from now.
+    /// </summary>
+    public void AddXianshitehuiType(int _typeId, long _lastSecond)
+    {
+        HKXianshitehuiTypeItemModel model = new HKXianshitehuiTypeItemModel { id = _typeId,
+            TableXianshitehui = DataBaseManager<HKXianshitehuiTypeManager, table_xianshitehui_type>.GetInstance().GetXianshitehuiTypeTableById(_typeId) };
+        xianshitehuiTypeDic[_typeId] = new TypeEntry { model = model, lastSecond = _lastSecond, receiveDT = DateTime.Now };
+    }
+
+    /// <summary>
     /// Seconds a category has left (0 or less once over); _fromNow counts the time passed since
     /// the server reported it, otherwise the reported value is returned.
     /// </summary>
