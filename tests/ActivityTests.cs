@@ -297,6 +297,46 @@ public class ActivityTests
         Manager.CloseWindow(HKUIDefine.WindowType.TomorrowReceiveWindow);
     }
 
+    [Fact]
+    public void AFlagAskedForIsCollectedWhenTheServerAgreesTakesTheCampItNamesAndStopsOnCancel()
+    {
+        InCity();
+        HKTakeFlagDataManager flags = HKSingletonMonoBehaviour<HKTakeFlagDataManager>.GetInstance();
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        // Two flags placed as the scene's data gives them (A* cells, neutral).
+        HKTakeFlag flag = flags.AddTakeFlagEnterMap("12", 3, 4, HKTakeFlagDefine.flagPowerType.none);
+        HKTakeFlag other = flags.AddTakeFlagEnterMap("13", 5, 4, HKTakeFlagDefine.flagPowerType.none);
+        try
+        {
+            Link.Clear();
+            flags.RequestCollection("12");
+            Link.Request sent = Link.Expect(106401);
+            Assert.Equal(12, sent.ReadInt());
+            Assert.Equal(9, sent.ReadByte());
+            // Asked again while waiting: nothing more goes out.
+            flags.RequestCollection("12");
+            Assert.False(Link.Sent(106401));
+
+            Link.Send(106401, 12, (byte)9, (byte)1);
+            Assert.True(flag.ui.IsCollecting);
+            Assert.True(hero.isPickUpAction());
+            Assert.False(other.ui.IsCollecting);
+
+            Link.Send(106406, 12, (byte)9, (byte)HKGuildDefine.guildFightRedCampType);
+            Assert.Equal(HKTakeFlagDefine.flagPowerType.Red, flag.GetPowerType());
+            Assert.Equal(HKTakeFlagDefine.flagPowerType.none, other.GetPowerType());
+
+            Link.Send(106402, 12, (byte)9);
+            Assert.False(flag.ui.IsCollecting);
+            Assert.False(hero.isPickUpAction());
+            Assert.Equal(string.Empty, flags.currTakeFlagId);
+        }
+        finally
+        {
+            flags.ClearCollectionsAll();
+        }
+    }
+
     private static List<GameObject> Children(UIGrid grid)
     {
         List<GameObject> list = new List<GameObject>();

@@ -91,8 +91,9 @@ public class HKSpriteDefine
     {
         Monster,
         Npc,
-        CollectionGood,
-        TakeFlag,
+        // Guessed: the type bytes the 106401 requests send (5 for a good, 9 for a flag), which the replies read back.
+        CollectionGood = 5,
+        TakeFlag = 9,
     }
 
     /// <summary>
