@@ -91,10 +91,18 @@ public class InstanceTests
         Assert.Equal("50", window.expLabel.text);
         UICamera.Notify(window.rebornBtn, "OnClick", null);
         Link.Expect(101109);
+        long hpMax = Hero.Data.hp_max;
+        Hero.Data.hp_max = 500;
         Hero.Data.HP = 0;
+        // Another role's revive leaves the hero as he is.
+        Link.Send(101109, int.Parse(Hero.LocalId) + 1);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RebornWindow));
+        Assert.Equal(0, Hero.Data.HP);
         Link.Send(101109, int.Parse(Hero.LocalId));
         Assert.False(Manager.IsOpen(HKUIDefine.WindowType.RebornWindow));
-        Assert.Equal(Hero.Data.hp_max, Hero.Data.HP);
+        Assert.Equal(500, Hero.Data.HP);
+        Hero.Data.hp_max = hpMax;
+        Hero.Data.HP = hpMax;
     }
 
     [Fact]
