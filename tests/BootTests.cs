@@ -18,6 +18,8 @@ public static class RunningGame
             Resources.Provide("name_boy.json", new TextAsset("{\"RECORDS\":[{\"name\":\"Bo\"},{\"name\":\"Ed\"}]}"));
             Resources.Provide("name_gril.json", new TextAsset("{\"RECORDS\":[{\"name\":\"Ida\"},{\"name\":\"Una\"}]}"));
             Resources.Provide("name_prefix.json", new TextAsset("{\"RECORDS\":[{\"name\":\"Al\"},{\"name\":\"Ul\"}]}"));
+            // The fight HUD's prefab, before any fight scene or dungeon opens it (tests/CombatTests.cs).
+            CombatTests.ProvideFightHud();
             Program.StartGame();
             Program.RunFrames(300);
         }

@@ -29,7 +29,7 @@ public class CombatTests
     // The fight HUD as its prefab holds it: six buttons, one of each kind, each with its icon,
     // two cooldown rings, the cooldown label, the shade and the lock. The order is the one the
     // HUD's pad keys imply (index 2 the held normal attack); guessed for the others.
-    private static readonly Lazy<bool> fightHud = new Lazy<bool>(() =>
+    public static void ProvideFightHud()
     {
         GameObject view = new GameObject("HKUISkillControlWindow");
         HKUISkillControlWindow hud = view.AddComponent<HKUISkillControlWindow>();
@@ -40,9 +40,10 @@ public class CombatTests
             Button<HKUISkillBlock>(view), Button<HKUISkillAtack1>(view), Button<HKUINormalAttack>(view),
             Button<HKUISkillAtack2>(view), Button<HKUISkillAtack3>(view), Button<HKUISkillAtack4>(view),
         };
+        // An asset, not a window of the scene: inactive until the UI opens its copy.
+        view.SetActive(false);
         Resources.Provide("HKUI/Prefab/HKUISkillControlWindow", view);
-        return true;
-    });
+    }
 
     private static HKUISkillAttack Button<T>(GameObject _hud) where T : HKUISkillAttack
     {
@@ -59,14 +60,11 @@ public class CombatTests
     private static void InRift()
     {
         RunningGame.InCity();
-        Assert.True(fightHud.Value);
         // The join reply gives no HP and the hero's property replies have no parser yet: the HP
         // they would give.
         Hero.Data.hp_max = 1000;
         Hero.Data.HP = 1000;
-        // The server gives the hero its normal attack (a new skill: 100303) before its first fight,
-        // so the fight HUD shows it from its start. The HUD window is kept across scenes (its
-        // buttons refresh only when it starts).
+        // The server gives the hero its normal attack (a new skill: 100303) before its fight.
         Link.Send(100303, (short)9011, (short)1);
         HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(Rift);
         RunningGame.Until(() => GameCoreLib.Main.currentSceneName == Rift && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the Rift");
@@ -98,6 +96,9 @@ public class CombatTests
         try
         {
             HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
+            // The HUD window outlives scenes here (another scene may have started it before the
+            // hero learned): its buttons drawn as its start draws them for this visit.
+            hud.RefreshSkill();
             HKUISkillAttack attack = hud.skillsObject[2], first = hud.skillsObject[1];
             Assert.True(attack.isUnLock());
             Assert.Equal("icon_9011", attack.icon.spriteName);
