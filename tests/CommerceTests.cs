@@ -291,6 +291,27 @@ public class CommerceTests
         Ui.CloseWindow(HKUIDefine.WindowType.XianshitehuiWindow);
     }
 
+    [Fact]
+    public void J082_TheDiscountPackShowsItsThreeItemsAndABoughtPackIsClaimed()
+    {
+        InCity();
+        // Bought (state 1), sold as offer 601, three items.
+        Link.Send(103206, 1, "601", (byte)3, 9001, 1, 9001, 2, 9001, 5, "9001");
+        HKUIYhlbWindow window = Ui.OpenWindow<HKUIYhlbWindow>(HKUIDefine.WindowType.YhlbWindow);
+        Assert.Equal(new[] { 1, 2, 5 }, System.Array.ConvertAll(window.HKMaterialItems, m => m.data == null ? 0 : m.data.num)[0..3]);
+        Assert.Equal("Claim", window.ButtonTitle.text);
+        Link.Clear();
+        window.OnBuy();
+        Link.Expect(103202);
+        // Claimed (state 2): the window closes.
+        Link.Send(103206, 2, "601", (byte)3, 9001, 1, 9001, 2, 9001, 5, "9001");
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.YhlbWindow));
+        // A claimed pack is not asked for again.
+        Link.Clear();
+        HKSingletonMonoBehaviour<HKRechargeManager>.GetInstance().OnGet();
+        Assert.False(Link.Sent(103202));
+    }
+
     // One hot good as the hot list sends it (C_101801's layout): id, item, prices, sale, stock.
     private static object[] HotGood(int id, short price, int surplus)
     {
