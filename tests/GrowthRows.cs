@@ -21,6 +21,13 @@ public static class GrowthRows
         JoinRows.Row(c, "jingpo_model", "id", 9201, "stage", 1, "num", 5, "up_jinbi", 100);
         JoinRows.Row(c, "jingpo_model", "id", 9202, "stage", 2, "num", 9, "up_jinbi", 300);
         JoinRows.Row(c, "vip", "id", 9301, "vip_level", 0, "lottery_gold_reduce_percent_equip", 0.2, "lottery_gold_reduce_percent_mercen", 0.1);
+        // Turned forms: Fire (1) at level 13 of row 2003, Ice (5) at level 1 of row 5001.
+        JoinRows.Row(c, "turned_level", "id", 2003, "turned_type", 1, "turned_level", 13, "name_i18n", "Blaze#Lv.13", "need_item_id", 8111, "next_level_exp", 100, "power", 300);
+        JoinRows.Row(c, "turned_level", "id", 5001, "turned_type", 5, "turned_level", 1, "name_i18n", "Frost#Lv.1", "need_item_id", 8111, "next_level_exp", 50, "power", 100);
+        JoinRows.Row(c, "turned_jinsheng", "id", 100, "name_i18n", "Ember", "grade", 1, "stage_pro", "1#10&2#20", "power", 30);
+        JoinRows.Row(c, "turned_jinsheng", "id", 500, "name_i18n", "Rime", "grade", 1, "stage_pro", "1#10&2#20", "power", 40);
+        JoinRows.Row(c, "turned_open_conditions", "id", 1, "open_item_id", 8111, "open_item_num", 5);
+        JoinRows.Row(c, "turned_open_conditions", "id", 5, "open_item_id", 8112, "open_item_num", 4);
         JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer");
         JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 1, "mercen_name_i18n", "Archer");
         JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight");

@@ -172,6 +172,35 @@ public class GrowthTests
     }
 
     [Fact]
+    public void TheFormsWindowListsTheServersFormsByColumnAndShowsTheFirstFormsStarAndPower()
+    {
+        InCity();
+        Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Fire, 2003, 40);
+        Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Ice, 5001, 10);
+        Link.Send(105003, (byte)0, (byte)HKSpriteDefine.HKPlayerState.Ice);
+        Link.Send(105003, (byte)1, (byte)HKSpriteDefine.HKPlayerState.Fire);
+        // The prefab holds one button a form in its grid and no selection until one is picked.
+        SoulWeakenWindow window = Manager.GetWindow<SoulWeakenWindow>(HKUIDefine.WindowType.TrunedWindowTemp, true);
+        window.g_ListBtns.transform.Find("Form0").GetComponent<SoulWeakenMainBtnInfo>();
+        window.g_ListBtns.transform.Find("Form1").GetComponent<SoulWeakenMainBtnInfo>();
+        window.cur_Select_Btn = null;
+
+        Manager.OpenWindow<SoulWeakenWindow>(HKUIDefine.WindowType.TrunedWindowTemp);
+        SoulWeakenMainBtnInfo first = window.g_ListBtns.GetChild(0).GetComponent<SoulWeakenMainBtnInfo>();
+        Assert.Equal(HKSpriteDefine.HKPlayerState.Ice, first.curState);
+        Assert.Equal(2003, window.g_ListBtns.GetChild(1).GetComponent<SoulWeakenMainBtnInfo>().turnedItem.id);
+        Assert.Same(first, window.cur_Select_Btn);
+        // Ice is open: its star panel shows the exp toward row 5001's next level, and the power is
+        // the row's 100 and its stage row's 40.
+        SoulWeakenActiveWindow active = Manager.GetWindow<SoulWeakenActiveWindow>(HKUIDefine.WindowType.SoulWeakenActiveWindow);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.SoulWeakenActiveWindow));
+        Assert.Equal("10/50", active.g_UpStarPanel.GetComponent<SoulWeakenUpStarPanel>().l_UpStarValue.text);
+        Assert.Equal("140", window.cpSumPower.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.SoulWeakenActiveWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.TrunedWindowTemp);
+    }
+
+    [Fact]
     public void TheCrownWindowAtTheTopLevelAsksForTheNextStageAndShowsTheServersAnswer()
     {
         InCity();
