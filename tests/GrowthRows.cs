@@ -20,6 +20,7 @@ public static class GrowthRows
         JoinRows.Row(c, "beretta_model", "id", 9102, "step", 2, "level", 1, "exp", 20);
         JoinRows.Row(c, "jingpo_model", "id", 9201, "stage", 1, "num", 5, "up_jinbi", 100);
         JoinRows.Row(c, "jingpo_model", "id", 9202, "stage", 2, "num", 9, "up_jinbi", 300);
+        JoinRows.Row(c, "game_param", "name", "destinyGoldNum", "value", "100");
         JoinRows.Row(c, "vip", "id", 9301, "vip_level", 0, "lottery_gold_reduce_percent_equip", 0.2, "lottery_gold_reduce_percent_mercen", 0.1);
         // Turned forms: Fire (1) at level 13 of row 2003, Ice (5) at level 1 of row 5001.
         JoinRows.Row(c, "turned_level", "id", 2003, "turned_type", 1, "turned_level", 13, "name_i18n", "Blaze#Lv.13", "need_item_id", 8111, "next_level_exp", 100, "power", 300);

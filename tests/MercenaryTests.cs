@@ -64,6 +64,9 @@ public class MercenaryTests
         Link.Clear();
         HKMercenRecruitWindow window = Manager.OpenWindow<HKMercenRecruitWindow>(HKUIDefine.WindowType.MercenRecruitWindow);
         Assert.True(Link.Expect(101212).AtEnd);
+        // A gold draw costs 100; ten cost ten less the VIP row's 10% for this altar.
+        Assert.EndsWith("x100[-]", window.chest_gold.once_coin_label.text);
+        Assert.EndsWith("x900[-]", window.chest_gold.dozen_coin_label.text);
         Link.Send(101212, 2, 0L, 5, 3600L);
         HKDestinyDataManager destiny = HKSingletonMonoBehaviour<HKDestinyDataManager>.GetInstance();
         Assert.Equal(2, destiny.mgoldFreeNum);
