@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // The numbered events (HKEventSystem) that the jobs broadcast reach the classes that act on them
-// (the exploration hub's cards, 1133: PvpTests).
+// (the exploration hub's cards, 1133: ArenaTests).
 [Collection("data")]
 public class NumberedEventTests
 {
