@@ -105,7 +105,8 @@ namespace UnityEngine
 
         internal static Component AddComponent(GameObject go, Type type) { return AddComponent(go, type, null); }
 
-        // `fill` sets the new component's fields before it wakes (a blank placeholder's, as read from its asset).
+        // `fill` sets the new component's fields before it wakes (a blank placeholder's, as read from its asset);
+        // one the code adds to a blank object gets its serialized arrays and lists empty (Resources.Empty).
         internal static Component AddComponent(GameObject go, Type type, Action<Component> fill)
         {
             if (type == null || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract)
@@ -119,6 +120,7 @@ namespace UnityEngine
                     if (t != null && go.GetComponent(t) == null) AddComponent(go, t);
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(go, c);
+            if (fill == null && go.m_blank) fill = Resources.Empty;
             fill?.Invoke(c);
             if (c is MonoBehaviour mb && go.m_live) Wake(mb);
             return c;

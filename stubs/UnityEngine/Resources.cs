@@ -157,8 +157,8 @@ namespace UnityEngine
         // component filled in turn at any depth; an array or list of them, null or empty, holds Elements
         // such children; other arrays and lists are empty, strings "", [Serializable] classes new and
         // filled. A field of a type that is being filled further up (`open`) points to that one (a part's
-        // field for its window); of the type being filled itself it stays null, and so do arrays, lists
-        // and plain classes of such types, so a type that holds itself ends.
+        // field for its window); of the type being filled itself it stays null, and so do plain classes
+        // of such types (arrays and lists of them are empty), so a type that holds itself ends.
         static void Fill(GameObject go, object c, List<object> open)
         {
             open.Add(c);
@@ -194,6 +194,20 @@ namespace UnityEngine
                     else if (go != null && Part(ft)) f.SetValue(c, Child(go, f.Name, ft, open));
                 }
             open.RemoveAt(open.Count - 1);
+        }
+
+        // A component the code adds to a blank object (a placeholder, a part or a copy of one), as its asset
+        // would hold it: a serialized array or list that nothing set is empty, of any element type, never null.
+        internal static void Empty(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.GetValue(c) != null) continue;
+                    Type ft = f.FieldType;
+                    if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                }
         }
 
         // A field type a blank child stands for: a GameObject, a Transform or a component that can be added.

@@ -35,8 +35,14 @@ namespace DG.Tweening
             return count;
         }
 
+        // A tween never made (null) or already killed is invalid: DOTween reports it and goes on.
         public static void Kill(Tween tween, bool complete)
         {
+            if (tween == null || tween.killed)
+            {
+                Debug.LogWarning("DOTween: this Tween is null or has been killed and is now invalid");
+                return;
+            }
             if (complete)
             {
                 tween.Complete();
