@@ -33,6 +33,7 @@ public class DataFileFixture
             SocialTests.AddRows(c);
             ArenaTests.AddRows(c);
             CommerceTests.AddRows(c);
+            EntriesCommerceTests.AddRows(c);
             TeamRows.Insert(c);
             HudRows.Insert(c);
             InstanceTests.AddRows(c);

@@ -44,7 +44,7 @@ public class HKMailWindow : HKUIWindowBase
 	{
 		base.RegisterEvent();
 
-		// Updates the detail panel, then syncs the read flag into the selected row, but only if
+		// Updates and shows the detail panel, then syncs the read flag into the selected row, but only if
 		// that row is still the same mail.
 		OnEvent(HKDispatcherEventDefine.Global_Mail_Detail_Info_Back_Event, delegate(object obj) {
 			HKMailVo _vo = obj as HKMailVo;
@@ -54,6 +54,7 @@ public class HKMailWindow : HKUIWindowBase
 			}
 			
 			mailInfo.SetData(_vo);
+			mailInfo.gameObject.SetActive(true);
 			
 			if(currItem!=null)
 			{

@@ -166,6 +166,12 @@ public class HKModuleDefine
         ZhuDongSkillUpgrade,
         cityHeadIco,
         sceneName,
-        worldMap
+        worldMap,
+        // Guessed, after the rest so that their numbers stay: the menu's seven-day target button
+        // (btnSevenDayTarget), festival button (grandEventBtn) and mail button (mailBtn) need a
+        // module of their own, and no line of the code names one.
+        SevenDayTarget,
+        GrandEvent,
+        Mail
     }
 }

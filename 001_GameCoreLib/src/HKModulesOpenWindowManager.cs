@@ -109,6 +109,18 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.KingOfWar, Go2KingOfWar);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Kuafuzhan, Go2Kuafu);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.DuoBao, Go2DuoBao);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GrowFund, Go2GrowFund);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.SevenDayTarget, Go2SevenDayTarget);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.DailyGiftWindow, Go2DailyGift);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.RankingList, Go2RankingList);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.TanXian, Go2TanXianHub);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Dungeon, Go2Dungeon);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.JingJiChang, Go2JingJiChang);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.BattleOfAbyss, Go2BattleOfAbyss);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.WorldBoss, Go2WorldBoss);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.RiftNoble, Go2RiftNoble);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GrandEvent, Go2GrandEvent);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Mail, Go2Mail);
         }
     }
 
@@ -1334,6 +1346,35 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
         if (null != obj)
         {
             HKUIKuafuzhanWindow win = obj.GetComponent<HKUIKuafuzhanWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+            }
+        }
+    }
+
+    //去成长基金、七日目标、每日礼包、排行榜、秘境探险、地牢、竞技场、深渊之战、世界BOSS、贵族裂隙、节日活动、邮件:
+    //各自打开其窗口(菜单按钮或探险卡片的模块)
+    private void Go2GrowFund() { Go2Window(HKUIDefine.WindowType.GrowFundWindow); }
+    private void Go2SevenDayTarget() { Go2Window(HKUIDefine.WindowType.SevenDayTargetWindow); }
+    private void Go2DailyGift() { Go2Window(HKUIDefine.WindowType.DailyGiftWindow); }
+    private void Go2RankingList() { Go2Window(HKUIDefine.WindowType.RankingListWindow); }
+    private void Go2TanXianHub() { Go2Window(HKUIDefine.WindowType.TanXianWindow); }
+    private void Go2Dungeon() { Go2Window(HKUIDefine.WindowType.DungeonWindow); }
+    private void Go2JingJiChang() { Go2Window(HKUIDefine.WindowType.JingJiChangWindow); }
+    private void Go2BattleOfAbyss() { Go2Window(HKUIDefine.WindowType.BattleOfAbyssWindow); }
+    private void Go2WorldBoss() { Go2Window(HKUIDefine.WindowType.WorldBossWindow); }
+    private void Go2RiftNoble() { Go2Window(HKUIDefine.WindowType.RiftNobleWindow); }
+    private void Go2GrandEvent() { Go2Window(HKUIDefine.WindowType.ShengDianHuoDongWindow); }
+    private void Go2Mail() { Go2Window(HKUIDefine.WindowType.MailWindow); }
+
+    private void Go2Window(HKUIDefine.WindowType _windowType)
+    {
+        bool isHolder = CanHolderOn(_windowType);
+        GameObject obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(_windowType);
+        if (null != obj)
+        {
+            HKUIWindowBase win = obj.GetComponent<HKUIWindowBase>();
             if (null != win)
             {
                 win.IsHoldOn = isHolder;

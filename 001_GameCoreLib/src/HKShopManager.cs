@@ -17,13 +17,49 @@ public class HKShopManager : HKSingletonMonoBehaviour<HKShopManager>
         new Dictionary<HKSpriteDefine.HKPlayerState, List<ShopItemModel>>();
 
     /// <summary>
-    /// Hands the kept item list of this state's PvP shop to the open shop window; nothing is shown
-    /// until the server has sent that list.
+    /// The PvP shop's shop type: the byte its buy tip sends with a purchase (HKJingJiChangShopWindow).
+    /// </summary>
+    public const int PvpShopType = 3;
+
+    /// <summary>
+    /// The limited-time shop's shop type: the byte its buy tip sends (HKLimitTimeShopWindow).
+    /// </summary>
+    public const int LimitTimeShopType = 4;
+
+    /// <summary>
+    /// Hands the kept item list of this state's PvP shop to the open shop window and asks the server
+    /// for that list (C101801_ShopItemList_Back answers); nothing is shown until it has sent it.
+    /// The request's id (101801, the shop group of the buy 101803) and its fields (the shop type
+    /// and the state, as the reply names the list) are a guess.
     /// </summary>
     public void GetShopItemListByState(HKSpriteDefine.HKPlayerState _state)
     {
+        HKRequestManager.getInstance().SendParams(101801, (byte)PvpShopType, (byte)_state);
         List<ShopItemModel> list;
         if (!pvpShopItems.TryGetValue(_state, out list)) return;
+        ShowPvpShopItems(_state, list);
+    }
+
+    /// <summary>
+    /// A shop's goods from the server (C101801_ShopItemList_Back): the PvP shop's are kept for their
+    /// state and shown in the open PvP shop; the limited-time shop's are shown in it when open.
+    /// </summary>
+    public void SetShopItems(int _shopType, HKSpriteDefine.HKPlayerState _state, List<ShopItemModel> _list)
+    {
+        var ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
+        if (_shopType == PvpShopType)
+        {
+            pvpShopItems[_state] = _list;
+            ShowPvpShopItems(_state, _list);
+        }
+        else if (_shopType == LimitTimeShopType && ui.IsOpen(HKUIDefine.WindowType.LimitTimeShopWindow))
+        {
+            ui.GetWindow<HKLimitTimeShopWindow>(HKUIDefine.WindowType.LimitTimeShopWindow, false).SetData(_list);
+        }
+    }
+
+    private void ShowPvpShopItems(HKSpriteDefine.HKPlayerState _state, List<ShopItemModel> list)
+    {
         var ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
         if (!ui.IsOpen(HKUIDefine.WindowType.JingJiChangShopWindow)) return;
         var win = ui.GetWindow<HKJingJiChangShopWindow>(HKUIDefine.WindowType.JingJiChangShopWindow, false);

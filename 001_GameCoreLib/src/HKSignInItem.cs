@@ -1,10 +1,24 @@
 using UnityEngine;
 
 /// <summary>
-/// List item whose click handlers the Lua hotfix bridge wraps; the parameters follow the bridge's
-/// shared handler signatures, where none is shared they follow the sibling items (the item itself).
+/// One day of the sign-in window (HKUISignInWindow): the day and whether it is signed. The click
+/// delegate is the one the Lua hotfix bridge wraps (the item itself).
 /// </summary>
 public class HKSignInItem : MonoBehaviour
 {
     public delegate void OnItemClickDelegate(HKSignInItem _item);
+
+    public UILabel dayLabel;
+    public GameObject signedObj;
+
+    public int day;
+    public bool signed;
+
+    public void SetData(int _day, bool _signed)
+    {
+        day = _day;
+        signed = _signed;
+        dayLabel.text = _day.ToString();
+        signedObj.SetActive(_signed);
+    }
 }

@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The QuickSDK channel: the game's calls go to QuickSDK, and QuickSDK reports back to this
 /// listener. QuickSDK has no channel behind it on this device, so every call but the payment is
-/// answered "not available" in the log and does nothing; a payment is answered by QuickSDK.
+/// answered "not available" in the log and does nothing; a payment is answered by QuickSDK, and
+/// its init and login reach this listener once it is set.
 /// </summary>
 public class QuickSdkEventHandle : quicksdk.QuickSDKListener, IAndroidSDKManager
 {
@@ -49,6 +50,28 @@ public class QuickSdkEventHandle : quicksdk.QuickSDKListener, IAndroidSDKManager
             }
         }
         return string.Empty;
+    }
+
+    /// <summary>
+    /// QuickSDK is initialised: what the game's requests name of the channel and the device (the
+    /// server type the order request parses, the SDK version and the device id).
+    /// </summary>
+    public override void onInitSuccess()
+    {
+        HKSDKUtils sdk = HKSingletonInst<HKSDKUtils>.GetInstance();
+        sdk.ServerTypeStr = quicksdk.QuickSDK.getInstance().channelType().ToString();
+        sdk.NJSDKVer = quicksdk.QuickSDK.getInstance().sdkVersion();
+        sdk.NJImei = quicksdk.QuickSDK.getInstance().deviceId();
+    }
+
+    /// <summary>
+    /// QuickSDK logged an account in: the game keeps its user id and token; the login panel logs
+    /// that account in to the game server (HKUILoginGame).
+    /// </summary>
+    public override void onLoginSuccess(quicksdk.UserInfo userInfo)
+    {
+        HKApplicationEvent.sdkUserId = userInfo.uid;
+        HKSingletonInst<HKSDKUtils>.GetInstance().ChannelLoginToken = userInfo.token;
     }
 
     public override void onPaySuccess(quicksdk.PayResult payResult)

@@ -1,4 +1,4 @@
-// Stand-in for QuickSDK (channel login/pay SDK): no channel is behind it; it keeps the listener it is given, and a payment is answered unpaid (onPayFailed) unless a test has set it to answer paid.
+// Stand-in for QuickSDK (channel login/pay SDK): no channel is behind it; it keeps the listener it is given and tells it, as a channel does when the game starts it, that it is initialised and that this machine's user is logged in (no token); a payment is answered unpaid (onPayFailed) unless a test has set it to answer paid.
 namespace quicksdk
 {
     public partial class QuickSDK
@@ -17,9 +17,41 @@ namespace quicksdk
             return instance;
         }
 
+        /// <summary>
+        /// Keeps the listener and answers as a channel does once the game has started it: init
+        /// done, then the account logged in (this machine's user; no channel issues a token here).
+        /// </summary>
         public void setListener(QuickSDKListener _listener)
         {
             listener = _listener;
+            if (listener == null)
+            {
+                return;
+            }
+            listener.onInitSuccess();
+            UserInfo user = new UserInfo();
+            user.uid = System.Environment.UserName;
+            user.userName = System.Environment.UserName;
+            user.token = string.Empty;
+            listener.onLoginSuccess(user);
+        }
+
+        /// <summary>The channel's type: 0, no channel is behind this stand-in.</summary>
+        public int channelType()
+        {
+            return 0;
+        }
+
+        /// <summary>The SDK's version: this stand-in's.</summary>
+        public string sdkVersion()
+        {
+            return typeof(QuickSDK).Assembly.GetName().Version.ToString();
+        }
+
+        /// <summary>The device's id: this machine's name.</summary>
+        public string deviceId()
+        {
+            return System.Environment.MachineName;
         }
 
         /// <summary>

@@ -5,6 +5,10 @@ namespace quicksdk
 {
     public abstract partial class QuickSDKListener : MonoBehaviour
     {
+        public abstract void onInitSuccess();
+
+        public abstract void onLoginSuccess(UserInfo userInfo);
+
         public abstract void onPaySuccess(PayResult payResult);
 
         public abstract void onPayFailed(PayResult payResult);
