@@ -105,30 +105,17 @@ public class CommerceTests
         Ui.CloseWindow(HKUIDefine.WindowType.SuperTequanWindow);
     }
 
-    // What the channel SDK hands the game when it starts and logs in (server type, channel ids,
-    // device, SDK user), and the object it reports to, as the first scene holds it.
-    private static void ChannelSdkStarted()
+    // The order request (RequestRechargeOrderId's layout) up to the item id, which is returned: the
+    // channel ids (none), the SDK version, device and user and the server type as QuickSDK's init
+    // and login gave them when the game started it.
+    public static int OrderedItem(Link.Request order)
     {
-        HKSDKUtils sdk = HKSingletonInst<HKSDKUtils>.GetInstance();
-        sdk.ServerTypeStr = "3";
-        sdk.NJAppid = 11;
-        sdk.NJSDKVer = "2.0";
-        sdk.NJImei = "imei-1";
-        sdk.LoginSuccessfulCallback("quick-user");
-        HKSingletonMonoBehaviour<AndroidListenerSwitch>.GetInstance();
-        Link.Frames(1);
-    }
-
-    // The order request (RequestRechargeOrderId's layout) up to the item id, which is returned.
-    private static int OrderedItem(Link.Request order)
-    {
-        Assert.Equal(11, order.ReadInt());
-        for (int i = 0; i < 4; i++) order.ReadInt();
-        Assert.Equal("2.0", order.ReadString());
-        Assert.Equal("imei-1", order.ReadString());
-        Assert.Equal("imei-1", order.ReadString());
-        Assert.Equal("quick-user", order.ReadString());
-        Assert.Equal(3, order.ReadInt());
+        for (int i = 0; i < 5; i++) Assert.Equal(0, order.ReadInt());
+        Assert.Equal(quicksdk.QuickSDK.getInstance().sdkVersion(), order.ReadString());
+        Assert.Equal(System.Environment.MachineName, order.ReadString());
+        Assert.Equal(System.Environment.MachineName, order.ReadString());
+        Assert.Equal(System.Environment.UserName, order.ReadString());
+        Assert.Equal(0, order.ReadInt());
         return order.ReadInt();
     }
 
@@ -145,7 +132,6 @@ public class CommerceTests
     public void J079_AnOfferIsPaidThroughTheChannelAndOnlyTheServersReplyCreditsIt()
     {
         InCity();
-        ChannelSdkStarted();
         HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
         HKUIRechargeWindow window = Ui.OpenWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
         Assert.True(Offer(window, 601).icon.gameObject.activeSelf && Offer(window, 602).icon.gameObject.activeSelf);

@@ -129,4 +129,102 @@ public class EntriesCommerceTests
         Assert.True(row.data.isRead);
         Ui.CloseWindow(HKUIDefine.WindowType.MailWindow);
     }
+
+    [Fact]
+    public void J086_TheSignInTabShowsTheMonthsDaysSignedAndSignsTodayIn()
+    {
+        InCity();
+        MenuClick(HKModuleDefine.moduleType.Signin);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.WealWindow));
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.SignInWindow));
+        HKUISignInWindow window = Ui.GetWindow<HKUISignInWindow>(HKUIDefine.WindowType.SignInWindow);
+        Link.Expect(106501);
+        // Days 1 and 2 signed, no box claimed, today not signed.
+        Link.Send(106501, (short)2, 1, 2, (short)0, (byte)0);
+
+        List<HKSignInItem> days = window.dayGrid.GetComponentsInChildren<HKSignInItem>().ToList();
+        int month = System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month);
+        Assert.Equal(Enumerable.Range(1, month), days.Select(d => d.day));
+        Assert.Equal(new[] { 1, 2 }, days.Where(d => d.signedObj.activeSelf).Select(d => d.day));
+        Assert.True(window.signBtn.gameObject.activeSelf);
+
+        Link.Clear();
+        Click(window.signBtn);
+        Link.Expect(106502);
+        Link.Send(106501, (short)3, 1, 2, 3, (short)0, (byte)1);
+        Assert.Equal(new[] { 1, 2, 3 }, days.Where(d => d.signedObj.activeSelf).Select(d => d.day));
+        Assert.False(window.signBtn.gameObject.activeSelf);
+        Assert.False(HKSingletonMonoBehaviour<HKSignInDataManager>.GetInstance().HasNoSignIn());
+        Ui.CloseWindow(HKUIDefine.WindowType.WealWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.SignInWindow);
+    }
+
+    // One good as the shop list sends it (ShopItemModel's fields): id, item, type, price, guild
+    // price and level, pay type, limit type, left, order, sale state, discount, rune id, level, odds.
+    private static object[] Good(int id, int price, int left)
+    {
+        return new object[] { id, 9001, 1, price, 0, 0, 1, 2, left, id, 0, 0, 0, 0, 0 };
+    }
+
+    [Fact]
+    public void J078_TheExplorationHubsShopListsTheServersGoodsAndABuyAsksTheServer()
+    {
+        InCity();
+        // The shop's tabs open their shop, as the shop window's prefab wires its toggles.
+        HKJingJiChangShopWindow shop = Ui.GetWindow<HKJingJiChangShopWindow>(HKUIDefine.WindowType.JingJiChangShopWindow, true);
+        EventDelegate.Add(shop.leftMenuList[0].GetComponent<UIToggle>().onChange, shop.OnOpenShop0);
+        EventDelegate.Add(shop.leftMenuList[1].GetComponent<UIToggle>().onChange, shop.OnOpenShop1);
+        EventDelegate.Add(shop.leftMenuList[2].GetComponent<UIToggle>().onChange, shop.OnOpenShop2);
+        MenuClick(HKModuleDefine.moduleType.TanXian);
+        HKMiJingTanXianWindow hub = Ui.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
+        Link.Frames(1);
+        Click(hub.btn_Shop);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.JingJiChangShopWindow));
+
+        Link.Request ask = Link.Expect(101805);
+        Assert.Equal(HKShopManager.PvpShopType, ask.ReadByte());
+        byte state = ask.ReadByte();
+        Link.Send(101805, new object[] { (byte)HKShopManager.PvpShopType, state, (short)2 }.Concat(Good(41, 0, 3)).Concat(Good(42, 500, 1)).ToArray());
+
+        HKGuildShopItem[] rows = shop.table.GetComponentsInChildren<HKGuildShopItem>();
+        Assert.Equal(new[] { 41, 42 }, rows.Select(r => r.currModel.id).OrderBy(i => i));
+        HKGuildShopItem free = rows.First(r => r.currModel.id == 41);
+        Click(free.m_BtnBuy);
+        HKShopBuyItemTips tip = Ui.GetWindow<HKShopBuyItemTips>(HKUIDefine.WindowType.ShopBuyItemTips);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.ShopBuyItemTips));
+        Link.Frames(1);
+        Click(tip.m_BtnBuy);
+
+        Link.Request buy = Link.Expect(101803);
+        Assert.Equal(HKShopManager.PvpShopType, buy.ReadByte());
+        Assert.Equal(41, buy.ReadInt());
+        Assert.Equal(1, buy.ReadInt());
+        Link.Send(101803, (byte)HKShopManager.PvpShopType, 41, 2);
+        Assert.Equal(2, free.currModel.limit_LastNum);
+        Ui.CloseWindow(HKUIDefine.WindowType.JingJiChangShopWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.TanXianWindow);
+    }
+
+    [Fact]
+    public void J079_ARechargeFromTheMenuOrdersWithWhatTheChannelSdkGaveAtStartAndEndsUnpaid()
+    {
+        InCity();
+        HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
+        int money = recharge.hasRechargeMoney;
+        int bought = recharge.hasBuyID.Count;
+        MenuClick(HKModuleDefine.moduleType.Recharge);
+        HKUIRechargeWindow window = Ui.GetWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.RechargeWindow));
+        HKRechargeItem offer = window.grid.GetComponentsInChildren<HKRechargeItem>().First(i => i.myData != null && i.myData.id == 602);
+
+        UICamera.Notify(offer.gameObject, "OnClick", null);
+        Assert.Equal(602, CommerceTests.OrderedItem(Link.Expect(103204)));
+        Link.Send(103207, "Q-9", "300 diamonds", 30f, 1, "order-9");
+        // QuickSDK answers unpaid: the record is not asked for and nothing is credited.
+        Assert.False(Link.Sent(103201));
+        Assert.Equal(money, recharge.hasRechargeMoney);
+        Assert.Equal(bought, recharge.hasBuyID.Count);
+        Assert.True(offer.icon.gameObject.activeSelf);
+        Ui.CloseWindow(HKUIDefine.WindowType.RechargeWindow);
+    }
 }

@@ -28,20 +28,20 @@ public class HKShopManager : HKSingletonMonoBehaviour<HKShopManager>
 
     /// <summary>
     /// Hands the kept item list of this state's PvP shop to the open shop window and asks the server
-    /// for that list (C101801_ShopItemList_Back answers); nothing is shown until it has sent it.
-    /// The request's id (101801, the shop group of the buy 101803) and its fields (the shop type
-    /// and the state, as the reply names the list) are a guess.
+    /// for that list (C101805_ShopItemList_Back answers); nothing is shown until it has sent it.
+    /// The request's id (101805: the shop group of the buy 101803, the first id the mall leaves
+    /// free) and its fields (the shop type and the state, as the reply names the list) are a guess.
     /// </summary>
     public void GetShopItemListByState(HKSpriteDefine.HKPlayerState _state)
     {
-        HKRequestManager.getInstance().SendParams(101801, (byte)PvpShopType, (byte)_state);
+        HKRequestManager.getInstance().SendParams(101805, (byte)PvpShopType, (byte)_state);
         List<ShopItemModel> list;
         if (!pvpShopItems.TryGetValue(_state, out list)) return;
         ShowPvpShopItems(_state, list);
     }
 
     /// <summary>
-    /// A shop's goods from the server (C101801_ShopItemList_Back): the PvP shop's are kept for their
+    /// A shop's goods from the server (C101805_ShopItemList_Back): the PvP shop's are kept for their
     /// state and shown in the open PvP shop; the limited-time shop's are shown in it when open.
     /// </summary>
     public void SetShopItems(int _shopType, HKSpriteDefine.HKPlayerState _state, List<ShopItemModel> _list)
