@@ -106,15 +106,15 @@ public class CommerceTests
     }
 
     // The order request (RequestRechargeOrderId's layout) up to the item id, which is returned: the
-    // channel ids (none), the SDK version, device and user and the server type as QuickSDK's init
-    // and login gave them when the game started it.
+    // channel ids (none), the SDK version, device and server type as QuickSDK's init gave them when
+    // the game started it, and the user the channel SDK logged in last.
     public static int OrderedItem(Link.Request order)
     {
         for (int i = 0; i < 5; i++) Assert.Equal(0, order.ReadInt());
         Assert.Equal(quicksdk.QuickSDK.getInstance().sdkVersion(), order.ReadString());
         Assert.Equal(System.Environment.MachineName, order.ReadString());
         Assert.Equal(System.Environment.MachineName, order.ReadString());
-        Assert.Equal(System.Environment.UserName, order.ReadString());
+        Assert.Equal(HKApplicationEvent.sdkUserId, order.ReadString());
         Assert.Equal(0, order.ReadInt());
         return order.ReadInt();
     }

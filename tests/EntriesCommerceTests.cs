@@ -87,7 +87,6 @@ public class EntriesCommerceTests
         // The seven-day target: round 1, the third day, no targets yet.
         Link.Send(106804, 1, (byte)3, 600, (short)0);
         MenuClick(HKModuleDefine.moduleType.SevenDayTarget);
-        HKUISevenDayTargetWindow target = Ui.GetWindow<HKUISevenDayTargetWindow>(HKUIDefine.WindowType.SevenDayTargetWindow);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.SevenDayTargetWindow));
         Ui.CloseWindow(HKUIDefine.WindowType.SevenDayTargetWindow);
 
@@ -104,7 +103,7 @@ public class EntriesCommerceTests
     // with no attachment.
     private static object[] Mail(int id, bool read, string title)
     {
-        return new object[] { id, (byte)(read ? 1 : 0), (byte)0, 1000L, 0L, 0, title, (byte)0 };
+        return new object[] { id, (byte)(read ? 1 : 0), (byte)0, 1L, 0L, 0, title, (byte)0 };
     }
 
     [Fact]
@@ -112,14 +111,15 @@ public class EntriesCommerceTests
     {
         InCity();
         Link.Send(100701, new object[] { (short)1 }.Concat(Mail(511, false, "Reward")).Concat(new object[] { (byte)1 }).ToArray());
-        // The row template the mail window's prefab holds.
+        // The row template the mail window's prefab holds. Rows made before it (a test that opened
+        // the window earlier) keep theirs: the mail, the oldest, takes a row after them.
         HKMailWindow window = Ui.GetWindow<HKMailWindow>(HKUIDefine.WindowType.MailWindow, true);
         window.scrollContent.item = Resources.Load<HKMailItem>("HKUI/Item/HKMailItem");
         MenuClick(HKModuleDefine.moduleType.Mail);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.MailWindow));
         Assert.False(window.mailInfo.gameObject.activeSelf);
 
-        HKMailItem row = window.scrollContent.getItemList().Cast<HKMailItem>().First(r => r.data.mail_id == 511);
+        HKMailItem row = window.scrollContent.getItemList().OfType<HKMailItem>().First(r => r.data.mail_id == 511);
         UICamera.Notify(row.gameObject, "OnClick", null);
         Assert.Equal(511, Link.Expect(100708).ReadInt());
         Link.Send(100708, Mail(511, true, "Reward"));
