@@ -39,6 +39,7 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
     private void Awake()
     {
         HKEventSystem.getInstance().addEventListener(1123, ReturnCity);
+        HKEventSystem.getInstance().addEventListener(1028, EnterInstance);
         sceneStateBaseModels.Clear();
         sceneStateBaseModels.Add("HKScene_ResCheck", new HKScene_Login());
 
@@ -367,6 +368,24 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
             yield return null;
         }
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(_window);
+    }
+
+    #endregion
+
+    #region 进副本
+
+    /// <summary>
+    /// To a stage (event 1028, with the stage's id, as HKModulesOpenWindowManager.Go2Instance
+    /// sends it): the server is asked to enter it with its config (reqInstanceEnter), and its answer
+    /// loads the instance (C101101_InstanceEnter_Back). A stage the table lacks is not asked for.
+    /// </summary>
+    private void EnterInstance(object _instanceId)
+    {
+        table_instance_model model = DataBaseManager<HKInstanceModelManager, table_instance_model>.GetInstance().GetInstanceModelById((int)_instanceId);
+        if (null != model)
+        {
+            HKRequestManager.getInstance().reqInstanceEnter(model.id, model.defence_instance_config_id);
+        }
     }
 
     #endregion

@@ -157,6 +157,12 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
             // below.
             HKSingletonMonoBehaviour<HKToolsUtil>.GetInstance().DelayExecute(2, chl);
         }
+        // The scene's death handler (EnterScene) and its exit use the hero's behaviour, which
+        // auto-fight only enables later: the hero is given one here.
+        if (null == HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior)
+        {
+            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior = new HKAi_Behavior(HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero);
+        }
         // Rotation is reset before the hero is moved to the fixed arena spawn point.
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.HKTransform.localEulerAngles = Vector3.zero;
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.HKTransform.position = hero_Postion;

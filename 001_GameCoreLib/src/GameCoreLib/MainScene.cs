@@ -39,6 +39,9 @@ namespace GameCoreLib
             // Call only once resources are loaded and data is usable, since the resource mapping
             // finishes its setup here.
             GetComponent<AppResMappingComponent>().DelayInit();
+            // The occupations' default parts (item_model rows), which every ChangeCloth fills
+            // the undressed positions from.
+            GetComponent<AppSkinMeshCombo>().InitDefaultSkinMeshRender();
         }
     }
 }

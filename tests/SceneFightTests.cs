@@ -1,0 +1,237 @@
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+// Combat and scenes through the running game (issue 30): the hero dressed in the gear it puts on,
+// the form put on the column turning the hero with the transform button, the world boss scene the
+// server's reply loads, the city after a fight, a stage entered from the world map module, and the
+// hero's death and revive in it. Each test returns the hero to the city.
+[Collection("data")]
+public class SceneFightTests
+{
+    private const string WorldBoss = "HKScene_WorldBoss02";
+    private const string Stage = "HKScene_GameInstance";
+    // A stage of chapter 49 (the largest stage id the tests record) and its config.
+    private const int StageId = 4901;
+    private const int StageConfig = 1001;
+    // The hero's default parts (no model holds them here) and a sword whose model is given.
+    private const int DefaultBody = 7301;
+    private const int GearSword = 7302;
+
+    /// <summary>The table rows these tests read, put in the data file with the others.</summary>
+    public static void AddRows(SqliteConnection c)
+    {
+        JoinRows.Row(c, "instance_model", "id", StageId, "chapter_id", 49, "instance_type", 1, "difficulty", 1, "defence_instance_config_id", StageConfig);
+        // The knight's (occupation 0) default body: step 0, grade 1.
+        JoinRows.Row(c, "item_model", "id", DefaultBody, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+            "occupation_limit", 0, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
+        JoinRows.Row(c, "item_model", "id", GearSword, "name_i18n", "Long Sword", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.武器,
+            "occupation_limit", 0, "step", 1, "grade", 2, "avatar", "SF_Gear/Sword01");
+    }
+
+    private static HKUIManager UI
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKHeroL Hero
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero; }
+    }
+
+    private static void Click(Component _button)
+    {
+        UICamera.Notify(_button.gameObject, "OnClick", null);
+    }
+
+    /// <summary>
+    /// The world boss scene as the server's Shenyun entry reply (107306) loads it, its stage time
+    /// (107305) given first so that its fight windows open; the hero has HP (no reply gives it yet)
+    /// and its normal attack (100303).
+    /// </summary>
+    private static void InWorldBoss()
+    {
+        RunningGame.InCity();
+        Hero.Data.hp_max = 1000;
+        Hero.Data.HP = 1000;
+        Link.Send(100303, (short)9011, (short)1);
+        Link.Send(107305, (byte)1, 600, (byte)1);
+        Link.Send(107306, 1, (byte)1);
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == WorldBoss && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the world boss scene");
+        Link.Frames(2);
+        Link.Clear();
+    }
+
+    /// <summary>Back to the city as the scenes' leave buttons ask for it (1123) and the server answers (101105).</summary>
+    private static void BackToCity()
+    {
+        HKEventSystem.getInstance().broadcastEvent(1123, null);
+        Link.Expect(101105);
+        Link.Send(101105);
+        RunningGame.UntilInCity("Ann");
+        Link.Clear();
+    }
+
+    [Fact]
+    public void TheGearTheHeroPutsOnDressesItsModelOverItsDefaultParts()
+    {
+        RunningGame.InCity();
+        // The sword's model: a source model holding the part (the content its avatar names).
+        GameObject source = new GameObject("SF_Gear");
+        GameObject sword = new GameObject("Sword01");
+        sword.transform.parent = source.transform;
+        Mesh blade = new Mesh { vertices = new[] { Vector3.zero, Vector3.up, Vector3.right }, triangles = new[] { 0, 1, 2 } };
+        sword.AddComponent<SkinnedMeshRenderer>().sharedMesh = blade;
+        source.SetActive(false);
+        Resources.Provide("SF_Gear", source);
+        HKEquipWindow window = UI.OpenWindow<HKEquipWindow>(HKUIDefine.WindowType.EquipWindow);
+        try
+        {
+            Link.Send(100714, (short)1, GearSword, 1, (byte)0);
+            Link.Send(100710, (short)1, GearSword, 1, (byte)1);
+            Link.Frames(3);
+
+            GameObject model = window.defaultNativeModelComponent.GetComponent<HKUIAvatarComponent>().model_3d;
+            SkinnedMeshRenderer dressed = model.GetComponent<SkinnedMeshRenderer>();
+            Assert.NotNull(dressed);
+            Assert.Equal(blade.vertices, dressed.sharedMesh.vertices);
+        }
+        finally
+        {
+            UI.CloseWindow(HKUIDefine.WindowType.EquipWindow);
+            Link.Send(100715, (short)1, GearSword, 0, (byte)0);
+        }
+    }
+
+    [Fact]
+    public void TheFormPutOnTheColumnTurnsTheHeroWithTheTransformButton()
+    {
+        RunningGame.InCity();
+        // Fire opens (105002) and the server puts it on the column (105003).
+        Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Fire, 2003, 40);
+        Link.Send(105003, (byte)0, (byte)HKSpriteDefine.HKPlayerState.Fire);
+        InWorldBoss();
+        try
+        {
+            HKUIBianShenControlWindow button = UI.GetWindow<HKUIBianShenControlWindow>(HKUIDefine.WindowType.BianShenControlWindow);
+            Click(button.bianShenButton);
+            Assert.Equal((int)HKSpriteDefine.HKPlayerState.Fire, Link.Expect(100906).ReadInt());
+            Assert.Equal(HKSpriteDefine.HKPlayerState.Fire, Hero.playerState);
+        }
+        finally
+        {
+            // The server turns the hero back: the button is ready for the next fight.
+            Link.Send(100906, false, Hero.Data.id, 0, (short)0);
+            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.None;
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void TheWorldBossSceneLoadsFromTheServersReplyAndItsHeroFights()
+    {
+        InWorldBoss();
+        try
+        {
+            Assert.NotNull(Hero.Behavior);
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.AutoFightWindow));
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.BianShenControlWindow));
+            HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
+            hud.RefreshSkill();
+            HKUISkillAttack attack = hud.skillsObject[2];
+            UICamera.Notify(attack.gameObject, "OnPress", true);
+            UICamera.Notify(attack.gameObject, "OnPress", false);
+            Assert.Equal(9011, Link.Expect(100902).ReadInt());
+            Assert.Same(Hero.GetSpellDataById(9011), Hero.CurrentSpellDataL);
+        }
+        finally
+        {
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void AfterAFightTheCityShowsItsHudAndNoFightWindow()
+    {
+        InWorldBoss();
+        BackToCity();
+
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.FightButton));
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.BianShenControlWindow));
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.AutoFightWindow));
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.MainCity));
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.MainHeroInfo));
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.NGUIJoystick));
+    }
+
+    /// <summary>
+    /// The world map module (a menu click's 1019) goes to the newest stage the server recorded
+    /// (101102): the server is asked to enter it, and its reply (101101) loads the stage.
+    /// </summary>
+    private static void InStage()
+    {
+        RunningGame.InCity();
+        Link.Send(101102, (short)StageId, true, (byte)2, 1, 0);
+        Link.Clear();
+        HKEventSystem.getInstance().broadcastEvent(1019, HKModuleDefine.moduleType.worldMap);
+        Link.Request enter = Link.Expect(101101);
+        Assert.Equal(StageId, enter.ReadInt());
+        Assert.Equal(StageConfig, enter.ReadInt());
+        Link.Send(101101, StageId, StageConfig);
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == Stage, "the hero is in the stage");
+        Link.Clear();
+    }
+
+    [Fact]
+    public void TheWorldMapModuleEntersTheNewestStage()
+    {
+        InStage();
+        try
+        {
+            Assert.Equal(StageId, HKGuanQiaPlay.Instance.data.dituId);
+            Assert.Equal(StageConfig, HKGuanQiaPlay.Instance.data.guanQiaId);
+        }
+        finally
+        {
+            BackToCity();
+        }
+    }
+
+    [Fact]
+    public void TheHerosDeathInAStageOffersTheRebornWindowWhoseReviveStandsItUp()
+    {
+        InStage();
+        GameObject zone = new GameObject("Evn_Trap_StayDam");
+        try
+        {
+            Hero.Data.hp_max = 1000;
+            Hero.Data.HP = 1000;
+            HKGameParam.instance_reborm_diamond = 0;
+            // A damage zone that takes all the hero's HP (the combat tests' path).
+            Evn_Trap_StayDam trap = zone.AddComponent<Evn_Trap_StayDam>();
+            trap.DamRadio = 1f;
+            trap.Attack();
+            zone.SendMessage("OnTriggerStay", Hero.GetComponent<CharacterController>());
+            Link.Frames(2);
+
+            Assert.True(Hero.IsDead());
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.RebornWindow));
+            HKUIRebornWindow window = UI.GetWindow<HKUIRebornWindow>(HKUIDefine.WindowType.RebornWindow);
+            Assert.Equal(1, HKGuanQiaPlay.Instance.data.HeroDeathNum);
+            Assert.True(window.rebornBtn.activeSelf);
+
+            UICamera.Notify(window.rebornBtn, "OnClick", null);
+            Link.Expect(101109);
+            Link.Send(101109, int.Parse(Hero.LocalId));
+            Assert.False(UI.IsOpen(HKUIDefine.WindowType.RebornWindow));
+            Assert.False(Hero.IsDead());
+            Assert.Equal(1000, Hero.Data.HP);
+        }
+        finally
+        {
+            Object.Destroy(zone);
+            BackToCity();
+        }
+    }
+}
