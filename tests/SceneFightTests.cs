@@ -234,4 +234,36 @@ public class SceneFightTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void TheHerosDeathOnTheBattlefieldOffersTheReviveWindowNamingItsKiller()
+    {
+        RunningGame.InCity();
+        // The battlefield's entry reply: camp 1, born at (5, 0, 5).
+        Link.Send(110101, 1, 5f, 0f, 5f);
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_Kuafuzhan", "the hero is on the battlefield");
+        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
+        HKPlayerL gus = sprites.AddPlayerEnterMap(new HKSpriteData { id = 79, m_name = "Gus", HP = 500, hp_max = 500 }, new Vector3(6, 0, 5), false, false, "79");
+        try
+        {
+            Hero.Data.hp_max = 1000;
+            Hero.Data.HP = 1000;
+            HKGameParam.pvp_buylive_diamond = 0;
+            Hero.SpriteInjured(new HKAttackParams { source = gus, target = Hero, dam = new HKDamage.DamHandle { damNum = 1000 } });
+            Link.Frames(2);
+
+            Assert.True(UI.IsOpen(HKUIDefine.WindowType.ReviveWindow));
+            HKUIReviveWindow window = UI.GetWindow<HKUIReviveWindow>(HKUIDefine.WindowType.ReviveWindow);
+            Assert.Equal("You have been killed by Gus", window.labelKillDes.text);
+            Link.Clear();
+            Click(window.btnReviveDiamond);
+            Link.Expect(HKRequestReviveManager.REQ_REVIVE);
+        }
+        finally
+        {
+            sprites.RemoveSpriteL(gus, true);
+            BackToCity();
+        }
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.ReviveWindow));
+    }
 }

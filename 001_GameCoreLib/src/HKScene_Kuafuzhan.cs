@@ -56,6 +56,13 @@ public class HKScene_Kuafuzhan : HKSceneStateBaseModel
 
         //设置英雄位置，方向
         SetHeroPostion();
+        // The hero's death here offers the revive window (its code names this battlefield; the
+        // choice of scene is a guess), on the hero's behaviour as the world boss scene does.
+        if (null == HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior)
+        {
+            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior = new HKAi_Behavior(HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero);
+        }
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.DeadActions.Add(HeroDead);
         //通知服务器
         HKRequestManager.getInstance().reqConfirmSceneLoadComplete();
 
@@ -132,6 +139,19 @@ public class HKScene_Kuafuzhan : HKSceneStateBaseModel
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.AddDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
     }
     /// <summary>
+    /// The revive window tells who killed the hero: the last that hit it, a player (1, by name) or
+    /// a monster (2, by its model id); with neither it names no one.
+    /// </summary>
+    private void HeroDead()
+    {
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        HKSpriteL killer = hero.Behavior.Hatred.Count > 0 ? hero.Behavior.Hatred[hero.Behavior.Hatred.Count - 1] : null;
+        HKUIReviveWindow window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKUIReviveWindow>(HKUIDefine.WindowType.ReviveWindow, false);
+        int type = killer is HKPlayerL ? 1 : killer is HKSpriteMonsterL ? 2 : 0;
+        window.SetData(type, 1 == type ? killer.Data.m_name : null, 2 == type ? killer.Data.id : 0);
+    }
+
+    /// <summary>
     /// 关门
     /// </summary>
     public static void CloseDoor()
@@ -165,6 +185,10 @@ public class HKScene_Kuafuzhan : HKSceneStateBaseModel
         {
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.ResumeHuman();
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
+            if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior)
+            {
+                HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.DeadActions.Remove(HeroDead);
+            }
             if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
             {
                 // Revive on exit so the hero does not stay dead in the next scene.
