@@ -199,6 +199,19 @@ public class SceneFightTests
     }
 
     [Fact]
+    public void TheEliteModuleOpensTheWorldMapOnItsEliteTab()
+    {
+        RunningGame.InCity();
+        HKEventSystem.getInstance().broadcastEvent(1019, HKModuleDefine.moduleType.Instance_Elite);
+        HKWorldMapWindow map = UI.GetWindow<HKWorldMapWindow>(HKUIDefine.WindowType.WorldMap);
+        Assert.True(UI.IsOpen(HKUIDefine.WindowType.WorldMap));
+        Assert.Same(map.m_menuList[1], map.currTabItem);
+        Assert.True(map.m_menuList[1].spriteSelect.gameObject.activeSelf);
+        Assert.False(map.m_menuList[1].spriteBG.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.WorldMap);
+    }
+
+    [Fact]
     public void TheHerosDeathInAStageOffersTheRebornWindowWhoseReviveStandsItUp()
     {
         InStage();
