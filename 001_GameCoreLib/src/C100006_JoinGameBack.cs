@@ -18,6 +18,8 @@ public class C100006_JoinGameBack
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.SelectRole, true);
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.CreateHeroWindow, true);
         HKSingletonMonoBehaviour<HKSampleHeartSendManager>.GetInstance().StartSendHeart();
+        // The connection watch: a lost link is reported from now on (the reconnect prompt).
+        HKSingletonMonoBehaviour<HKHeartPackageSendToServer>.GetInstance().Init();
         HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(sceneName);
     }
 }

@@ -15,8 +15,9 @@ public class C100303_SkillUpgrade_Back
     }
 
     /// <summary>
-    /// Keeps the level in HKSpellNetData (a skill not held before is unlocked: queued in
-    /// SkillOpenWin), installs it on the hero at that level and redraws the open skill window.
+    /// Keeps the level in HKSpellNetData (a skill not held before is unlocked: listed with the active
+    /// skills or the talents, and queued in SkillOpenWin), installs it on the hero at that level and
+    /// redraws the open skill window.
     /// </summary>
     public static void SetSpellLevel(int _spellId, int _level, bool _spell)
     {
@@ -27,6 +28,8 @@ public class C100303_SkillUpgrade_Back
             data = new HKSpellItemData();
             netData.m_spellData[_spellId] = data;
             netData.m_spellItemList.Add(new System.Collections.Generic.KeyValuePair<int, HKSpellItemData>(_spellId, data));
+            // The skill window lists the active skills in the order they came, the talents apart.
+            (_spell ? netData.m_zhudongSpellList : netData.m_passiveSpellList).Add(_spellId);
             data.level = _level;
             OpenSkill(_spellId);
         }

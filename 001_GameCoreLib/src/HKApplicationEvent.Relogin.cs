@@ -10,6 +10,8 @@ public partial class HKApplicationEvent
     /// </summary>
     public static void ReloginWindow(bool _logoutAccount)
     {
+        // The link is closed on purpose: the connection watch stops until the next join.
+        HKSingletonMonoBehaviour<HKHeartPackageSendToServer>.GetInstance().stop();
         HKNetManager.GetInstance().closeServer();
         if (_logoutAccount)
         {

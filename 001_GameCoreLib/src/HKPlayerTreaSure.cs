@@ -13,7 +13,8 @@ public class HKPlayerTreaSure : MonoBehaviour
     private Dictionary<HKTreaSureDefine.TreaSureType, HKTreaSureItem> items = new Dictionary<HKTreaSureDefine.TreaSureType, HKTreaSureItem>();
 
     /// <summary>
-    /// Hides the template, so only the made items show.
+    /// Hides the template, so only the made items show; the shown amounts are read again whenever
+    /// the hero's resources change (Treasure_Change_Event).
     /// </summary>
     public void Init()
     {
@@ -21,6 +22,12 @@ public class HKPlayerTreaSure : MonoBehaviour
         {
             itemTemplate.gameObject.SetActive(false);
         }
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().AddGlobleEventListener(this, HKDispatcherEventDefine.Treasure_Change_Event, (o) => RefreshShow());
+    }
+
+    private void OnDestroy()
+    {
+        HKSingletonMonoBehaviour<HKEventController>.GetInstance().RemoveGlobleEventListener(this, HKDispatcherEventDefine.Treasure_Change_Event);
     }
 
     /// <summary>

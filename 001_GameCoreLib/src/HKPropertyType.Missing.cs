@@ -11,4 +11,17 @@ public partial class HKPropertyType {
    public const int 暴击抗性 = 5;
    public const int 增伤百分比 = 6;
    public const int 减伤百分比 = 7;
+   // The hero's own values that the property replies (C100139/C100140/C100142) carry; numbered on
+   // after the above in the order of HKSpriteData's fields (a guess as well).
+   public const int 当前血量 = 8;
+   public const int VIP等级 = 9;
+   public const int 军衔等级 = 10;
+   public const int 粉钻 = 11;
+   public const int 钻石 = 12;
+   public const int 军衔积分 = 13;
+   public const int 当前PVP体力 = 14;
+   public const int 金币 = 15;
+   public const int 最大PVP体力 = 16;
+   public const int 技能点 = 17;
+   public const int 技能点上限 = 18;
 }

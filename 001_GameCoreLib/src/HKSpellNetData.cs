@@ -72,6 +72,8 @@ public class HKSpellNetData : HKSingletonMonoBehaviour<HKSpellNetData>
         m_spellData.Clear();
         m_spellItemList.Clear();
         m_keyDic.Clear();
+        m_zhudongSpellList.Clear();
+        m_passiveSpellList.Clear();
         m_spellInlayKey = 0;
     }
 

@@ -39,6 +39,18 @@ public static class HKSpritePropertyDefine
         RegisterProperty(new HKPropertyType(HKPropertyType.暴击抗性, "暴击抗性"), "critical_break");
         RegisterProperty(new HKPropertyType(HKPropertyType.增伤百分比, "增伤百分比"), "hurt_add");
         RegisterProperty(new HKPropertyType(HKPropertyType.减伤百分比, "减伤百分比"), "hurt_red");
+        // The hero's own values (currencies with their resource-bar type); keys guessed, see HKPropertyType.Missing.cs.
+        RegisterProperty(new HKPropertyType(HKPropertyType.当前血量, "当前血量", HKPropertyType.ValueType.Long_Type), "HP");
+        RegisterProperty(new HKPropertyType(HKPropertyType.VIP等级, "VIP等级"), "VipLevel");
+        RegisterProperty(new HKPropertyType(HKPropertyType.军衔等级, "军衔等级"), "PeeragLevel");
+        RegisterProperty(new HKPropertyType(HKPropertyType.粉钻, "粉钻", false, HKTreaSureDefine.TreaSureType.fenzuan), "BindDiamond");
+        RegisterProperty(new HKPropertyType(HKPropertyType.钻石, "钻石", false, HKTreaSureDefine.TreaSureType.Diamond), "Diamond");
+        RegisterProperty(new HKPropertyType(HKPropertyType.军衔积分, "军衔积分", false, HKTreaSureDefine.TreaSureType.Integral), "currTitleIntegral");
+        RegisterProperty(new HKPropertyType(HKPropertyType.当前PVP体力, "当前PVP体力", false, HKTreaSureDefine.TreaSureType.PVPVigor), "currPVPVigor");
+        RegisterProperty(new HKPropertyType(HKPropertyType.金币, "金币", false, HKTreaSureDefine.TreaSureType.Gold), "gold");
+        RegisterProperty(new HKPropertyType(HKPropertyType.最大PVP体力, "最大PVP体力", false, HKTreaSureDefine.TreaSureType.PVPVigor), "maxPVPVigor");
+        RegisterProperty(new HKPropertyType(HKPropertyType.技能点, "技能点", false, HKTreaSureDefine.TreaSureType.Skill_Point), "skillPoint");
+        RegisterProperty(new HKPropertyType(HKPropertyType.技能点上限, "技能点上限", false, HKTreaSureDefine.TreaSureType.Skill_Point), "skillPoint_Max");
     }
 
     /// <summary>
@@ -78,6 +90,25 @@ public static class HKSpritePropertyDefine
             return baseKey;
         }
         return 0;
+    }
+
+    /// <summary>
+    /// 把属性值（按属性的值类型读出）写到精灵数据上它的字段；key没有字段时返回false
+    /// </summary>
+    public static bool SetPropertyByKey(int _key, object _value, HKSpriteData _data)
+    {
+        string fieldName;
+        if (_data == null || _value == null || !propertyFields.TryGetValue(_key, out fieldName))
+        {
+            return false;
+        }
+        FieldInfo field = typeof(HKSpriteData).GetField(fieldName, BindingFlags.Public | BindingFlags.Instance);
+        if (field == null)
+        {
+            return false;
+        }
+        field.SetValue(_data, Convert.ChangeType(_value, field.FieldType));
+        return true;
     }
 
     /// <summary>

@@ -31,13 +31,13 @@ public class IHKRequestManager
     }
 
     /// <summary>
-    /// Reports a lost connection once and connects again, as the reconnect prompt's OK does
-    /// (with the same reason, 3).
+    /// Reports a lost connection once: the player is asked to reconnect (the reconnect prompt,
+    /// whose OK connects again and whose cancel goes back to login).
     /// </summary>
     public static void sendMsgFail()
     {
         isNetCloseed = true;
         UnityEngine.Debug.LogError("connection to the game server lost");
-        HKSingletonMonoBehaviour<HKNetReconnection>.GetInstance().startNetReconnection(3);
+        HKGuidePopUpManager.GetInstance().OpenReconnectDialogWin(HKUIReconnectDialogDefine.ReconnectDialogType.wangluoduankai);
     }
 }

@@ -283,6 +283,19 @@ namespace GameServer
             }
         }
 
+        /// <summary>Closes the server's end of the connected client's link (the client sees it dropped).</summary>
+        public void Drop()
+        {
+            lock (this)
+            {
+                if (client != null)
+                {
+                    client.Close();
+                    client = null;
+                }
+            }
+        }
+
         private void Send(int cmd, Writer w)
         {
             Send(cmd, w.ToArray());

@@ -66,6 +66,11 @@ namespace VelbeLio
             if (socket.Connected)
             {   
                 bytesRx = socket.Receive(buffer, start, count, SocketFlags.None);
+                // Nothing received though the socket was readable: the server closed the link.
+                if (bytesRx == 0 && count > 0)
+                {
+                    throw new SocketException((int)SocketError.ConnectionReset);
+                }
             }
             totalRxBytes += bytesRx;
             return bytesRx;

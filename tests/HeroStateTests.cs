@@ -1,0 +1,199 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The hero's state as the server gives it (#29): the property replies (currencies, HP, VIP,
+// peerage, skill points), the skills, the titles, the running activities, and the connection
+// watch. Everything the jobs check comes from a reply sent through the game server stand-in.
+[Collection("data")]
+public class HeroStateTests
+{
+    private static HKUIManager Ui
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKSpriteData Hero
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data; }
+    }
+
+    private static void InCity()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+    }
+
+    private static void Click(Component button)
+    {
+        UICamera.Notify(button.gameObject, "OnClick", null);
+    }
+
+    /// <summary>
+    /// Rows of the data file these tests read: a skill with its two levels, two titles, the Abyss
+    /// activity.
+    /// </summary>
+    public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
+    {
+        JoinRows.Row(c, "skill", "id", 7401, "skill_name_i18n", "Tide-Surge", "tips_i18n", "Waves", "cool_time", 3);
+        JoinRows.Row(c, "skill_upgrade", "id", 7401, "level", 1, "skill_des_i18n", "A wave", "study_level", 1, "study_skill_point", 1, "study_mondy", 100);
+        JoinRows.Row(c, "skill_upgrade", "id", 7401, "level", 2, "skill_des_i18n", "Two waves", "study_level", 1, "study_skill_point", 1, "study_mondy", 100);
+        JoinRows.Row(c, "title_name_data", "id", 7501, "title_name_i18n", "Warden", "title_desc_i18n", "Guard the gate", "propertys", "", "property_precents", "");
+        JoinRows.Row(c, "title_name_data", "id", 7502, "title_name_i18n", "Hunter", "title_desc_i18n", "Slay ten wolves", "propertys", "", "property_precents", "", "title_type_speed", 10, "title_speed_show", 1);
+        JoinRows.Row(c, "activity", "id", 8061, "name_i18n", "Abyss", "activity_model_id", 806, "time_des", "21:00");
+    }
+
+    // A property reply's fields: the count, then each key and its value.
+    private static object[] Properties(params object[] keysAndValues)
+    {
+        List<object> fields = new List<object> { (short)(keysAndValues.Length / 2) };
+        fields.AddRange(keysAndValues);
+        return fields.ToArray();
+    }
+
+    [Fact]
+    public void J009_J077_ThePropertyReplySetsTheHerosCurrenciesTheMallsBarShowsThemAndTheDiamondsBuy()
+    {
+        InCity();
+        Link.Send(100139, Properties(HKPropertyType.血量, 2000L, HKPropertyType.当前血量, 1500L, HKPropertyType.金币, 900,
+            HKPropertyType.钻石, 120, HKPropertyType.粉钻, 30, HKPropertyType.军衔等级, 2));
+        Assert.Equal(1500L, Hero.HP);
+        Assert.Equal(2000L, Hero.hp_max);
+        Assert.Equal(900, Hero.gold);
+        Assert.Equal(30, Hero.BindDiamond);
+        Assert.Equal(2, HKSingletonMonoBehaviour<HKPeeragDataManager>.GetInstance().CurrLevel);
+
+        // The hot mall (its one tab here), whose bar shows the diamonds.
+        HKUIMallWindow prefab = Resources.Load<HKUIMallWindow>("HKUI/Prefab/HKUIMallWindow");
+        prefab.menuItems.RemoveRange(1, prefab.menuItems.Count - 1);
+        prefab.menuItems[0].mallType = HKMallDefine.MallType.hot;
+        CommonTools.OpenMall(HKMallDefine.MallType.hot);
+        HKUIMallWindow window = Ui.GetWindow<HKUIMallWindow>(HKUIDefine.WindowType.MallWindow);
+        window.SelectTab(window.menuItems[0]);
+        HKTreaSureItem bar = window.treasureManager.GetTreaSureItem(HKTreaSureDefine.TreaSureType.Diamond);
+        Assert.Equal("120", bar.valueLabel.text);
+
+        Link.Expect(101801);
+        // One good of 50 diamonds, five left.
+        Link.Send(101801, (byte)1, 71, 9001, (short)50, (short)50, (byte)0, 5, (short)5, (byte)0, 3600);
+        HKUIMallHotItem row = window.mallHot.gridMallItem.transform.GetChild(0).GetComponent<HKUIMallHotItem>();
+        UICamera.Notify(row.gameObject, "OnClick", null);
+        HKUIMallBuyTip tip = Ui.GetWindow<HKUIMallBuyTip>(HKUIDefine.WindowType.MallBuyTip);
+        // The 120 diamonds pay for two.
+        Click(tip.m_BtnMax);
+        Assert.Equal("2", tip.inputBuyNum.value);
+        Click(tip.m_BtnBuy);
+        Link.Request buy = Link.Expect(101802);
+        Assert.Equal((int)HKMallDefine.MallType.hot, buy.ReadByte());
+        Assert.Equal(71, buy.ReadInt());
+        Assert.Equal(2, buy.ReadInt());
+
+        // The server takes the diamonds: the open bar shows what is left.
+        Link.Send(100142, HKPropertyType.钻石, 20);
+        Assert.Equal(20, Hero.Diamond);
+        Assert.Equal("20", bar.valueLabel.text);
+        Ui.CloseWindow(HKUIDefine.WindowType.MallBuyTip);
+        Ui.CloseWindow(HKUIDefine.WindowType.MallWindow);
+    }
+
+    [Fact]
+    public void AKeyThePropertiesDoNotKnowIsSkippedAndTheKeysAfterItStillRead()
+    {
+        InCity();
+        Link.Send(100140, Properties(9999, 5, HKPropertyType.当前PVP体力, 7, HKPropertyType.最大PVP体力, 10));
+        Assert.Equal(7, Hero.currPVPVigor);
+        Assert.Equal(10, Hero.maxPVPVigor);
+    }
+
+    [Fact]
+    public void J050_TheSkillWindowListsTheSkillsTheServerGaveAndTheirPointsUpgradeOne()
+    {
+        InCity();
+        Link.Send(100303, (short)7401, (short)1);
+        Ui.CloseWindow(HKUIDefine.WindowType.SkillOpenWin);
+        Link.Send(100140, Properties(HKPropertyType.技能点, 3, HKPropertyType.金币, 500));
+
+        // The window's tabs, as its prefab has them: the skills, then the talents.
+        HKSkillLayerWindowManager prefab = Ui.GetWindow<HKSkillLayerWindowManager>(HKUIDefine.WindowType.SkillWindow, true);
+        prefab.m_menuLit[0].moduleType = HKModuleDefine.moduleType.Skill;
+        prefab.m_menuLit[1].moduleType = HKModuleDefine.moduleType.BeiDongSkillUpgrade;
+        // The menu's skill button.
+        HKEventSystem.getInstance().broadcastEvent(1019, HKModuleDefine.moduleType.Skill);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.SkillWindow));
+        HKSkillLayerWindowManager window = Ui.GetWindow<HKSkillLayerWindowManager>(HKUIDefine.WindowType.SkillWindow);
+        HKSpellLayer layer = window.m_SpellLayer.GetComponent<HKSpellLayer>();
+        HKSpellItem item = layer.m_spellItemDic[7401];
+        Assert.Equal("[E9E5B9FF]Surge[-]", item.m_nameLabel.text);
+        Assert.Equal(1, item.m_level);
+
+        UICamera.Notify(item.gameObject, "OnClick", null);
+        Link.Clear();
+        UICamera.Notify(layer.m_upgradeButtton, "OnClick", null);
+        Assert.Equal(7401, Link.Expect(100303).ReadShort());
+        Ui.CloseWindow(HKUIDefine.WindowType.SkillWindow);
+    }
+
+    [Fact]
+    public void J054_TheTitleListShowsTheTitlesTheServerSaysTheHeroHolds()
+    {
+        InCity();
+        // The list's row, as the window's prefab has it.
+        Ui.GetWindow<HKTitleListWindow>(HKUIDefine.WindowType.TitleListWindow, true).m_advenList.item = Resources.Load<HKTitleItemObject>("HKUI/Item/HKTitleItemObject");
+        HKRoleInfoWindow role = Ui.OpenWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
+        Click(role.menuItemTitle);
+        Link.Expect(103501);
+        // Warden held and worn; Hunter not yet, four wolves of ten.
+        Link.Send(103501, (short)2, 7501, true, true, 0, 0, 7502, false, false, 0, 4);
+        HKTitleListWindow list = Ui.GetWindow<HKTitleListWindow>(HKUIDefine.WindowType.TitleListWindow);
+        HKTitleItemObject warden = (HKTitleItemObject)list.m_advenList.GetItem(0);
+        Assert.Equal(7501, warden.m_id);
+        Assert.True(warden.m_unlockTips.gameObject.activeSelf);
+        Assert.Equal("[28e299]" + HKI18NDefine.Translate_115 + "[-]", warden.m_unlockTips.text);
+        HKTitleItemObject hunter = (HKTitleItemObject)list.m_advenList.GetItem(1);
+        Assert.Equal(7502, hunter.m_id);
+        Assert.Equal("[ff5656]4/10", hunter.m_unlockTips.text);
+
+        // The list asked again as it was rebuilt; the same answer changes no title: rows redraw.
+        Link.Expect(103501);
+        Link.Send(103501, (short)1, 7502, false, false, 0, 5);
+        Assert.Equal("[ff5656]5/10", hunter.m_unlockTips.text);
+        Assert.False(Link.Sent(103501));
+        Ui.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+    }
+
+    [Fact]
+    public void J120_TheAbyssQuickJoinIsRefusedUntilTheServerReportsTheActivityRunning()
+    {
+        InCity();
+        HKBattleOfAbyssWindow window = Ui.OpenWindow<HKBattleOfAbyssWindow>(HKUIDefine.WindowType.BattleOfAbyssWindow);
+        Link.Clear();
+        Click(window.quickBtn);
+        Assert.False(Link.Sent(102812));
+
+        Link.Send(102517, (short)1, 8061, (byte)HKActivityState.Start, 0, 1800);
+        Assert.True(HKSingletonMonoBehaviour<HKActivityNetDataManager>.GetInstance().ActivityIsOpen(8061));
+        Click(window.quickBtn);
+        Assert.Equal((byte)HKTeamDefine.TeamType.BattleOfAbyss, Link.Expect(102812).ReadByte());
+        Ui.CloseWindow(HKUIDefine.WindowType.BattleOfAbyssWindow);
+    }
+
+    [Fact]
+    public void J008_ALinkTheServerDropsShowsTheReconnectPromptWhoseOkConnectsAgain()
+    {
+        InCity();
+        HKUIReconnectDialogWindow dialog = HKGuidePopUpManager.GetInstance().reconnectDialogWin;
+        RunningGame.Server.Drop();
+        RunningGame.Until(() => dialog.gameObject.activeInHierarchy, "the reconnect prompt shows", 200);
+        Assert.Equal("Disconnected, please connect again", dialog.labelDes.text);
+        Assert.True(dialog.btnCancel.gameObject.activeSelf);
+        Assert.False(HKNetManager.GetInstance().getConnectState());
+
+        Click(dialog.btnOK);
+        Assert.False(dialog.gameObject.activeSelf);
+        Assert.True(HKNetManager.GetInstance().getConnectState());
+        Assert.False(HKRequestManager.isNetCloseed);
+        // The new link is the server's: a request reaches it.
+        HKRequestManager.getInstance().reqUpdateTitleTimeInfo();
+        Link.Expect(103501);
+    }
+}
