@@ -18,8 +18,8 @@ public partial class HKPropertyType {
    public const int 军衔等级 = 10;
    public const int 粉钻 = 11;
    public const int 钻石 = 12;
-   public const int 军衔积分 = 13;
-   public const int 当前PVP体力 = 14;
+   public const int 当前PVP体力 = 13;
+   public const int 军衔积分 = 14;
    public const int 金币 = 15;
    public const int 最大PVP体力 = 16;
    public const int 技能点 = 17;
