@@ -39,6 +39,7 @@ public class DataFileFixture
             InstanceTests.AddRows(c);
             CombatRows.Insert(c);
             SceneFightTests.AddRows(c);
+            HeroStateTests.AddRows(c);
         }
     }
 
