@@ -15,12 +15,23 @@ public static partial class CommonTools
     }
 
     /// <summary>
-    /// Uses one of a bag item (the item quick tip and the item function list's "use").
+    /// Uses one of a bag item (the item quick tip and the item function list's "use"). A universal
+    /// fragment (kind_universalFragments) lets the player choose one of its rewards first: its
+    /// window sends the choice (100520).
     /// </summary>
     public static void UseItem(HKItemDataL _itemData)
     {
         if (_itemData == null)
         {
+            return;
+        }
+        if (null != _itemData.itemModel && _itemData.itemModel.kind == HKItemDefine.kind_universalFragments)
+        {
+            HKUIItemUniversalFragmentsWindow window = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKUIItemUniversalFragmentsWindow>(HKUIDefine.WindowType.ItemUniversalFragmentsWindow);
+            if (null != window)
+            {
+                window.SetData(_itemData);
+            }
             return;
         }
         HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().reqUseItem(_itemData.itemModelId, 1);

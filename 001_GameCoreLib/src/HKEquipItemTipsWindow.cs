@@ -24,6 +24,7 @@ public class HKEquipItemTipsWindow : HKItemTipWindow
 
     /// <summary>
     /// Shows the piece; without showBtn (a piece that isn't the hero's) no action buttons show.
+    /// Buttons of an earlier piece are hidden first.
     /// The comparison is hidden until SetCompareData.
     /// </summary>
     public override void setItemData(HKItemDataL _data, bool showBtn = true)
@@ -35,11 +36,32 @@ public class HKEquipItemTipsWindow : HKItemTipWindow
         base.setItemData(_data, showBtn);
         itemDataL = _data;
         itemInfoPanel.SetData(_data.itemModel);
-        if (!showBtn)
+        HideAllFunctionBtns();
+        if (showBtn)
         {
-            HideAllFunctionBtns();
+            ShowTakeOffBtn(_data);
         }
         compareInfoPanel.gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// A worn piece shown from the equip window can be taken off there (HKEquipWindow.tuo, which
+    /// asks first).
+    /// </summary>
+    private void ShowTakeOffBtn(HKItemDataL _data)
+    {
+        HKUIManager ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
+        if (!ui.IsOpen(HKUIDefine.WindowType.EquipWindow) || !HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetItemsInBody().Contains(_data))
+        {
+            return;
+        }
+        HKEquipWindow equipWindow = ui.GetWindow<HKEquipWindow>(HKUIDefine.WindowType.EquipWindow, false);
+        AddButton("Take off", () =>
+        {
+            ui.CloseWindow(HKUIDefine.WindowType.EquipItemTipsWindow);
+            equipWindow.tuo(_data);
+        });
+        RefreshButtonsGrid();
     }
 
     /// <summary>

@@ -178,7 +178,7 @@ public class HKEquipWindow : HKItemUpdateOrDelWindow, HKGuideCommpant
         }
     }
 
-    void tuo(HKItemDataL datal)
+    public void tuo(HKItemDataL datal)
     {
         HKSingletonMonoBehaviour<HKDialogTools>.GetInstance().openCommonDialogWindow(delegate(bool i, object r)
         {

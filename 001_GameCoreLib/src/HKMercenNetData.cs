@@ -51,7 +51,8 @@ public class HKMercenNetData : HKSingletonMonoBehaviour<HKMercenNetData>
 
     /// <summary>
     /// Opens the mercenary window's child window for a module tab (resonance, bond, halo, skill,
-    /// level-up). _onOpen, when given, gets the opened window's object.
+    /// level-up), showing the mercenary selected in the list. _onOpen, when given, gets the opened
+    /// window's object.
     /// </summary>
     public static GameObject OpenChildWin(HKModuleDefine.moduleType _module, System.Action<GameObject> _onOpen)
     {
@@ -61,6 +62,25 @@ public class HKMercenNetData : HKSingletonMonoBehaviour<HKMercenNetData>
             return null;
         }
         GameObject go = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(winType, false);
+        HKUIMercensListItemModel curr = GetInstance().currMercensListItemData;
+        if (null != go && null != curr)
+        {
+            switch (_module)
+            {
+                case HKModuleDefine.moduleType.MercenResonance:
+                    go.GetComponent<HKUIMercenResonanceUI>().Show(curr);
+                    break;
+                case HKModuleDefine.moduleType.MercenGroup:
+                    go.GetComponent<HKUIMercenGroupUI>().SetData(curr.mercenData.mercen_id);
+                    break;
+                case HKModuleDefine.moduleType.MercenHalo:
+                    go.GetComponent<HKUIMercenHaloUI>().Show(curr);
+                    break;
+                case HKModuleDefine.moduleType.MercenSkillUpgrade:
+                    go.GetComponent<HKUIMercenSkillUI>().Show(curr);
+                    break;
+            }
+        }
         if (null != go && null != _onOpen)
         {
             _onOpen(go);

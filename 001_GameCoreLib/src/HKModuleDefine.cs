@@ -14,6 +14,11 @@ public class HKModuleDefine
         None,
         Achieve,
         AutoEquip,
+        /// <summary>
+        /// The bag: the module the function menu's bag button (HKMenuWindow.btnBag) sends. No
+        /// first-commit line names it; the name is a guess, placed in name order like the rest.
+        /// </summary>
+        Bag,
         Bag_Fashion,
         BathHolyLight,
         BattleOfAbyss,

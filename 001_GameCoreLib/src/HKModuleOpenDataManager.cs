@@ -15,9 +15,8 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
     public List<HKModuleDefine.moduleType> waitShowEffectList = new List<HKModuleDefine.moduleType>();
 
     /// <summary>
-    /// True when the hero's level reaches the module's unlock level. With _prompt a closed module
-    /// tells the level it opens at. (That tip is meant for the floating tips, HKMsgTipsTools, which
-    /// waits for HKMsgObj to build; until then it goes to the log.)
+    /// True when the hero's level reaches the module's unlock level. With _prompt (a player's
+    /// click) a closed module opens the lock tip (HKModuleLockTipWindow), which tells what unlocks it.
     /// </summary>
     public bool IsOpen(HKModuleDefine.moduleType _type, bool _prompt = false)
     {
@@ -34,7 +33,11 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
         }
         if (_prompt)
         {
-            HKDebug.Log(string.Format(HKI18NDefine.kaiqi, row.unlock_level), "HKDEBUG");
+            HKModuleLockTipWindow tip = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKModuleLockTipWindow>(HKUIDefine.WindowType.ModuleLockTipWindow);
+            if (null != tip)
+            {
+                tip.SetData(_type);
+            }
         }
         return false;
     }

@@ -88,6 +88,12 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.MakeSuit, Go2Taozhuang);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.ItemMerge, Go2Hecheng);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Holy, Go2Holy);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.cityHeadIco, Go2RoleInfo);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Bag, Go2Bag);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.EquipDress, Go2Equip);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Xuetong, Go2Xuetong);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Faguan, Go2Faguan);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Ronglu, Go2RongLu);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Achieve, Go2Achieve);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Ruins, Go2Ruins);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GuildAltar, Go2GuildAltar);
@@ -1002,6 +1008,87 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
         if (null != obj)
         {
             HKUIShengwuWindow win = obj.GetComponent<HKUIShengwuWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+            }
+        }
+    }
+
+    //去角色信息(主城头像)
+    private void Go2RoleInfo()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.RoleInfoWindow);
+        GameObject obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.RoleInfoWindow);
+        if (null != obj)
+        {
+            HKRoleInfoWindow win = obj.GetComponent<HKRoleInfoWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+            }
+        }
+    }
+
+    //去背包
+    private void Go2Bag()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.BagWindow);
+        GameObject obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.BagWindow);
+        if (null != obj)
+        {
+            HKBagWindow win = obj.GetComponent<HKBagWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+            }
+        }
+    }
+
+    //去装备穿戴
+    private void Go2Equip()
+    {
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.EquipWindow);
+    }
+
+    //去血统
+    private void Go2Xuetong()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.XuetongWindow);
+        GameObject obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.XuetongWindow);
+        if (null != obj)
+        {
+            HKUIXuetongWindow win = obj.GetComponent<HKUIXuetongWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+            }
+        }
+    }
+
+    //去法冠
+    private void Go2Faguan()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.FaguanWindow);
+        GameObject obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.FaguanWindow);
+        if (null != obj)
+        {
+            HKUIFaguanWindow win = obj.GetComponent<HKUIFaguanWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+            }
+        }
+    }
+
+    //去熔炉
+    private void Go2RongLu()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.RongLuWindow);
+        GameObject obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.RongLuWindow);
+        if (null != obj)
+        {
+            HKUIRongLuWindow win = obj.GetComponent<HKUIRongLuWindow>();
             if (null != win)
             {
                 win.IsHoldOn = isHolder;

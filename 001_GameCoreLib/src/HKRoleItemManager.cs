@@ -728,13 +728,13 @@ public class HKRoleItemManager : HKSingletonMonoBehaviour<HKRoleItemManager> {
     }
 
     /// <summary>
-    /// Sends nothing when the model id is not in the bag. Only bag items can be moved, sold or used
-    /// through these requests.
+    /// Sends nothing when the model id is neither in the bag nor worn: a bag item is put on, a worn
+    /// one taken off. Only bag items can be sold or used through the requests below.
     /// </summary>
     public void reqUpdatePostion(int _model_id)
     {
         HKItemDataL data = null;
-        if (this.bagDatas.TryGetValue(_model_id, out data))
+        if (this.bagDatas.TryGetValue(_model_id, out data) || this.bodyDatas.TryGetValue(_model_id, out data))
         {
             HKDebug.Log("点击了" + data.itemModel.name_i18n, "g", "HKDEBUG");
             HKRequestManager.getInstance().reqUpdatePostionItem(_model_id);

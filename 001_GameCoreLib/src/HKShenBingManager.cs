@@ -33,18 +33,31 @@ public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
     }
 
     /// <summary>
-    /// 刷新神兵的穿戴状态: the role info view redraws its selected weapon, while it is open.
+    /// 刷新神兵的穿戴状态: the role info view redraws its selected weapon and the deity weapon
+    /// window its list, while they are open.
     /// </summary>
     public void ShutEquipState()
     {
         HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShutEquipState();
+        RefreshDeityWeaponWindow();
     }
 
     /// <summary>
-    /// 神兵升级后刷新: the role info view rebuilds its weapon list (levels changed), while it is open.
+    /// 神兵升级后刷新: the role info view rebuilds its weapon list (levels changed) and the deity
+    /// weapon window its list, while they are open.
     /// </summary>
     public void ShutEquipState_upGrade()
     {
         HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShowShenBingBag();
+        RefreshDeityWeaponWindow();
+    }
+
+    private void RefreshDeityWeaponWindow()
+    {
+        HKUIManager ui = HKSingletonMonoBehaviour<HKUIManager>.GetInstance();
+        if (ui.IsOpen(HKUIDefine.WindowType.DeityWeaponWindow))
+        {
+            ui.GetWindow<DeityWeaponWindow>(HKUIDefine.WindowType.DeityWeaponWindow, false).Refresh();
+        }
     }
 }
