@@ -37,6 +37,7 @@ public class DataFileFixture
             HudRows.Insert(c);
             InstanceTests.AddRows(c);
             CombatRows.Insert(c);
+            EntriesGrowthTests.AddRows(c);
         }
     }
 

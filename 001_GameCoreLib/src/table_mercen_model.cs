@@ -4,9 +4,11 @@ using UnityEngine;
 
 /// <summary>
 /// One mercenary at one grade. It is the sprite data a mercenary is made from (HKMercenL reads
-/// its Data as this row), so id, avatarid, skill and the base stats come from HKSpriteData.
+/// its Data as this row), so id, avatarid, skill and the base stats come from HKSpriteData; its
+/// table fills them too (DataExtendParent, as the monster rows).
 /// </summary>
 [Serializable]
+[DataExtendParent]
 public class table_mercen_model : HKSpriteData, HKDataModelInterface
 {
     public int mercen_id;

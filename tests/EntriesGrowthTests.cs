@@ -1,0 +1,213 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+// The ways into the item, role growth and mercenary windows (J024-J065) through the running game:
+// the HUD's head icon, the module a menu button sends (event 1019, as HKMenuWindow and the Other
+// menu send it), the parent window's button; then the window's own steps, the requests read at the
+// server end and the replies sent back.
+[Collection("data")]
+public class EntriesGrowthTests
+{
+    private const int Spear = 7050;
+    private const int SpearModel = 7051;
+    private const int SpearWeapon = 503;
+    private const int Ranger = 603;
+    private const int DawnHalo = 71;
+
+    public static void AddRows(SqliteConnection c)
+    {
+        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.SZCZ_ZhanQi, "unlock_level", 90, "model_name_i18n", "War Banner", "tip_desc_i18n", "Raise the banner");
+        JoinRows.Row(c, "item_model", "id", Spear, "name_i18n", "Sun Spear");
+        JoinRows.Row(c, "weapon", "id", SpearWeapon, "item_id", Spear, "item_model_id", SpearModel);
+        JoinRows.Row(c, "mercen_model", "mercen_id", Ranger, "grade", 0, "mercen_name_i18n", "Ranger", "halo", DawnHalo, "avatarid", "M_Ranger", "mercen_audio", "");
+        JoinRows.Row(c, "mercen_halo", "halo_id", DawnHalo, "halo_level", 1, "halo_name_i18n", "Aura of Dawn", "icon", "halo_71");
+    }
+
+    private static HKUIManager Manager
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKHeroL InCity()
+    {
+        RunningGame.InCity();
+        return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+    }
+
+    private static void Click(Component _button)
+    {
+        UICamera.Notify(_button.gameObject, "OnClick", null);
+    }
+
+    /// <summary>What a menu button of this module sends when clicked (HKMenuWindow.OnMenuBtnClick).</summary>
+    private static void MenuClick(HKModuleDefine.moduleType _module)
+    {
+        HKEventSystem.getInstance().broadcastEvent(1019, _module);
+        Link.Frames(2);
+    }
+
+    [Fact]
+    public void TheHeadIconOpensTheRoleInfoWindowOnItsRoleTab()
+    {
+        InCity();
+        HKHeroInfoWindow hud = Manager.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo, false);
+        UICamera.Notify(hud.m_playerIconButton, "OnClick", null);
+        Link.Frames(2);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RoleInfoWindow));
+        HKRoleInfoWindow window = Manager.GetWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow, false);
+        Assert.Same(window.menuItemRoleInfo, window.currTabItem);
+        Assert.True(window.roleInfoView.gameObject.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+    }
+
+    [Fact]
+    public void TheBagAndTheOtherMenusGrowthModulesOpenTheirWindows()
+    {
+        InCity();
+        var modules = new[]
+        {
+            (HKModuleDefine.moduleType.Bag, HKUIDefine.WindowType.BagWindow),
+            (HKModuleDefine.moduleType.EquipDress, HKUIDefine.WindowType.EquipWindow),
+            (HKModuleDefine.moduleType.Xuetong, HKUIDefine.WindowType.XuetongWindow),
+            (HKModuleDefine.moduleType.Faguan, HKUIDefine.WindowType.FaguanWindow),
+            (HKModuleDefine.moduleType.Ronglu, HKUIDefine.WindowType.RongLuWindow),
+        };
+        foreach (var m in modules)
+        {
+            MenuClick(m.Item1);
+            Assert.True(Manager.IsOpen(m.Item2), m.Item1 + " opens " + m.Item2);
+            Manager.CloseWindow(m.Item2);
+        }
+    }
+
+    [Fact]
+    public void TheForgeOpensOnItsStarUpTabAndATabShowsItsView()
+    {
+        InCity();
+        MenuClick(HKModuleDefine.moduleType.Forge_Strengthen);
+        HKForgeWindow forge = Manager.GetWindow<HKForgeWindow>(HKUIDefine.WindowType.ForgeWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.ForgeWindow));
+        Assert.Same(forge.menuItemShengXing, forge.currTabItem);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.Forge_Shengxing));
+        Assert.Same(forge.tabParent, Manager.GetWindow<HKShengXing>(HKUIDefine.WindowType.Forge_Shengxing, false).transform.parent);
+
+        Click(forge.menuItemInlay);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.Forge_Inlay));
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.Forge_Shengxing));
+
+        Manager.CloseWindow(HKUIDefine.WindowType.ForgeWindow);
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.Forge_Inlay));
+    }
+
+    [Fact]
+    public void ALockedModulesClickShowsWhatUnlocksIt()
+    {
+        InCity();
+        MenuClick(HKModuleDefine.moduleType.SZCZ_ZhanQi);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.ModuleLockTipWindow));
+        HKModuleLockTipWindow tip = Manager.GetWindow<HKModuleLockTipWindow>(HKUIDefine.WindowType.ModuleLockTipWindow, false);
+        Assert.Equal("[7eadb8]Reach Lv. [77e8ef]90[-] to unlock [c7e8ef]War Banner[-] function[-]", tip.tipLabel.text);
+        Assert.Equal("[7eadb8]Raise the banner[-]", tip.descLabel.text);
+        UICamera.Notify(tip.mask_bg.gameObject, "OnClick", null);
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.ModuleLockTipWindow));
+    }
+
+    [Fact]
+    public void ADeityWeaponIsBoughtFromItsWindowAndWornThere()
+    {
+        HKHeroL hero = InCity();
+        HKSingletonInst<HKShenBingManager>.GetInstance().ShenBingHasDic.Clear();
+        Link.Clear();
+        MenuClick(HKModuleDefine.moduleType.DeityWeapon);
+        DeityWeaponWindow window = Manager.GetWindow<DeityWeaponWindow>(HKUIDefine.WindowType.DeityWeaponWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.DeityWeaponWindow));
+        Link.Expect(106101);
+        Link.Expect(106103);
+
+        // None owned; the spear on offer, an hour left, 30 recharged.
+        Link.Send(106111, (byte)0, SpearWeapon, 3600000L, 30.0f);
+        Assert.Equal("Sun Spear", window.offerNameLabel.text);
+        Assert.Equal("30", window.storageLabel.text);
+        Assert.True(window.buyBtn.gameObject.activeSelf);
+
+        Click(window.buyBtn);
+        Assert.Equal(SpearWeapon, Link.Expect(106105).ReadInt());
+        // The server activates the bought weapon: it is owned, and the window shows it.
+        Link.Send(106113, SpearWeapon, 7200000L);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.DeityWeaponWindow));
+        Assert.False(window.buyBtn.gameObject.activeSelf);
+        DeityWeaponItem row = window.weaponGrid.GetComponentsInChildren<DeityWeaponItem>().Single(r => r.gameObject.activeSelf);
+        Assert.Equal("Sun Spear", row.nameLabel.text);
+        Assert.Equal("Lv.1", row.levelLabel.text);
+
+        Click(row.wearBtn);
+        Link.Request wear = Link.Expect(106112);
+        Assert.Equal(SpearWeapon, wear.ReadInt());
+        Assert.Equal(1, wear.ReadByte());
+        Link.Send(106112, hero.Data.id, SpearWeapon, (byte)1);
+        Assert.Equal(SpearModel, hero.Data.DeityWeapon);
+        Assert.Equal(HKI18NDefine.Deity_Weapon_Tip2.ToRedColor(), row.stateLabel.text);
+
+        Click(row.upgradeBtn);
+        Link.Request upgrade = Link.Expect(106115);
+        Assert.Equal(SpearWeapon, upgrade.ReadInt());
+        Assert.Equal(1, upgrade.ReadByte());
+        Link.Send(106115, SpearWeapon, (short)2);
+        Assert.Equal("Lv.2", row.levelLabel.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.DeityWeaponWindow);
+    }
+
+    [Fact]
+    public void AWornPieceIsTakenOffFromItsTipsInTheEquipWindow()
+    {
+        InCity();
+        Link.Send(100714, (short)1, ItemRows.Sword, 1, (byte)1);
+        MenuClick(HKModuleDefine.moduleType.EquipDress);
+        HKEquipWindow equip = Manager.GetWindow<HKEquipWindow>(HKUIDefine.WindowType.EquipWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.EquipWindow));
+
+        Click(equip.wuqi);
+        HKEquipItemTipsWindow tips = Manager.GetWindow<HKEquipItemTipsWindow>(HKUIDefine.WindowType.EquipItemTipsWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.EquipItemTipsWindow));
+        List<UIButton> buttons = tips.buttonsGrid.GetComponentsInChildren<UIButton>().Where(b => b.gameObject.activeSelf).ToList();
+        Assert.Equal(new[] { "Take off" }, buttons.Select(b => b.GetComponentInChildren<UILabel>().text));
+
+        Link.Clear();
+        Click(buttons[0]);
+        HKCommonDialogWindow dialog = Manager.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.CommonDialogWindow));
+        dialog.onConfirmClick();
+        Assert.Equal(ItemRows.Sword, Link.Expect(HKMSGCODEDEFINE.HKITEM_100710_REQ_UPDATE_POSITION_ITEM).ReadInt());
+        Link.Send(100710, (short)1, ItemRows.Sword, 1, (byte)0);
+        Assert.Empty(HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetItemsInBody());
+        Manager.CloseWindow(HKUIDefine.WindowType.EquipWindow);
+    }
+
+    [Fact]
+    public void AMercenarysHaloWindowShowsThatMercenary()
+    {
+        InCity();
+        HKMercenNetData netData = HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance();
+        HKUIMercenWindowManager window = Manager.OpenWindow<HKUIMercenWindowManager>(HKUIDefine.WindowType.MercenWindow);
+        // The Ranger, level 3 and resonating at 3, with the Dawn halo at level 1.
+        Link.Send(101201, (short)1, 9, Ranger, true, 0, 3, 0, 3, DawnHalo, 1, 0, 0, 0, 0, 100, 20, 10, 0, 0, 0, 0, 500, (short)0);
+        List<object> data = window.mercensList.m_wrap.GetDataList();
+        HKUIMercensListItemModel ranger = data.Cast<HKUIMercensListItemModel>().Single(d => d.mercenData.mercen_id == Ranger);
+        Assert.True(ranger.IsGet);
+        // What a click on the Ranger's row does (HKUIMercensList.OnItemClick): the list's rows are
+        // its prefab's HKUIMercensListItem, which no one hands in yet.
+        netData.currMercensListItemData = ranger;
+        window.ShowMercenDetailinfo();
+
+        UICamera.Notify(window.mercen3dModelUI.spriteHalo.gameObject, "OnClick", null);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.MercenHaloWindow));
+        HKUIMercenHaloUI halo = Manager.GetWindow<HKUIMercenHaloUI>(HKUIDefine.WindowType.MercenHaloWindow, false);
+        Assert.Equal("Aura of Dawn", halo.labelHaloName.text);
+        Manager.CloseWindow(HKUIDefine.WindowType.MercenHaloWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.MercenWindow);
+        netData.m_mercenNetData.RemoveAll(m => m.id == 9);
+    }
+}
