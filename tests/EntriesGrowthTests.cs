@@ -16,6 +16,7 @@ public class EntriesGrowthTests
     private const int SpearWeapon = 503;
     private const int Ranger = 603;
     private const int DawnHalo = 71;
+    private const int Fragment = 7060;
 
     public static void AddRows(SqliteConnection c)
     {
@@ -23,6 +24,8 @@ public class EntriesGrowthTests
         JoinRows.Row(c, "item_model", "id", Spear, "name_i18n", "Sun Spear");
         JoinRows.Row(c, "weapon", "id", SpearWeapon, "item_id", Spear, "item_model_id", SpearModel);
         JoinRows.Row(c, "mercen_model", "mercen_id", Ranger, "grade", 0, "mercen_name_i18n", "Ranger", "halo", DawnHalo, "avatarid", "M_Ranger", "mercen_audio", "");
+        JoinRows.Row(c, "item_model", "id", Fragment, "name_i18n", "Universal Fragment", "kind", (int)HKItemDefine.kind_universalFragments,
+            "is_tanchuang", (int)HKItemQuickDefine.ItemQuickType.UseItem, "kind_param", ItemRows.Potion + "|2#" + ItemRows.Ore + "|5");
         JoinRows.Row(c, "mercen_halo", "halo_id", DawnHalo, "halo_level", 1, "halo_name_i18n", "Aura of Dawn", "icon", "halo_71");
     }
 
@@ -209,5 +212,32 @@ public class EntriesGrowthTests
         Manager.CloseWindow(HKUIDefine.WindowType.MercenHaloWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.MercenWindow);
         netData.m_mercenNetData.RemoveAll(m => m.id == 9);
+    }
+
+    [Fact]
+    public void AUniversalFragmentsUseLetsThePlayerChooseItsReward()
+    {
+        InCity();
+        // A fragment comes into the bag: it is offered for use.
+        Link.Send(100715, (short)1, Fragment, 1, (byte)0);
+        HKUIItemQuickTipWindow offer = Manager.GetWindow<HKUIItemQuickTipWindow>(HKUIDefine.WindowType.ItemQuickTipWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.ItemQuickTipWindow));
+        Click(offer.equipBtn);
+        Link.Frames(2);
+
+        HKUIItemUniversalFragmentsWindow choose = Manager.GetWindow<HKUIItemUniversalFragmentsWindow>(HKUIDefine.WindowType.ItemUniversalFragmentsWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.ItemUniversalFragmentsWindow));
+        Assert.Equal("Universal Fragment", choose.l_itemTitle.text);
+        List<HKDarkTowerFloorRewardItem> rewards = choose.item_grid.GetComponentsInChildren<HKDarkTowerFloorRewardItem>().Where(r => r.gameObject.activeSelf).ToList();
+        Assert.Equal(new[] { ItemRows.Potion, ItemRows.Ore }, rewards.Select(r => r.rewardItem.itemId));
+
+        Link.Clear();
+        UICamera.Notify(rewards[1].gameObject, "OnClick", null);
+        Click(choose.b_select);
+        Link.Request use = Link.Expect(100520);
+        Assert.Equal(Fragment, use.ReadInt());
+        Assert.Equal(1, use.ReadByte());
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.ItemUniversalFragmentsWindow));
+        Link.Send(100715, (short)1, Fragment, 0, (byte)0);
     }
 }

@@ -12,7 +12,7 @@ public static class GrowthRows
         JoinRows.Row(c, "wing", "id", 33, "name_i18n", "Storm Wing", "compose_item_id", 8111, "compose_item_num", 10, "avatar_id", "HKSprite/HKWing/Wing01");
         JoinRows.Row(c, "fashion", "id", 8101, "item_model_id", 8111);
         JoinRows.Row(c, "fashion", "id", 8102, "item_model_id", 8112);
-        JoinRows.Row(c, "item_model", "id", 8111, "name_i18n", "Red Coat");
+        JoinRows.Row(c, "item_model", "id", 8111, "name_i18n", "Red Coat", "kind_param", "8111");
         JoinRows.Row(c, "item_model", "id", 8112, "name_i18n", "Blue Blade");
         JoinRows.Row(c, "blood_lineage", "id", 9001, "b_type", 1, "b_index", 2, "b_level", 1);
         JoinRows.Row(c, "blood_lineage", "id", 9002, "b_type", 1, "b_index", 2, "b_level", 3);

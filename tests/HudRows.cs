@@ -8,7 +8,7 @@ public static class HudRows
         JoinRows.Row(c, "item_model", "id", 1311, "name_i18n", "Gold");
         JoinRows.Row(c, "item_model", "id", 1312, "name_i18n", "Diamond");
         // The branch quests open at level 50.
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Task_Branch, "unlock_level", 50, "model_name_i18n", "Side quests");
+        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Task_Branch, "unlock_level", 50, "model_name_i18n", "Side quests", "tip_desc_i18n", "");
         JoinRows.Row(c, "ad", "id", 1, "level_min", 1, "level_max", 99, "pics", "ad_sword#ad_wing");
         // Quests: task_type 1 main, 2 branch; target_type 3 (Equip_Intensity) counts "pos#total".
         JoinRows.Row(c, "task", "id", 3001, "task_type", 1, "name_i18n", "Temper the blade", "target_desc_i18n", "Temper", "target_type", 3, "target_conditions", "0#4", "begin_npc_id", 7, "end_npc_id", 7, "add_gold", 120);

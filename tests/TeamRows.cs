@@ -18,8 +18,8 @@ public static class TeamRows
         JoinRows.Row(c, "monster_model", "id", 4921, "avatarid", "M_Titan", "m_name_i18n", "Frost Titan", "hp_max", 90000);
         JoinRows.Row(c, "monster_model", "id", 4922, "avatarid", "M_Wyrm", "m_name_i18n", "Ember Wyrm", "hp_max", 90000);
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.DuoBao, "model_name_i18n", "Treasure Hunt");
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Ruins, "model_name_i18n", "Ruins", "unlock_level", 50, "model_window_id", (int)HKUIDefine.WindowType.RuinsWindow);
-        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.RiftInfernal, "model_name_i18n", "Infernal Rift", "unlock_level", 10, "model_window_id", (int)HKUIDefine.WindowType.RiftInfernalWindow);
+        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Ruins, "model_name_i18n", "Ruins", "tip_desc_i18n", "", "unlock_level", 50, "model_window_id", (int)HKUIDefine.WindowType.RuinsWindow);
+        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.RiftInfernal, "model_name_i18n", "Infernal Rift", "tip_desc_i18n", "", "unlock_level", 10, "model_window_id", (int)HKUIDefine.WindowType.RiftInfernalWindow);
         JoinRows.Row(c, "game_param", "name", "lxlz_level_diff_value_vip", "value", "20");
     }
 }

@@ -38,8 +38,8 @@ public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
     /// </summary>
     public void ShutEquipState()
     {
-        HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShutEquipState();
         RefreshDeityWeaponWindow();
+        HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShutEquipState();
     }
 
     /// <summary>
@@ -48,8 +48,8 @@ public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
     /// </summary>
     public void ShutEquipState_upGrade()
     {
-        HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShowShenBingBag();
         RefreshDeityWeaponWindow();
+        HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShowShenBingBag();
     }
 
     private void RefreshDeityWeaponWindow()
