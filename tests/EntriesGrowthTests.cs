@@ -67,7 +67,7 @@ public class EntriesGrowthTests
     }
 
     [Fact]
-    public void TheBagAndTheOtherMenusGrowthModulesOpenTheirWindows()
+    public void TheBagAndTheGrowthModulesOfTheMenusOpenTheirWindows()
     {
         InCity();
         var modules = new[]
@@ -77,6 +77,10 @@ public class EntriesGrowthTests
             (HKModuleDefine.moduleType.Xuetong, HKUIDefine.WindowType.XuetongWindow),
             (HKModuleDefine.moduleType.Faguan, HKUIDefine.WindowType.FaguanWindow),
             (HKModuleDefine.moduleType.Ronglu, HKUIDefine.WindowType.RongLuWindow),
+            // The recruit and level-up modules open what the code opens for them: the mercenary
+            // altar and the mercenary window.
+            (HKModuleDefine.moduleType.NormalZhaoMu, HKUIDefine.WindowType.DestinyWindow),
+            (HKModuleDefine.moduleType.MercenUpLevel, HKUIDefine.WindowType.MercenWindow),
         };
         foreach (var m in modules)
         {
