@@ -53,7 +53,7 @@ public class EntriesGrowthTests
     }
 
     [Fact]
-    public void TheHeadIconOpensTheRoleInfoWindowOnItsRoleTab()
+    public void TheHeadIconOpensTheRoleInfoWindowWhoseButtonsReachRenameAndAchievements()
     {
         InCity();
         HKHeroInfoWindow hud = Manager.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo, false);
@@ -63,6 +63,14 @@ public class EntriesGrowthTests
         HKRoleInfoWindow window = Manager.GetWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow, false);
         Assert.Same(window.menuItemRoleInfo, window.currTabItem);
         Assert.True(window.roleInfoView.gameObject.activeSelf);
+
+        // Its rename button and its achievements tab.
+        Click(window.roleInfoView.basePropertyUI.btnChangeName);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.ChangeNameWindow));
+        Manager.CloseWindow(HKUIDefine.WindowType.ChangeNameWindow);
+        Click(window.menuItemAchieve);
+        Assert.True(window.achieveView.gameObject.activeSelf);
+        Assert.False(window.roleInfoView.gameObject.activeSelf);
         Manager.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
     }
 
@@ -107,6 +115,13 @@ public class EntriesGrowthTests
 
         Manager.CloseWindow(HKUIDefine.WindowType.ForgeWindow);
         Assert.False(Manager.IsOpen(HKUIDefine.WindowType.Forge_Inlay));
+
+        // The gem inlay module opens it on its inlay tab.
+        MenuClick(HKModuleDefine.moduleType.Forge_Inlay);
+        Assert.Same(forge.menuItemInlay, forge.currTabItem);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.Forge_Inlay));
+        Assert.False(Manager.IsOpen(HKUIDefine.WindowType.Forge_Shengxing));
+        Manager.CloseWindow(HKUIDefine.WindowType.ForgeWindow);
     }
 
     [Fact]
@@ -172,6 +187,17 @@ public class EntriesGrowthTests
     {
         InCity();
         Link.Send(100714, (short)1, ItemRows.Sword, 1, (byte)1);
+        // Shown from the role info window, the worn sword's tips have no take-off button.
+        MenuClick(HKModuleDefine.moduleType.cityHeadIco);
+        HKRoleInfoWindow role = Manager.GetWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow, false);
+        Click(role.roleInfoView.wuqi);
+        HKEquipItemTipsWindow roleTips = Manager.GetWindow<HKEquipItemTipsWindow>(HKUIDefine.WindowType.EquipItemTipsWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.EquipItemTipsWindow));
+        Assert.Same(HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetItemsInBody().Single(), roleTips.itemDataL);
+        Assert.DoesNotContain(roleTips.buttonsGrid.GetComponentsInChildren<UIButton>(), b => b.gameObject.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.EquipItemTipsWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+
         MenuClick(HKModuleDefine.moduleType.EquipDress);
         HKEquipWindow equip = Manager.GetWindow<HKEquipWindow>(HKUIDefine.WindowType.EquipWindow, false);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.EquipWindow));
