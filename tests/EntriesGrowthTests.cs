@@ -21,6 +21,9 @@ public class EntriesGrowthTests
     public static void AddRows(SqliteConnection c)
     {
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.SZCZ_ZhanQi, "unlock_level", 90, "model_name_i18n", "War Banner", "tip_desc_i18n", "Raise the banner");
+        // The inlay tab's whole-set tiers: none reached at 0, the first at a total gem level of 10.
+        JoinRows.Row(c, "equip_postion_inlay_ext", "id", 1, "count_level", 0);
+        JoinRows.Row(c, "equip_postion_inlay_ext", "id", 2, "count_level", 10);
         JoinRows.Row(c, "item_model", "id", Spear, "name_i18n", "Sun Spear");
         JoinRows.Row(c, "weapon", "id", SpearWeapon, "item_id", Spear, "item_model_id", SpearModel);
         JoinRows.Row(c, "mercen_model", "mercen_id", Ranger, "grade", 0, "mercen_name_i18n", "Ranger", "halo", DawnHalo, "avatarid", "M_Ranger", "mercen_audio", "");
