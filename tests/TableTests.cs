@@ -40,6 +40,7 @@ public class DataFileFixture
             CombatRows.Insert(c);
             SceneFightTests.AddRows(c);
             HeroStateTests.AddRows(c);
+            EntriesGrowthTests.AddRows(c);
         }
     }
 
