@@ -26,7 +26,7 @@ public static class Program
         return 0;
     }
 
-    /// <summary>The host's part: the table file, the HKFramework prefab and the first scene's object.</summary>
+    /// <summary>The host's part: the table file, the HKFramework prefab, the window layouts (WindowLayouts) and the first scene's object.</summary>
     public static void StartGame()
     {
         AllDataFile.Make(Path.Combine(Application.streamingAssetsPath, AllDataFile.FileName), typeof(HKAppMain).Assembly);
@@ -36,6 +36,7 @@ public static class Program
         framework.AddComponent<HKUnityResMgrServiceProvider>();
         framework.AddComponent<HKAppMain>();
         framework.AddComponent<HKFramework>();
+        WindowLayouts.Provide();
 
         new GameObject("HKAppBootstrap").AddComponent<HKAppBootstrap>();
     }

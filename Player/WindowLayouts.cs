@@ -1,0 +1,95 @@
+using UnityEngine;
+
+/// <summary>
+/// What the windows on a player's way read from their prefabs and a blank placeholder can't carry,
+/// handed in by the host as it hands in HKFramework: each prefab is the engine's placeholder of that
+/// name with only these fields set (the fight HUD is built whole).
+/// </summary>
+public static class WindowLayouts
+{
+    public const string Folder = "HKUI/Prefab/";
+
+    public static void Provide()
+    {
+        Menu();
+    }
+
+    /// <summary>The window's placeholder prefab, handed back to the engine once its fields are set.</summary>
+    private static T Prefab<T>() where T : Component
+    {
+        T window = Resources.Load<T>(Folder + typeof(T).Name);
+        Resources.Provide(Folder + typeof(T).Name, window.gameObject);
+        return window;
+    }
+
+    /// <summary>
+    /// The function menu: each button's module is the one its field's name names. otherBtn opens
+    /// the other-functions tip and keeps None; a button that no module fits is unset, which the
+    /// menu's Awake logs and skips.
+    /// </summary>
+    private static void Menu()
+    {
+        HKMenuWindow menu = Prefab<HKMenuWindow>();
+        menu.btnBag = null;
+        menu.btnSkill.moduleType = HKModuleDefine.moduleType.Skill;
+        menu.btnDuanzao.moduleType = HKModuleDefine.moduleType.EquipForge;
+        menu.btnMercen.moduleType = HKModuleDefine.moduleType.Mercen;
+        menu.btnShuangSheng.moduleType = HKModuleDefine.moduleType.ShuangSheng;
+        menu.btnMount.moduleType = HKModuleDefine.moduleType.Mount;
+        menu.btnChiBang.moduleType = HKModuleDefine.moduleType.ChiBang;
+        // The suit button carries the make-suit extra (HKMenuWindow's quick-equip event).
+        menu.btnSuit.moduleType = HKModuleDefine.moduleType.MakeSuit;
+        menu.btnItemMerge.moduleType = HKModuleDefine.moduleType.ItemMerge;
+        menu.btnVault.moduleType = HKModuleDefine.moduleType.Vault;
+        // The guild's module is Group (its red dot: HKCityMainManager, CheckGuild).
+        menu.btnGuild.moduleType = HKModuleDefine.moduleType.Group;
+        menu.btnTanXian.moduleType = HKModuleDefine.moduleType.TanXian;
+        menu.btnMoreStrong = null;
+        menu.btnMall.moduleType = HKModuleDefine.moduleType.Mall;
+        menu.btnJiTan.moduleType = HKModuleDefine.moduleType.JiTan;
+        menu.btnRecharg.moduleType = HKModuleDefine.moduleType.Recharge;
+        menu.btnRingList = null;
+        menu.btnTomorrowReceive.moduleType = HKModuleDefine.moduleType.TomorrowReceive;
+        menu.btnDeityWeapon.moduleType = HKModuleDefine.moduleType.DeityWeapon;
+        // The weal window is Signin's (HKModulesOpenWindowManager.Go2Sign).
+        menu.btnWeal.moduleType = HKModuleDefine.moduleType.Signin;
+        // The activity window is LiveNess's (HKModulesOpenWindowManager.Go2LiveNess).
+        menu.activeBtn.moduleType = HKModuleDefine.moduleType.LiveNess;
+        menu.btnSevenDayTarget = null;
+        menu.btnGrowFund.moduleType = HKModuleDefine.moduleType.GrowFund;
+        menu.btnPreviewFunction.moduleType = HKModuleDefine.moduleType.PreviewFunction;
+        menu.btnSeason.moduleType = HKModuleDefine.moduleType.SeasonArrangement;
+        menu.btnAdvanceNoticeBtn = null;
+        menu.btnMyFashion.moduleType = HKModuleDefine.moduleType.Bag_Fashion;
+        menu.btnPeerage = null;
+        menu.btnFirstRecharge.moduleType = HKModuleDefine.moduleType.FirstRecharge;
+        menu.btnDailyRecharge.moduleType = HKModuleDefine.moduleType.DailyRecharge;
+        menu.btnSuperTequan.moduleType = HKModuleDefine.moduleType.SuperTequan;
+        menu.mailBtn = null;
+        menu.friendList.moduleType = HKModuleDefine.moduleType.FriendsLists;
+        // The data managers find these two by their modules (HKTishengDataManager, HKWealOnLineGiftDataManager).
+        menu.tishengBtn.moduleType = HKModuleDefine.moduleType.Tisheng;
+        menu.zaixianliBtn.moduleType = HKModuleDefine.moduleType.Weal_OnLineGift;
+        menu.wonderfActivityBtn.moduleType = HKModuleDefine.moduleType.WonderfulActivity;
+        menu.rankSevenBtn.moduleType = HKModuleDefine.moduleType.Rank_Seven;
+        menu.btnDailyGift.moduleType = HKModuleDefine.moduleType.DailyGiftWindow;
+        menu.btnMallChangeItem.moduleType = HKModuleDefine.moduleType.MallChangeItem;
+        menu.btnFriendInvite.moduleType = HKModuleDefine.moduleType.FriendInvite;
+        menu.btnDuoBao.moduleType = HKModuleDefine.moduleType.DuoBao;
+        menu.btnResourceRecovery.moduleType = HKModuleDefine.moduleType.ResourceRecoveryMainCity;
+        menu.btnGuildLikeStage.moduleType = HKModuleDefine.moduleType.GuildLikeStage;
+        menu.btnDungeon.moduleType = HKModuleDefine.moduleType.Dungeon;
+        menu.JingPoQiPaoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
+        menu.tequanBtn.moduleType = HKModuleDefine.moduleType.GoldTeQuan;
+        menu.yuekaBtn.moduleType = HKModuleDefine.moduleType.MonthCard;
+        menu.btnKuafuzhan.moduleType = HKModuleDefine.moduleType.Kuafuzhan;
+        menu.xianshiLibaoBtn.moduleType = HKModuleDefine.moduleType.XianshiLibao;
+        menu.ruinsBtn.moduleType = HKModuleDefine.moduleType.Ruins;
+        menu.hefuBtn.moduleType = HKModuleDefine.moduleType.HeFuHuoDong;
+        menu.faceBookBtn.moduleType = HKModuleDefine.moduleType.FaceBook;
+        menu.grandEventBtn = null;
+        // The divine weapon's module is the deity weapon button's.
+        menu.shenBingBtn = null;
+        menu.newVersionBtn = null;
+    }
+}
