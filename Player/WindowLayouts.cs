@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -12,6 +13,34 @@ public static class WindowLayouts
     public static void Provide()
     {
         Menu();
+        RoleList();
+        CreateRole();
+    }
+
+    /// <summary>The role list's three role slots (HKUISelectRoleWindow keeps three roles).</summary>
+    private static void RoleList()
+    {
+        HKUISelectRoleWindow window = Prefab<HKUISelectRoleWindow>();
+        Array.Resize(ref window.RoleList, 3);
+    }
+
+    /// <summary>
+    /// The create window's three class buttons, named as the window reads them (liehun, anying,
+    /// mowu), each with its class.
+    /// </summary>
+    private static void CreateRole()
+    {
+        HKCreateRoleWindow_New window = Prefab<HKCreateRoleWindow_New>();
+        Array.Resize(ref window.createHeroButton, 3);
+        ClassButton(window.createHeroButton[0], "liehun", HKSpriteDefine.HKPlayerState.Human);
+        ClassButton(window.createHeroButton[1], "anying", HKSpriteDefine.HKPlayerState.Assassin);
+        ClassButton(window.createHeroButton[2], "mowu", HKSpriteDefine.HKPlayerState.MoWu);
+    }
+
+    private static void ClassButton(HKUICreateRoleItem _button, string _name, HKSpriteDefine.HKPlayerState _class)
+    {
+        _button.name = _name;
+        _button.currPlayerState = _class;
     }
 
     /// <summary>The window's placeholder prefab, handed back to the engine once its fields are set.</summary>

@@ -14,10 +14,6 @@ public static class RunningGame
         Console.SetOut(output);
         try
         {
-            // The random role names are the game's content, not its code: the game reads them at start.
-            Resources.Provide("name_boy.json", new TextAsset("{\"RECORDS\":[{\"name\":\"Bo\"},{\"name\":\"Ed\"}]}"));
-            Resources.Provide("name_gril.json", new TextAsset("{\"RECORDS\":[{\"name\":\"Ida\"},{\"name\":\"Una\"}]}"));
-            Resources.Provide("name_prefix.json", new TextAsset("{\"RECORDS\":[{\"name\":\"Al\"},{\"name\":\"Ul\"}]}"));
             // The fight HUD's prefab, before any fight scene or dungeon opens it (tests/CombatTests.cs).
             CombatTests.ProvideFightHud();
             Program.StartGame();

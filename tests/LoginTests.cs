@@ -30,9 +30,6 @@ public class LoginTests
     // Back to the role list: the account logs in again, through the login panel or the SDK's login callback.
     private static HKUISelectRoleWindow RoleList(bool throughTheSdk = false)
     {
-        // The window's view holds its three role slots (a blank placeholder holds more).
-        HKUISelectRoleWindow view = Resources.Load<HKUISelectRoleWindow>("HKUI/Prefab/HKUISelectRoleWindow");
-        Array.Resize(ref view.RoleList, 3);
         HKApplicationEvent.ReSelectedHero();
         if (throughTheSdk)
         {

@@ -29,4 +29,53 @@ public class PlayerRunTests
         Assert.True(UI.IsOpen(HKUIDefine.WindowType.MallWindow));
         UI.CloseWindow(HKUIDefine.WindowType.MallWindow);
     }
+
+    private static HKHeroL Hero
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero; }
+    }
+
+    /// <summary>The account logs in again from the city (the settings' change-role step): the role list.</summary>
+    private static HKUISelectRoleWindow SecondLogin()
+    {
+        HKApplicationEvent.ReSelectedHero();
+        RunningGame.LogIn();
+        RunningGame.Until(() => UI.IsOpen(HKUIDefine.WindowType.SelectRole), "the role list opens");
+        return UI.GetWindow<HKUISelectRoleWindow>(HKUIDefine.WindowType.SelectRole);
+    }
+
+    [Fact]
+    public void J023_ASecondLoginListsTheRoleAndTheAddSlotCreatesOneOfTheSecondClassWithARandomName()
+    {
+        RunningGame.InCity();
+        HKUISelectRoleWindow roles = SecondLogin();
+        Assert.Equal("Ann", roles.RoleList[0].labelName.text);
+        Assert.True(roles.RoleList[0].showHeroObj.activeSelf);
+        Assert.True(roles.RoleList[1].btnAddRole.gameObject.activeSelf);
+
+        Click(roles.RoleList[1].btnAddRole);
+        RunningGame.Until(() => UI.IsOpen(HKUIDefine.WindowType.CreateHeroWindow), "the create window opens");
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.SelectRole));
+        HKCreateRoleWindow_New create = UI.GetWindow<HKCreateRoleWindow_New>(HKUIDefine.WindowType.CreateHeroWindow);
+        // The second class; its random name is a prefix and a girl's name.
+        UICamera.Notify(create.createHeroButton[1].gameObject, "OnClick", null);
+        create.m_randomName.text = string.Empty;
+        Click(create.m_randomButton);
+        string name = create.m_randomName.text;
+        Assert.Matches("^(Al|Dor|Ul)(Ida|Lena|Mira|Una)$", name);
+
+        UICamera.Notify(create.createBtn, "OnClick", null);
+        RunningGame.UntilInCity(name);
+        Assert.Equal((int)HKSpriteDefine.HKPlayerState.Assassin, Hero.Data.occupation);
+
+        // The new role goes again, and Ann enters the game as before.
+        roles = SecondLogin();
+        Assert.Equal(name, roles.currSelectHeroData.m_name);
+        roles.deleteHero(null);
+        // The delete dialog's buttons are swapped: its "Confirm" is the cancel button.
+        UI.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow).onCancelClick();
+        RunningGame.Until(() => C100003_RoleListBack.rolelistDatas.Count == 1, "the server deleted " + name);
+        roles.ClickenterGame();
+        RunningGame.UntilInCity("Ann");
+    }
 }

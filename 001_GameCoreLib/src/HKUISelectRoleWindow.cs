@@ -28,6 +28,7 @@ public class HKUISelectRoleWindow : HKUIWindowBase {
 		EventDelegate.Add (m_backButton.onClick, OnBtnClick);
 		for (int i = 0; i < RoleList.Length; i++) {
 			RoleList[i].OnSpriteHeroClick+=clickHeroItem;
+			RoleList[i].OnCreateHeroClick+=OnCreateRoleButton;
 			// Slots start empty, so only the add buttons show until SetRoleList fills them.
 			RoleList[i].SetData(null);
 		}
