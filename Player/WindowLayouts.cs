@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// What the windows on a player's way read from their prefabs and a blank placeholder can't carry,
 /// handed in by the host as it hands in HKFramework: each prefab is the engine's placeholder of that
-/// name with only these fields set (the fight HUD is built whole).
+/// name with only these fields set (the fight HUD is built whole, as the tests built it before).
 /// </summary>
 public static class WindowLayouts
 {
@@ -15,6 +15,8 @@ public static class WindowLayouts
         Menu();
         RoleList();
         CreateRole();
+        Battlefield();
+        FightHud();
     }
 
     /// <summary>The role list's three role slots (HKUISelectRoleWindow keeps three roles).</summary>
@@ -35,6 +37,53 @@ public static class WindowLayouts
         ClassButton(window.createHeroButton[0], "liehun", HKSpriteDefine.HKPlayerState.Human);
         ClassButton(window.createHeroButton[1], "anying", HKSpriteDefine.HKPlayerState.Assassin);
         ClassButton(window.createHeroButton[2], "mowu", HKSpriteDefine.HKPlayerState.MoWu);
+    }
+
+    /// <summary>
+    /// The cross-server battlefield's one tab, the statues (the only one its code opens), and the
+    /// statue window's two statues: slot 0 the small one, slot 1 the big one (as its field says).
+    /// </summary>
+    private static void Battlefield()
+    {
+        HKUIKuafuzhanWindow window = Prefab<HKUIKuafuzhanWindow>();
+        Array.Resize(ref window.tabItemList, 1);
+        window.tabItemList[0].moduleType = HKModuleDefine.moduleType.Kuafuzhan_shenxiang;
+        HKUIKuafuzhanShenxiangWindow statues = Prefab<HKUIKuafuzhanShenxiangWindow>();
+        Array.Resize(ref statues.items, 2);
+        statues.items[0].type = HKKuafuzhanDefine.ShenxiangType.Small;
+        statues.items[1].type = HKKuafuzhanDefine.ShenxiangType.Big;
+    }
+
+    /// <summary>
+    /// The fight HUD as its prefab holds it: six buttons, one of each kind, each with its icon,
+    /// two cooldown rings, the cooldown label, the shade and the lock. The order is the one the
+    /// HUD's pad keys imply (index 2 the held normal attack); guessed for the others.
+    /// </summary>
+    private static void FightHud()
+    {
+        GameObject view = new GameObject("HKUISkillControlWindow");
+        HKUISkillControlWindow hud = view.AddComponent<HKUISkillControlWindow>();
+        hud.m_showGuideObject = NGUITools.AddChild(view, null);
+        hud.styleBtns = new ControlBtnAniChange[0];
+        hud.skillsObject = new HKUISkillAttack[]
+        {
+            SkillButton<HKUISkillBlock>(view), SkillButton<HKUISkillAtack1>(view), SkillButton<HKUINormalAttack>(view),
+            SkillButton<HKUISkillAtack2>(view), SkillButton<HKUISkillAtack3>(view), SkillButton<HKUISkillAtack4>(view),
+        };
+        // An asset, not a window of the scene: inactive until the UI opens its copy.
+        view.SetActive(false);
+        Resources.Provide(Folder + "HKUISkillControlWindow", view);
+    }
+
+    private static HKUISkillAttack SkillButton<T>(GameObject _hud) where T : HKUISkillAttack
+    {
+        T button = NGUITools.AddChild(_hud, null).AddComponent<T>();
+        button.icon = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.cdGameobj = new[] { NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>(), NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>() };
+        button.CdNumUiLabel = NGUITools.AddChild(button.gameObject, null).AddComponent<UILabel>();
+        button.Shader = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.LockUiSprite = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        return button;
     }
 
     private static void ClassButton(HKUICreateRoleItem _button, string _name, HKSpriteDefine.HKPlayerState _class)

@@ -181,10 +181,7 @@ public class ArenaTests
     {
         RunningGame.InCity();
         Link.Clear();
-        // Which statue each panel shows is set in the prefab: slot 0 the small one, slot 1 the big.
         HKUIKuafuzhanShenxiangWindow window = Manager.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow, true);
-        window.items[0].type = HKKuafuzhanDefine.ShenxiangType.Small;
-        window.items[1].type = HKKuafuzhanDefine.ShenxiangType.Big;
         Assert.Same(window, Manager.OpenWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow));
         Assert.Equal("Big Statue", window.items[1].labelName.text);
         Link.Expect(110102);

@@ -14,8 +14,6 @@ public static class RunningGame
         Console.SetOut(output);
         try
         {
-            // The fight HUD's prefab, before any fight scene or dungeon opens it (tests/CombatTests.cs).
-            CombatTests.ProvideFightHud();
             Program.StartGame();
             Program.RunFrames(300);
         }

@@ -26,36 +26,6 @@ public class CombatTests
         get { return Sprites.Hero; }
     }
 
-    // The fight HUD as its prefab holds it: six buttons, one of each kind, each with its icon,
-    // two cooldown rings, the cooldown label, the shade and the lock. The order is the one the
-    // HUD's pad keys imply (index 2 the held normal attack); guessed for the others.
-    public static void ProvideFightHud()
-    {
-        GameObject view = new GameObject("HKUISkillControlWindow");
-        HKUISkillControlWindow hud = view.AddComponent<HKUISkillControlWindow>();
-        hud.m_showGuideObject = NGUITools.AddChild(view, null);
-        hud.styleBtns = new ControlBtnAniChange[0];
-        hud.skillsObject = new HKUISkillAttack[]
-        {
-            Button<HKUISkillBlock>(view), Button<HKUISkillAtack1>(view), Button<HKUINormalAttack>(view),
-            Button<HKUISkillAtack2>(view), Button<HKUISkillAtack3>(view), Button<HKUISkillAtack4>(view),
-        };
-        // An asset, not a window of the scene: inactive until the UI opens its copy.
-        view.SetActive(false);
-        Resources.Provide("HKUI/Prefab/HKUISkillControlWindow", view);
-    }
-
-    private static HKUISkillAttack Button<T>(GameObject _hud) where T : HKUISkillAttack
-    {
-        T button = NGUITools.AddChild(_hud, null).AddComponent<T>();
-        button.icon = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
-        button.cdGameobj = new[] { NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>(), NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>() };
-        button.CdNumUiLabel = NGUITools.AddChild(button.gameObject, null).AddComponent<UILabel>();
-        button.Shader = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
-        button.LockUiSprite = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
-        return button;
-    }
-
     /// <summary>The hero enters the Rift; its scene state opens the fight windows.</summary>
     private static void InRift()
     {

@@ -78,4 +78,45 @@ public class PlayerRunTests
         roles.ClickenterGame();
         RunningGame.UntilInCity("Ann");
     }
+
+    [Fact]
+    public void J012_InTheBattlefieldTheMenuLeadsToATapOnTheNormalAttackCasts()
+    {
+        RunningGame.InCity();
+        // The join reply gives no HP and the hero's property replies have no parser yet: the HP
+        // they would give. The server gives the hero its normal attack (a new skill: 100303).
+        Hero.Data.hp_max = 1000;
+        Hero.Data.HP = 1000;
+        Link.Send(100303, (short)9011, (short)1);
+        HKMenuWindow menu = UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow);
+        Click(menu.btnKuafuzhan);
+        RunningGame.Until(() => UI.IsOpen(HKUIDefine.WindowType.KuafuzhanShenxiangWindow), "the battlefield's statues show");
+        Click(UI.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow).btnEnter);
+        Link.Expect(110101);
+        // My camp 1, born at the origin.
+        Link.Send(110101, 1, 0f, 0f, 0f);
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_Kuafuzhan" && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the battlefield");
+        try
+        {
+            HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
+            HKUISkillAttack attack = hud.skillsObject[2];
+            Assert.IsType<HKUINormalAttack>(attack);
+            Link.Clear();
+
+            UICamera.Notify(attack.gameObject, "OnPress", true);
+            UICamera.Notify(attack.gameObject, "OnPress", false);
+
+            // No one to aim at: type 0, id -1.
+            Link.Request cast = Link.Expect(100902);
+            Assert.Equal(9011, cast.ReadInt());
+            Assert.Equal(0, cast.ReadByte());
+            Assert.Equal(-1, cast.ReadInt());
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_MainCity");
+            RunningGame.UntilInCity("Ann");
+            Link.Clear();
+        }
+    }
 }
