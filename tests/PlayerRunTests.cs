@@ -119,4 +119,24 @@ public class PlayerRunTests
             Link.Clear();
         }
     }
+
+    [Fact]
+    public void TheHeroMadeFromItsModelIsTheSpriteItsColliderFinds()
+    {
+        RunningGame.InCity();
+        Assert.Same(Hero, Hero.gameObject.GetComponent<HKSpriteL>());
+        // The hot spring's trigger knows the hero that walks in.
+        GameObject spring = new GameObject("BathHolyLight");
+        try
+        {
+            spring.AddComponent<HKBathHolyLightEnterEvent>();
+            Link.Clear();
+            spring.SendMessage("OnTriggerEnter", Hero.GetComponent<Collider>());
+            Assert.Equal(1, Link.Expect(102501).ReadByte());
+        }
+        finally
+        {
+            Object.Destroy(spring);
+        }
+    }
 }

@@ -85,7 +85,10 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         GameObject prefab = string.IsNullOrEmpty(_path) ? null : Resources.Load<GameObject>(_path);
         GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
         go.name = _name;
-        HKSpriteL sprite = go.GetComponent<HKSpriteL>();
+        // The sprite the model carries, if any (GetComponents asks only what it carries: a blank
+        // model answers GetComponent with a new, empty sprite).
+        HKSpriteL[] carried = go.GetComponents<HKSpriteL>();
+        HKSpriteL sprite = carried.Length > 0 ? carried[0] : null;
         if (null == sprite || !_spriteType.IsInstanceOfType(sprite))
         {
             if (null == go.GetComponent<Animator>())
