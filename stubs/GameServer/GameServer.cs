@@ -1,5 +1,6 @@
 // Stand-in for the game server: answers the client's login path (login, role list, create, delete,
-// join game, heartbeat) from what it receives; keeps every other request unanswered and prints it.
+// join game) from what it receives; takes the heartbeat silently; keeps every other request
+// unanswered and prints it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -182,7 +183,7 @@ namespace GameServer
                     }
                     break;
                 case Heart:
-                    Send(Heart, new Writer());
+                    // The client reads no reply to its beat (no parser names 100007): taken, not answered.
                     break;
                 default:
                     lock (unanswered)
