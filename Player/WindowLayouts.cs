@@ -13,10 +13,24 @@ public static class WindowLayouts
     public static void Provide()
     {
         Menu();
+        Mall();
         RoleList();
         CreateRole();
         Battlefield();
         FightHud();
+    }
+
+    /// <summary>
+    /// The mall's three tabs, the shops CommonTools.OpenMall opens in it: the hot sale, the diamond
+    /// shop and the fen-diamond shop.
+    /// </summary>
+    private static void Mall()
+    {
+        HKUIMallWindow window = Prefab<HKUIMallWindow>();
+        window.menuItems.RemoveRange(3, window.menuItems.Count - 3);
+        window.menuItems[0].mallType = HKMallDefine.MallType.hot;
+        window.menuItems[1].mallType = HKMallDefine.MallType.diamond;
+        window.menuItems[2].mallType = HKMallDefine.MallType.fenDiamond;
     }
 
     /// <summary>The role list's three role slots (HKUISelectRoleWindow keeps three roles).</summary>

@@ -181,8 +181,9 @@ public class ArenaTests
     {
         RunningGame.InCity();
         Link.Clear();
-        HKUIKuafuzhanShenxiangWindow window = Manager.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow, true);
-        Assert.Same(window, Manager.OpenWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow));
+        // The menu's battlefield button opens the battlefield on its statues tab.
+        Click(Manager.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnKuafuzhan);
+        HKUIKuafuzhanShenxiangWindow window = Manager.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow);
         Assert.Equal("Big Statue", window.items[1].labelName.text);
         Link.Expect(110102);
         // Big: 2 statues, 4 collections left; small: 1 statue, none left.
@@ -192,7 +193,7 @@ public class ArenaTests
         Assert.Contains("3", window.items[0].labelLastCollectionNum.text);
         Click(window.btnEnter);
         Link.Expect(110101);
-        Manager.CloseWindow(HKUIDefine.WindowType.KuafuzhanShenxiangWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.KuafuzhanWindow);
     }
 
     [Fact]
