@@ -91,6 +91,9 @@ public class PlayerRunTests
         HKMenuWindow menu = UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow);
         Click(menu.btnKuafuzhan);
         RunningGame.Until(() => UI.IsOpen(HKUIDefine.WindowType.KuafuzhanShenxiangWindow), "the battlefield's statues show");
+        // One click opens the battlefield once: one statue request.
+        Link.Expect(110102);
+        Assert.False(Link.Sent(110102));
         Click(UI.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow).btnEnter);
         Link.Expect(110101);
         // My camp 1, born at the origin.

@@ -40,7 +40,7 @@ public class HKMenuButtonControl : MonoBehaviour
     {
         if (!clickWired)
         {
-            UIEventListener.Get(gameObject).onClick += OnClick;
+            UIEventListener.Get(gameObject).onClick += OnButtonClick;
             clickWired = true;
         }
     }
@@ -50,7 +50,7 @@ public class HKMenuButtonControl : MonoBehaviour
     /// </summary>
     public void InitClick()
     {
-        UIEventListener.Get(gameObject).onClick = OnClick;
+        UIEventListener.Get(gameObject).onClick = OnButtonClick;
         clickWired = true;
     }
 
@@ -99,7 +99,8 @@ public class HKMenuButtonControl : MonoBehaviour
         }
     }
 
-    private void OnClick(GameObject _go)
+    // Not named OnClick: the click message itself would call it too, and the module would open twice.
+    private void OnButtonClick(GameObject _go)
     {
         if (null != onMenuBtnClick)
         {
