@@ -338,10 +338,7 @@ public class CommerceTests
 
     private static void BuyHotGoods()
     {
-        HKUIMallWindow prefab = Resources.Load<HKUIMallWindow>("HKUI/Prefab/HKUIMallWindow");
-        // The window's one tab here: the hot mall.
-        prefab.menuItems.RemoveRange(1, prefab.menuItems.Count - 1);
-        prefab.menuItems[0].mallType = HKMallDefine.MallType.hot;
+        // The mall's first tab is the hot sale (the Player's layout).
         CommonTools.OpenMall(HKMallDefine.MallType.hot);
         HKUIMallWindow window = Ui.GetWindow<HKUIMallWindow>(HKUIDefine.WindowType.MallWindow);
         window.SelectTab(window.menuItems[0]);
