@@ -181,11 +181,9 @@ public class ArenaTests
     {
         RunningGame.InCity();
         Link.Clear();
-        // Which statue each panel shows is set in the prefab: slot 0 the small one, slot 1 the big.
-        HKUIKuafuzhanShenxiangWindow window = Manager.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow, true);
-        window.items[0].type = HKKuafuzhanDefine.ShenxiangType.Small;
-        window.items[1].type = HKKuafuzhanDefine.ShenxiangType.Big;
-        Assert.Same(window, Manager.OpenWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow));
+        // The menu's battlefield button opens the battlefield on its statues tab.
+        Click(Manager.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnKuafuzhan);
+        HKUIKuafuzhanShenxiangWindow window = Manager.GetWindow<HKUIKuafuzhanShenxiangWindow>(HKUIDefine.WindowType.KuafuzhanShenxiangWindow);
         Assert.Equal("Big Statue", window.items[1].labelName.text);
         Link.Expect(110102);
         // Big: 2 statues, 4 collections left; small: 1 statue, none left.
@@ -195,7 +193,7 @@ public class ArenaTests
         Assert.Contains("3", window.items[0].labelLastCollectionNum.text);
         Click(window.btnEnter);
         Link.Expect(110101);
-        Manager.CloseWindow(HKUIDefine.WindowType.KuafuzhanShenxiangWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.KuafuzhanWindow);
     }
 
     [Fact]

@@ -1,0 +1,187 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// What the windows on a player's way read from their prefabs and a blank placeholder can't carry,
+/// handed in by the host as it hands in HKFramework: each prefab is the engine's placeholder of that
+/// name with only these fields set (the fight HUD is built whole, as the tests built it before).
+/// </summary>
+public static class WindowLayouts
+{
+    public const string Folder = "HKUI/Prefab/";
+
+    public static void Provide()
+    {
+        Menu();
+        Mall();
+        RoleList();
+        CreateRole();
+        Battlefield();
+        FightHud();
+    }
+
+    /// <summary>
+    /// The mall's three tabs, the shops CommonTools.OpenMall opens in it: the hot sale, the diamond
+    /// shop and the fen-diamond shop.
+    /// </summary>
+    private static void Mall()
+    {
+        HKUIMallWindow window = Prefab<HKUIMallWindow>();
+        window.menuItems.RemoveRange(3, window.menuItems.Count - 3);
+        window.menuItems[0].mallType = HKMallDefine.MallType.hot;
+        window.menuItems[1].mallType = HKMallDefine.MallType.diamond;
+        window.menuItems[2].mallType = HKMallDefine.MallType.fenDiamond;
+    }
+
+    /// <summary>The role list's three role slots (HKUISelectRoleWindow keeps three roles).</summary>
+    private static void RoleList()
+    {
+        HKUISelectRoleWindow window = Prefab<HKUISelectRoleWindow>();
+        Array.Resize(ref window.RoleList, 3);
+    }
+
+    /// <summary>
+    /// The create window's three class buttons, named as the window reads them (liehun, anying,
+    /// mowu), each with its class.
+    /// </summary>
+    private static void CreateRole()
+    {
+        HKCreateRoleWindow_New window = Prefab<HKCreateRoleWindow_New>();
+        Array.Resize(ref window.createHeroButton, 3);
+        ClassButton(window.createHeroButton[0], "liehun", HKSpriteDefine.HKPlayerState.Human);
+        ClassButton(window.createHeroButton[1], "anying", HKSpriteDefine.HKPlayerState.Assassin);
+        ClassButton(window.createHeroButton[2], "mowu", HKSpriteDefine.HKPlayerState.MoWu);
+    }
+
+    /// <summary>
+    /// The cross-server battlefield's one tab, the statues (the only one its code opens), and the
+    /// statue window's two statues: slot 0 the small one, slot 1 the big one (as its field says).
+    /// </summary>
+    private static void Battlefield()
+    {
+        HKUIKuafuzhanWindow window = Prefab<HKUIKuafuzhanWindow>();
+        Array.Resize(ref window.tabItemList, 1);
+        window.tabItemList[0].moduleType = HKModuleDefine.moduleType.Kuafuzhan_shenxiang;
+        HKUIKuafuzhanShenxiangWindow statues = Prefab<HKUIKuafuzhanShenxiangWindow>();
+        Array.Resize(ref statues.items, 2);
+        statues.items[0].type = HKKuafuzhanDefine.ShenxiangType.Small;
+        statues.items[1].type = HKKuafuzhanDefine.ShenxiangType.Big;
+    }
+
+    /// <summary>
+    /// The fight HUD as its prefab holds it: six buttons, one of each kind, each with its icon,
+    /// two cooldown rings, the cooldown label, the shade and the lock. The order is the one the
+    /// HUD's pad keys imply (index 2 the held normal attack); guessed for the others.
+    /// </summary>
+    private static void FightHud()
+    {
+        GameObject view = new GameObject("HKUISkillControlWindow");
+        HKUISkillControlWindow hud = view.AddComponent<HKUISkillControlWindow>();
+        hud.m_showGuideObject = NGUITools.AddChild(view, null);
+        hud.styleBtns = new ControlBtnAniChange[0];
+        hud.skillsObject = new HKUISkillAttack[]
+        {
+            SkillButton<HKUISkillBlock>(view), SkillButton<HKUISkillAtack1>(view), SkillButton<HKUINormalAttack>(view),
+            SkillButton<HKUISkillAtack2>(view), SkillButton<HKUISkillAtack3>(view), SkillButton<HKUISkillAtack4>(view),
+        };
+        // An asset, not a window of the scene: inactive until the UI opens its copy.
+        view.SetActive(false);
+        Resources.Provide(Folder + "HKUISkillControlWindow", view);
+    }
+
+    private static HKUISkillAttack SkillButton<T>(GameObject _hud) where T : HKUISkillAttack
+    {
+        T button = NGUITools.AddChild(_hud, null).AddComponent<T>();
+        button.icon = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.cdGameobj = new[] { NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>(), NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>() };
+        button.CdNumUiLabel = NGUITools.AddChild(button.gameObject, null).AddComponent<UILabel>();
+        button.Shader = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        button.LockUiSprite = NGUITools.AddChild(button.gameObject, null).AddComponent<UISprite>();
+        return button;
+    }
+
+    private static void ClassButton(HKUICreateRoleItem _button, string _name, HKSpriteDefine.HKPlayerState _class)
+    {
+        _button.name = _name;
+        _button.currPlayerState = _class;
+    }
+
+    /// <summary>The window's placeholder prefab, handed back to the engine once its fields are set.</summary>
+    private static T Prefab<T>() where T : Component
+    {
+        T window = Resources.Load<T>(Folder + typeof(T).Name);
+        Resources.Provide(Folder + typeof(T).Name, window.gameObject);
+        return window;
+    }
+
+    /// <summary>
+    /// The function menu: each button's module is the one its field's name names. otherBtn opens
+    /// the other-functions tip and keeps None; a button that no module fits is unset, which the
+    /// menu's Awake logs and skips.
+    /// </summary>
+    private static void Menu()
+    {
+        HKMenuWindow menu = Prefab<HKMenuWindow>();
+        menu.btnBag = null;
+        menu.btnSkill.moduleType = HKModuleDefine.moduleType.Skill;
+        menu.btnDuanzao.moduleType = HKModuleDefine.moduleType.EquipForge;
+        menu.btnMercen.moduleType = HKModuleDefine.moduleType.Mercen;
+        menu.btnShuangSheng.moduleType = HKModuleDefine.moduleType.ShuangSheng;
+        menu.btnMount.moduleType = HKModuleDefine.moduleType.Mount;
+        menu.btnChiBang.moduleType = HKModuleDefine.moduleType.ChiBang;
+        // The suit button carries the make-suit extra (HKMenuWindow's quick-equip event).
+        menu.btnSuit.moduleType = HKModuleDefine.moduleType.MakeSuit;
+        menu.btnItemMerge.moduleType = HKModuleDefine.moduleType.ItemMerge;
+        menu.btnVault.moduleType = HKModuleDefine.moduleType.Vault;
+        // The guild's module is Group (its red dot: HKCityMainManager, CheckGuild).
+        menu.btnGuild.moduleType = HKModuleDefine.moduleType.Group;
+        menu.btnTanXian.moduleType = HKModuleDefine.moduleType.TanXian;
+        menu.btnMoreStrong = null;
+        menu.btnMall.moduleType = HKModuleDefine.moduleType.Mall;
+        menu.btnJiTan.moduleType = HKModuleDefine.moduleType.JiTan;
+        menu.btnRecharg.moduleType = HKModuleDefine.moduleType.Recharge;
+        menu.btnRingList = null;
+        menu.btnTomorrowReceive.moduleType = HKModuleDefine.moduleType.TomorrowReceive;
+        menu.btnDeityWeapon.moduleType = HKModuleDefine.moduleType.DeityWeapon;
+        // The weal window is Signin's (HKModulesOpenWindowManager.Go2Sign).
+        menu.btnWeal.moduleType = HKModuleDefine.moduleType.Signin;
+        // The activity window is LiveNess's (HKModulesOpenWindowManager.Go2LiveNess).
+        menu.activeBtn.moduleType = HKModuleDefine.moduleType.LiveNess;
+        menu.btnSevenDayTarget = null;
+        menu.btnGrowFund.moduleType = HKModuleDefine.moduleType.GrowFund;
+        menu.btnPreviewFunction.moduleType = HKModuleDefine.moduleType.PreviewFunction;
+        menu.btnSeason.moduleType = HKModuleDefine.moduleType.SeasonArrangement;
+        menu.btnAdvanceNoticeBtn = null;
+        menu.btnMyFashion.moduleType = HKModuleDefine.moduleType.Bag_Fashion;
+        menu.btnPeerage = null;
+        menu.btnFirstRecharge.moduleType = HKModuleDefine.moduleType.FirstRecharge;
+        menu.btnDailyRecharge.moduleType = HKModuleDefine.moduleType.DailyRecharge;
+        menu.btnSuperTequan.moduleType = HKModuleDefine.moduleType.SuperTequan;
+        menu.mailBtn = null;
+        menu.friendList.moduleType = HKModuleDefine.moduleType.FriendsLists;
+        // The data managers find these two by their modules (HKTishengDataManager, HKWealOnLineGiftDataManager).
+        menu.tishengBtn.moduleType = HKModuleDefine.moduleType.Tisheng;
+        menu.zaixianliBtn.moduleType = HKModuleDefine.moduleType.Weal_OnLineGift;
+        menu.wonderfActivityBtn.moduleType = HKModuleDefine.moduleType.WonderfulActivity;
+        menu.rankSevenBtn.moduleType = HKModuleDefine.moduleType.Rank_Seven;
+        menu.btnDailyGift.moduleType = HKModuleDefine.moduleType.DailyGiftWindow;
+        menu.btnMallChangeItem.moduleType = HKModuleDefine.moduleType.MallChangeItem;
+        menu.btnFriendInvite.moduleType = HKModuleDefine.moduleType.FriendInvite;
+        menu.btnDuoBao.moduleType = HKModuleDefine.moduleType.DuoBao;
+        menu.btnResourceRecovery.moduleType = HKModuleDefine.moduleType.ResourceRecoveryMainCity;
+        menu.btnGuildLikeStage.moduleType = HKModuleDefine.moduleType.GuildLikeStage;
+        menu.btnDungeon.moduleType = HKModuleDefine.moduleType.Dungeon;
+        menu.JingPoQiPaoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
+        menu.tequanBtn.moduleType = HKModuleDefine.moduleType.GoldTeQuan;
+        menu.yuekaBtn.moduleType = HKModuleDefine.moduleType.MonthCard;
+        menu.btnKuafuzhan.moduleType = HKModuleDefine.moduleType.Kuafuzhan;
+        menu.xianshiLibaoBtn.moduleType = HKModuleDefine.moduleType.XianshiLibao;
+        menu.ruinsBtn.moduleType = HKModuleDefine.moduleType.Ruins;
+        menu.hefuBtn.moduleType = HKModuleDefine.moduleType.HeFuHuoDong;
+        menu.faceBookBtn.moduleType = HKModuleDefine.moduleType.FaceBook;
+        menu.grandEventBtn = null;
+        // The divine weapon's module is the deity weapon button's.
+        menu.shenBingBtn = null;
+        menu.newVersionBtn = null;
+    }
+}
