@@ -142,7 +142,7 @@ public class ActivityTests
         ActivityFestivalScoreRewardManager.GetInstance().Datas[9311] = new table_activity_festival_score_reward { id = 9311, activity_festival_id = fest, score = 10, name_i18n = "Points" };
         ActivityFestivalRankManager.GetInstance().Datas[fest] = new table_activity_festival_rank { activity_festival_id = fest, name_i18n = "Ranking" };
         HKItemDataManager.GetInstance().itemDatas[9301] = new table_item_model { id = 9301, des_i18n = "", com_from_des_i18n = "" };
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.Diamond = 50;
+        Link.SendHeroProperties(HKPropertyType.钻石, 50);
         Link.Send(110401, fest, (byte)1, (short)0, (short)0, true, 600);
 
         HKUIGrandEventWindow window = Manager.OpenWindow<HKUIGrandEventWindow>(HKUIDefine.WindowType.ShengDianHuoDongWindow);
@@ -204,7 +204,7 @@ public class ActivityTests
         HKResourceRecoverManager table = HKResourceRecoverManager.GetInstance();
         table.resourceRecoverData[8701] = new table_resource_recover { id = 8701, model_name_i18n = "Dungeon", consume_gold = 100 };
         table.resourceRecoverData[8702] = new table_resource_recover { id = 8702, model_name_i18n = "Arena", consume_gold = 100 };
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.gold = 150;
+        Link.SendHeroProperties(HKPropertyType.金币, 150);
         Link.Send(106301, (short)2, 8701, 1, 8702, 2);
         HKUIResourceRecoverView view = Manager.OpenWindow<HKUIResourceRecoverView>(HKUIDefine.WindowType.ResourceRecoverView);
         Link.Frames(1);

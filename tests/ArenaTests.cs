@@ -50,7 +50,7 @@ public class ArenaTests
         HKJingJiChang1V1Manager manager = HKSingletonMonoBehaviour<HKJingJiChang1V1Manager>.GetInstance();
         HKGameParam.jingjichang_day_enter_num = 5;
         HKGameParam.pvp1v1NeedVigor = 10;
-        Hero.Data.currPVPVigor = 9;
+        Link.SendHeroProperties(HKPropertyType.当前PVP体力, 9);
         HKUIJingJiChang1V1Window window = Manager.OpenWindow<HKUIJingJiChang1V1Window>(HKUIDefine.WindowType.JingJiChang1V1MathWindow);
         Link.Expect(101308);
         // Record (level, per day, won, lost, points, max, drawn), then 2 entered and 1 bought.
@@ -61,7 +61,7 @@ public class ArenaTests
         // Too little vigor: no join goes out.
         Click(window.matchBtn);
         Assert.False(Link.Sent(101301));
-        Hero.Data.currPVPVigor = 10;
+        Link.SendHeroProperties(HKPropertyType.当前PVP体力, 10);
         Click(window.matchBtn);
         Link.Expect(101301);
         Link.Send(101301);

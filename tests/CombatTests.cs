@@ -30,10 +30,8 @@ public class CombatTests
     private static void InRift()
     {
         RunningGame.InCity();
-        // The join reply gives no HP and the hero's property replies have no parser yet: the HP
-        // they would give.
-        Hero.Data.hp_max = 1000;
-        Hero.Data.HP = 1000;
+        // The join reply gives no HP: the server's property reply gives it.
+        Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
         // The server gives the hero its normal attack (a new skill: 100303) before its fight.
         Link.Send(100303, (short)9011, (short)1);
         HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName(Rift);

@@ -311,14 +311,14 @@ public class CommerceTests
         // The hero's diamonds, as the server's hero data gives them.
         var hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
         int diamonds = hero.Diamond;
-        hero.Diamond = 120;
+        Link.SendHeroProperties(HKPropertyType.钻石, 120);
         try
         {
             BuyHotGoods();
         }
         finally
         {
-            hero.Diamond = diamonds;
+            Link.SendHeroProperties(HKPropertyType.钻石, diamonds);
         }
     }
 

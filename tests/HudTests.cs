@@ -27,7 +27,7 @@ public class HudTests
     public void TheRenameWindowAsksForTheTypedNameAndTheServersAnswerRenamesTheHero()
     {
         RunningGame.InCity();
-        Hero.Data.Diamond = HKGameParam.role_change_name_diamond;
+        Link.SendHeroProperties(HKPropertyType.钻石, HKGameParam.role_change_name_diamond);
         HKChangeRoleNameWindow window = UI.OpenWindow<HKChangeRoleNameWindow>(HKUIDefine.WindowType.ChangeNameWindow);
         Link.Frames(2);
         Link.Clear();
@@ -82,7 +82,7 @@ public class HudTests
         Assert.Equal(level.ToString(), popup.l_OldLv.text);
         Assert.Equal((level + 2).ToString(), UI.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo).Lv_City.text);
         UI.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
-        Hero.Data.level = level;
+        Link.SendHeroLevel(level);
     }
 
     [Fact]
@@ -205,9 +205,10 @@ public class HudTests
         UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
 
         int level = Hero.Data.level;
-        Hero.Data.level = 50;
+        Link.SendHeroLevel(50);
+        UI.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
         jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Branch);
-        Hero.Data.level = level;
+        Link.SendHeroLevel(level);
         Assert.True(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));
         Assert.True(list.m_menuLit[1].spriteSelect.gameObject.activeSelf);
         Assert.False(list.m_menuLit[0].spriteSelect.gameObject.activeSelf);

@@ -92,8 +92,7 @@ public class InstanceTests
         UICamera.Notify(window.rebornBtn, "OnClick", null);
         Link.Expect(101109);
         long hpMax = Hero.Data.hp_max;
-        Hero.Data.hp_max = 500;
-        Hero.Data.HP = 0;
+        Link.SendHeroProperties(HKPropertyType.血量, 500L, HKPropertyType.当前血量, 0L);
         // Another role's revive leaves the hero as he is.
         Link.Send(101109, int.Parse(Hero.LocalId) + 1);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RebornWindow));
@@ -101,8 +100,7 @@ public class InstanceTests
         Link.Send(101109, int.Parse(Hero.LocalId));
         Assert.False(Manager.IsOpen(HKUIDefine.WindowType.RebornWindow));
         Assert.Equal(500, Hero.Data.HP);
-        Hero.Data.hp_max = hpMax;
-        Hero.Data.HP = hpMax;
+        Link.SendHeroProperties(HKPropertyType.血量, hpMax, HKPropertyType.当前血量, hpMax);
     }
 
     [Fact]

@@ -220,6 +220,24 @@ public static class Link
         Frames(15);
     }
 
+    /// <summary>
+    /// Sends the hero's changed properties as the server does (100140): the count, then each key
+    /// (HKPropertyType) and its value in the key's width (HP and max HP long, the others int).
+    /// </summary>
+    public static void SendHeroProperties(params object[] keysAndValues)
+    {
+        List<object> fields = new List<object> { (short)(keysAndValues.Length / 2) };
+        fields.AddRange(keysAndValues);
+        Send(100140, fields.ToArray());
+    }
+
+    /// <summary>Sends the hero's level as the server does (100017), with the experience it has.</summary>
+    public static void SendHeroLevel(int level)
+    {
+        HKSpriteData hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
+        Send(100017, level, hero.curr_exp, hero.next_level_exp);
+    }
+
     /// <summary>A request the game sent: its command id and a reader over its fields.</summary>
     public class Request
     {

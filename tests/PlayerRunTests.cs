@@ -83,10 +83,9 @@ public class PlayerRunTests
     public void J012_InTheBattlefieldTheMenuLeadsToATapOnTheNormalAttackCasts()
     {
         RunningGame.InCity();
-        // The join reply gives no HP and the hero's property replies have no parser yet: the HP
-        // they would give. The server gives the hero its normal attack (a new skill: 100303).
-        Hero.Data.hp_max = 1000;
-        Hero.Data.HP = 1000;
+        // The join reply gives no HP: the server's property reply gives it. The server gives the
+        // hero its normal attack (a new skill: 100303).
+        Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
         Link.Send(100303, (short)9011, (short)1);
         HKMenuWindow menu = UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow);
         Click(menu.btnKuafuzhan);

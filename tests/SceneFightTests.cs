@@ -47,14 +47,13 @@ public class SceneFightTests
 
     /// <summary>
     /// The world boss scene as the server's Shenyun entry reply (107306) loads it, its stage time
-    /// (107305) given first so that its fight windows open; the hero has HP (no reply gives it yet)
-    /// and its normal attack (100303).
+    /// (107305) given first so that its fight windows open; the hero has HP (the property reply
+    /// 100140) and its normal attack (100303).
     /// </summary>
     private static void InWorldBoss()
     {
         RunningGame.InCity();
-        Hero.Data.hp_max = 1000;
-        Hero.Data.HP = 1000;
+        Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
         Link.Send(100303, (short)9011, (short)1);
         Link.Send(107305, (byte)1, 600, (byte)1);
         Link.Send(107306, 1, (byte)1);
@@ -218,8 +217,7 @@ public class SceneFightTests
         GameObject zone = new GameObject("Evn_Trap_StayDam");
         try
         {
-            Hero.Data.hp_max = 1000;
-            Hero.Data.HP = 1000;
+            Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
             HKGameParam.instance_reborm_diamond = 0;
             // A damage zone that takes all the hero's HP (the combat tests' path).
             Evn_Trap_StayDam trap = zone.AddComponent<Evn_Trap_StayDam>();
@@ -259,8 +257,7 @@ public class SceneFightTests
         HKPlayerL gus = sprites.AddPlayerEnterMap(new HKSpriteData { id = 79, m_name = "Gus", HP = 500, hp_max = 500 }, new Vector3(6, 0, 5), false, false, "79");
         try
         {
-            Hero.Data.hp_max = 1000;
-            Hero.Data.HP = 1000;
+            Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
             HKGameParam.pvp_buylive_diamond = 0;
             Hero.SpriteInjured(new HKAttackParams { source = gus, target = Hero, dam = new HKDamage.DamHandle { damNum = 1000 } });
             Link.Frames(2);

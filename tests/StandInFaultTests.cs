@@ -23,8 +23,7 @@ public class StandInFaultTests
         RunningGame.InCity();
         // The crate's model is the placeholder: a model another test handed in is taken back.
         Resources.Provide("HKSprite/HKMonster/Static", null);
-        Sprites.Hero.Data.hp_max = 1000;
-        Sprites.Hero.Data.HP = 1000;
+        Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
         Link.Send(100303, (short)9011, (short)1);
         HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_ShiKongLieXi");
         RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_ShiKongLieXi" && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the Rift");

@@ -138,14 +138,15 @@ public class TaskTests
         RunningGame.InCity();
         HKSpriteData hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
         int level = hero.level, occupation = hero.occupation;
-        hero.level = 30;
+        Link.SendHeroLevel(30);
+        UI.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
         hero.occupation = 100;
         Link.Send(100843, (byte)2);
         Assert.Equal("1311x300,1312x5", Rewards());
         // The activity's row at the hero's level, its items for every class or the hero's.
         Link.Send(100844, 801);
         Assert.Equal("1311x60,8111x1", Rewards());
-        hero.level = level;
+        Link.SendHeroLevel(level);
         hero.occupation = occupation;
         UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
 

@@ -99,7 +99,8 @@ public class TeamTests
     public void TheNobleRiftListsItsBossesFromTheServersKillsAndSetsARemind()
     {
         InCity();
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.level = 30;
+        Link.SendHeroLevel(30);
+        Manager.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
         Link.Clear();
         HKUIRiftNobleWindow window = Manager.OpenWindow<HKUIRiftNobleWindow>(HKUIDefine.WindowType.RiftNobleWindow);
         Assert.Equal((byte)HKRiftDefine.RiftType.RiftNobleWin, Link.Expect(107101).ReadByte());
@@ -224,7 +225,8 @@ public class TeamTests
     public void TheTreasureHuntHubShowsItsCardsAndACardOpensItsWindow()
     {
         InCity();
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.level = 30;
+        Link.SendHeroLevel(30);
+        Manager.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
         // The hub's group as its prefab holds it: the ruins and the infernal rift.
         DuoBaoWindow hub = Manager.OpenWindow<DuoBaoWindow>(HKUIDefine.WindowType.DuoBaoWindow);
         hub.ModulGroups = new[] { new DuoBaoWindow.Group { Systems = new[] { HKModuleDefine.moduleType.RiftInfernal, HKModuleDefine.moduleType.Ruins } } };

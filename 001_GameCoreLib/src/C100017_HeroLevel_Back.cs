@@ -4,8 +4,8 @@ using VelbeLio;
 
 /// <summary>
 /// 主角等级经验: the hero's level and experience after a gain. The hero info bar redraws them
-/// (CurrExpChange, LevelChange); a rise keeps the old level (last_level) and shows the level-up popup
-/// (PlayerLevelUpgrade), which reads both. The command id is a guess (no file names a reply that
+/// (CurrExpChange, LevelChange); the level is the server's, lower too; a rise keeps the old level
+/// (last_level) and shows the level-up popup (PlayerLevelUpgrade), which reads both. The command id is a guess (no file names a reply that
 /// changes the hero's level: one after the hero and scene requests 100012-100016); so is the field
 /// order, that of HKSpriteData's fields: level, curr_exp, next_level_exp (ints).
 /// </summary>
@@ -18,12 +18,16 @@ public class C100017_HeroLevel_Back
         _data.curr_exp = HKNetWorkMessageBack.ReadInt();
         _data.next_level_exp = HKNetWorkMessageBack.ReadInt();
         App.Make<IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.CurrExpChange, null);
-        if (_level > _data.level)
+        if (_level != _data.level)
         {
+            bool _rise = _level > _data.level;
             _data.last_level = _data.level;
             _data.level = _level;
             App.Make<IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.LevelChange, null);
-            HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
+            if (_rise)
+            {
+                HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
+            }
         }
     }
 }
