@@ -5,9 +5,10 @@ using VelbeLio;
 /// <summary>
 /// 主角等级经验: the hero's level and experience after a gain. The hero info bar redraws them
 /// (CurrExpChange, LevelChange); the level is the server's, lower too; a rise keeps the old level
-/// (last_level) and shows the level-up popup (PlayerLevelUpgrade), which reads both. The command id is a guess (no file names a reply that
-/// changes the hero's level: one after the hero and scene requests 100012-100016); so is the field
-/// order, that of HKSpriteData's fields: level, curr_exp, next_level_exp (ints).
+/// (last_level) and shows the level-up popup (PlayerLevelUpgrade), which reads both. The command id
+/// is a guess (no file names a reply that changes the hero's level: one after the hero and scene
+/// requests 100012-100016); so is the field order, that of HKSpriteData's fields: level, curr_exp,
+/// next_level_exp (ints).
 /// </summary>
 public class C100017_HeroLevel_Back
 {
