@@ -144,15 +144,15 @@ public class EntriesCommerceTests
 
         List<HKSignInItem> days = window.dayGrid.GetComponentsInChildren<HKSignInItem>().ToList();
         int month = System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month);
-        Assert.Equal(Enumerable.Range(1, month), days.Select(d => d.day));
-        Assert.Equal(new[] { 1, 2 }, days.Where(d => d.signedObj.activeSelf).Select(d => d.day));
+        Assert.Equal(Enumerable.Range(1, month).Select(d => d.ToString()), days.Select(d => d.dayLabel.text));
+        Assert.Equal(new[] { "1", "2" }, days.Where(d => d.signedObj.activeSelf).Select(d => d.dayLabel.text));
         Assert.True(window.signBtn.gameObject.activeSelf);
 
         Link.Clear();
         Click(window.signBtn);
         Link.Expect(106502);
         Link.Send(106501, (short)3, 1, 2, 3, (short)0, (byte)1);
-        Assert.Equal(new[] { 1, 2, 3 }, days.Where(d => d.signedObj.activeSelf).Select(d => d.day));
+        Assert.Equal(new[] { "1", "2", "3" }, days.Where(d => d.signedObj.activeSelf).Select(d => d.dayLabel.text));
         Assert.False(window.signBtn.gameObject.activeSelf);
         Assert.False(HKSingletonMonoBehaviour<HKSignInDataManager>.GetInstance().HasNoSignIn());
         Ui.CloseWindow(HKUIDefine.WindowType.WealWindow);

@@ -11,13 +11,8 @@ public class HKSignInItem : MonoBehaviour
     public UILabel dayLabel;
     public GameObject signedObj;
 
-    public int day;
-    public bool signed;
-
     public void SetData(int _day, bool _signed)
     {
-        day = _day;
-        signed = _signed;
         dayLabel.text = _day.ToString();
         signedObj.SetActive(_signed);
     }
