@@ -181,10 +181,11 @@ public class EntriesCommerceTests
         Click(hub.btn_Shop);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.JingJiChangShopWindow));
 
+        // The PvP shop's type, 3, as its buy tip sends it.
         Link.Request ask = Link.Expect(101805);
-        Assert.Equal(HKShopManager.PvpShopType, ask.ReadByte());
+        Assert.Equal(3, ask.ReadByte());
         byte state = ask.ReadByte();
-        Link.Send(101805, new object[] { (byte)HKShopManager.PvpShopType, state, (short)2 }.Concat(Good(41, 0, 3)).Concat(Good(42, 500, 1)).ToArray());
+        Link.Send(101805, new object[] { (byte)3, state, (short)2 }.Concat(Good(41, 0, 3)).Concat(Good(42, 500, 1)).ToArray());
 
         HKGuildShopItem[] rows = shop.table.GetComponentsInChildren<HKGuildShopItem>();
         Assert.Equal(new[] { 41, 42 }, rows.Select(r => r.currModel.id).OrderBy(i => i));
@@ -196,10 +197,10 @@ public class EntriesCommerceTests
         Click(tip.m_BtnBuy);
 
         Link.Request buy = Link.Expect(101803);
-        Assert.Equal(HKShopManager.PvpShopType, buy.ReadByte());
+        Assert.Equal(3, buy.ReadByte());
         Assert.Equal(41, buy.ReadInt());
         Assert.Equal(1, buy.ReadInt());
-        Link.Send(101803, (byte)HKShopManager.PvpShopType, 41, 2);
+        Link.Send(101803, (byte)3, 41, 2);
         Assert.Equal(2, free.currModel.limit_LastNum);
         Ui.CloseWindow(HKUIDefine.WindowType.JingJiChangShopWindow);
         Ui.CloseWindow(HKUIDefine.WindowType.TanXianWindow);

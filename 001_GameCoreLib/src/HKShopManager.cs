@@ -19,12 +19,12 @@ public class HKShopManager : HKSingletonMonoBehaviour<HKShopManager>
     /// <summary>
     /// The PvP shop's shop type: the byte its buy tip sends with a purchase (HKJingJiChangShopWindow).
     /// </summary>
-    public const int PvpShopType = 3;
+    private const int PvpShopType = 3;
 
     /// <summary>
     /// The limited-time shop's shop type: the byte its buy tip sends (HKLimitTimeShopWindow).
     /// </summary>
-    public const int LimitTimeShopType = 4;
+    private const int LimitTimeShopType = 4;
 
     /// <summary>
     /// Hands the kept item list of this state's PvP shop to the open shop window and asks the server
