@@ -108,7 +108,7 @@ public class CommerceTests
     // The order request (RequestRechargeOrderId's layout) up to the item id, which is returned: the
     // channel ids (none), the SDK version, device and server type as QuickSDK's init gave them when
     // the game started it, and the user the channel SDK logged in last.
-    public static int OrderedItem(Link.Request order)
+    private static int OrderedItem(Link.Request order)
     {
         for (int i = 0; i < 5; i++) Assert.Equal(0, order.ReadInt());
         Assert.Equal(quicksdk.QuickSDK.getInstance().sdkVersion(), order.ReadString());
@@ -133,7 +133,9 @@ public class CommerceTests
     {
         InCity();
         HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
-        HKUIRechargeWindow window = Ui.OpenWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
+        // The menu's recharge button (its module, event 1019).
+        HKEventSystem.getInstance().broadcastEvent(1019, HKModuleDefine.moduleType.Recharge);
+        HKUIRechargeWindow window = Ui.GetWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
         Assert.True(Offer(window, 601).icon.gameObject.activeSelf && Offer(window, 602).icon.gameObject.activeSelf);
 
         // The channel answers unpaid: the wait ends and nothing is credited or asked for.

@@ -205,27 +205,4 @@ public class EntriesCommerceTests
         Ui.CloseWindow(HKUIDefine.WindowType.JingJiChangShopWindow);
         Ui.CloseWindow(HKUIDefine.WindowType.TanXianWindow);
     }
-
-    [Fact]
-    public void J079_ARechargeFromTheMenuOrdersWithWhatTheChannelSdkGaveAtStartAndEndsUnpaid()
-    {
-        InCity();
-        HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
-        int money = recharge.hasRechargeMoney;
-        int bought = recharge.hasBuyID.Count;
-        MenuClick(HKModuleDefine.moduleType.Recharge);
-        HKUIRechargeWindow window = Ui.GetWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
-        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.RechargeWindow));
-        HKRechargeItem offer = window.grid.GetComponentsInChildren<HKRechargeItem>().First(i => i.myData != null && i.myData.id == 602);
-
-        UICamera.Notify(offer.gameObject, "OnClick", null);
-        Assert.Equal(602, CommerceTests.OrderedItem(Link.Expect(103204)));
-        Link.Send(103207, "Q-9", "300 diamonds", 30f, 1, "order-9");
-        // QuickSDK answers unpaid: the record is not asked for and nothing is credited.
-        Assert.False(Link.Sent(103201));
-        Assert.Equal(money, recharge.hasRechargeMoney);
-        Assert.Equal(bought, recharge.hasBuyID.Count);
-        Assert.True(offer.icon.gameObject.activeSelf);
-        Ui.CloseWindow(HKUIDefine.WindowType.RechargeWindow);
-    }
 }
