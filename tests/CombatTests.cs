@@ -324,17 +324,9 @@ public class CombatTests
     public void ACrateTheHerosCastTouchesBreaksDropsAndIsGoneAfterItsDeath()
     {
         InRift();
-        // The crate's model as its prefab holds it: its class, one break effect, no sound.
-        GameObject model = new GameObject("Static");
-        HKMonster_Static body = model.AddComponent<HKMonster_Static>();
-        body.DeadFx = new[] { "FX/EVN/COM/FX_Crate_Break" };
-        body.DeadAudio = new string[0];
-        // An asset, not a live sprite of the scene: inactive until its copy is placed.
-        model.SetActive(false);
-        Resources.Provide("HKSprite/HKMonster/Static", model);
-        // Under the id the server gives it (a spawned monster's first local ids are the hero's too).
+        // The crate's model is the engine's placeholder. Under the id the server gives it (a spawned
+        // monster's first local ids are the hero's too).
         HKSpriteMonsterL crate = Sprites.AddMonsterEnterMap(9401, new Vector3(0, 0, 2), Vector3.zero, 401);
-        crate.gameObject.SetActive(true);
         Assert.IsType<HKMonster_Static>(crate);
         Tap(UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2]);
         try
