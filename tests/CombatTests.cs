@@ -104,8 +104,9 @@ public class CombatTests
         try
         {
             HKUIBianShenControlWindow button = UI.GetWindow<HKUIBianShenControlWindow>(HKUIDefine.WindowType.BianShenControlWindow);
-            // The form chosen in the turned window (nothing there sets it yet).
-            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.Fire;
+            // Fire opens (105002) and the server puts it on the column (105003): the form the button turns to.
+            Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Fire, 2003, 40);
+            Link.Send(105003, (byte)0, (byte)HKSpriteDefine.HKPlayerState.Fire);
 
             UICamera.Notify(button.bianShenButton.gameObject, "OnClick", null);
             Assert.Equal((int)HKSpriteDefine.HKPlayerState.Fire, Link.Expect(100906).ReadInt());

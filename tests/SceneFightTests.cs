@@ -4,9 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // Combat and scenes through the running game (issue 30): the hero dressed in the gear it puts on,
-// the form put on the column turning the hero with the transform button, the world boss scene the
-// server's reply loads, the city after a fight, a stage entered from the world map module, and the
-// hero's death and revive in it. Each test returns the hero to the city.
+// the world boss scene the server's reply loads, the city after a fight, a stage entered from the
+// world map module, and the hero's death and revive in it. Each test returns the hero to the city.
 [Collection("data")]
 public class SceneFightTests
 {
@@ -100,30 +99,6 @@ public class SceneFightTests
         {
             UI.CloseWindow(HKUIDefine.WindowType.EquipWindow);
             Link.Send(100715, (short)1, GearSword, 0, (byte)0);
-        }
-    }
-
-    [Fact]
-    public void TheFormPutOnTheColumnTurnsTheHeroWithTheTransformButton()
-    {
-        RunningGame.InCity();
-        // Fire opens (105002) and the server puts it on the column (105003).
-        Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Fire, 2003, 40);
-        Link.Send(105003, (byte)0, (byte)HKSpriteDefine.HKPlayerState.Fire);
-        InWorldBoss();
-        try
-        {
-            HKUIBianShenControlWindow button = UI.GetWindow<HKUIBianShenControlWindow>(HKUIDefine.WindowType.BianShenControlWindow);
-            Click(button.bianShenButton);
-            Assert.Equal((int)HKSpriteDefine.HKPlayerState.Fire, Link.Expect(100906).ReadInt());
-            Assert.Equal(HKSpriteDefine.HKPlayerState.Fire, Hero.playerState);
-        }
-        finally
-        {
-            // The server turns the hero back: the button is ready for the next fight.
-            Link.Send(100906, false, Hero.Data.id, 0, (short)0);
-            HKSingletonMonoBehaviour<HKTurnManager>.GetInstance().selectedState = HKSpriteDefine.HKPlayerState.None;
-            BackToCity();
         }
     }
 
