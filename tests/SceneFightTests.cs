@@ -193,7 +193,6 @@ public class SceneFightTests
         try
         {
             Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
-            HKGameParam.instance_reborm_diamond = 0;
             // A damage zone that takes all the hero's HP (the combat tests' path).
             Evn_Trap_StayDam trap = zone.AddComponent<Evn_Trap_StayDam>();
             trap.DamRadio = 1f;
@@ -233,7 +232,6 @@ public class SceneFightTests
         try
         {
             Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
-            HKGameParam.pvp_buylive_diamond = 0;
             Hero.SpriteInjured(new HKAttackParams { source = gus, target = Hero, dam = new HKDamage.DamHandle { damNum = 1000 } });
             Link.Frames(2);
 
