@@ -144,9 +144,8 @@ namespace GameCoreLib
                 return;
             }
 
-            // Requires InitDefaultSkinMeshRender to have covered this occupation id with models
-            // (an occupation with no default rows holds null).
-            if (!defaultSkinMeshRenderers.ContainsKey(_occ) || null == defaultSkinMeshRenderers[_occ])
+            // Requires InitDefaultSkinMeshRender to have covered this occupation id.
+            if (!defaultSkinMeshRenderers.ContainsKey(_occ))
             {
                 HKLogger.Error(this, "没有默认Skin配置，无法换装" + _occ);
                 return;
