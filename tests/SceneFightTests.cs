@@ -25,6 +25,11 @@ public class SceneFightTests
         // The knight's (occupation 0) default body: step 0, grade 1.
         JoinRows.Row(c, "item_model", "id", DefaultBody, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
             "occupation_limit", 0, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
+        // The assassin's (100) and the mowu's (101), as every class has its default parts.
+        JoinRows.Row(c, "item_model", "id", DefaultBody + 2, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+            "occupation_limit", 100, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
+        JoinRows.Row(c, "item_model", "id", DefaultBody + 3, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+            "occupation_limit", 101, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
         JoinRows.Row(c, "item_model", "id", GearSword, "name_i18n", "Long Sword", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.武器,
             "occupation_limit", 0, "step", 1, "grade", 2, "avatar", "SF_Gear/Sword01");
     }
