@@ -144,7 +144,6 @@ public class EntriesGrowthTests
     public void ADeityWeaponIsBoughtFromItsWindowAndWornThere()
     {
         HKHeroL hero = InCity();
-        HKSingletonInst<HKShenBingManager>.GetInstance().ShenBingHasDic.Clear();
         Link.Clear();
         MenuClick(HKModuleDefine.moduleType.DeityWeapon);
         DeityWeaponWindow window = Manager.GetWindow<DeityWeaponWindow>(HKUIDefine.WindowType.DeityWeaponWindow, false);
