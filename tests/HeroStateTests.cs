@@ -52,7 +52,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J009_J077_ThePropertyReplySetsTheHerosCurrenciesTheMallsBarShowsThemAndTheDiamondsBuy()
+    public void J009_J077_ThePropertyReplySetsTheHerosCurrenciesAndTheMallsBarShowsThem()
     {
         InCity();
         Link.Send(100139, Properties(HKPropertyType.血量, 2000L, HKPropertyType.当前血量, 1500L, HKPropertyType.金币, 900,
@@ -73,26 +73,10 @@ public class HeroStateTests
         HKTreaSureItem bar = window.treasureManager.GetTreaSureItem(HKTreaSureDefine.TreaSureType.Diamond);
         Assert.Equal("120", bar.valueLabel.text);
 
-        Link.Expect(101801);
-        // One good of 50 diamonds, five left.
-        Link.Send(101801, (byte)1, 71, 9001, (short)50, (short)50, (byte)0, 5, (short)5, (byte)0, 3600);
-        HKUIMallHotItem row = window.mallHot.gridMallItem.transform.GetChild(0).GetComponent<HKUIMallHotItem>();
-        UICamera.Notify(row.gameObject, "OnClick", null);
-        HKUIMallBuyTip tip = Ui.GetWindow<HKUIMallBuyTip>(HKUIDefine.WindowType.MallBuyTip);
-        // The 120 diamonds pay for two.
-        Click(tip.m_BtnMax);
-        Assert.Equal("2", tip.inputBuyNum.value);
-        Click(tip.m_BtnBuy);
-        Link.Request buy = Link.Expect(101802);
-        Assert.Equal((int)HKMallDefine.MallType.hot, buy.ReadByte());
-        Assert.Equal(71, buy.ReadInt());
-        Assert.Equal(2, buy.ReadInt());
-
-        // The server takes the diamonds: the open bar shows what is left.
+        // The server takes diamonds (a buy, CommerceTests.J077): the open bar shows what is left.
         Link.Send(100142, HKPropertyType.钻石, 20);
         Assert.Equal(20, Hero.Diamond);
         Assert.Equal("20", bar.valueLabel.text);
-        Ui.CloseWindow(HKUIDefine.WindowType.MallBuyTip);
         Ui.CloseWindow(HKUIDefine.WindowType.MallWindow);
     }
 
