@@ -1057,7 +1057,7 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
         }
     }
 
-    //去装备穿戴
+    //去装备穿戴 (EquipDress, the module that gates dressing in HKRoleItemManager, is a guess: no button names one for this window)
     private void Go2Equip()
     {
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.EquipWindow);
