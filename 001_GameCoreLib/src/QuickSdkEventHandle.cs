@@ -54,7 +54,8 @@ public class QuickSdkEventHandle : quicksdk.QuickSDKListener, IAndroidSDKManager
 
     /// <summary>
     /// QuickSDK is initialised: what the game's requests name of the channel and the device (the
-    /// server type the order request parses, the SDK version and the device id).
+    /// server type the order request parses, the SDK version and the device id). The channel's type
+    /// as the server type is a guess: no line of the code says where QuickSDK's comes from.
     /// </summary>
     public override void onInitSuccess()
     {
