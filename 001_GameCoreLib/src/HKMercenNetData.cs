@@ -76,9 +76,6 @@ public class HKMercenNetData : HKSingletonMonoBehaviour<HKMercenNetData>
                 case HKModuleDefine.moduleType.MercenHalo:
                     go.GetComponent<HKUIMercenHaloUI>().Show(curr);
                     break;
-                case HKModuleDefine.moduleType.MercenSkillUpgrade:
-                    go.GetComponent<HKUIMercenSkillUI>().Show(curr);
-                    break;
             }
         }
         if (null != go && null != _onOpen)
