@@ -14,11 +14,6 @@ public class HKModuleDefine
         None,
         Achieve,
         AutoEquip,
-        /// <summary>
-        /// The bag: the module the function menu's bag button (HKMenuWindow.btnBag) sends. No
-        /// first-commit line names it; the name is a guess, placed in name order like the rest.
-        /// </summary>
-        Bag,
         Bag_Fashion,
         BathHolyLight,
         BattleOfAbyss,
@@ -172,9 +167,10 @@ public class HKModuleDefine
         cityHeadIco,
         sceneName,
         worldMap,
-        // Guessed, after the rest so that their numbers stay: the menu's seven-day target button
-        // (btnSevenDayTarget), festival button (grandEventBtn) and mail button (mailBtn) need a
-        // module of their own, and no line of the code names one.
+        // Guessed, after the rest so that their numbers stay: the menu's bag button (btnBag),
+        // seven-day target button (btnSevenDayTarget), festival button (grandEventBtn) and mail
+        // button (mailBtn) need a module of their own, and no line of the code names one.
+        Bag,
         SevenDayTarget,
         GrandEvent,
         Mail
