@@ -13,11 +13,46 @@ public static class WindowLayouts
     public static void Provide()
     {
         Menu();
+        OtherMenu();
         Mall();
         RoleList();
         CreateRole();
         Battlefield();
         FightHud();
+        PvpShop();
+        Mail();
+        Mercenaries();
+    }
+
+    /// <summary>
+    /// The PvP shop's three class tabs (human, assassin, mowu): each toggle opens its shop on
+    /// change, as the shop's prefab wires them (the window only sets the tab's value).
+    /// </summary>
+    private static void PvpShop()
+    {
+        HKJingJiChangShopWindow window = Prefab<HKJingJiChangShopWindow>();
+        Array.Resize(ref window.leftMenuList, 3);
+        EventDelegate.Add(window.leftMenuList[0].GetComponent<UIToggle>().onChange, window.OnOpenShop0);
+        EventDelegate.Add(window.leftMenuList[1].GetComponent<UIToggle>().onChange, window.OnOpenShop1);
+        EventDelegate.Add(window.leftMenuList[2].GetComponent<UIToggle>().onChange, window.OnOpenShop2);
+    }
+
+    /// <summary>The mail list's row, a mail item (HKMailWindow.OnBaseItemClick reads it as one).</summary>
+    private static void Mail()
+    {
+        Prefab<HKMailWindow>().scrollContent.item = Row<HKMailItem>();
+    }
+
+    /// <summary>The mercenary list's row (HKUIMercensList.OnItemClick reads it as a mercenary's row).</summary>
+    private static void Mercenaries()
+    {
+        Prefab<HKUIMercenWindowManager>().mercensList.m_wrap.item = Row<HKUIMercensListItem>();
+    }
+
+    /// <summary>A list's row prefab: the engine's placeholder of that item.</summary>
+    private static T Row<T>() where T : BaseListItem
+    {
+        return Resources.Load<T>("HKUI/Item/" + typeof(T).Name);
     }
 
     /// <summary>
@@ -122,7 +157,8 @@ public static class WindowLayouts
     private static void Menu()
     {
         HKMenuWindow menu = Prefab<HKMenuWindow>();
-        menu.btnBag = null;
+        // Bag, SevenDayTarget, GrandEvent and Mail are guessed members, named for these buttons.
+        menu.btnBag.moduleType = HKModuleDefine.moduleType.Bag;
         menu.btnSkill.moduleType = HKModuleDefine.moduleType.Skill;
         menu.btnDuanzao.moduleType = HKModuleDefine.moduleType.EquipForge;
         menu.btnMercen.moduleType = HKModuleDefine.moduleType.Mercen;
@@ -140,14 +176,15 @@ public static class WindowLayouts
         menu.btnMall.moduleType = HKModuleDefine.moduleType.Mall;
         menu.btnJiTan.moduleType = HKModuleDefine.moduleType.JiTan;
         menu.btnRecharg.moduleType = HKModuleDefine.moduleType.Recharge;
-        menu.btnRingList = null;
+        // The ranking list's button (no other button or module names the ranking list).
+        menu.btnRingList.moduleType = HKModuleDefine.moduleType.RankingList;
         menu.btnTomorrowReceive.moduleType = HKModuleDefine.moduleType.TomorrowReceive;
         menu.btnDeityWeapon.moduleType = HKModuleDefine.moduleType.DeityWeapon;
         // The weal window is Signin's (HKModulesOpenWindowManager.Go2Sign).
         menu.btnWeal.moduleType = HKModuleDefine.moduleType.Signin;
         // The activity window is LiveNess's (HKModulesOpenWindowManager.Go2LiveNess).
         menu.activeBtn.moduleType = HKModuleDefine.moduleType.LiveNess;
-        menu.btnSevenDayTarget = null;
+        menu.btnSevenDayTarget.moduleType = HKModuleDefine.moduleType.SevenDayTarget;
         menu.btnGrowFund.moduleType = HKModuleDefine.moduleType.GrowFund;
         menu.btnPreviewFunction.moduleType = HKModuleDefine.moduleType.PreviewFunction;
         menu.btnSeason.moduleType = HKModuleDefine.moduleType.SeasonArrangement;
@@ -157,7 +194,7 @@ public static class WindowLayouts
         menu.btnFirstRecharge.moduleType = HKModuleDefine.moduleType.FirstRecharge;
         menu.btnDailyRecharge.moduleType = HKModuleDefine.moduleType.DailyRecharge;
         menu.btnSuperTequan.moduleType = HKModuleDefine.moduleType.SuperTequan;
-        menu.mailBtn = null;
+        menu.mailBtn.moduleType = HKModuleDefine.moduleType.Mail;
         menu.friendList.moduleType = HKModuleDefine.moduleType.FriendsLists;
         // The data managers find these two by their modules (HKTishengDataManager, HKWealOnLineGiftDataManager).
         menu.tishengBtn.moduleType = HKModuleDefine.moduleType.Tisheng;
@@ -179,9 +216,27 @@ public static class WindowLayouts
         menu.ruinsBtn.moduleType = HKModuleDefine.moduleType.Ruins;
         menu.hefuBtn.moduleType = HKModuleDefine.moduleType.HeFuHuoDong;
         menu.faceBookBtn.moduleType = HKModuleDefine.moduleType.FaceBook;
-        menu.grandEventBtn = null;
+        menu.grandEventBtn.moduleType = HKModuleDefine.moduleType.GrandEvent;
         // The divine weapon's module is the deity weapon button's.
         menu.shenBingBtn = null;
         menu.newVersionBtn = null;
+    }
+
+    /// <summary>
+    /// The function menu's "Other" tip (HKUIMenuWindowOtherTip, opened by otherBtn): each button's
+    /// module is the one its field's name names (the modules HKMenuWindowOtherTipRedManager lists).
+    /// </summary>
+    private static void OtherMenu()
+    {
+        HKUIMenuWindowOtherTip other = Prefab<HKUIMenuWindowOtherTip>();
+        other.btnHoly.moduleType = HKModuleDefine.moduleType.Holy;
+        other.xuetongBtn.moduleType = HKModuleDefine.moduleType.Xuetong;
+        other.faguanBtn.moduleType = HKModuleDefine.moduleType.Faguan;
+        other.btnHunQi.moduleType = HKModuleDefine.moduleType.SZCZ_HunQi;
+        other.btnMoXiang.moduleType = HKModuleDefine.moduleType.SZCZ_MoXiang;
+        other.btnShenDun.moduleType = HKModuleDefine.moduleType.SZCZ_ShenDun;
+        other.btnZhanQi.moduleType = HKModuleDefine.moduleType.SZCZ_ZhanQi;
+        other.JingPoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
+        other.RongluBtn.moduleType = HKModuleDefine.moduleType.Ronglu;
     }
 }

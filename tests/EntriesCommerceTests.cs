@@ -5,8 +5,9 @@ using UnityEngine;
 using Xunit;
 
 // The ways into the social, commerce, event, PvP and instance windows (P11-P16) through the
-// running game: a menu button's module (the event 1019 HKMenuWindow sends on its click), or the
-// parent window's button; then what the window asks the server and shows from its reply.
+// running game: a menu button's click (the host's), the module a hub card sends (the event 1019 a
+// menu click sends), or the parent window's button; then what the window asks the server and shows
+// from its reply.
 [Collection("data")]
 public class EntriesCommerceTests
 {
@@ -26,8 +27,20 @@ public class EntriesCommerceTests
         UICamera.Notify(button.gameObject, "OnClick", null);
     }
 
-    // A menu button's click as HKMenuWindow.OnMenuBtnClick hands it on.
-    private static void MenuClick(HKModuleDefine.moduleType module)
+    private static HKMenuWindow Menu
+    {
+        get { return Ui.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow); }
+    }
+
+    // The host's click on a button of the function menu.
+    private static void MenuClick(HKMenuButtonControl button)
+    {
+        Click(button);
+        Link.Frames(2);
+    }
+
+    // A module with no menu button (a hub's card): what a menu click hands on (HKMenuWindow.OnMenuBtnClick).
+    private static void ModuleClick(HKModuleDefine.moduleType module)
     {
         HKEventSystem.getInstance().broadcastEvent(1019, module);
         Link.Frames(2);
@@ -46,22 +59,24 @@ public class EntriesCommerceTests
     public void EachMenuModuleOpensItsWindowAndTheWindowsAskForTheirData()
     {
         InCity();
-        var plain = new Dictionary<HKModuleDefine.moduleType, HKUIDefine.WindowType>
+        var plain = new Dictionary<HKMenuButtonControl, HKUIDefine.WindowType>
         {
-            { HKModuleDefine.moduleType.GrowFund, HKUIDefine.WindowType.GrowFundWindow },
-            { HKModuleDefine.moduleType.DailyGiftWindow, HKUIDefine.WindowType.DailyGiftWindow },
-            { HKModuleDefine.moduleType.RankingList, HKUIDefine.WindowType.RankingListWindow },
-            { HKModuleDefine.moduleType.TanXian, HKUIDefine.WindowType.TanXianWindow },
-            { HKModuleDefine.moduleType.Dungeon, HKUIDefine.WindowType.DungeonWindow },
-            { HKModuleDefine.moduleType.JingJiChang, HKUIDefine.WindowType.JingJiChangWindow },
+            { Menu.btnGrowFund, HKUIDefine.WindowType.GrowFundWindow },
+            { Menu.btnDailyGift, HKUIDefine.WindowType.DailyGiftWindow },
+            { Menu.btnRingList, HKUIDefine.WindowType.RankingListWindow },
+            { Menu.btnTanXian, HKUIDefine.WindowType.TanXianWindow },
+            { Menu.btnDungeon, HKUIDefine.WindowType.DungeonWindow },
         };
         foreach (var entry in plain)
         {
             Assert.False(Ui.IsOpen(entry.Value));
             MenuClick(entry.Key);
-            Assert.True(Ui.IsOpen(entry.Value), entry.Key + " opened no " + entry.Value);
+            Assert.True(Ui.IsOpen(entry.Value), entry.Key.moduleType + " opened no " + entry.Value);
             Ui.CloseWindow(entry.Value);
         }
+        ModuleClick(HKModuleDefine.moduleType.JingJiChang);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.JingJiChangWindow));
+        Ui.CloseWindow(HKUIDefine.WindowType.JingJiChangWindow);
 
         // The windows that ask the server for what they show when they open.
         var asking = new Dictionary<HKModuleDefine.moduleType, (HKUIDefine.WindowType, int)>
@@ -73,7 +88,7 @@ public class EntriesCommerceTests
         foreach (var entry in asking)
         {
             Link.Clear();
-            MenuClick(entry.Key);
+            ModuleClick(entry.Key);
             Assert.True(Ui.IsOpen(entry.Value.Item1), entry.Key + " opened no " + entry.Value.Item1);
             Link.Expect(entry.Value.Item2);
             Ui.CloseWindow(entry.Value.Item1);
@@ -86,13 +101,13 @@ public class EntriesCommerceTests
         InCity();
         // The seven-day target: round 1, the third day, no targets yet.
         Link.Send(106804, 1, (byte)3, 600, (short)0);
-        MenuClick(HKModuleDefine.moduleType.SevenDayTarget);
+        MenuClick(Menu.btnSevenDayTarget);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.SevenDayTargetWindow));
         Ui.CloseWindow(HKUIDefine.WindowType.SevenDayTargetWindow);
 
         // The festival 94, its pack claimable, ten minutes left.
         Link.Send(110401, 94, (byte)1, (short)0, (short)0, true, 600);
-        MenuClick(HKModuleDefine.moduleType.GrandEvent);
+        MenuClick(Menu.grandEventBtn);
         HKUIGrandEventWindow festival = Ui.GetWindow<HKUIGrandEventWindow>(HKUIDefine.WindowType.ShengDianHuoDongWindow);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.ShengDianHuoDongWindow));
         Assert.Equal(new[] { "Lanterns", "Rockets", "Stars", "Board" }, new[] { festival.libao, festival.yanhua, festival.jifen, festival.chongbang }.Select(t => t.labelName.text));
@@ -111,11 +126,8 @@ public class EntriesCommerceTests
     {
         InCity();
         Link.Send(100701, new object[] { (short)1 }.Concat(Mail(511, false, "Reward")).Concat(new object[] { (byte)1 }).ToArray());
-        // The row template the mail window's prefab holds. Rows made before it (a test that opened
-        // the window earlier) keep theirs: the mail, the oldest, takes a row after them.
-        HKMailWindow window = Ui.GetWindow<HKMailWindow>(HKUIDefine.WindowType.MailWindow, true);
-        window.scrollContent.item = Resources.Load<HKMailItem>("HKUI/Item/HKMailItem");
-        MenuClick(HKModuleDefine.moduleType.Mail);
+        MenuClick(Menu.mailBtn);
+        HKMailWindow window = Ui.GetWindow<HKMailWindow>(HKUIDefine.WindowType.MailWindow);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.MailWindow));
         Assert.False(window.mailInfo.gameObject.activeSelf);
 
@@ -134,7 +146,7 @@ public class EntriesCommerceTests
     public void J086_TheSignInTabShowsTheMonthsDaysSignedAndSignsTodayIn()
     {
         InCity();
-        MenuClick(HKModuleDefine.moduleType.Signin);
+        MenuClick(Menu.btnWeal);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.WealWindow));
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.SignInWindow));
         HKUISignInWindow window = Ui.GetWindow<HKUISignInWindow>(HKUIDefine.WindowType.SignInWindow);
@@ -170,15 +182,11 @@ public class EntriesCommerceTests
     public void J078_TheExplorationHubsShopListsTheServersGoodsAndABuyAsksTheServer()
     {
         InCity();
-        // The shop's tabs open their shop, as the shop window's prefab wires its toggles.
-        HKJingJiChangShopWindow shop = Ui.GetWindow<HKJingJiChangShopWindow>(HKUIDefine.WindowType.JingJiChangShopWindow, true);
-        EventDelegate.Add(shop.leftMenuList[0].GetComponent<UIToggle>().onChange, shop.OnOpenShop0);
-        EventDelegate.Add(shop.leftMenuList[1].GetComponent<UIToggle>().onChange, shop.OnOpenShop1);
-        EventDelegate.Add(shop.leftMenuList[2].GetComponent<UIToggle>().onChange, shop.OnOpenShop2);
-        MenuClick(HKModuleDefine.moduleType.TanXian);
+        MenuClick(Menu.btnTanXian);
         HKMiJingTanXianWindow hub = Ui.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
         Link.Frames(1);
         Click(hub.btn_Shop);
+        HKJingJiChangShopWindow shop = Ui.GetWindow<HKJingJiChangShopWindow>(HKUIDefine.WindowType.JingJiChangShopWindow);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.JingJiChangShopWindow));
 
         Link.Request ask = Link.Expect(101805);
@@ -212,7 +220,7 @@ public class EntriesCommerceTests
         HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
         int money = recharge.hasRechargeMoney;
         int bought = recharge.hasBuyID.Count;
-        MenuClick(HKModuleDefine.moduleType.Recharge);
+        MenuClick(Menu.btnRecharg);
         HKUIRechargeWindow window = Ui.GetWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.RechargeWindow));
         HKRechargeItem offer = window.grid.GetComponentsInChildren<HKRechargeItem>().First(i => i.myData != null && i.myData.id == 602);

@@ -5,9 +5,10 @@ using UnityEngine;
 using Xunit;
 
 // The ways into the item, role growth and mercenary windows (J024-J065) through the running game:
-// the HUD's head icon, the module a menu button sends (event 1019, as HKMenuWindow and the Other
-// menu send it), the parent window's button; then the window's own steps, the requests read at the
-// server end and the replies sent back.
+// the HUD's head icon, the buttons of the function menu and its Other menu (the host's clicks), the
+// module a button with no field of its own sends (event 1019, as the menus send it), the parent
+// window's button; then the window's own steps, the requests read at the server end and the replies
+// sent back.
 [Collection("data")]
 public class EntriesGrowthTests
 {
@@ -26,7 +27,15 @@ public class EntriesGrowthTests
         JoinRows.Row(c, "equip_postion_inlay_ext", "id", 2, "count_level", 10);
         JoinRows.Row(c, "item_model", "id", Spear, "name_i18n", "Sun Spear");
         JoinRows.Row(c, "weapon", "id", SpearWeapon, "item_id", Spear, "item_model_id", SpearModel);
-        JoinRows.Row(c, "mercen_model", "mercen_id", Ranger, "grade", 0, "mercen_name_i18n", "Ranger", "halo", DawnHalo, "avatarid", "M_Ranger", "mercen_audio", "");
+        JoinRows.Row(c, "mercen_model", "mercen_id", Ranger, "grade", 0, "mercen_name_i18n", "Ranger", "halo", DawnHalo, "avatarid", "M_Ranger", "mercen_audio", "", "chip_num", 10);
+        // What a mercenary's row in the list shows: its power (resonance level 1; the stats' power
+        // weights, 0 here) and the output of that power.
+        JoinRows.Row(c, "mercen_resonance", "id", 1, "resonance_percent", 0);
+        foreach (int property in new[] { 1, 7, 8, 9, 10, 11, 12 })
+        {
+            JoinRows.Row(c, "power_config", "property_id", property, "exchange_value", 0);
+        }
+        JoinRows.Row(c, "dungeon_mercen_output", "id", 1, "min_power", 0, "max_power", int.MaxValue, "output1", 5);
         JoinRows.Row(c, "item_model", "id", Fragment, "name_i18n", "Universal Fragment", "kind", (int)HKItemDefine.kind_universalFragments,
             "is_tanchuang", (int)HKItemQuickDefine.ItemQuickType.UseItem, "kind_param", ItemRows.Potion + "|2#" + ItemRows.Ore + "|5");
         JoinRows.Row(c, "mercen_halo", "halo_id", DawnHalo, "halo_level", 1, "halo_name_i18n", "Aura of Dawn", "icon", "halo_71");
@@ -52,6 +61,18 @@ public class EntriesGrowthTests
     private static void MenuClick(HKModuleDefine.moduleType _module)
     {
         HKEventSystem.getInstance().broadcastEvent(1019, _module);
+        Link.Frames(2);
+    }
+
+    private static HKMenuWindow Menu
+    {
+        get { return Manager.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow, false); }
+    }
+
+    /// <summary>The host's click on a menu button.</summary>
+    private static void MenuClick(HKMenuButtonControl _button)
+    {
+        Click(_button);
         Link.Frames(2);
     }
 
@@ -81,15 +102,34 @@ public class EntriesGrowthTests
     public void TheBagAndTheGrowthModulesOfTheMenusOpenTheirWindows()
     {
         InCity();
+        MenuClick(Menu.btnBag);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.BagWindow));
+        Manager.CloseWindow(HKUIDefine.WindowType.BagWindow);
+
+        // The Other menu's bloodline, crown and furnace buttons.
+        var others = new[]
+        {
+            (HKUIDefine.WindowType.XuetongWindow, (System.Func<HKUIMenuWindowOtherTip, HKMenuButtonControl>)(o => o.xuetongBtn)),
+            (HKUIDefine.WindowType.FaguanWindow, o => o.faguanBtn),
+            (HKUIDefine.WindowType.RongLuWindow, o => o.RongluBtn),
+        };
+        foreach (var m in others)
+        {
+            MenuClick(Menu.otherBtn);
+            HKUIMenuWindowOtherTip other = Manager.GetWindow<HKUIMenuWindowOtherTip>(HKUIDefine.WindowType.MenuWindowOtherTip, false);
+            Assert.True(Manager.IsOpen(HKUIDefine.WindowType.MenuWindowOtherTip));
+            MenuClick(m.Item2(other));
+            Assert.True(Manager.IsOpen(m.Item1), m.Item2(other).moduleType + " opens " + m.Item1);
+            Manager.CloseWindow(m.Item1);
+            Manager.CloseWindow(HKUIDefine.WindowType.MenuWindowOtherTip);
+        }
+
+        // Modules no menu button of their own names: the equip window's, and the recruit and
+        // level-up modules, which open what the code opens for them: the mercenary altar and the
+        // mercenary window.
         var modules = new[]
         {
-            (HKModuleDefine.moduleType.Bag, HKUIDefine.WindowType.BagWindow),
             (HKModuleDefine.moduleType.EquipDress, HKUIDefine.WindowType.EquipWindow),
-            (HKModuleDefine.moduleType.Xuetong, HKUIDefine.WindowType.XuetongWindow),
-            (HKModuleDefine.moduleType.Faguan, HKUIDefine.WindowType.FaguanWindow),
-            (HKModuleDefine.moduleType.Ronglu, HKUIDefine.WindowType.RongLuWindow),
-            // The recruit and level-up modules open what the code opens for them: the mercenary
-            // altar and the mercenary window.
             (HKModuleDefine.moduleType.NormalZhaoMu, HKUIDefine.WindowType.DestinyWindow),
             (HKModuleDefine.moduleType.MercenUpLevel, HKUIDefine.WindowType.MercenWindow),
         };
@@ -105,7 +145,7 @@ public class EntriesGrowthTests
     public void TheForgeOpensOnItsStarUpTabAndATabShowsItsView()
     {
         InCity();
-        MenuClick(HKModuleDefine.moduleType.Forge_Strengthen);
+        MenuClick(Menu.btnDuanzao);
         HKForgeWindow forge = Manager.GetWindow<HKForgeWindow>(HKUIDefine.WindowType.ForgeWindow, false);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.ForgeWindow));
         Assert.Same(forge.menuItemShengXing, forge.currTabItem);
@@ -146,7 +186,7 @@ public class EntriesGrowthTests
         HKHeroL hero = InCity();
         HKSingletonInst<HKShenBingManager>.GetInstance().ShenBingHasDic.Clear();
         Link.Clear();
-        MenuClick(HKModuleDefine.moduleType.DeityWeapon);
+        MenuClick(Menu.btnDeityWeapon);
         DeityWeaponWindow window = Manager.GetWindow<DeityWeaponWindow>(HKUIDefine.WindowType.DeityWeaponWindow, false);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.DeityWeaponWindow));
         Link.Expect(106101);
@@ -233,10 +273,9 @@ public class EntriesGrowthTests
         List<object> data = window.mercensList.m_wrap.GetDataList();
         HKUIMercensListItemModel ranger = data.Cast<HKUIMercensListItemModel>().Single(d => d.mercenData.mercen_id == Ranger);
         Assert.True(ranger.IsGet);
-        // What a click on the Ranger's row does (HKUIMercensList.OnItemClick): the list's rows are
-        // its prefab's HKUIMercensListItem, which no one hands in yet.
-        netData.currMercensListItemData = ranger;
-        window.ShowMercenDetailinfo();
+        HKUIMercensListItem row = window.mercensList.m_wrap.getItemList().OfType<HKUIMercensListItem>().Single(r => r.currModel == ranger);
+        Click(row);
+        Assert.Same(ranger, netData.currMercensListItemData);
 
         UICamera.Notify(window.mercen3dModelUI.spriteHalo.gameObject, "OnClick", null);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.MercenHaloWindow));

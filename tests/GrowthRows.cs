@@ -29,8 +29,8 @@ public static class GrowthRows
         JoinRows.Row(c, "turned_jinsheng", "id", 500, "name_i18n", "Rime", "grade", 1, "stage_pro", "1#10&2#20", "power", 40);
         JoinRows.Row(c, "turned_open_conditions", "id", 1, "open_item_id", 8111, "open_item_num", 5);
         JoinRows.Row(c, "turned_open_conditions", "id", 5, "open_item_id", 8112, "open_item_num", 4);
-        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer");
+        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer", "chip_num", 10);
         JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 1, "mercen_name_i18n", "Archer");
-        JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight");
+        JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight", "chip_num", 10);
     }
 }

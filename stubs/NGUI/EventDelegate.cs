@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+// Serialized as NGUI serializes it: the target and the method's name, so a prefab's wiring goes with its copies
+// (Instantiate points the target at the copy's own component); the bound callback is not serialized.
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
@@ -14,15 +17,24 @@ public class EventDelegate
 	}
 
 	public bool oneShot;
-	Callback mCallback;
+	[SerializeField] MonoBehaviour mTarget;
+	[SerializeField] string mMethodName;
+	[System.NonSerialized] Callback mCallback;
 
 	public EventDelegate() { }
-	public EventDelegate(Callback call) { mCallback = call; }
+	public EventDelegate(Callback call)
+	{
+		mCallback = call;
+		mTarget = call != null ? call.Target as MonoBehaviour : null;
+		mMethodName = mTarget != null ? call.Method.Name : null;
+	}
 
 	// Binds to the target's method of that name taking no arguments (an unknown name leaves it invalid).
 	public void Set(MonoBehaviour target, string methodName)
 	{
 		mCallback = null;
+		mTarget = target;
+		mMethodName = methodName;
 		if (target == null || string.IsNullOrEmpty(methodName)) return;
 		const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 		for (System.Type t = target.GetType(); t != null && mCallback == null; t = t.BaseType)
@@ -33,16 +45,27 @@ public class EventDelegate
 		}
 	}
 
-	public bool isValid { get { return mCallback != null; } }
+	public bool isValid { get { Bind(); return mCallback != null; } }
+
+	// A copy holds the target and the name only: it binds on first use.
+	void Bind()
+	{
+		if (mCallback == null && mTarget != null) Set(mTarget, mMethodName);
+	}
 
 	public bool Execute()
 	{
+		Bind();
 		if (mCallback == null) return false;
 		mCallback();
 		return true;
 	}
 
-	bool Matches(Callback call) { return mCallback != null && mCallback.Equals(call); }
+	bool Matches(Callback call)
+	{
+		Bind();
+		return mCallback != null && mCallback.Equals(call);
+	}
 
 	// Runs every delegate of the list; one-shot ones are removed after they ran.
 	public static void Execute(List<EventDelegate> list)
