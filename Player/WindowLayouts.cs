@@ -22,6 +22,56 @@ public static class WindowLayouts
         PvpShop();
         Mail();
         Mercenaries();
+        ListRows();
+        Tabs();
+    }
+
+    /// <summary>
+    /// The tabs of windows on a player's way whose code counts them or tells them apart by what only
+    /// the prefab holds: the skill window's two (skills, talents: its red dots index 0 and 1), the
+    /// quest list's three (its tab switch reads their objects' names; it names them Main, Sub and
+    /// Bounty), the growth fund's two and the seven-day target's seven days and four pages (the
+    /// counts their code checks).
+    /// </summary>
+    private static void Tabs()
+    {
+        HKSkillLayerWindowManager skills = Prefab<HKSkillLayerWindowManager>();
+        skills.m_menuLit.RemoveRange(2, skills.m_menuLit.Count - 2);
+        skills.m_menuLit[0].moduleType = HKModuleDefine.moduleType.Skill;
+        skills.m_menuLit[1].moduleType = HKModuleDefine.moduleType.BeiDongSkillUpgrade;
+        HKAllTaskListWindow quests = Prefab<HKAllTaskListWindow>();
+        quests.m_menuLit.RemoveRange(3, quests.m_menuLit.Count - 3);
+        quests.m_menuLit[0].gameObject.name = "1_Button_Main";
+        quests.m_menuLit[1].gameObject.name = "2_Button_Branch";
+        quests.m_menuLit[2].gameObject.name = "3_Button_XuanShang";
+        GameCoreLib.HKUIGrowFundWindow fund = Prefab<GameCoreLib.HKUIGrowFundWindow>();
+        fund.leftTabItems.RemoveRange(2, fund.leftTabItems.Count - 2);
+        HKUISevenDayTargetWindow target = Prefab<HKUISevenDayTargetWindow>();
+        target.bottomTabList.RemoveRange(7, target.bottomTabList.Count - 7);
+        target.topTabList.RemoveRange(4, target.topTabList.Count - 4);
+    }
+
+    /// <summary>
+    /// The rows of the lists that the windows on a player's way fill, each its prefab's item (a blank
+    /// list holds a plain BaseListItem, which the windows' row clicks and casts can't use).
+    /// </summary>
+    private static void ListRows()
+    {
+        HKUIRankSevenWindow rankSeven = Prefab<HKUIRankSevenWindow>();
+        rankSeven.menuContent.item = Row<XLuaTest.HKUIRankSevenMenuItem>();
+        rankSeven.rewardContent.item = Row<XLuaTest.HKUIRankSevenRewardItem>();
+        Prefab<HKTitleListWindow>().m_advenList.item = Row<HKTitleItemObject>();
+        Prefab<HKFriendsListWindow>().myFriendUI.scrollContent.item = Row<HKFriendItem>();
+        Prefab<HKGuildMercenDonationWindow>().m_wrap.item = Row<HKGuildMercenDonationItem>();
+        HKUITeamListWindow teams = Prefab<HKUITeamListWindow>();
+        teams.m_wrapList.item = Row<HKUITeamListItem>();
+        teams.teamTargetTip.m_wrapLeft.item = Row<HKUITeamTargetTypeItem>();
+        Prefab<HKUIRuinsTaskWindow>().m_wrap.item = Row<HKUIRuinsTaskItem>();
+        Prefab<HKUIWealFightPowerGiftView>().powerViewModel.powerContent.item = Row<HKUIWealPowerUpLevelItem>();
+        // The rift tip's kill log panel is its own kind of panel (HKUIRiftWinTip casts it).
+        HKUIRiftKilledLogTip killedLog = Resources.Load<HKUIRiftKilledLogTip>("HKUI/Item/HKUIRiftKilledLogTip");
+        killedLog.m_wrap.item = Row<HKUIRiftKilledLogTipItem>();
+        Prefab<HKUIRiftWinTip>().killedLogTip = killedLog;
     }
 
     /// <summary>

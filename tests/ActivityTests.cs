@@ -75,9 +75,6 @@ public class ActivityTests
             new table_server_open_rank_reward { id = 7201, activity_rank_id = 72, rank_min = 1, rank_max = 1 },
             new table_server_open_rank_reward { id = 7202, activity_rank_id = 72, rank_min = 2, rank_max = 3 },
         };
-        HKUIRankSevenWindow shell = Manager.GetWindow<HKUIRankSevenWindow>(HKUIDefine.WindowType.RankSevenWindow, true);
-        shell.menuContent.item = Resources.Load<HKUIRankSevenMenuItem>("HKUI/Item/HKUIRankSevenMenuItem");
-        shell.rewardContent.item = Resources.Load<HKUIRankSevenRewardItem>("HKUI/Item/HKUIRankSevenRewardItem");
         Link.Clear();
         HKUIRankSevenWindow window = Manager.OpenWindow<HKUIRankSevenWindow>(HKUIDefine.WindowType.RankSevenWindow);
         Assert.Equal(72, Link.Expect(108502).ReadInt());

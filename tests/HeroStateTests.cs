@@ -63,10 +63,7 @@ public class HeroStateTests
         Assert.Equal(30, Hero.BindDiamond);
         Assert.Equal(2, HKSingletonMonoBehaviour<HKPeeragDataManager>.GetInstance().CurrLevel);
 
-        // The hot mall (its one tab here), whose bar shows the diamonds.
-        HKUIMallWindow prefab = Resources.Load<HKUIMallWindow>("HKUI/Prefab/HKUIMallWindow");
-        prefab.menuItems.RemoveRange(1, prefab.menuItems.Count - 1);
-        prefab.menuItems[0].mallType = HKMallDefine.MallType.hot;
+        // The hot mall (its first tab), whose bar shows the diamonds.
         CommonTools.OpenMall(HKMallDefine.MallType.hot);
         HKUIMallWindow window = Ui.GetWindow<HKUIMallWindow>(HKUIDefine.WindowType.MallWindow);
         window.SelectTab(window.menuItems[0]);
@@ -113,12 +110,9 @@ public class HeroStateTests
         Ui.CloseWindow(HKUIDefine.WindowType.SkillOpenWin);
         Link.Send(100140, Properties(HKPropertyType.技能点, 3, HKPropertyType.金币, 500));
 
-        // The window's tabs, as its prefab has them: the skills, then the talents.
-        HKSkillLayerWindowManager prefab = Ui.GetWindow<HKSkillLayerWindowManager>(HKUIDefine.WindowType.SkillWindow, true);
-        prefab.m_menuLit[0].moduleType = HKModuleDefine.moduleType.Skill;
-        prefab.m_menuLit[1].moduleType = HKModuleDefine.moduleType.BeiDongSkillUpgrade;
         // The menu's skill button.
-        HKEventSystem.getInstance().broadcastEvent(1019, HKModuleDefine.moduleType.Skill);
+        Click(Ui.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnSkill);
+        Link.Frames(2);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.SkillWindow));
         HKSkillLayerWindowManager window = Ui.GetWindow<HKSkillLayerWindowManager>(HKUIDefine.WindowType.SkillWindow);
         HKSpellLayer layer = window.m_SpellLayer.GetComponent<HKSpellLayer>();
@@ -137,8 +131,6 @@ public class HeroStateTests
     public void J054_TheTitleListShowsTheTitlesTheServerSaysTheHeroHolds()
     {
         InCity();
-        // The list's row, as the window's prefab has it.
-        Ui.GetWindow<HKTitleListWindow>(HKUIDefine.WindowType.TitleListWindow, true).m_advenList.item = Resources.Load<HKTitleItemObject>("HKUI/Item/HKTitleItemObject");
         HKRoleInfoWindow role = Ui.OpenWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
         Click(role.menuItemTitle);
         Link.Expect(103501);

@@ -192,9 +192,6 @@ public class HudTests
     {
         RunningGame.InCity();
         HKAllTaskListWindow list = UI.GetWindow<HKAllTaskListWindow>(HKUIDefine.WindowType.TaskListWindow, true);
-        // The tabs are told apart by their objects' names in the window's prefab.
-        list.m_menuLit[0].gameObject.name = "1_Button_Main";
-        list.m_menuLit[1].gameObject.name = "2_Button_Branch";
         HKModulesOpenWindowManager jumps = HKSingletonMonoBehaviour<HKModulesOpenWindowManager>.GetInstance();
         jumps.JumpToModulesById((int)HKModuleDefine.moduleType.Task_Branch);
         Assert.False(UI.IsOpen(HKUIDefine.WindowType.TaskListWindow));

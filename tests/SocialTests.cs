@@ -68,8 +68,6 @@ public class SocialTests
     {
         InCity();
         HKFriendsListWindow window = Ui.OpenWindow<HKFriendsListWindow>(HKUIDefine.WindowType.FriendsListsWindow);
-        // The list's row template (a prefab reference a blank prefab can't know).
-        window.myFriendUI.scrollContent.item = Resources.Load<HKFriendItem>("HKUI/Prefab/HKFriendItem");
         Assert.Equal(1, Link.Expect(103701).ReadByte());
         Link.Send(103701, Concat(new object[] { (byte)1, (byte)2 }, Player(11, "Ann", 30, 900L, true), Player(12, "Bo", 20, 500L, false)));
 
@@ -169,9 +167,6 @@ public class SocialTests
     public void J076_ASoulIsDonatedOnlyOnceTheHeroHoldsIt()
     {
         InCity();
-        // The list's row template (a prefab reference a blank prefab can't know).
-        HKGuildMercenDonationWindow prefab = Resources.Load<HKGuildMercenDonationWindow>("HKUI/Prefab/HKGuildMercenDonationWindow");
-        prefab.m_wrap.item = Resources.Load<HKGuildMercenDonationItem>("HKUI/Prefab/HKGuildMercenDonationItem");
         HKGuildMercenDonationWindow window = Ui.OpenWindow<HKGuildMercenDonationWindow>(HKUIDefine.WindowType.GuildMercenDonationWindow);
         Link.Expect(104301);
         Link.Send(104301, Concat(new object[] { 0, 2, 2 }, SoulRequest(41, 900, "Bo", 3001), SoulRequest(42, 901, "Cy", 3002)));
@@ -194,6 +189,8 @@ public class SocialTests
         Click(row.btnDonation);
         Assert.Equal(41, Link.Expect(104304).ReadInt());
         Ui.CloseWindow(HKUIDefine.WindowType.GuildMercenDonationWindow);
+        // The soul goes again (its mercenary 7 has no row: a later menu's red dot would look it up).
+        Link.Send(103802, (short)1, 3001, 7, 0);
     }
 
     [Fact]

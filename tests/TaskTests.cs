@@ -49,9 +49,6 @@ public class TaskTests
         RunningGame.InCity();
         SendTasks(3002, 0, 0, 3003, 2, 0, 3001, 1, 3);
         HKAllTaskListWindow window = UI.OpenWindow<HKAllTaskListWindow>(HKUIDefine.WindowType.TaskListWindow);
-        // The tabs are told apart by their objects' names in the window's prefab.
-        window.m_menuLit[0].gameObject.name = "1_Button_Main";
-        window.m_menuLit[1].gameObject.name = "2_Button_Branch";
         window.OpenMenuItem(0);
         Link.Frames(2);
         HKAllTaskListItem[] rows = window.m_taskItemTable.GetComponentsInChildren<HKAllTaskListItem>();

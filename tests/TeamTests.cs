@@ -42,20 +42,12 @@ public class TeamTests
         return all.ToArray();
     }
 
-    // A list's row as its prefab holds it (the blank list holds a plain BaseListItem).
-    private static T Row<T>() where T : BaseListItem
-    {
-        return Resources.Load<T>("HKUI/Item/" + typeof(T).Name);
-    }
-
     [Fact]
     public void TheTeamListPicksATargetListsItsTeamsAndJoinsOne()
     {
         InCity();
         Teams.ExitTeam();
         HKUITeamListWindow list = Manager.OpenWindow<HKUITeamListWindow>(HKUIDefine.WindowType.TeamListWindow);
-        list.m_wrapList.item = Row<HKUITeamListItem>();
-        list.teamTargetTip.m_wrapLeft.item = Row<HKUITeamTargetTypeItem>();
         Link.Clear();
         UICamera.Notify(list.btnTarget.gameObject, "OnClick", null);
         // The picker selects its default kind (the rift) on the frame after it lists the kinds.
@@ -131,7 +123,6 @@ public class TeamTests
         InCity();
         Link.Clear();
         HKUIRuinsTaskWindow window = Manager.OpenWindow<HKUIRuinsTaskWindow>(HKUIDefine.WindowType.RuinsTaskWindow);
-        window.m_wrap.item = Row<HKUIRuinsTaskItem>();
         Assert.Equal(1, Link.Expect(106202).ReadByte());
 
         // Task 6202 has 1 of 3 kills, task 6201 all 5: the reached one comes first.
@@ -312,10 +303,7 @@ public class TeamTests
     {
         InCity();
         HKUIRiftWinTip tip = Manager.OpenWindow<HKUIRiftWinTip>(HKUIDefine.WindowType.RiftWinTip);
-        // The kill log panel as the prefab holds it (the blank one is the base panel).
-        HKUIRiftKilledLogTip log = Resources.Load<HKUIRiftKilledLogTip>("HKUI/Item/HKUIRiftKilledLogTip");
-        log.m_wrap.item = Row<HKUIRiftKilledLogTipItem>();
-        tip.killedLogTip = log;
+        HKUIRiftKilledLogTip log = (HKUIRiftKilledLogTip)tip.killedLogTip;
         Link.Clear();
         tip.SetData(HKRiftDefine.RiftType.RiftNobleWin, HKRiftDefine.RiftWinTipType.killedLogTip, 3101);
         Assert.Equal(3101, Link.Expect(107104).ReadInt());

@@ -51,7 +51,6 @@ public class WelfareTests
         HKWealPowerUpLevelDataManager gifts = HKSingletonMonoBehaviour<HKWealPowerUpLevelDataManager>.GetInstance();
         gifts.InitPowerUpllevelData(new table_wel_power_uplevel { id = 8601, type = 1, value = power + 1000, name_i18n = "Far" });
         gifts.InitPowerUpllevelData(new table_wel_power_uplevel { id = 8602, type = 1, value = power, name_i18n = "Near" });
-        Manager.GetWindow<HKUIWealFightPowerGiftView>(HKUIDefine.WindowType.FightPowerGiftView, true).powerViewModel.powerContent.item = Resources.Load<HKUIWealPowerUpLevelItem>("HKUI/Item/HKUIWealPowerUpLevelItem");
         Link.Send(106505, (byte)1, (short)0);
         HKUIWealFightPowerGiftView view = Manager.OpenWindow<HKUIWealFightPowerGiftView>(HKUIDefine.WindowType.FightPowerGiftView);
         Link.Frames(1);
@@ -150,8 +149,6 @@ public class WelfareTests
         HKGrowFundDataManager fund = HKSingletonMonoBehaviour<HKGrowFundDataManager>.GetInstance();
         fund.LoadGrowFundTableDeal(new table_growth_fund { id = 8911, level = 1, reward_diamond = 100 });
         fund.LoadGrowFundTableDeal(new table_growth_fund { id = 8912, level = 999, reward_diamond = 300 });
-        List<HKUISevenDayTargetTabItem> tabs = Manager.GetWindow<GameCoreLib.HKUIGrowFundWindow>(HKUIDefine.WindowType.GrowFundWindow, true).leftTabItems;
-        tabs.RemoveRange(2, tabs.Count - 2);
         Link.Send(104701, true, 7, "2019-8-9", "2019-8-22");
         GameCoreLib.HKUIGrowFundWindow window = Manager.OpenWindow<GameCoreLib.HKUIGrowFundWindow>(HKUIDefine.WindowType.GrowFundWindow);
         Link.Frames(1);
@@ -185,9 +182,6 @@ public class WelfareTests
         HKSevenDayTargetDataManager targets = HKSingletonMonoBehaviour<HKSevenDayTargetDataManager>.GetInstance();
         targets.LoadSevenDayAimDataDeal(new table_sevenday_aim { id = 8811, round = 6, day_create = 1, page_lable_type = 1, type_params = "5", aim_desc_i18n = "Kill" });
         targets.LoadSevenDayAimDataDeal(new table_sevenday_aim { id = 8812, round = 6, day_create = 1, page_lable_type = 1, type_params = "3", aim_desc_i18n = "Win" });
-        HKUISevenDayTargetWindow shell = Manager.GetWindow<HKUISevenDayTargetWindow>(HKUIDefine.WindowType.SevenDayTargetWindow, true);
-        shell.bottomTabList.RemoveRange(7, shell.bottomTabList.Count - 7);
-        shell.topTabList.RemoveRange(4, shell.topTabList.Count - 4);
         Link.Send(106804, 6, (byte)1, 600, (short)2, 8811, (byte)0, 2, 8812, (byte)1, 3);
         HKUISevenDayTargetWindow window = Manager.OpenWindow<HKUISevenDayTargetWindow>(HKUIDefine.WindowType.SevenDayTargetWindow);
         Link.Frames(1);
