@@ -13,11 +13,96 @@ public static class WindowLayouts
     public static void Provide()
     {
         Menu();
+        OtherMenu();
         Mall();
         RoleList();
         CreateRole();
         Battlefield();
         FightHud();
+        PvpShop();
+        Mail();
+        Mercenaries();
+        ListRows();
+        Tabs();
+    }
+
+    /// <summary>
+    /// The tabs of windows on a player's way whose code counts them or tells them apart by what only
+    /// the prefab holds: the skill window's two (skills, talents: its red dots index 0 and 1), the
+    /// quest list's three (its tab switch reads their objects' names; it names them Main, Sub and
+    /// Bounty), the growth fund's two and the seven-day target's seven days and four pages (the
+    /// counts their code checks).
+    /// </summary>
+    private static void Tabs()
+    {
+        HKSkillLayerWindowManager skills = Prefab<HKSkillLayerWindowManager>();
+        skills.m_menuLit.RemoveRange(2, skills.m_menuLit.Count - 2);
+        skills.m_menuLit[0].moduleType = HKModuleDefine.moduleType.Skill;
+        skills.m_menuLit[1].moduleType = HKModuleDefine.moduleType.BeiDongSkillUpgrade;
+        HKAllTaskListWindow quests = Prefab<HKAllTaskListWindow>();
+        quests.m_menuLit.RemoveRange(3, quests.m_menuLit.Count - 3);
+        quests.m_menuLit[0].gameObject.name = "1_Button_Main";
+        quests.m_menuLit[1].gameObject.name = "2_Button_Branch";
+        quests.m_menuLit[2].gameObject.name = "3_Button_XuanShang";
+        GameCoreLib.HKUIGrowFundWindow fund = Prefab<GameCoreLib.HKUIGrowFundWindow>();
+        fund.leftTabItems.RemoveRange(2, fund.leftTabItems.Count - 2);
+        HKUISevenDayTargetWindow target = Prefab<HKUISevenDayTargetWindow>();
+        target.bottomTabList.RemoveRange(7, target.bottomTabList.Count - 7);
+        target.topTabList.RemoveRange(4, target.topTabList.Count - 4);
+    }
+
+    /// <summary>
+    /// The rows of the lists that the windows on a player's way fill, each its prefab's item (a blank
+    /// list holds a plain BaseListItem, which the windows' row clicks and casts can't use).
+    /// </summary>
+    private static void ListRows()
+    {
+        HKUIRankSevenWindow rankSeven = Prefab<HKUIRankSevenWindow>();
+        rankSeven.menuContent.item = Row<XLuaTest.HKUIRankSevenMenuItem>();
+        rankSeven.rewardContent.item = Row<XLuaTest.HKUIRankSevenRewardItem>();
+        Prefab<HKTitleListWindow>().m_advenList.item = Row<HKTitleItemObject>();
+        Prefab<HKFriendsListWindow>().myFriendUI.scrollContent.item = Row<HKFriendItem>();
+        Prefab<HKGuildMercenDonationWindow>().m_wrap.item = Row<HKGuildMercenDonationItem>();
+        HKUITeamListWindow teams = Prefab<HKUITeamListWindow>();
+        teams.m_wrapList.item = Row<HKUITeamListItem>();
+        teams.teamTargetTip.m_wrapLeft.item = Row<HKUITeamTargetTypeItem>();
+        Prefab<HKUIRuinsTaskWindow>().m_wrap.item = Row<HKUIRuinsTaskItem>();
+        Prefab<HKUIWealFightPowerGiftView>().powerViewModel.powerContent.item = Row<HKUIWealPowerUpLevelItem>();
+        // The rift tip's kill log panel is its own kind of panel (HKUIRiftWinTip casts it).
+        HKUIRiftKilledLogTip killedLog = Resources.Load<HKUIRiftKilledLogTip>("HKUI/Item/HKUIRiftKilledLogTip");
+        killedLog.m_wrap.item = Row<HKUIRiftKilledLogTipItem>();
+        Prefab<HKUIRiftWinTip>().killedLogTip = killedLog;
+    }
+
+    /// <summary>
+    /// The PvP shop's three class tabs (human, assassin, mowu): each toggle opens its shop on
+    /// change, as the shop's prefab wires them (the window only sets the tab's value).
+    /// </summary>
+    private static void PvpShop()
+    {
+        HKJingJiChangShopWindow window = Prefab<HKJingJiChangShopWindow>();
+        Array.Resize(ref window.leftMenuList, 3);
+        EventDelegate.Add(window.leftMenuList[0].GetComponent<UIToggle>().onChange, window.OnOpenShop0);
+        EventDelegate.Add(window.leftMenuList[1].GetComponent<UIToggle>().onChange, window.OnOpenShop1);
+        EventDelegate.Add(window.leftMenuList[2].GetComponent<UIToggle>().onChange, window.OnOpenShop2);
+    }
+
+    /// <summary>The mail list's row, a mail item (HKMailWindow.OnBaseItemClick reads it as one).</summary>
+    private static void Mail()
+    {
+        Prefab<HKMailWindow>().scrollContent.item = Row<HKMailItem>();
+    }
+
+    /// <summary>The mercenary list's row (HKUIMercensList.OnItemClick reads it as a mercenary's row).</summary>
+    private static void Mercenaries()
+    {
+        Prefab<HKUIMercenWindowManager>().mercensList.m_wrap.item = Row<HKUIMercensListItem>();
+    }
+
+    /// <summary>A list's row prefab: the engine's placeholder of that item.</summary>
+    private static T Row<T>() where T : BaseListItem
+    {
+        return Resources.Load<T>("HKUI/Item/" + typeof(T).Name);
     }
 
     /// <summary>
@@ -122,7 +207,8 @@ public static class WindowLayouts
     private static void Menu()
     {
         HKMenuWindow menu = Prefab<HKMenuWindow>();
-        menu.btnBag = null;
+        // Bag, SevenDayTarget, GrandEvent and Mail are guessed members, named for these buttons.
+        menu.btnBag.moduleType = HKModuleDefine.moduleType.Bag;
         menu.btnSkill.moduleType = HKModuleDefine.moduleType.Skill;
         menu.btnDuanzao.moduleType = HKModuleDefine.moduleType.EquipForge;
         menu.btnMercen.moduleType = HKModuleDefine.moduleType.Mercen;
@@ -140,14 +226,15 @@ public static class WindowLayouts
         menu.btnMall.moduleType = HKModuleDefine.moduleType.Mall;
         menu.btnJiTan.moduleType = HKModuleDefine.moduleType.JiTan;
         menu.btnRecharg.moduleType = HKModuleDefine.moduleType.Recharge;
-        menu.btnRingList = null;
+        // The ranking list's button (no other button or module names the ranking list).
+        menu.btnRingList.moduleType = HKModuleDefine.moduleType.RankingList;
         menu.btnTomorrowReceive.moduleType = HKModuleDefine.moduleType.TomorrowReceive;
         menu.btnDeityWeapon.moduleType = HKModuleDefine.moduleType.DeityWeapon;
         // The weal window is Signin's (HKModulesOpenWindowManager.Go2Sign).
         menu.btnWeal.moduleType = HKModuleDefine.moduleType.Signin;
         // The activity window is LiveNess's (HKModulesOpenWindowManager.Go2LiveNess).
         menu.activeBtn.moduleType = HKModuleDefine.moduleType.LiveNess;
-        menu.btnSevenDayTarget = null;
+        menu.btnSevenDayTarget.moduleType = HKModuleDefine.moduleType.SevenDayTarget;
         menu.btnGrowFund.moduleType = HKModuleDefine.moduleType.GrowFund;
         menu.btnPreviewFunction.moduleType = HKModuleDefine.moduleType.PreviewFunction;
         menu.btnSeason.moduleType = HKModuleDefine.moduleType.SeasonArrangement;
@@ -157,7 +244,7 @@ public static class WindowLayouts
         menu.btnFirstRecharge.moduleType = HKModuleDefine.moduleType.FirstRecharge;
         menu.btnDailyRecharge.moduleType = HKModuleDefine.moduleType.DailyRecharge;
         menu.btnSuperTequan.moduleType = HKModuleDefine.moduleType.SuperTequan;
-        menu.mailBtn = null;
+        menu.mailBtn.moduleType = HKModuleDefine.moduleType.Mail;
         menu.friendList.moduleType = HKModuleDefine.moduleType.FriendsLists;
         // The data managers find these two by their modules (HKTishengDataManager, HKWealOnLineGiftDataManager).
         menu.tishengBtn.moduleType = HKModuleDefine.moduleType.Tisheng;
@@ -179,9 +266,27 @@ public static class WindowLayouts
         menu.ruinsBtn.moduleType = HKModuleDefine.moduleType.Ruins;
         menu.hefuBtn.moduleType = HKModuleDefine.moduleType.HeFuHuoDong;
         menu.faceBookBtn.moduleType = HKModuleDefine.moduleType.FaceBook;
-        menu.grandEventBtn = null;
+        menu.grandEventBtn.moduleType = HKModuleDefine.moduleType.GrandEvent;
         // The divine weapon's module is the deity weapon button's.
         menu.shenBingBtn = null;
         menu.newVersionBtn = null;
+    }
+
+    /// <summary>
+    /// The function menu's "Other" tip (HKUIMenuWindowOtherTip, opened by otherBtn): each button's
+    /// module is the one its field's name names (the modules HKMenuWindowOtherTipRedManager lists).
+    /// </summary>
+    private static void OtherMenu()
+    {
+        HKUIMenuWindowOtherTip other = Prefab<HKUIMenuWindowOtherTip>();
+        other.btnHoly.moduleType = HKModuleDefine.moduleType.Holy;
+        other.xuetongBtn.moduleType = HKModuleDefine.moduleType.Xuetong;
+        other.faguanBtn.moduleType = HKModuleDefine.moduleType.Faguan;
+        other.btnHunQi.moduleType = HKModuleDefine.moduleType.SZCZ_HunQi;
+        other.btnMoXiang.moduleType = HKModuleDefine.moduleType.SZCZ_MoXiang;
+        other.btnShenDun.moduleType = HKModuleDefine.moduleType.SZCZ_ShenDun;
+        other.btnZhanQi.moduleType = HKModuleDefine.moduleType.SZCZ_ZhanQi;
+        other.JingPoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
+        other.RongluBtn.moduleType = HKModuleDefine.moduleType.Ronglu;
     }
 }

@@ -133,8 +133,9 @@ public class CommerceTests
     {
         InCity();
         HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
-        // The menu's recharge button (its module, event 1019).
-        HKEventSystem.getInstance().broadcastEvent(1019, HKModuleDefine.moduleType.Recharge);
+        // The menu's recharge button, clicked as the host clicks.
+        UICamera.Notify(Ui.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnRecharg.gameObject, "OnClick", null);
+        Link.Frames(2);
         HKUIRechargeWindow window = Ui.GetWindow<HKUIRechargeWindow>(HKUIDefine.WindowType.RechargeWindow);
         Assert.True(Offer(window, 601).icon.gameObject.activeSelf && Offer(window, 602).icon.gameObject.activeSelf);
 
