@@ -130,12 +130,13 @@ public class GrowthTests
     {
         InCity();
         HKTitleNetDataManager titles = HKSingletonMonoBehaviour<HKTitleNetDataManager>.GetInstance();
-        titles.m_titleDataDic[6] = new HKTitleBaseData { id = 6, isActivate = true, isShow = true };
-        titles.m_titleDataDic[5] = new HKTitleBaseData { id = 5, isActivate = true };
         Manager.OpenWindow<HKTitleListWindow>(HKUIDefine.WindowType.TitleListWindow);
-        Link.Send(103505, 5);
-        Assert.Equal(5, titles.GetShowTitle());
-        Assert.False(titles.m_titleDataDic[6].isShow);
+        // The titles the hero holds (HeroStateTests' rows): Warden worn, Hunter held.
+        Link.Expect(103501);
+        Link.Send(103501, (short)2, 7501, true, true, 0, 0, 7502, true, false, 0, 0);
+        Link.Send(103505, 7502);
+        Assert.Equal(7502, titles.GetShowTitle());
+        Assert.False(titles.m_titleDataDic[7501].isShow);
         Manager.CloseWindow(HKUIDefine.WindowType.TitleListWindow);
         titles.ClearData();
     }
