@@ -24,6 +24,7 @@ public static class WindowLayouts
         Mercenaries();
         ListRows();
         Tabs();
+        TeamInviteRow();
     }
 
     /// <summary>
@@ -288,5 +289,11 @@ public static class WindowLayouts
         other.btnZhanQi.moduleType = HKModuleDefine.moduleType.SZCZ_ZhanQi;
         other.JingPoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
         other.RongluBtn.moduleType = HKModuleDefine.moduleType.Ronglu;
+    }
+
+    /// <summary>The team window's invite list row (HKUITeamInfoWindow.OnLeftItemClick reads it as an invite row).</summary>
+    private static void TeamInviteRow()
+    {
+        Prefab<HKUITeamInfoWindow>().m_wrap.item = Row<HKUITeamInfoInviteItem>();
     }
 }

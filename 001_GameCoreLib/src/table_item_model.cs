@@ -155,11 +155,12 @@ public class table_item_model : HKDataModelInterface
     }
 
     /// <summary>
-    /// Kind 19 is an item the player uses (EquipLotteryModel: "kind == 19 //使用物品").
+    /// Kind 19 is an item the player uses (EquipLotteryModel: "kind == 19 //使用物品"); a universal
+    /// fragment is used too, through its window (CommonTools.UseItem).
     /// </summary>
     public bool IsUse()
     {
-        return kind == 19;
+        return kind == 19 || kind == HKItemDefine.kind_universalFragments;
     }
 
     /// <summary>
