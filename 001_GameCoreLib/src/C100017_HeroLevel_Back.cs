@@ -5,7 +5,8 @@ using VelbeLio;
 /// <summary>
 /// 主角等级经验: the hero's level and experience after a gain. The hero info bar redraws them
 /// (CurrExpChange, LevelChange); the level is the server's, lower too; a rise keeps the old level
-/// (last_level) and shows the level-up popup (PlayerLevelUpgrade), which reads both. The command id
+/// (last_level) and shows the level-up popup (PlayerLevelUpgrade), which reads both, and the menu
+/// buttons of the modules it opens. The command id
 /// is a guess (no file names a reply that changes the hero's level: one after the hero and scene
 /// requests 100012-100016); so is the field order, that of HKSpriteData's fields: level, curr_exp,
 /// next_level_exp (ints).
@@ -28,6 +29,7 @@ public class C100017_HeroLevel_Back
             if (_rise)
             {
                 HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
+                HKSingletonMonoBehaviour<HKModuleOpenDataManager>.GetInstance().OpenModulesByLevel(_data.last_level, _level);
             }
         }
     }

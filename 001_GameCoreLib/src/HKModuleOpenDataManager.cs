@@ -48,6 +48,21 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
     }
 
     /// <summary>
+    /// The hero's level rose from _from to _to: each module unlocking in between opens, and the
+    /// menu shows its button (HKMenuWindow.ShowFunctionButton).
+    /// </summary>
+    public void OpenModulesByLevel(int _from, int _to)
+    {
+        foreach (table_model_open row in DataBaseManager<HKModuleOpenManager, table_model_open>.GetInstance().Data.Values)
+        {
+            if (row.unlock_level > _from && row.unlock_level <= _to)
+            {
+                CatLib.App.Make<ElnoDex.IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Globle_MenuWindow_Show_Function_Button_Event, row.model_id);
+            }
+        }
+    }
+
+    /// <summary>
     /// The menu has shown the module's unlock effect: it no longer waits.
     /// </summary>
     public void UnLockModule(HKModuleDefine.moduleType _type)

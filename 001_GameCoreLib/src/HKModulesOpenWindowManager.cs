@@ -127,6 +127,22 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.RiftNoble, Go2RiftNoble);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GrandEvent, Go2GrandEvent);
             ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Mail, Go2Mail);
+            // The function menu's other buttons: each opens the window its module names.
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Group, Go2Guild);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.FriendsLists, Go2FriendsLists);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.JiTan, Go2EquipDestiny);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.PreviewFunction, Go2PreviewFunction);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Tisheng, Go2Tisheng);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.Weal_OnLineGift, Go2WealOnLineGift);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.ResourceRecoveryMainCity, Go2ResourceRecover);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.WonderfulActivity, Go2WonderfulActivity);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.DailyRecharge, Go2DailyRecharge);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.MonthCard, Go2MonthCard);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.XianshiLibao, Go2XianshiLibao);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.HeFuHuoDong, Go2HeFuHuoDong);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.MallChangeItem, Go2MallChangeItem);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.GuildLikeStage, Go2GuildWorship);
+            ModelsWaysFuncDic.Add(HKModuleDefine.moduleType.FriendInvite, Go2FriendInvite);
         }
     }
 
@@ -1454,6 +1470,83 @@ public class HKModulesOpenWindowManager : HKSingletonMonoBehaviour<HKModulesOpen
     private void Go2RiftNoble() { Go2Window(HKUIDefine.WindowType.RiftNobleWindow); }
     private void Go2GrandEvent() { Go2Window(HKUIDefine.WindowType.ShengDianHuoDongWindow); }
     private void Go2Mail() { Go2Window(HKUIDefine.WindowType.MailWindow); }
+
+    //去好友、功能预告、冲级神速、精彩活动、每日充值、限时礼包、合服活动、商城兑换、好友申请:
+    //各自打开其窗口(菜单按钮的模块)
+    private void Go2FriendsLists() { Go2Window(HKUIDefine.WindowType.FriendsListsWindow); }
+    private void Go2PreviewFunction() { Go2Window(HKUIDefine.WindowType.PreviewFunctionWindow); }
+    private void Go2Tisheng() { Go2Window(HKUIDefine.WindowType.TishengWindow); }
+    private void Go2WonderfulActivity() { Go2Window(HKUIDefine.WindowType.WonderfulActivityWindow); }
+    private void Go2DailyRecharge() { Go2Window(HKUIDefine.WindowType.DailyRechargeWindow); }
+    private void Go2XianshiLibao() { Go2Window(HKUIDefine.WindowType.XianshiLibaoWindow); }
+    private void Go2HeFuHuoDong() { Go2Window(HKUIDefine.WindowType.HeFuHuoDongWindow); }
+    private void Go2MallChangeItem() { Go2Window(HKUIDefine.WindowType.MallManageWindow); }
+    private void Go2FriendInvite() { Go2Window(HKUIDefine.WindowType.FriendInvateWindow); }
+
+    //去公会: 有公会时公会主界面, 没有时公会列表(同角色信息的公会按钮)
+    private void Go2Guild()
+    {
+        if (HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance().IsHaveGuild())
+        {
+            Go2Window(HKUIDefine.WindowType.GuildMainWindow);
+            return;
+        }
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.GuildGetWindow);
+        HKUIGuildGetWindow win = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow<HKUIGuildGetWindow>(HKUIDefine.WindowType.GuildGetWindow);
+        if (null != win)
+        {
+            win.IsHoldOn = isHolder;
+            win.ShowCreateWin(false);
+        }
+    }
+
+    //去福利在线礼包
+    private void Go2WealOnLineGift()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.WealWindow);
+        GameObject _obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.WealWindow);
+        if (null != _obj)
+        {
+            HKUIWealWindow win = _obj.GetComponent<HKUIWealWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+                win.SelectTab(win.menuItemOnLineGift);
+            }
+        }
+    }
+
+    //去福利资源找回
+    private void Go2ResourceRecover()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.WealWindow);
+        GameObject _obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.WealWindow);
+        if (null != _obj)
+        {
+            HKUIWealWindow win = _obj.GetComponent<HKUIWealWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+                win.SelectTab(win.menuItemResourceRecover);
+            }
+        }
+    }
+
+    //去月卡(超值特权界面的月卡页签)
+    private void Go2MonthCard()
+    {
+        bool isHolder = CanHolderOn(HKUIDefine.WindowType.SuperTequanWindow);
+        GameObject _obj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().OpenWindow(HKUIDefine.WindowType.SuperTequanWindow);
+        if (null != _obj)
+        {
+            HKUISuperTequanWindow win = _obj.GetComponent<HKUISuperTequanWindow>();
+            if (null != win)
+            {
+                win.IsHoldOn = isHolder;
+                win.SelectTab(win.menuItemMonthCard);
+            }
+        }
+    }
 
     private void Go2Window(HKUIDefine.WindowType _windowType)
     {
