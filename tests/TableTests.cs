@@ -42,6 +42,7 @@ public class DataFileFixture
             HeroStateTests.AddRows(c);
             EntriesGrowthTests.AddRows(c);
             AbyssTeamBagTests.AddRows(c);
+            MenuTests.AddRows(c);
         }
     }
 
