@@ -9,16 +9,36 @@ using Microsoft.Data.Sqlite;
 /// TelsaNex.HKDatabaseSqliteAdapter. Its schema is read from the game assembly: each
 /// [DataManager("name")] manager gets the table "name" with its row class's columns, and each
 /// other row class table_X gets the table X (the names the code's own SQL uses: "item_model" for
-/// table_item_model). A column is a public field, as the adapter fills them. The tables are empty:
-/// the game's content is not part of the code.
+/// table_item_model). A column is a public field, as the adapter fills them. The tables hold only
+/// the rows the start path reads (Rows); the rest of the game's content is not part of the code.
 /// </summary>
 public static class AllDataFile
 {
     public const string FileName = "all_data.db";
 
     /// <summary>
-    /// Writes the file at path, or adds to it the tables it lacks (a file of an older build keeps
-    /// its tables and rows).
+    /// The rows the start path reads, each table, then column, value...: the create window's three
+    /// classes (occupation: the name, description and sex it shows and sends) and each class's
+    /// default part (item_model, step 0, grade 1: AppSkinMeshCombo.InitDefaultSkinMeshRender, which
+    /// every dressing fills the undressed positions from). Names, texts, ids and avatars are guessed;
+    /// the avatars name models the repo doesn't hold, which the engine answers with blank placeholders.
+    /// </summary>
+    public static readonly object[][] Rows =
+    {
+        new object[] { "occupation", "id", 0, "sex", 1, "name_i18n", "Knight", "profile_i18n", "Sword and shield" },
+        new object[] { "occupation", "id", 100, "sex", 0, "name_i18n", "Shadow", "profile_i18n", "Daggers" },
+        new object[] { "occupation", "id", 101, "sex", 1, "name_i18n", "Wizard", "profile_i18n", "Spells" },
+        new object[] { "item_model", "id", 1101, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+            "occupation_limit", 0, "step", 0, "grade", 1, "avatar", "CH_H001_Default/Tunic" },
+        new object[] { "item_model", "id", 1102, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+            "occupation_limit", 100, "step", 0, "grade", 1, "avatar", "CH_H002_Default/Tunic" },
+        new object[] { "item_model", "id", 1103, "name_i18n", "Robe", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+            "occupation_limit", 101, "step", 0, "grade", 1, "avatar", "CH_H003_Default/Robe" },
+    };
+
+    /// <summary>
+    /// Writes the file at path, or adds to it the tables and the shipped rows (Rows) it lacks (a
+    /// file of an older build keeps its tables and rows).
     /// </summary>
     public static void Make(string path, Assembly game)
     {
@@ -32,6 +52,10 @@ public static class AllDataFile
                 foreach (KeyValuePair<string, Type> table in Tables(game))
                 {
                     CreateTable(connection, transaction, table.Key, table.Value);
+                }
+                foreach (object[] row in Rows)
+                {
+                    InsertIfMissing(connection, transaction, row);
                 }
                 transaction.Commit();
             }
@@ -151,6 +175,26 @@ public static class AllDataFile
         {
             command.Transaction = transaction;
             command.CommandText = "CREATE TABLE IF NOT EXISTS " + Quote(table) + " (" + string.Join(", ", defs) + ")";
+            command.ExecuteNonQuery();
+        }
+    }
+
+    /// <summary>A row (table, then column, value..., its id first) unless its table holds a row of that id.</summary>
+    private static void InsertIfMissing(SqliteConnection connection, SqliteTransaction transaction, object[] row)
+    {
+        List<string> columns = new List<string>(), values = new List<string>();
+        using (SqliteCommand command = connection.CreateCommand())
+        {
+            command.Transaction = transaction;
+            for (int i = 1; i < row.Length; i += 2)
+            {
+                columns.Add(Quote((string)row[i]));
+                values.Add("$v" + i);
+                command.Parameters.AddWithValue("$v" + i, row[i + 1]);
+            }
+            string table = Quote((string)row[0]);
+            command.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", columns) + ") SELECT " + string.Join(", ", values)
+                + " WHERE NOT EXISTS (SELECT 1 FROM " + table + " WHERE id = $v1)";
             command.ExecuteNonQuery();
         }
     }

@@ -28,7 +28,7 @@ public class LoginTests
     }
 
     // Back to the role list: the account logs in again, through the login panel or the SDK's login callback.
-    private static HKUISelectRoleWindow RoleList(bool throughTheSdk = false)
+    internal static HKUISelectRoleWindow RoleList(bool throughTheSdk = false)
     {
         HKApplicationEvent.ReSelectedHero();
         if (throughTheSdk)

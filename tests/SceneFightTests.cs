@@ -14,22 +14,13 @@ public class SceneFightTests
     // A stage of chapter 49 (the largest stage id the tests record) and its config.
     private const int StageId = 4901;
     private const int StageConfig = 1001;
-    // The hero's default parts (no model holds them here) and a sword whose model is given.
-    private const int DefaultBody = 7301;
+    // A sword whose model is given (the hero's default parts are the Player's).
     private const int GearSword = 7302;
 
     /// <summary>The table rows these tests read, put in the data file with the others.</summary>
     public static void AddRows(SqliteConnection c)
     {
         JoinRows.Row(c, "instance_model", "id", StageId, "chapter_id", 49, "instance_type", 1, "difficulty", 1, "defence_instance_config_id", StageConfig);
-        // The knight's (occupation 0) default body: step 0, grade 1.
-        JoinRows.Row(c, "item_model", "id", DefaultBody, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
-            "occupation_limit", 0, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
-        // The assassin's (100) and the mowu's (101), as every class has its default parts.
-        JoinRows.Row(c, "item_model", "id", DefaultBody + 2, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
-            "occupation_limit", 100, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
-        JoinRows.Row(c, "item_model", "id", DefaultBody + 3, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
-            "occupation_limit", 101, "step", 0, "grade", 1, "avatar", "SF_Default/Tunic");
         JoinRows.Row(c, "item_model", "id", GearSword, "name_i18n", "Long Sword", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.武器,
             "occupation_limit", 0, "step", 1, "grade", 2, "avatar", "SF_Gear/Sword01");
     }

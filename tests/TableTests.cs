@@ -24,10 +24,6 @@ public class DataFileFixture
             Insert(c, 2, 5, null, null);
             Insert(c, 2, 9, "second row with id 2", null);
             JoinRows.Insert(c);
-            // The three classes the create-role window shows (login, tests/LoginTests.cs).
-            JoinRows.Row(c, "occupation", "id", 0, "sex", 1, "name_i18n", "Knight", "profile_i18n", "Sword and shield");
-            JoinRows.Row(c, "occupation", "id", 100, "sex", 0, "name_i18n", "Shadow", "profile_i18n", "Daggers");
-            JoinRows.Row(c, "occupation", "id", 101, "sex", 1, "name_i18n", "Wizard", "profile_i18n", "Spells");
             ItemRows.Insert(c);
             GrowthRows.Insert(c);
             SocialTests.AddRows(c);
@@ -41,6 +37,7 @@ public class DataFileFixture
             SceneFightTests.AddRows(c);
             HeroStateTests.AddRows(c);
             EntriesGrowthTests.AddRows(c);
+            ReturningPlayerTests.AddRows(c);
         }
     }
 

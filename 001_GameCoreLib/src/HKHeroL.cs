@@ -230,6 +230,32 @@ public partial class HKHeroL : HKPlayerL
                 spell.cdRts = Mathf.Max(0, spell.cdRts - Time.deltaTime);
             }
         }
+        // Each key's button on the fight HUD (getSkillCd) shows the key's cooldown, as
+        // HKUIShilianSkillAttack.OnCD_Update does its own: the rings' fill and the seconds left. A key
+        // can cast as soon as one of its skills is ready, so its cooldown is the least of theirs.
+        foreach (KeyValuePair<HKSpellDefine.SpellShortKey, List<HKSpellDataL>> key in spellShortKeys)
+        {
+            HKUISkillAttack button = HKUISkillControlWindow.getSkillCd(key.Key);
+            if (null == button || null == button.cdGameobj || button.cdGameobj.Length < 2)
+            {
+                continue;
+            }
+            HKSpellDataL next = null;
+            foreach (HKSpellDataL spell in key.Value)
+            {
+                if (null == next || spell.cdRts < next.cdRts)
+                {
+                    next = spell;
+                }
+            }
+            float val = null != next && next.cdRts > 0 ? next.cdRts / next.RunTimeCD : 0;
+            if (val > 0)
+            {
+                button.CdNumUiLabel.text = Convert.ToInt32(next.cdRts).ToString();
+            }
+            button.cdGameobj[0].fillAmount = val;
+            button.cdGameobj[1].fillAmount = val;
+        }
     }
     #endregion
 

@@ -96,6 +96,8 @@ namespace ElnoDex
                 if (go == null)
                 {
                     go = Object.Instantiate(source);
+                    // A pool's copies outlive scene loads, as the framework objects they belong to do.
+                    Object.DontDestroyOnLoad(go);
                     go.name = RawDataName;
                     manager.owners[go] = this;
                 }
