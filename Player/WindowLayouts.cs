@@ -24,6 +24,7 @@ public static class WindowLayouts
         Mercenaries();
         ListRows();
         Tabs();
+        Hubs();
     }
 
     /// <summary>
@@ -288,5 +289,50 @@ public static class WindowLayouts
         other.btnZhanQi.moduleType = HKModuleDefine.moduleType.SZCZ_ZhanQi;
         other.JingPoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
         other.RongluBtn.moduleType = HKModuleDefine.moduleType.Ronglu;
+    }
+
+    /// <summary>
+    /// The hubs' cards and tabs, each with the module its code names for it: the exploration hub's
+    /// seven cards (its only ways to these modules, by the jump table; their order is guessed), the
+    /// treasure hub's one group (DuoBao, GroupStyle index 0) of the rifts and the ruins (the cards whose
+    /// red dots name its window), the guild main window's twelve items (the modules its red-dot check
+    /// lists, in that order), the mercenary window's three tabs (what its tab switch compares), the
+    /// ruins window's four items, and the common dialog's two buttons, wired to its confirm and cancel.
+    /// </summary>
+    private static void Hubs()
+    {
+        HKMiJingTanXianWindow tanXian = Prefab<HKMiJingTanXianWindow>();
+        tanXian.elementModuleList.AddRange(new[]
+        {
+            HKModuleDefine.moduleType.Pvp1V1, HKModuleDefine.moduleType.Ladder, HKModuleDefine.moduleType.KingOfWar,
+            HKModuleDefine.moduleType.ShiLian, HKModuleDefine.moduleType.DarkTower, HKModuleDefine.moduleType.worldMap,
+            HKModuleDefine.moduleType.MiShi,
+        });
+        tanXian.elementList.RemoveRange(7, tanXian.elementList.Count - 7);
+        tanXian.lockLabelList.RemoveRange(7, tanXian.lockLabelList.Count - 7);
+        DuoBaoWindow duoBao = Prefab<DuoBaoWindow>();
+        duoBao.ModulGroups = new[] { new DuoBaoWindow.Group { Systems = new[] { HKModuleDefine.moduleType.RiftInfernal, HKModuleDefine.moduleType.RiftNoble, HKModuleDefine.moduleType.Ruins } } };
+        HKUIGuildMainWindow guild = Prefab<HKUIGuildMainWindow>();
+        HKModuleDefine.moduleType[] guildItems =
+        {
+            HKModuleDefine.moduleType.GuildDetails, HKModuleDefine.moduleType.GuildTask, HKModuleDefine.moduleType.GuildBoss,
+            HKModuleDefine.moduleType.GuildWar, HKModuleDefine.moduleType.GuildShop, HKModuleDefine.moduleType.GuildRedPacket,
+            HKModuleDefine.moduleType.GuildTemple, HKModuleDefine.moduleType.GuildBuild, HKModuleDefine.moduleType.GuildAltar,
+            HKModuleDefine.moduleType.GuildWorship, HKModuleDefine.moduleType.GuildDonation, HKModuleDefine.moduleType.GuildRedKeJi,
+        };
+        guild.menuBtns.RemoveRange(guildItems.Length, guild.menuBtns.Count - guildItems.Length);
+        for (int i = 0; i < guildItems.Length; i++)
+        {
+            guild.menuBtns[i]._moduleType = guildItems[i];
+        }
+        HKUIMercenWindowManager mercen = Prefab<HKUIMercenWindowManager>();
+        mercen.menuItemDetail.moduleType = HKModuleDefine.moduleType.Mercen;
+        mercen.menuItemResonance.moduleType = HKModuleDefine.moduleType.MercenResonance;
+        mercen.menuItemGroup.moduleType = HKModuleDefine.moduleType.MercenGroup;
+        HKUIRuinsWindow ruins = Prefab<HKUIRuinsWindow>();
+        Array.Resize(ref ruins.items, 4);
+        HKCommonDialogWindow dialog = Prefab<HKCommonDialogWindow>();
+        EventDelegate.Add(dialog.confirmBtn.GetComponent<UIButton>().onClick, dialog.onConfirmClick);
+        EventDelegate.Add(dialog.cancelBtn.GetComponent<UIButton>().onClick, dialog.onCancelClick);
     }
 }
