@@ -254,7 +254,7 @@ public class EntriesGrowthTests
         Click(buttons[0]);
         HKCommonDialogWindow dialog = Manager.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow, false);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.CommonDialogWindow));
-        dialog.onConfirmClick();
+        Click(dialog.confirmBtn);
         Assert.Equal(ItemRows.Sword, Link.Expect(HKMSGCODEDEFINE.HKITEM_100710_REQ_UPDATE_POSITION_ITEM).ReadInt());
         Link.Send(100710, (short)1, ItemRows.Sword, 1, (byte)0);
         Assert.Empty(HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetItemsInBody());

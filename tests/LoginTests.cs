@@ -63,7 +63,7 @@ public class LoginTests
         HKCommonDialogWindow dialog = UI.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow);
         Assert.Contains("Bob", dialog.txt.text);
         // The delete dialog's buttons are swapped: its "Confirm" is the cancel button.
-        dialog.onCancelClick();
+        UICamera.Notify(dialog.cancelBtn.gameObject, "OnClick", null);
         RunningGame.Until(() => C100003_RoleListBack.rolelistDatas.Count == 1, "the server deleted Bob");
 
         Assert.Equal("Ann", C100003_RoleListBack.rolelistDatas[0].m_name);

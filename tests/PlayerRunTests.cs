@@ -73,7 +73,7 @@ public class PlayerRunTests
         Assert.Equal(name, roles.currSelectHeroData.m_name);
         roles.deleteHero(null);
         // The delete dialog's buttons are swapped: its "Confirm" is the cancel button.
-        UI.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow).onCancelClick();
+        UICamera.Notify(UI.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow).cancelBtn.gameObject, "OnClick", null);
         RunningGame.Until(() => C100003_RoleListBack.rolelistDatas.Count == 1, "the server deleted " + name);
         roles.ClickenterGame();
         RunningGame.UntilInCity("Ann");

@@ -20,6 +20,7 @@ public static class TeamRows
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.DuoBao, "model_name_i18n", "Treasure Hunt");
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Ruins, "model_name_i18n", "Ruins", "tip_desc_i18n", "", "unlock_level", 50, "model_window_id", (int)HKUIDefine.WindowType.RuinsWindow);
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.RiftInfernal, "model_name_i18n", "Infernal Rift", "tip_desc_i18n", "", "unlock_level", 10, "model_window_id", (int)HKUIDefine.WindowType.RiftInfernalWindow);
+        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.RiftNoble, "model_name_i18n", "Noble Rift", "tip_desc_i18n", "", "model_window_id", (int)HKUIDefine.WindowType.RiftNobleWindow);
         JoinRows.Row(c, "game_param", "name", "lxlz_level_diff_value_vip", "value", "20");
     }
 }

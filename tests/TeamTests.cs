@@ -218,20 +218,17 @@ public class TeamTests
         InCity();
         Link.SendHeroLevel(30);
         Manager.CloseWindow(HKUIDefine.WindowType.PlayerLevelUpgrade);
-        // The hub's group as its prefab holds it: the ruins and the infernal rift.
-        DuoBaoWindow hub = Manager.OpenWindow<DuoBaoWindow>(HKUIDefine.WindowType.DuoBaoWindow);
-        hub.ModulGroups = new[] { new DuoBaoWindow.Group { Systems = new[] { HKModuleDefine.moduleType.RiftInfernal, HKModuleDefine.moduleType.Ruins } } };
-
         // The DuoBao module's way opens the hub through its manager.
         HKSingletonMonoBehaviour<HKModulesOpenWindowManager>.GetInstance().JumpToModulesById((int)HKModuleDefine.moduleType.DuoBao);
+        DuoBaoWindow hub = Manager.GetWindow<DuoBaoWindow>(HKUIDefine.WindowType.DuoBaoWindow);
         HKUIOtherSystemCard[] cards = hub.CardRoot.GetComponentsInChildren<HKUIOtherSystemCard>();
-        Assert.Equal(new[] { "Infernal Rift", "Ruins" }, System.Array.ConvertAll(cards, c => c.NameUiLabel.text));
+        Assert.Equal(new[] { "Noble Rift", "Infernal Rift", "Ruins" }, System.Array.ConvertAll(cards, c => c.NameUiLabel.text));
         // The hero (level 30) has not unlocked the ruins (level 50).
-        Assert.False(cards[0].LockUnit.gameObject.activeSelf);
-        Assert.True(cards[1].LockUnit.gameObject.activeSelf);
+        Assert.False(cards[1].LockUnit.gameObject.activeSelf);
+        Assert.True(cards[2].LockUnit.gameObject.activeSelf);
 
         Link.Clear();
-        UICamera.Notify(cards[0].gameObject, "OnClick", null);
+        UICamera.Notify(cards[1].gameObject, "OnClick", null);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RiftInfernalWindow));
         Assert.Equal((byte)HKRiftDefine.RiftType.RiftInfernalWin, Link.Expect(107101).ReadByte());
         Manager.CloseWindow(HKUIDefine.WindowType.RiftInfernalWindow);
