@@ -294,10 +294,11 @@ public static class WindowLayouts
     /// <summary>
     /// The hubs' cards and tabs, each with the module its code names for it: the exploration hub's
     /// seven cards (its only ways to these modules, by the jump table; their order is guessed), the
-    /// treasure hub's one group (DuoBao, GroupStyle index 0) of the rifts and the ruins (the cards whose
-    /// red dots name its window), the guild main window's twelve items (the modules its red-dot check
-    /// lists, in that order), the mercenary window's three tabs (what its tab switch compares), the
-    /// ruins window's four items, and the common dialog's two buttons, wired to its confirm and cancel.
+    /// treasure hub's one group (DuoBao, GroupStyle index 0): the Infernal Rift, the Noble Rift (whose
+    /// red dot names this window) and the Ruins; the guild main window's twelve items (the modules its
+    /// red-dot check lists, in that order), the mercenary window's three tabs (what its tab switch
+    /// compares), the ruins window's four items, and the common dialog's two buttons, wired to its
+    /// confirm and cancel.
     /// </summary>
     private static void Hubs()
     {
