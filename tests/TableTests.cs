@@ -40,6 +40,7 @@ public class DataFileFixture
             AbyssTeamBagTests.AddRows(c);
             MenuTests.AddRows(c);
             ReturningPlayerTests.AddRows(c);
+            HubLayoutTests.AddRows(c);
         }
     }
 
