@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -24,6 +25,7 @@ public static class WindowLayouts
         Mercenaries();
         ListRows();
         Tabs();
+        Slots();
     }
 
     /// <summary>
@@ -288,5 +290,84 @@ public static class WindowLayouts
         other.btnZhanQi.moduleType = HKModuleDefine.moduleType.SZCZ_ZhanQi;
         other.JingPoBtn.moduleType = HKModuleDefine.moduleType.JingPo;
         other.RongluBtn.moduleType = HKModuleDefine.moduleType.Ronglu;
+    }
+
+    /// <summary>
+    /// The rows and slots that windows on a player's way count, index or cast, as their prefabs
+    /// hold them (a blank list holds 13 plain parts and a blank row clone carries nothing).
+    /// </summary>
+    private static void Slots()
+    {
+        // The online gift's six rewards and six circle marks (the view fills them only when both are six).
+        HKUIWealOnLineGiftView online = Prefab<HKUIWealOnLineGiftView>();
+        online.onlineRewardsList.RemoveRange(6, online.onlineRewardsList.Count - 6);
+        online.onlineCircleItemList.RemoveRange(6, online.onlineCircleItemList.Count - 6);
+        // The lucky wheel's seven prizes (its spin log counts them 0-6).
+        List<HKChouJiangItem> wheel = Prefab<HKXingYunChouJiangWindow>().itemList;
+        wheel.RemoveRange(7, wheel.Count - 7);
+        ForgeSlots(Prefab<HKShengXing>());
+        ForgeSlots(Prefab<GameCoreLib.HKRefine>());
+        ForgeSlots(Prefab<HKInlay>());
+        // The universal fragment window's reward tile, the row its grid copies.
+        Carry<HKDarkTowerFloorRewardItem>(Prefab<HKUIItemUniversalFragmentsWindow>().itemClone);
+        // The furnace: its material and reward rows, the fragment tab's five slots and the equipment
+        // tab's three (the counts its smelt checks), the middle slot of each (the one in the
+        // middle, guessed) the one whose material sets the reward list.
+        HKUIRongLuWindow furnace = Prefab<HKUIRongLuWindow>();
+        Carry<HKRongLuLeftItem>(furnace.leftClone);
+        Carry<HKRongLuLeftItem>(furnace.rightClone);
+        furnace.suipianPosList.RemoveRange(5, furnace.suipianPosList.Count - 5);
+        furnace.suipianPosList[2].isMidPos = true;
+        furnace.zhuangbeiPosList.RemoveRange(3, furnace.zhuangbeiPosList.Count - 3);
+        furnace.zhuangbeiPosList[1].isMidPos = true;
+        // The human bloodline's twelve nodes (its line map names nodes 2 to 12), each anchor
+        // holding its node.
+        HKUIXuetongRenleiView renlei = Prefab<HKUIXuetongWindow>().renleiView;
+        renlei.posIndexList.RemoveRange(12, renlei.posIndexList.Count - 12);
+        foreach (GameObject anchor in renlei.posIndexList)
+        {
+            Carry<HKUIXuetongRenleiItem>(anchor);
+        }
+        Prefab<HKUIRareMountsSpeical>().m_wrap.item = Row<HKUIRareMountsItem>();
+        // The forms grid: a button for each of the six forms (the forms SoulWeakenWindow lists),
+        // none selected until one is picked.
+        SoulWeakenWindow forms = Prefab<SoulWeakenWindow>();
+        for (int i = 0; i < 6; i++)
+        {
+            Carry<SoulWeakenMainBtnInfo>(forms.g_ListBtns.transform.Find("Form" + i).gameObject);
+        }
+        forms.cur_Select_Btn = null;
+        Prefab<HKUIMercenGroupUI>().m_wrap.item = Row<HKUIMercenGroupItem>();
+        Prefab<HKUITeamListWindow>().teamTargetTip.m_wrapRight.item = Row<HKUITeamTargetItem>();
+        // The recommended players: no row made yet, each one made from the friend row.
+        HKPlayerFilterDialog recommend = Prefab<HKPlayerSearchWindow>().recommendUI;
+        recommend.cacheItemList.Clear();
+        recommend.playerItemPrefab = Row<HKFriendItem>().gameObject;
+        Prefab<HKUIGuildGetWindow>().applicationWin.m_wrap.item = Row<HKUIGuildApplicationItem>();
+        // The three picture qualities are one group (one of them on at a time); the number is any
+        // that no other toggle shares.
+        HKUIGameSetting_Quality quality = Prefab<HKUIGameSettingWindow>().m_qualitySetting.GetComponent<HKUIGameSetting_Quality>();
+        quality.m_pictureDefault.group = 1;
+        quality.m_pictureBetter.group = 1;
+        quality.m_pictureBest.group = 1;
+    }
+
+    /// <summary>
+    /// A forge tab's slot list: the ten regular equipment positions, in their enum's order (guessed).
+    /// </summary>
+    private static void ForgeSlots(HKForgeBaseUI _tab)
+    {
+        List<HKForgeEquipItem> items = _tab.equipContainer.items;
+        items.RemoveRange(HKItemDefine.EquipMaxNum, items.Count - HKItemDefine.EquipMaxNum);
+        for (int i = 0; i < items.Count; i++)
+        {
+            items[i].equip_pos = (HKItemDefine.装备部位)(i + 1);
+        }
+    }
+
+    /// <summary>A blank part of a prefab carrying T, as its asset holds it (a blank part asked for T gets it, filled).</summary>
+    private static T Carry<T>(GameObject _part) where T : Component
+    {
+        return _part.GetComponent<T>();
     }
 }

@@ -110,10 +110,9 @@ public class ActivityTests
             new table_lottery_lucky { id = 9202, lottery_count = 1, diamond = 20 },
         };
         HKWonderfulActivityDataManager.GetInstance().ChouJiang_Count = 0;
-        List<HKChouJiangItem> slots = Manager.GetWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow, true).itemList;
-        slots.RemoveRange(2, slots.Count - 2);
         HKXingYunChouJiangWindow window = Manager.OpenWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
-        Assert.Equal(new[] { 9201, 9202 }, window.itemList.Select(i => i.model.id));
+        // The wheel's seven slots: the step's two prizes, the rest blank.
+        Assert.Equal(new[] { 9201, 9202, 0, 0, 0, 0, 0 }, window.itemList.Select(i => i.model == null ? 0 : i.model.id));
 
         Link.Clear();
         UICamera.Notify(window.getBtn.gameObject, "OnClick", null);

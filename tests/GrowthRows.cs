@@ -14,8 +14,8 @@ public static class GrowthRows
         JoinRows.Row(c, "fashion", "id", 8102, "item_model_id", 8112);
         JoinRows.Row(c, "item_model", "id", 8111, "name_i18n", "Red Coat", "kind_param", "8111");
         JoinRows.Row(c, "item_model", "id", 8112, "name_i18n", "Blue Blade");
-        JoinRows.Row(c, "blood_lineage", "id", 9001, "b_type", 1, "b_index", 2, "b_level", 1);
-        JoinRows.Row(c, "blood_lineage", "id", 9002, "b_type", 1, "b_index", 2, "b_level", 3);
+        JoinRows.Row(c, "blood_lineage", "id", 9001, "b_type", 1, "b_index", 2, "b_level", 1, "level_item_id", 8111);
+        JoinRows.Row(c, "blood_lineage", "id", 9002, "b_type", 1, "b_index", 2, "b_level", 3, "level_item_id", 8111);
         JoinRows.Row(c, "beretta_model", "id", 9101, "step", 1, "level", 1, "exp", 10);
         JoinRows.Row(c, "beretta_model", "id", 9102, "step", 2, "level", 1, "exp", 20);
         JoinRows.Row(c, "jingpo_model", "id", 9201, "stage", 1, "num", 5, "up_jinbi", 100);
@@ -29,6 +29,12 @@ public static class GrowthRows
         JoinRows.Row(c, "turned_jinsheng", "id", 500, "name_i18n", "Rime", "grade", 1, "stage_pro", "1#10&2#20", "power", 40);
         JoinRows.Row(c, "turned_open_conditions", "id", 1, "open_item_id", 8111, "open_item_num", 5);
         JoinRows.Row(c, "turned_open_conditions", "id", 5, "open_item_id", 8112, "open_item_num", 4);
+        // The other four forms (Thunder 2, Poison 3, Light 4, Wind 6) at level 1 of their rows.
+        foreach (int form in new[] { 2, 3, 4, 6 })
+        {
+            JoinRows.Row(c, "turned_level", "id", form * 1000 + 201, "turned_type", form, "turned_level", 1, "name_i18n", "Form#Lv.1", "need_item_id", 8111, "next_level_exp", 50, "power", 100);
+            JoinRows.Row(c, "turned_open_conditions", "id", form, "open_item_id", 8111, "open_item_num", 5);
+        }
         JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer", "chip_num", 10);
         JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 1, "mercen_name_i18n", "Archer");
         JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight", "chip_num", 10);

@@ -178,15 +178,17 @@ public class GrowthTests
         InCity();
         Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Fire, 2003, 40);
         Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Ice, 5001, 10);
+        // The other four forms of the grid's six, in the columns after them.
+        HKSpriteDefine.HKPlayerState[] others = { HKSpriteDefine.HKPlayerState.Thunder, HKSpriteDefine.HKPlayerState.Poison, HKSpriteDefine.HKPlayerState.Light, HKSpriteDefine.HKPlayerState.Wind };
+        for (int i = 0; i < others.Length; i++)
+        {
+            Link.Send(105002, (byte)others[i], (int)others[i] * 1000 + 201, 0);
+            Link.Send(105003, (byte)(i + 2), (byte)others[i]);
+        }
         Link.Send(105003, (byte)0, (byte)HKSpriteDefine.HKPlayerState.Ice);
         Link.Send(105003, (byte)1, (byte)HKSpriteDefine.HKPlayerState.Fire);
-        // The prefab holds one button a form in its grid and no selection until one is picked.
-        SoulWeakenWindow window = Manager.GetWindow<SoulWeakenWindow>(HKUIDefine.WindowType.TrunedWindowTemp, true);
-        window.g_ListBtns.transform.Find("Form0").GetComponent<SoulWeakenMainBtnInfo>();
-        window.g_ListBtns.transform.Find("Form1").GetComponent<SoulWeakenMainBtnInfo>();
-        window.cur_Select_Btn = null;
 
-        Manager.OpenWindow<SoulWeakenWindow>(HKUIDefine.WindowType.TrunedWindowTemp);
+        SoulWeakenWindow window = Manager.OpenWindow<SoulWeakenWindow>(HKUIDefine.WindowType.TrunedWindowTemp);
         SoulWeakenMainBtnInfo first = window.g_ListBtns.GetChild(0).GetComponent<SoulWeakenMainBtnInfo>();
         Assert.Equal(HKSpriteDefine.HKPlayerState.Ice, first.curState);
         Assert.Equal(2003, window.g_ListBtns.GetChild(1).GetComponent<SoulWeakenMainBtnInfo>().turnedItem.id);

@@ -41,6 +41,7 @@ public class DataFileFixture
             SceneFightTests.AddRows(c);
             HeroStateTests.AddRows(c);
             EntriesGrowthTests.AddRows(c);
+            RowLayoutTests.AddRows(c);
         }
     }
 
