@@ -10,6 +10,8 @@ using Xunit;
 public class RowLayoutTests
 {
     private const int Essence = 7380;
+    private const int Cinder = 7381;
+    private const int CinderSmelt = 7401;
 
     public static void AddRows(SqliteConnection c)
     {
@@ -24,6 +26,10 @@ public class RowLayoutTests
         }
         // The star-up tab's whole-set tier, which it reads once a slot is selected.
         JoinRows.Row(c, "equip_postion_shengxing_ext", "id", 1, "level_count", 10);
+        // A fragment the furnace smelts: 5% a slot at the middle's stage, its lock paid in diamonds (1).
+        JoinRows.Row(c, "item_model", "id", Cinder, "name_i18n", "Cinder", "kind", 3);
+        JoinRows.Row(c, "ronglu_model", "id", CinderSmelt, "ronglu_type", 1, "item_model_id", Cinder, "item_model_stage", 1,
+            "vip_lock_item_id", 1, "vip_lock_item_num", 1, "stage_odds", "0#5", "gold_odds", "");
     }
 
     private static HKUIManager Manager
@@ -77,5 +83,69 @@ public class RowLayoutTests
         Manager.CloseWindow(HKUIDefine.WindowType.XuetongWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.MenuWindowOtherTip);
         Link.Send(100715, (short)1, Essence, 0, (byte)0);
+    }
+
+    [Fact]
+    public void TheGuildListShowsTheServersPageAndItsJoinButtonAsksToJoin()
+    {
+        RunningGame.InCity();
+        HKHeroInfoWindow hud = Manager.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo, false);
+        UICamera.Notify(hud.m_playerIconButton, "OnClick", null);
+        Link.Frames(2);
+        HKRoleInfoWindow role = Manager.GetWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow, false);
+        Link.Clear();
+        Click(role.roleInfoView.basePropertyUI.btnGuildApply);
+        Assert.Equal(1, Link.Expect(102209).ReadShort());
+
+        // Page 1 of 1: two guilds, rank, id, icon, name, level, leader, his class and level,
+        // members of max, join type and level limit, applied.
+        Link.Send(102209, (short)10, (short)1, (short)1, (byte)2,
+            1, 501, (byte)1, "Wolves", 3, "Rex", 0, 40, 12, 30, (byte)0, (byte)0, false,
+            2, 502, (byte)2, "Hawks", 2, "Sky", 100, 35, 30, 30, (byte)0, (byte)0, false);
+        HKUIGuildGetWindow get = Manager.GetWindow<HKUIGuildGetWindow>(HKUIDefine.WindowType.GuildGetWindow, false);
+        HKUIGuildApplicationItem[] rows = get.applicationWin.m_wrap.getItemList().Cast<HKUIGuildApplicationItem>().ToArray();
+        Assert.Equal(new[] { "Wolves", "Hawks" }, rows.Select(r => r.labelName.text));
+
+        Link.Clear();
+        Click(rows[0].btnJoin);
+        Assert.Equal(501, Link.Expect(102202).ReadInt());
+        Manager.CloseWindow(HKUIDefine.WindowType.GuildGetWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+    }
+
+    [Fact]
+    public void TheFurnaceSmeltsTheFiveFragmentsPutInItsSlots()
+    {
+        RunningGame.InCity();
+        Link.Send(100715, (short)1, Cinder, 5, (byte)0);
+        HKMenuWindow menu = Manager.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow, false);
+        Click(menu.otherBtn);
+        Click(Manager.GetWindow<HKUIMenuWindowOtherTip>(HKUIDefine.WindowType.MenuWindowOtherTip, false).RongluBtn);
+        HKUIRongLuWindow window = Manager.GetWindow<HKUIRongLuWindow>(HKUIDefine.WindowType.RongLuWindow, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.RongLuWindow));
+
+        // The cinders picked on the left, then put in the five slots: the rate is 5% a slot.
+        HKRongLuLeftItem cinders = window.leftGrid.GetComponentsInChildren<HKRongLuLeftItem>().First(i => i.nowData != null);
+        Click(cinders);
+        foreach (HKRongLuPosItem slot in window.suipianPosList)
+        {
+            Click(slot);
+        }
+        Assert.Equal(string.Format(HKI18NDefine.RongLuTip2, 25), window.chegngongLv.text);
+
+        // With the animation skipped, the smelt asks at once: the middle and the four others.
+        Click(window.TiaoGuoBtn);
+        Link.Clear();
+        Click(window.lianzhiBtn);
+        Link.Request smelt = Link.Expect(107501);
+        Assert.Equal(1, smelt.ReadByte());
+        Assert.Equal(new[] { CinderSmelt, CinderSmelt, CinderSmelt, CinderSmelt, CinderSmelt, 0, 0, 25 }, Enumerable.Range(0, 8).Select(i => smelt.ReadInt()));
+        Link.Send(107501, (byte)1, true, Essence, 3);
+        Assert.True(window.SucRewardItem.gameObject.activeSelf);
+        Assert.Equal(Essence, window.SucRewardItem.rewardItem.itemId);
+
+        Manager.CloseWindow(HKUIDefine.WindowType.RongLuWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.MenuWindowOtherTip);
+        Link.Send(100715, (short)1, Cinder, 0, (byte)0);
     }
 }
