@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Data.Sqlite;
 using UnityEngine;
@@ -26,6 +27,11 @@ public class RowLayoutTests
         }
         // The star-up tab's whole-set tier, which it reads once a slot is selected.
         JoinRows.Row(c, "equip_postion_shengxing_ext", "id", 1, "level_count", 10);
+        // The online gift's six tiers, five minutes each.
+        for (int tier = 1; tier <= 6; tier++)
+        {
+            JoinRows.Row(c, "wel_online", "id", tier, "time", 5);
+        }
         // A fragment the furnace smelts: 5% a slot at the middle's stage, its lock paid in diamonds (1).
         JoinRows.Row(c, "item_model", "id", Cinder, "name_i18n", "Cinder", "kind", 3);
         JoinRows.Row(c, "ronglu_model", "id", CinderSmelt, "ronglu_type", 1, "item_model_id", Cinder, "item_model_stage", 1,
@@ -147,5 +153,40 @@ public class RowLayoutTests
         Manager.CloseWindow(HKUIDefine.WindowType.RongLuWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.MenuWindowOtherTip);
         Link.Send(100715, (short)1, Cinder, 0, (byte)0);
+    }
+
+    [Fact]
+    public void TheOnlineGiftShowsItsSixTiersAndClaimsTheReadyOne()
+    {
+        RunningGame.InCity();
+        // The server's tiers: the first received, the second ready, the rest to come; each with
+        // its reward (Essence x tier).
+        List<object> state = new List<object> { (byte)4, (short)6 };
+        for (int tier = 1; tier <= 6; tier++)
+        {
+            state.AddRange(new object[] { tier, tier == 1 ? 3 : tier == 2 ? 2 : 1, Essence, tier });
+        }
+        state.AddRange(new object[] { 2, 0L });
+        Link.Send(106505, state.ToArray());
+
+        HKMenuWindow menu = Manager.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow, false);
+        Click(menu.btnWeal);
+        HKUIWealWindow weal = Manager.GetWindow<HKUIWealWindow>(HKUIDefine.WindowType.WealWindow, false);
+        Click(weal.menuItemOnLineGift);
+        HKUIWealOnLineGiftView view = Manager.GetWindow<HKUIWealOnLineGiftView>(HKUIDefine.WindowType.OnLineGiftView, false);
+        Assert.True(Manager.IsOpen(HKUIDefine.WindowType.OnLineGiftView));
+        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, view.onlineRewardsList.Select(r => r.data.Id));
+        Assert.True(view.onlineRewardsList[0].gotFlag.activeSelf);
+        Assert.True(view.onlineRewardsList[1].canGotFlag.activeSelf);
+        Assert.True(view.onlineCircleItemList[1].selectBg.gameObject.activeSelf);
+
+        Link.Clear();
+        Click(view.onlineRewardsList[1]);
+        Link.Request claim = Link.Expect(106505);
+        Assert.Equal(4, claim.ReadByte());
+        Assert.Equal(2, claim.ReadInt());
+
+        Manager.CloseWindow(HKUIDefine.WindowType.OnLineGiftView);
+        Manager.CloseWindow(HKUIDefine.WindowType.WealWindow);
     }
 }
