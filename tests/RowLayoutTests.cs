@@ -138,6 +138,8 @@ public class RowLayoutTests
             Click(slot);
         }
         Assert.Equal(string.Format(HKI18NDefine.RongLuTip2, 25), window.chegngongLv.text);
+        // A slot's click hides a shown result 0.2 s later: the player smelts after that.
+        Link.Frames(10);
 
         // With the animation skipped, the smelt asks at once: the middle and the four others.
         Click(window.TiaoGuoBtn);
