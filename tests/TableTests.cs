@@ -41,6 +41,7 @@ public class DataFileFixture
             MenuTests.AddRows(c);
             ReturningPlayerTests.AddRows(c);
             HubLayoutTests.AddRows(c);
+            RowLayoutTests.AddRows(c);
         }
     }
 
