@@ -10,6 +10,8 @@ namespace UnityEngine
     {
         static readonly HashSet<GameObject> s_objects = new HashSet<GameObject>(ReferenceEqualityComparer.Instance);
         internal static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
+        // Destroyed behaviours leave s_behaviours at the next pass (Live), not one by one.
+        static int s_finished;
         static readonly List<KeyValuePair<Object, float>> s_destroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly List<Invocation> s_invokes = new List<Invocation>();
 
@@ -202,7 +204,13 @@ namespace UnityEngine
             s_invokes.RemoveAll(i => i.owner == mb);
             if (mb.m_awoken) Messages.Call(mb, "OnDestroy");
             mb.m_destroyed = true;
-            s_behaviours.Remove(mb);
+            s_finished++;
+        }
+
+        static MonoBehaviour[] Live()
+        {
+            if (s_finished > 0) { s_behaviours.RemoveAll(b => b.m_destroyed); s_finished = 0; }
+            return s_behaviours.ToArray();
         }
 
         // ---- Invoke ----
@@ -233,7 +241,7 @@ namespace UnityEngine
         // ---- the frame's passes over the live behaviours ----
         internal static void RunStarts()
         {
-            foreach (MonoBehaviour mb in s_behaviours.ToArray())
+            foreach (MonoBehaviour mb in Live())
             {
                 if (mb.m_started || !mb.isActiveAndEnabled || mb.m_destroyed) continue;
                 mb.m_started = true;
@@ -244,13 +252,13 @@ namespace UnityEngine
 
         internal static void RunMessage(string message)
         {
-            foreach (MonoBehaviour mb in s_behaviours.ToArray())
+            foreach (MonoBehaviour mb in Live())
                 if (mb.m_started && mb.isActiveAndEnabled && !mb.m_destroyed) Messages.Call(mb, message);
         }
 
         internal static void RunCoroutines(bool endOfFrame)
         {
-            foreach (MonoBehaviour mb in s_behaviours.ToArray())
+            foreach (MonoBehaviour mb in Live())
             {
                 if (mb.m_coroutines.Count == 0) continue;
                 foreach (Coroutine co in mb.m_coroutines.ToArray())
@@ -260,7 +268,7 @@ namespace UnityEngine
 
         internal static void SendToAll(string message)
         {
-            foreach (MonoBehaviour mb in s_behaviours.ToArray())
+            foreach (MonoBehaviour mb in Live())
                 if (mb.isActiveAndEnabled) Messages.Call(mb, message);
         }
 
@@ -271,6 +279,7 @@ namespace UnityEngine
                 if (!go.m_destroyed && go.m_transform.m_parent == null) DestroyNow(go);
             s_objects.Clear();
             s_behaviours.Clear();
+            s_finished = 0;
             s_destroyQueue.Clear();
             s_invokes.Clear();
         }
