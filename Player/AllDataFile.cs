@@ -23,7 +23,7 @@ public static class AllDataFile
     /// every dressing fills the undressed positions from). Names, texts, ids and avatars are guessed;
     /// the avatars name models the repo doesn't hold, which the engine answers with blank placeholders.
     /// </summary>
-    public static readonly object[][] Rows =
+    private static readonly object[][] Rows =
     {
         new object[] { "occupation", "id", 0, "sex", 1, "name_i18n", "Knight", "profile_i18n", "Sword and shield" },
         new object[] { "occupation", "id", 100, "sex", 0, "name_i18n", "Shadow", "profile_i18n", "Daggers" },

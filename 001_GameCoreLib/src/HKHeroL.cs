@@ -248,7 +248,7 @@ public partial class HKHeroL : HKPlayerL
                     next = spell;
                 }
             }
-            float val = null != next && next.cdRts > 0 ? next.cdRts / next.RunTimeCD : 0;
+            float val = next.cdRts > 0 ? next.cdRts / next.RunTimeCD : 0;
             if (val > 0)
             {
                 button.CdNumUiLabel.text = Convert.ToInt32(next.cdRts).ToString();
