@@ -64,9 +64,6 @@ public class CombatTests
         try
         {
             HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
-            // The HUD window outlives scenes here (another scene may have started it before the
-            // hero learned): its buttons drawn as its start draws them for this visit.
-            hud.RefreshSkill();
             HKUISkillAttack attack = hud.skillsObject[2], first = hud.skillsObject[1];
             Assert.True(attack.isUnLock());
             Assert.Equal("icon_9011", attack.icon.spriteName);

@@ -157,8 +157,6 @@ public class ReturningPlayerTests
         try
         {
             HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
-            // The HUD window outlives scenes: its buttons drawn as its start draws them for this visit.
-            hud.RefreshSkill();
             HKUISkillAttack quake = hud.skillsObject[5];
             UICamera.Notify(quake.gameObject, "OnPress", true);
             UICamera.Notify(quake.gameObject, "OnPress", false);

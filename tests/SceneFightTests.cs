@@ -108,7 +108,6 @@ public class SceneFightTests
             Assert.True(UI.IsOpen(HKUIDefine.WindowType.AutoFightWindow));
             Assert.True(UI.IsOpen(HKUIDefine.WindowType.BianShenControlWindow));
             HKUISkillControlWindow hud = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton);
-            hud.RefreshSkill();
             HKUISkillAttack attack = hud.skillsObject[2];
             UICamera.Notify(attack.gameObject, "OnPress", true);
             UICamera.Notify(attack.gameObject, "OnPress", false);

@@ -130,6 +130,8 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         Place(hero, _position, Vector3.zero);
         hero.Init(data, data.id.ToString());
         Hero = hero;
+        // Dressed in what he wears, as a wear change (106112) dresses him.
+        HKClothManager.ChangeCloth(hero.gameObject, HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().getAllViewBodyEquip(true).ToArray(), data);
         // A new hero object fights with the skills learned so far (HKSpellNetData outlives scenes).
         foreach (KeyValuePair<int, HKSpellItemData> learned in HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance().m_spellItemList)
         {
@@ -155,6 +157,7 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         Place(player, _position, Vector3.zero);
         player.Init(_data, localId);
         player.power = HKSpriteDefine.HKSpritePower.Friendly;
+        player.ui = HKSpriteUI.AddSpriteUI(player);
         otherPlayers[localId] = player;
         if (_isBirth)
         {

@@ -100,6 +100,8 @@ public class HKUISkillControlWindow : HKUIWindowBase ,HKGuideCommpant
             {
                 ShowGuideByFirstUse();
             }
+            // The window is kept between fights: skills learned or moved since show on each opening.
+            RefreshSkill();
             UpdateButtonState();
             ChangeBtnStyle();
         }
