@@ -272,6 +272,9 @@ public class HKMenuWindow : HKUIWindowBase, HKGuideCommpant
         });
         OnEvent(HKDispatcherEventDefine.Globle_MenuWindow_Show_Module_Open_Effect_Event, (obj) =>
         {
+            // The module of the popup that closed (HKModuleOpenWindow): a show-button event while it
+            // was open may have named another.
+            this.openType = (HKModuleDefine.moduleType)(int)obj;
             RefreshMenuBtnState();
             ShowModuleOpenEffect();
         });

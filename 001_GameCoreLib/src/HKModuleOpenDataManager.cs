@@ -48,8 +48,9 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
     }
 
     /// <summary>
-    /// The hero's level rose from _from to _to: each module unlocking in between opens, and the
-    /// menu shows its button (HKMenuWindow.ShowFunctionButton).
+    /// The hero's level rose from _from to _to: each module unlocking in between opens, waits for
+    /// its unlock popup, and the menu shows its button (HKMenuWindow.ShowFunctionButton, which
+    /// holds the popup back while the level-up popup is open).
     /// </summary>
     public void OpenModulesByLevel(int _from, int _to)
     {
@@ -57,8 +58,26 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
         {
             if (row.unlock_level > _from && row.unlock_level <= _to)
             {
+                if (!waitShowEffectList.Contains(row.moduleType))
+                {
+                    waitShowEffectList.Add(row.moduleType);
+                }
+                // The menu cleared this after the last unlock effect; new modules may show theirs.
+                AllowShowOpenEffect = true;
                 CatLib.App.Make<ElnoDex.IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Globle_MenuWindow_Show_Function_Button_Event, row.model_id);
             }
+        }
+    }
+
+    /// <summary>
+    /// Asks the menu again for the unlock popup of the newest module waiting (the one the level
+    /// rise that just ended opened), once the window that held it back (the level-up popup) is gone.
+    /// </summary>
+    public void ShowWaitModule()
+    {
+        if (waitShowEffectList.Count > 0)
+        {
+            CatLib.App.Make<ElnoDex.IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Globle_MenuWindow_Show_Function_Button_Event, (int)waitShowEffectList[waitShowEffectList.Count - 1]);
         }
     }
 

@@ -29,6 +29,9 @@ public class HKModuleOpenManager : DataBaseManager<HKModuleOpenManager, table_mo
             if (!Data.ContainsKey(type))
             {
                 Data.Add(type, row);
+                // The upcoming-function preview and the fast-level cache keep their rows of it.
+                HKSingletonMonoBehaviour<HKPreviewFunctionDataManager>.GetInstance().LoadModuleOpenTableDeal(row);
+                HKSingletonMonoBehaviour<HKTishengDataManager>.GetInstance().SetCacheIsAdvanceList(row);
             }
             if (string.IsNullOrEmpty(row.model_pic))
             {

@@ -12,6 +12,29 @@ public class HKModuleOpenWindow : HKUIWindowBase
 
     public HKModuleDefine.moduleType moduleType;
 
+    // The background mask: a click closes the popup (as the lock tip's does).
+    public UISprite mask_bg;
+
+    void Awake()
+    {
+        UIEventListener.Get(mask_bg.gameObject).onClick += OnMaskClick;
+    }
+
+    private void OnMaskClick(GameObject _go)
+    {
+        HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.ModuleOpenWindow);
+    }
+
+    /// <summary>
+    /// The popup's close: the menu plays the module's open effect on its button and takes it off
+    /// the wait list (HKMenuWindow.ShowModuleOpenEffect).
+    /// </summary>
+    public override void OnClose()
+    {
+        base.OnClose();
+        CatLib.App.Make<ElnoDex.IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Globle_MenuWindow_Show_Module_Open_Effect_Event, (int)moduleType);
+    }
+
     /// <summary>
     /// Shows the module's icon and name from the module-open table; a module without a row keeps
     /// the window's previous look.

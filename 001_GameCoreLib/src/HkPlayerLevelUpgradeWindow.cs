@@ -67,5 +67,7 @@ public class HkPlayerLevelUpgradeWindow : HKUIWindowBase
         g_Content.SetActive(false);
         // Runs on every close, including the timed close at 3 seconds.
         HKBathHolyLightEnterEvent.UpgradeEnterBathHoly();
+        // The unlock popup of a module this level rise opened waited for this popup to go.
+        HKSingletonMonoBehaviour<HKModuleOpenDataManager>.GetInstance().ShowWaitModule();
     }
 }
