@@ -43,6 +43,7 @@ public class DataFileFixture
             HubLayoutTests.AddRows(c);
             RowLayoutTests.AddRows(c);
             RivalLookSkillTests.AddRows(c);
+            ModuleOpenTests.AddRows(c);
         }
     }
 
