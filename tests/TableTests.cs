@@ -38,6 +38,7 @@ public class DataFileFixture
             HeroStateTests.AddRows(c);
             EntriesGrowthTests.AddRows(c);
             AbyssTeamBagTests.AddRows(c);
+            AbyssRecoveryTests.AddRows(c);
             MenuTests.AddRows(c);
             ReturningPlayerTests.AddRows(c);
             HubLayoutTests.AddRows(c);

@@ -146,12 +146,6 @@ public class TaskTests
         Link.SendHeroLevel(level);
         hero.occupation = occupation;
         UI.CloseWindow(HKUIDefine.WindowType.GetItemWindow);
-
-        HKResourceRecoverDataManager recover = HKSingletonMonoBehaviour<HKResourceRecoverDataManager>.GetInstance();
-        recover.AddLivenessResourceRecoverData(new HKResourceRecoverDataItem(recover.ResourceRecoverLivenessFindId, 2));
-        int entries = recover.GetAllResourceRecoverData().Count;
-        Link.Send(100845, recover.ResourceRecoverLivenessFindId);
-        Assert.Equal(entries - 1, recover.GetAllResourceRecoverData().Count);
     }
 
     [Fact]

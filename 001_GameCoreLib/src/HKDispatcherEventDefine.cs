@@ -2,7 +2,9 @@
 /// Ids of the global events sent through IEventComponent / HKEventController and HKEventSystem.
 /// They are ints: listeners take them as ints and HKEventSystem broadcasts them cast to int.
 /// No first-commit file fixes a number to a name; they are numbered in name order from 1 (a
-/// guess). HKEventSystem is also sent bare numbers (1016 to 1153) that are not among these.
+/// guess). HKEventSystem is also sent bare numbers (1016 to 1153) that are not among these, but
+/// Global_Critical_Scene_Result_Close_Event is 1123, the number every other result window sends
+/// and HKLoadSceneManager hears (ReturnCity).
 /// </summary>
 public static class HKDispatcherEventDefine
 {
@@ -54,7 +56,7 @@ public static class HKDispatcherEventDefine
     public const int Global_BattleOfAbyss_Monster_Num_Change_Event = 46;
     public const int Global_Chat_Contacts_Select_Player_Event = 47;
     public const int Global_Chat_Guild_Member_List_Back_Event = 48;
-    public const int Global_Critical_Scene_Result_Close_Event = 49;
+    public const int Global_Critical_Scene_Result_Close_Event = 1123;
     public const int Global_Equip_Put_On_Off_Event = 50;
     public const int Global_Equip_Quick_Equip_Event = 51;
     public const int Global_Friends_Add_Player_Back_Event = 52;

@@ -258,5 +258,7 @@ public class HKUIWealWindow : HKUIWindowBase, HKGuideCommpant
         // Child windows are opened separately through the UI manager, so they are closed here or
         // they would outlive this window.
         CloseOtherWindow();
+        // With its child closed no tab stays selected, so the next open's tab opens its child again.
+        base.OnTabButtonClick(null);
     }
 }
