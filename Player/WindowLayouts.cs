@@ -26,6 +26,7 @@ public static class WindowLayouts
         ListRows();
         Tabs();
         TeamInviteRow();
+        ChatPicker();
         Hubs();
         Slots();
     }
@@ -301,13 +302,24 @@ public static class WindowLayouts
     }
 
     /// <summary>
+    /// The chat area's player picker in its own row, which the area shows on the private channel and
+    /// hides on the others (HKChatAreaUI.ResizePanel hides the button's parent).
+    /// </summary>
+    private static void ChatPicker()
+    {
+        HKChatAreaUI chat = Prefab<HKChatWindow>().chatArea;
+        chat.chosePlayerBtn.transform.parent = chat.transform.Find("chosePlayerRow");
+    }
+
+    /// <summary>
     /// The hubs' cards and tabs, each with the module its code names for it: the exploration hub's
     /// seven cards (its only ways to these modules, by the jump table; their order is guessed), the
     /// treasure hub's one group (DuoBao, GroupStyle index 0): the Infernal Rift, the Noble Rift (whose
     /// red dot names this window) and the Ruins; the guild main window's twelve items (the modules its
     /// red-dot check lists, in that order), the mercenary window's three tabs (what its tab switch
-    /// compares), the ruins window's four items, and the common dialog's two buttons, wired to its
-    /// confirm and cancel.
+    /// compares), the wonderful activities' and the merge-server event's tabs (the modules their tab
+    /// switches open), the ruins window's four items, and the common dialog's two buttons, wired to
+    /// its confirm and cancel.
     /// </summary>
     private static void Hubs()
     {
@@ -339,11 +351,28 @@ public static class WindowLayouts
         mercen.menuItemDetail.moduleType = HKModuleDefine.moduleType.Mercen;
         mercen.menuItemResonance.moduleType = HKModuleDefine.moduleType.MercenResonance;
         mercen.menuItemGroup.moduleType = HKModuleDefine.moduleType.MercenGroup;
+        // The wonderful activities' and the merge-server event's tabs, one for each module their tab
+        // switch opens a child window for, in its order (a guess), under the tab grid. The red-packet
+        // rebate and treasure carnival tabs are left out: no class carries their windows.
+        HubTabs(Prefab<HKWonderfulActivityWindow>().tabGrid, HKModuleDefine.moduleType.WA_LeiChongHaoLi, HKModuleDefine.moduleType.WA_LeiXiaoHaoLi,
+            HKModuleDefine.moduleType.WA_ChuJiLianChong, HKModuleDefine.moduleType.WA_ZhongJiLianChong, HKModuleDefine.moduleType.WA_GaoJiLianChong,
+            HKModuleDefine.moduleType.WA_XingYunChouJiang, HKModuleDefine.moduleType.WA_DailyRebate);
+        HubTabs(Prefab<HKHeFuHuoDongWindow>().tabGrid, HKModuleDefine.moduleType.HeFu_QiRiDengLu, HKModuleDefine.moduleType.HeFu_LeiChong,
+            HKModuleDefine.moduleType.HeFu_DuiHuan, HKModuleDefine.moduleType.HeFu_LianChong);
         HKUIRuinsWindow ruins = Prefab<HKUIRuinsWindow>();
         Array.Resize(ref ruins.items, 4);
         HKCommonDialogWindow dialog = Prefab<HKCommonDialogWindow>();
         EventDelegate.Add(dialog.confirmBtn.GetComponent<UIButton>().onClick, dialog.onConfirmClick);
         EventDelegate.Add(dialog.cancelBtn.GetComponent<UIButton>().onClick, dialog.onCancelClick);
+    }
+
+    /// <summary>A hub's tabs that its window finds among its children: one for each module, named after it.</summary>
+    private static void HubTabs(UIGrid _grid, params HKModuleDefine.moduleType[] _modules)
+    {
+        foreach (HKModuleDefine.moduleType module in _modules)
+        {
+            Carry<HKUIMenuItem>(_grid.transform.Find(module.ToString()).gameObject).moduleType = module;
+        }
     }
 
     /// <summary>

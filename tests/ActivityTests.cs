@@ -19,6 +19,16 @@ public class ActivityTests
         RunningGame.InCity();
     }
 
+    /// <summary>
+    /// Rows of the data file: the lucky draw's first step, two prizes (the wheel shows the next
+    /// draw's step, or the last one's once all are drawn).
+    /// </summary>
+    public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
+    {
+        JoinRows.Row(c, "lottery_lucky", "id", 9201, "lottery_count", 1, "diamond", 10, "icon", "");
+        JoinRows.Row(c, "lottery_lucky", "id", 9202, "lottery_count", 1, "diamond", 20, "icon", "");
+    }
+
     [Fact]
     public void TheActivityWindowShowsATabsRewardsAsTheServerSendsThemAndClaimsOne()
     {
@@ -103,14 +113,9 @@ public class ActivityTests
     public void TheLuckyDrawSpinsToThePrizeTheServerDrewAndSaysWhenItStops()
     {
         InCity();
-        HKLotteryLuckyManager lucky = HKLotteryLuckyManager.GetInstance();
-        lucky.stepData[1] = new List<table_lottery_lucky>
-        {
-            new table_lottery_lucky { id = 9201, lottery_count = 1, diamond = 10 },
-            new table_lottery_lucky { id = 9202, lottery_count = 1, diamond = 20 },
-        };
         HKWonderfulActivityDataManager.GetInstance().ChouJiang_Count = 0;
-        HKXingYunChouJiangWindow window = Manager.OpenWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
+        HKXingYunChouJiangWindow window = ActivityHubTests.TabWindow<HKXingYunChouJiangWindow>(ActivityHubTests.Menu.wonderfActivityBtn,
+            HKUIDefine.WindowType.WonderfulActivityWindow, HKModuleDefine.moduleType.WA_XingYunChouJiang, HKUIDefine.WindowType.WAXingYunChouJiangWindow);
         // The wheel's seven slots: the step's two prizes, the rest blank.
         Assert.Equal(new[] { 9201, 9202, 0, 0, 0, 0, 0 }, window.itemList.Select(i => i.model == null ? 0 : i.model.id));
 
@@ -124,8 +129,7 @@ public class ActivityTests
         Assert.Equal("20", window.rewardDiamondLabel.text);
         // The last step drawn, the draw button is hidden.
         Assert.False(window.getBtn.gameObject.activeSelf);
-        Manager.CloseWindow(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
-        lucky.stepData.Remove(1);
+        Manager.CloseWindow(HKUIDefine.WindowType.WonderfulActivityWindow);
     }
 
     [Fact]

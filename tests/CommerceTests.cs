@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // The mall, shop, recharge and VIP jobs (J077-J085) through the running game: windows opened by
-// their type, buttons clicked as the host does, requests read and replies sent at the server end.
+// their type or their hub's tab, buttons clicked as the host does, requests read and replies sent
+// at the server end.
 [Collection("data")]
 public class CommerceTests
 {
@@ -202,7 +203,8 @@ public class CommerceTests
         HKHeFuHuoDongDataManager hefu = HKSingletonMonoBehaviour<HKHeFuHuoDongDataManager>.GetInstance();
         Assert.Equal(new[] { 802, 801 }, hefu.leiChongList.ConvertAll(v => v.id).ToArray());
 
-        HeFuLeiChongWindow window = Ui.OpenWindow<HeFuLeiChongWindow>(HKUIDefine.WindowType.HeFuLeiChongWindow);
+        HeFuLeiChongWindow window = ActivityHubTests.TabWindow<HeFuLeiChongWindow>(ActivityHubTests.Menu.hefuBtn,
+            HKUIDefine.WindowType.HeFuHuoDongWindow, HKModuleDefine.moduleType.HeFu_LeiChong, HKUIDefine.WindowType.HeFuLeiChongWindow);
         // The 100 tier reached (the server's progress).
         hefu.GetRechargeAddupById(802).state = HKHeFuRechargeAddUpVo.ProgressState.Completed;
         window.ShowLeiChong();
@@ -218,7 +220,7 @@ public class CommerceTests
         Assert.False(reached.getBtn.gameObject.activeSelf);
         Assert.True(reached.finishedGo.activeSelf);
 
-        Ui.CloseWindow(HKUIDefine.WindowType.HeFuLeiChongWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.HeFuHuoDongWindow);
     }
 
     [Fact]
@@ -232,7 +234,8 @@ public class CommerceTests
         Assert.True(wa.LeiChong_IsOpen);
         Assert.False(HKSingletonMonoBehaviour<HKOpenServiceActivityDataManager>.GetInstance().IsOpen(HKOpenServiceActivityDefine.type.Xingyunchoujiang));
 
-        HKLeiChongHaoLiWindow window = Ui.OpenWindow<HKLeiChongHaoLiWindow>(HKUIDefine.WindowType.WALeiChongHaoLiWindow);
+        HKLeiChongHaoLiWindow window = ActivityHubTests.TabWindow<HKLeiChongHaoLiWindow>(ActivityHubTests.Menu.wonderfActivityBtn,
+            HKUIDefine.WindowType.WonderfulActivityWindow, HKModuleDefine.moduleType.WA_LeiChongHaoLi, HKUIDefine.WindowType.WALeiChongHaoLiWindow);
         // The 100 tier reached (the server's progress); the 300 tier not.
         wa.GetRechargeAddupById(812).state = HKRechargeAddUpVo.ProgressState.Completed;
         window.ShowLeiChong();
@@ -252,7 +255,7 @@ public class CommerceTests
         Assert.Equal(HKRechargeAddUpVo.ProgressState.Finished, wa.GetRechargeAddupById(812).state);
         Assert.False(reached.getBtn.gameObject.activeSelf);
         Assert.True(reached.finishedGo.activeSelf);
-        Ui.CloseWindow(HKUIDefine.WindowType.WALeiChongHaoLiWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.WonderfulActivityWindow);
     }
 
     [Fact]

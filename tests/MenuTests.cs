@@ -27,13 +27,11 @@ public class MenuTests
     }
 
     /// <summary>
-    /// Rows of the data file these tests read: the season plan opens at level 150; the daily rebate's
-    /// first day (the wonderful activities' red dot reads the rebate days); the exchange shops of the
-    /// shop hub and the guild shop (their red dots read each one's currency rule).
+    /// Rows of the data file these tests read: the season plan opens at level 150; the exchange shops
+    /// of the shop hub and the guild shop (their red dots read each one's currency rule).
     /// </summary>
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
-        JoinRows.Row(c, "day_rebate", "day_count", 1, "rewards", "");
         foreach (HKMallDefine.MallType shop in new[] { HKMallDefine.MallType.Honor, HKMallDefine.MallType.Mojing, HKMallDefine.MallType.Xingguang, HKMallDefine.MallType.HuntKillShop, HKMallDefine.MallType.Yuanzheng, HKMallDefine.MallType.Yongzhe, HKMallDefine.MallType.QueRomitCityShop, HKMallDefine.MallType.Lianyu, HKMallDefine.MallType.PeeragShop, HKMallDefine.MallType.Shenyuan, HKMallDefine.MallType.Guild })
         {
             JoinRows.Row(c, "shop_multi_type", "id", (int)shop, "treasure_icon_id", 1, "red_point_rule", 1000000);

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -16,27 +15,15 @@ public class StandInFaultTests
     public void TheLuckyDrawOpensAndClosesWithoutASpin()
     {
         RunningGame.InCity();
-        // The prizes of the next draw, as its table row gives them.
-        int step = HKWonderfulActivityDataManager.GetInstance().ChouJiang_Count + 1;
-        HKLotteryLuckyManager.GetInstance().stepData[step] = new List<table_lottery_lucky>
-        {
-            new table_lottery_lucky { id = 9203, lottery_count = (byte)step, diamond = 30 },
-        };
-        try
-        {
-            Link.Clear();
-            HKXingYunChouJiangWindow window = UI.OpenWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
-            Link.Frames(1);
-            Assert.Equal(9203, window.itemList[0].model.id);
-            UI.CloseWindow(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
-            Link.Frames(1);
-            Assert.False(UI.IsOpen(HKUIDefine.WindowType.WAXingYunChouJiangWindow));
-            // Nothing was spun, so nothing tells the server a spin finished.
-            Assert.False(Link.Sent(108803));
-        }
-        finally
-        {
-            HKLotteryLuckyManager.GetInstance().stepData.Remove(step);
-        }
+        Link.Clear();
+        HKXingYunChouJiangWindow window = UI.OpenWindow<HKXingYunChouJiangWindow>(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
+        Link.Frames(1);
+        // The table's one step (ActivityTests' rows), whether it is the next draw's or the last drawn.
+        Assert.Equal(9201, window.itemList[0].model.id);
+        UI.CloseWindow(HKUIDefine.WindowType.WAXingYunChouJiangWindow);
+        Link.Frames(1);
+        Assert.False(UI.IsOpen(HKUIDefine.WindowType.WAXingYunChouJiangWindow));
+        // Nothing was spun, so nothing tells the server a spin finished.
+        Assert.False(Link.Sent(108803));
     }
 }

@@ -42,6 +42,8 @@ public class DataFileFixture
             ReturningPlayerTests.AddRows(c);
             HubLayoutTests.AddRows(c);
             RowLayoutTests.AddRows(c);
+            ActivityTests.AddRows(c);
+            ActivityHubTests.AddRows(c);
         }
     }
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// 每日返利的红点
 /// </summary>
@@ -10,7 +12,8 @@ public class HKDailyRebateRedManager
     {
         HKDailyRebateDataManager data = HKSingletonMonoBehaviour<HKDailyRebateDataManager>.GetInstance();
         HKDayRebateManager table = DataBaseManager<HKDayRebateManager, table_day_rebate>.GetInstance();
-        foreach (table_day_rebate row in table.GetDataAll())
+        // An empty table gives no list (GetDataAll's null): no day to claim.
+        foreach (table_day_rebate row in table.GetDataAll() ?? new List<table_day_rebate>())
         {
             if (data.GetReceiveType(row) == 2)
             {
