@@ -45,6 +45,8 @@ public class DataFileFixture
             RowLayoutTests.AddRows(c);
             RivalLookSkillTests.AddRows(c);
             ModuleOpenTests.AddRows(c);
+            ActivityTests.AddRows(c);
+            ActivityHubTests.AddRows(c);
         }
     }
 
