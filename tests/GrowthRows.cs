@@ -32,11 +32,13 @@ public static class GrowthRows
         // The other four forms (Thunder 2, Poison 3, Light 4, Wind 6) at level 1 of their rows.
         foreach (int form in new[] { 2, 3, 4, 6 })
         {
-            JoinRows.Row(c, "turned_level", "id", form * 1000 + 201, "turned_type", form, "turned_level", 1, "name_i18n", "Form#Lv.1", "need_item_id", 8111, "next_level_exp", 50, "power", 100);
+            JoinRows.Row(c, "turned_level", "id", form * 1000 + 1, "turned_type", form, "turned_level", 1, "name_i18n", "Form#Lv.1", "need_item_id", 8111, "next_level_exp", 50, "power", 100);
             JoinRows.Row(c, "turned_open_conditions", "id", form, "open_item_id", 8111, "open_item_num", 5);
         }
-        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer", "chip_num", 10);
-        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 1, "mercen_name_i18n", "Archer");
-        JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight", "chip_num", 10);
+        // What the mercenary window shows of a mercenary in its list: its model, voice and halo.
+        JoinRows.Row(c, "mercen_halo", "halo_id", 70, "halo_level", 1, "halo_name_i18n", "Aura of Arms", "icon", "halo_70");
+        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 0, "mercen_name_i18n", "Archer", "chip_num", 10, "avatarid", "M_Archer", "mercen_audio", "", "halo", 70);
+        JoinRows.Row(c, "mercen_model", "mercen_id", 601, "grade", 1, "mercen_name_i18n", "Archer", "avatarid", "M_Archer", "mercen_audio", "", "halo", 70);
+        JoinRows.Row(c, "mercen_model", "mercen_id", 602, "grade", 0, "mercen_name_i18n", "Knight", "chip_num", 10, "avatarid", "M_Knight", "mercen_audio", "", "halo", 70);
     }
 }

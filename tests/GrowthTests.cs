@@ -178,13 +178,6 @@ public class GrowthTests
         InCity();
         Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Fire, 2003, 40);
         Link.Send(105002, (byte)HKSpriteDefine.HKPlayerState.Ice, 5001, 10);
-        // The other four forms of the grid's six, in the columns after them.
-        HKSpriteDefine.HKPlayerState[] others = { HKSpriteDefine.HKPlayerState.Thunder, HKSpriteDefine.HKPlayerState.Poison, HKSpriteDefine.HKPlayerState.Light, HKSpriteDefine.HKPlayerState.Wind };
-        for (int i = 0; i < others.Length; i++)
-        {
-            Link.Send(105002, (byte)others[i], (int)others[i] * 1000 + 201, 0);
-            Link.Send(105003, (byte)(i + 2), (byte)others[i]);
-        }
         Link.Send(105003, (byte)0, (byte)HKSpriteDefine.HKPlayerState.Ice);
         Link.Send(105003, (byte)1, (byte)HKSpriteDefine.HKPlayerState.Fire);
 

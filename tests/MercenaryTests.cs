@@ -19,11 +19,11 @@ public class MercenaryTests
 
     /// <summary>
     /// One mercenary as the replies carry it: id, kind, unread, star, resonance and its exp, level,
-    /// halo and its level, loyalty, exp, next exp, all exp, seven stats, power, then its spells.
+    /// halo (GrowthRows' 70) and its level, loyalty, exp, next exp, all exp, seven stats, power, then its spells.
     /// </summary>
     private static object[] Mercen(int _id, int _mercenId, int _star, int _level, int _power, params int[] _spells)
     {
-        List<object> f = new List<object> { _id, _mercenId, true, _star, 0, 0, _level, 0, 0, 0, 0, 0, 0, 100, 20, 10, 0, 0, 0, 0, _power, (short)(_spells.Length / 2) };
+        List<object> f = new List<object> { _id, _mercenId, true, _star, 0, 0, _level, 70, 1, 0, 0, 0, 0, 100, 20, 10, 0, 0, 0, 0, _power, (short)(_spells.Length / 2) };
         f.AddRange(_spells.Cast<object>());
         return f.ToArray();
     }

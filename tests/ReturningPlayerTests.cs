@@ -31,7 +31,7 @@ public class ReturningPlayerTests
     }
 
     // What the game reported as thrown while this ran.
-    private static string Exceptions(Action _run)
+    internal static string Exceptions(Action _run)
     {
         TextWriter console = Console.Error;
         StringWriter errors = new StringWriter();

@@ -42,6 +42,7 @@ public class DataFileFixture
             ReturningPlayerTests.AddRows(c);
             HubLayoutTests.AddRows(c);
             RowLayoutTests.AddRows(c);
+            MercenFormsTests.AddRows(c);
         }
     }
 

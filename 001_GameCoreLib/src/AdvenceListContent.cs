@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// A list that shows one row (a copy of the template item) a data entry. setData fills it, and
 /// onReady is called on the next frame, once the rows are laid out (the callers subscribe after
-/// setData); a click on a row calls onItemClick with that row.
+/// setData), or when the caller asks for it (Ready); a click on a row calls onItemClick with that row.
 /// </summary>
 public class AdvenceListContent : MonoBehaviour
 {
@@ -60,6 +60,15 @@ public class AdvenceListContent : MonoBehaviour
     private bool readyPending;
 
     void LateUpdate()
+    {
+        Ready();
+    }
+
+    /// <summary>
+    /// Calls onReady now when a setData still waits for it (once a setData), for a caller whose
+    /// window reads the selection in the frame the list is filled.
+    /// </summary>
+    public void Ready()
     {
         if (readyPending)
         {

@@ -4,7 +4,7 @@ using static HKSpriteDefine;
 /// <summary>
 /// 变身形态升星返回: the form's new level row and star-up exp. The code names no field order: the
 /// byte form, as reqTurnedUpgrade sends it, then HkTurnedItem's fields id and exp (ints, a guess).
-/// A form not held before opens.
+/// The form opens.
 /// </summary>
 public class C105002_TurnedUpgrade_Back
 {

@@ -51,6 +51,22 @@ public class HKMercenModelManager : DataBaseManager<HKMercenModelManager, table_
     }
 
     /// <summary>
+    /// The grades (stars) the rows name, each once.
+    /// </summary>
+    public List<int> GetGrades()
+    {
+        List<int> grades = new List<int>();
+        for (int i = 0; i < rawDatas.Count; i++)
+        {
+            if (null != rawDatas[i] && !grades.Contains(rawDatas[i].grade))
+            {
+                grades.Add(rawDatas[i].grade);
+            }
+        }
+        return grades;
+    }
+
+    /// <summary>
     /// Every mercenary at star 0, in table order.
     /// </summary>
     public List<table_mercen_model> GetMercenStar0s()

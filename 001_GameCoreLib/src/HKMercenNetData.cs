@@ -24,8 +24,8 @@ public class HKMercenNetData : HKSingletonMonoBehaviour<HKMercenNetData>
     public Dictionary<int, int> mercenGroupDic = new Dictionary<int, int>();
 
     /// <summary>
-    /// Mercenary grade -> highest resonance level; filled from the server's data (the tables hold no
-    /// grade column for it).
+    /// Mercenary grade -> highest resonance level; filled when the tables load
+    /// (HKMercenResonanceManager.LoadCompleteEvent).
     /// </summary>
     public Dictionary<int, int> mercenResonanceMaxLevel = new Dictionary<int, int>();
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 [DataManager("mercen_resonance")]
 public class HKMercenResonanceManager : DataBaseManager<HKMercenResonanceManager, table_mercen_resonance>
@@ -11,6 +12,21 @@ public class HKMercenResonanceManager : DataBaseManager<HKMercenResonanceManager
         for (int i = 0; i < rawDatas.Count; i++)
         {
             resonanceDic[rawDatas[i].id] = rawDatas[i];
+        }
+    }
+
+    /// <summary>
+    /// Once every table is loaded, each grade that the mercenary model rows name gets this table's
+    /// highest level as its resonance cap (HKMercenNetData.mercenResonanceMaxLevel). A guess: no
+    /// reply, table or game parameter names a cap per grade.
+    /// </summary>
+    public override void LoadCompleteEvent()
+    {
+        base.LoadCompleteEvent();
+        int maxLevel = resonanceDic.Count > 0 ? resonanceDic.Keys.Max() : 0;
+        foreach (int grade in DataBaseManager<HKMercenModelManager, table_mercen_model>.GetInstance().GetGrades())
+        {
+            HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().mercenResonanceMaxLevel[grade] = maxLevel;
         }
     }
 

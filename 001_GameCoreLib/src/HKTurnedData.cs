@@ -23,6 +23,19 @@ public class HKTurnedData
     public bool HasOneBianShen;
 
     /// <summary>
+    /// 英雄的六种形态一开始都没开启，按变身界面（ReturnTuiJieState）列出的顺序；105002开启其中一种。
+    /// 没开启的形态在它的1级（等级表的id为形态 * 1000 + 等级，见SoulWeakenSkillBtnInfo；1级是猜的）
+    /// </summary>
+    public HKTurnedData()
+    {
+        HKPlayerState[] states = { HKPlayerState.Fire, HKPlayerState.Ice, HKPlayerState.Thunder, HKPlayerState.Light, HKPlayerState.Poison, HKPlayerState.Wind };
+        for (int i = 0; i < states.Length; i++)
+        {
+            turnedItems.Add(states[i], new HkTurnedItem { id = (int)states[i] * 1000 + 1, turnedType = states[i], SortOrderId = i });
+        }
+    }
+
+    /// <summary>
     /// 查看是否已开启了至少一种变身，记在HasOneBianShen里并返回
     /// </summary>
     public bool OneBianShen()

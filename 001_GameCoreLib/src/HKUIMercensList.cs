@@ -54,6 +54,8 @@ public class HKUIMercensList : MonoBehaviour
         {
             m_wrap.onReady += new AdvenceListContent.OnReadyDelegate(OnReady);
         }
+        // Selected now: a jump picks the window's tab in the frame the list is filled.
+        m_wrap.Ready();
     }
 
     /// <summary>

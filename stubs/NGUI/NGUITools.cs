@@ -48,10 +48,11 @@ public static class NGUITools
 
 	public static T FindInParents<T>(Transform trans) where T : Component
 	{
+		// What the objects carry: a search adds nothing to a placeholder on its way.
 		for (Transform t = trans; t != null; t = t.parent)
 		{
-			T comp = t.GetComponent<T>();
-			if (comp != null) return comp;
+			T[] comps = t.GetComponents<T>();
+			if (comps.Length > 0) return comps[0];
 		}
 		return null;
 	}
