@@ -47,6 +47,7 @@ public class DataFileFixture
             ModuleOpenTests.AddRows(c);
             ActivityTests.AddRows(c);
             ActivityHubTests.AddRows(c);
+            MercenFormsTests.AddRows(c);
         }
     }
 
