@@ -124,11 +124,11 @@ public class RivalLookSkillTests
         RunningGame.InCity();
         Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
         InWorldBoss();
-        // In the first fight the server gives the hero Gale (100303) and puts it on the last skill
-        // key (100308: key 5, Spell04); the hero who next enters the city fights with it there.
+        BackToCity();
+        // Between the fights the server gives the hero Gale (100303) and puts it on the last skill
+        // key (100308: key 5, Spell04).
         Link.Send(100303, (short)Gale, (short)1);
         Link.Send(100308, (short)Gale, (byte)5);
-        BackToCity();
         InWorldBoss();
         try
         {

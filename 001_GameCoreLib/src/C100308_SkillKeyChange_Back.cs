@@ -27,6 +27,12 @@ public class C100308_SkillKeyChange_Back
         netData.m_keyDic[key] = spellId;
         data.key = key;
         netData.m_spellInlayKey = key;
+        // The hero fights with the skills on their new keys.
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        if (hero != null)
+        {
+            hero.ReinstallSpellKeys();
+        }
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().SendGlobleEvent(HKDispatcherEventDefine.SpellInlay_Back, key);
     }
 }

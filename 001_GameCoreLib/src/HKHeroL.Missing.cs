@@ -93,4 +93,16 @@ public partial class HKHeroL
         ClearAttackSendPackage();
         mercenAttackPackageList.Clear();
     }
+
+    /// <summary>
+    /// 技能的快捷键按HKSpellNetData重新装载（快捷键设置返回100308后），每个已学技能装到它现在的键上
+    /// </summary>
+    public void ReinstallSpellKeys()
+    {
+        spellShortKeys.Clear();
+        foreach (KeyValuePair<int, HKSpellItemData> learned in HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance().m_spellItemList)
+        {
+            LearnAndInstallByid(learned.Key, learned.Value.level);
+        }
+    }
 }
