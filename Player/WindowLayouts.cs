@@ -29,6 +29,43 @@ public static class WindowLayouts
         ChatPicker();
         Hubs();
         Slots();
+        DailyGift();
+    }
+
+    /// <summary>
+    /// The daily gift window's five tabs and their panels, one for each module its tab switch and
+    /// red dots name (every-day big gift, recharge day, team recharge, super exchange) and the
+    /// assist shop, whose panel no module names (None: a tab the window leaves shown), in that
+    /// order (a guess); each panel is a part of the window carrying its class, with the module of
+    /// its tab. The lists' rows: the team recharge's and the super exchange's (the recharge day's
+    /// list has no row class), and the merge-server super exchange's.
+    /// </summary>
+    private static void DailyGift()
+    {
+        HKUIDailyGiftWindow window = Prefab<HKUIDailyGiftWindow>();
+        HKModuleDefine.moduleType[] modules =
+        {
+            HKModuleDefine.moduleType.EveryDayBigGift, HKModuleDefine.moduleType.RechargeDay, HKModuleDefine.moduleType.TeamRecharge,
+            HKModuleDefine.moduleType.SuperExchange, HKModuleDefine.moduleType.None,
+        };
+        HKUIDailyGiftBase[] panels =
+        {
+            Carry<HKUIEveryDayBigGift>(window.transform.Find("EveryDayBigGift").gameObject),
+            Carry<HKUIRechargeDay>(window.transform.Find("RechargeDay").gameObject),
+            Carry<HKUITeamRecharge>(window.transform.Find("TeamRecharge").gameObject),
+            Carry<HKUISuperExchange>(window.transform.Find("SuperExchange").gameObject),
+            Carry<HKUIZhuLiShopView>(window.transform.Find("ZhuLiShop").gameObject),
+        };
+        window.tabItemList.RemoveRange(modules.Length, window.tabItemList.Count - modules.Length);
+        for (int i = 0; i < modules.Length; i++)
+        {
+            window.tabItemList[i].moduleType = modules[i];
+            panels[i].currModuleType = modules[i];
+        }
+        window.windows = panels;
+        ((HKUITeamRecharge)panels[2]).m_wrap.item = Row<HKUITeamRechargeItem>();
+        ((HKUISuperExchange)panels[3]).m_wrap.item = Row<HKUISuperExchangeItem>();
+        Prefab<HKUIHefuSuperExchangeWindow>().m_wrap.item = Row<HKUIHefuSuperExchangeItem>();
     }
 
     /// <summary>

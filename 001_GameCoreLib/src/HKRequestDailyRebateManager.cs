@@ -2,7 +2,8 @@ using XLua;
 
 /// <summary>
 /// 每日返利的请求。
-/// The request ids are a guess: no first-commit file names them.
+/// The request ids are a guess: no first-commit file names them (109109/109110, ids no other
+/// request or parser uses; 109201/109202 are the wing inlay requests').
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]
@@ -13,7 +14,7 @@ public class HKRequestDailyRebateManager
     /// </summary>
     public static void RequestReceive(int _day)
     {
-        HKRequestManager.getInstance().SendParams(109201, _day);
+        HKRequestManager.getInstance().SendParams(109109, _day);
     }
 
     /// <summary>
@@ -21,6 +22,6 @@ public class HKRequestDailyRebateManager
     /// </summary>
     public static void RequestReceiveBox(int _day)
     {
-        HKRequestManager.getInstance().SendParams(109202, _day);
+        HKRequestManager.getInstance().SendParams(109110, _day);
     }
 }

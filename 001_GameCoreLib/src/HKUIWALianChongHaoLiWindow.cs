@@ -50,6 +50,12 @@ public class HKUIWALianChongHaoLiWindow : HKUIWindowBase
         InvokeRepeating("UpdatePassTime", 1f, 1f);
     }
 
+    /// <summary>Redraws the tier shown, after the server's state of it changed.</summary>
+    public void Refresh()
+    {
+        if (currType != HKModuleDefine.moduleType.None) SetData(currType);
+    }
+
     void UpdatePassTime()
     {
         countDown--;
