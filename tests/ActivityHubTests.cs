@@ -46,7 +46,7 @@ public class ActivityHubTests
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.FriendsLists, "model_name_i18n", "Friends", "model_pic", "", "tip_title_i18n", "");
         JoinRows.Row(c, "recharge_lianxu_hefu", "id", 4301, "days", 1, "diamond_limit", 60, "reward_items", "", "avatar", "", "ui_postion", "", "ui_angle", "", "ui_scale", "", "open_round", 1);
         JoinRows.Row(c, "recharge_lianxu_hefu", "id", 4302, "days", 3, "diamond_limit", 60, "reward_items", "", "avatar", "", "ui_postion", "", "ui_angle", "", "ui_scale", "", "open_round", 1);
-        JoinRows.Row(c, "super_exchange_hefu", "id", 4401, "day", 1, "round", 1, "coin_type", 1, "coin_num", 10, "num", 2, "reward_items", "");
+        JoinRows.Row(c, "super_exchange_hefu", "id", 4401, "day", 1, "round", 1, "coin_type", 15, "coin_num", 10, "num", 2, "show_item_id", 9001, "reward_items", "");
     }
 
     // A hub's tabs (their modules, in order), and those of them in _windows clicked in turn: the
