@@ -205,10 +205,8 @@ public class CommerceTests
 
         HeFuLeiChongWindow window = ActivityHubTests.TabWindow<HeFuLeiChongWindow>(ActivityHubTests.Menu.hefuBtn,
             HKUIDefine.WindowType.HeFuHuoDongWindow, HKModuleDefine.moduleType.HeFu_LeiChong, HKUIDefine.WindowType.HeFuLeiChongWindow);
-        // The 100 tier reached (the server's progress).
-        hefu.GetRechargeAddupById(802).state = HKHeFuRechargeAddUpVo.ProgressState.Completed;
-        window.ShowLeiChong();
-        Link.Frames(1);
+        // The 100 tier reached (the server's tier states, 108105).
+        Link.Send(108105, (short)1, 802, 100f, (byte)HKHeFuRechargeAddUpVo.ProgressState.Completed);
         HKHeFuAddUpItem reached = window.itemPrefab.GetComponent<HKHeFuAddUpItem>();
         Assert.Equal(802, reached.vo.id);
         Assert.True(reached.getBtn.gameObject.activeSelf);
@@ -236,9 +234,8 @@ public class CommerceTests
 
         HKLeiChongHaoLiWindow window = ActivityHubTests.TabWindow<HKLeiChongHaoLiWindow>(ActivityHubTests.Menu.wonderfActivityBtn,
             HKUIDefine.WindowType.WonderfulActivityWindow, HKModuleDefine.moduleType.WA_LeiChongHaoLi, HKUIDefine.WindowType.WALeiChongHaoLiWindow);
-        // The 100 tier reached (the server's progress); the 300 tier not.
-        wa.GetRechargeAddupById(812).state = HKRechargeAddUpVo.ProgressState.Completed;
-        window.ShowLeiChong();
+        // The 100 tier reached (the server's tier states, 108101); the 300 tier not.
+        Link.Send(108101, (short)1, 812, 100f, (byte)HKRechargeAddUpVo.ProgressState.Completed);
         HKAddUpItem reached = window.myGrid.transform.GetChild(0).GetComponent<HKAddUpItem>();
         HKAddUpItem notYet = window.myGrid.transform.GetChild(1).GetComponent<HKAddUpItem>();
         Assert.Equal(812, reached.vo.id);

@@ -119,9 +119,12 @@ public class RechargeStateTests
         Link.Send(108306, 4701, (byte)HKDailyGiftDefine.ReceiveType.AlreadyReceived);
         tiers = day.m_wrap.GetDataList().Cast<HKUIRechargeDayModel>().ToList();
         Assert.Equal(0, tiers.Single(m => m.data.id == 4701).type);
-        // Another top-up (the money reply) reaches the 300 tier.
+        // Another top-up (the money reply) reaches the 300 tier, and the one-yuan daily reward is
+        // claimable (2) unless an earlier claim (1) stands.
         Link.Send(108307, 320f);
         Assert.Equal(2, day.m_wrap.GetDataList().Cast<HKUIRechargeDayModel>().Single(m => m.data.id == 4702).type);
+        HKDailyRechargeDataManager yiyuan = HKSingletonMonoBehaviour<HKDailyRechargeDataManager>.GetInstance();
+        Assert.Equal(yiyuan.DailyRechargeReceived == 1 ? 1 : 2, yiyuan.DailyRechargeReceived);
 
         // Team recharge: five players reached the tier, which needs no top-up of the hero's own.
         Link.Send(108308, 0, (short)1, 4711, 5, (byte)0);
