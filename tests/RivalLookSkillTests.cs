@@ -65,7 +65,7 @@ public class RivalLookSkillTests
         Link.Expect(102707);
         // The rival's record (id, name, class, level, parts, fashion, weapon, gems, wings, grid,
         // power, title, peerage, vip, guild), then 2 free fights left.
-        Link.Send(102707, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "", 2);
+        Link.Send(102707, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "", 500L, "", 0, 0, 0, 0, 0, 0, 2);
         HKLadderManager ladder = HKSingletonMonoBehaviour<HKLadderManager>.GetInstance();
         RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_PveTianTi" && UI.IsOpen(HKUIDefine.WindowType.LadderSceneUIWindow), "the ladder fight loads");
         try

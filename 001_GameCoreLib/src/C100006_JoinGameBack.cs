@@ -3,7 +3,7 @@ using VelbeLio;
 /// <summary>
 /// 进入游戏返回: the hero's record and the scene it enters. The record becomes the hero's sprite
 /// data (HKSpriteManager.HeroEnterMap takes it by heroId), the login windows close and the scene
-/// loads; its state places the hero.
+/// loads; its state places the hero. The modules the hero's level has opened leave the function preview.
 /// Field order guessed: the role as C100003_RoleListBack.ReadRole reads it, then the scene's name.
 /// </summary>
 public class C100006_JoinGameBack
@@ -14,6 +14,7 @@ public class C100006_JoinGameBack
         string sceneName = HKNetWorkMessageBack.ReadString();
         HKSpriteManager.heroId = data.id;
         HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(data);
+        HKSingletonMonoBehaviour<HKModuleOpenDataManager>.GetInstance().OpenedAtJoin(data.level);
         HKSingletonMonoBehaviour<HKWaittingWindowTools>.GetInstance().closeWaittingWindow();
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.SelectRole, true);
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.CreateHeroWindow, true);

@@ -20,6 +20,12 @@ public class C105005_TurnedSpellUpgrade_Back
                 break;
             }
         }
+        // The skill tab reads a form skill's level from the hero's spell data.
+        HKSpellItemData learned = HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance().GetSpellItemDataById(spellId);
+        if (null != learned)
+        {
+            learned.level = level;
+        }
         C105002_TurnedUpgrade_Back.RefreshActiveWindow();
     }
 }

@@ -65,8 +65,34 @@ public class HKModuleOpenDataManager : HKSingletonMonoBehaviour<HKModuleOpenData
                 // The menu cleared this after the last unlock effect; new modules may show theirs.
                 AllowShowOpenEffect = true;
                 CatLib.App.Make<ElnoDex.IEventComponent>().SendGlobleEvent(HKDispatcherEventDefine.Globle_MenuWindow_Show_Function_Button_Event, row.model_id);
+                RemovePreview(row.moduleType);
             }
         }
+    }
+
+    /// <summary>
+    /// The hero joined at _level: the modules it has already opened leave the function preview and
+    /// the advance notice (no unlock popup for them).
+    /// </summary>
+    public void OpenedAtJoin(int _level)
+    {
+        foreach (table_model_open row in DataBaseManager<HKModuleOpenManager, table_model_open>.GetInstance().Data.Values)
+        {
+            if (row.unlock_level <= _level)
+            {
+                RemovePreview(row.moduleType);
+            }
+        }
+    }
+
+    /// <summary>
+    /// An open module is no longer previewed (功能被解锁) nor announced (若模块开启 去除预告功能).
+    /// </summary>
+    private static void RemovePreview(HKModuleDefine.moduleType _type)
+    {
+        HKPreviewFunctionDataManager preview = HKSingletonMonoBehaviour<HKPreviewFunctionDataManager>.GetInstance();
+        preview.DeleteOpenedModule(_type);
+        preview.RemoveAdvanceNotice(_type);
     }
 
     /// <summary>

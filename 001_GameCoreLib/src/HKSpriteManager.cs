@@ -194,11 +194,16 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     }
 
     /// <summary>
-    /// 天梯（竞技场）的对手：同PVP机器人
+    /// 天梯（竞技场）的对手：同PVP机器人, turned toward the hero (its AI searches only in front of it)
     /// </summary>
     public HKPlayerL AddLadderRobot(HKSpriteData _data, Vector3 _position, string _avatarId, string _skill)
     {
-        return AddPVPRobot(_data, _position, _avatarId, _skill, null == _data ? null : _data.id.ToString());
+        HKPlayerL player = AddPVPRobot(_data, _position, _avatarId, _skill, null == _data ? null : _data.id.ToString());
+        if (null != player && null != Hero)
+        {
+            player.HKTransform.LookAt(Hero.HKTransform.position);
+        }
+        return player;
     }
 
     /// <summary>

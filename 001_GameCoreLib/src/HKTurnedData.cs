@@ -71,14 +71,10 @@ public class HKTurnedData
     /// </summary>
     public bool SkillCheackRedPoint(HKPlayerState _state)
     {
-        Dictionary<int, int> skills;
-        if (!turnedSkills.TryGetValue(_state, out skills))
+        // The skills the skill tab lists: the form's rows of the skill table, those the hero has learned.
+        foreach (KeyValuePair<int, int> skill in SoulWeakenUpSkillPanel.GetSkills(_state))
         {
-            return false;
-        }
-        foreach (KeyValuePair<int, int> skill in skills)
-        {
-            if (SkillCheackRedPointBySkillId(_state, skill.Key, skill.Value))
+            if (HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance().m_spellData.ContainsKey(skill.Key) && SkillCheackRedPointBySkillId(_state, skill.Key, skill.Value))
             {
                 return true;
             }

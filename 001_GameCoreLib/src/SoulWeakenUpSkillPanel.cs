@@ -3,7 +3,8 @@ using UnityEngine;
 using static HKSpriteDefine;
 
 /// <summary>
-/// 变身技能页: the skills a form has learned, one button each, and the combat power they add.
+/// 变身技能页: a form's skills, one button each (learned or locked), and the combat power the
+/// learned ones add.
 /// </summary>
 public class SoulWeakenUpSkillPanel : MonoBehaviour
 {
@@ -18,22 +19,25 @@ public class SoulWeakenUpSkillPanel : MonoBehaviour
     public HKPlayerState curState = HKPlayerState.None;
 
     /// <summary>
-    /// The learned skills of a form (skill id -> level), by id; empty when it has none.
+    /// A form's skills (skill id -> level): the skill table's rows for its state (as
+    /// HKLadderManager.InitScene takes a form's skills), by id, each at the level the hero's spell
+    /// data (100303) gives, 0 when the hero has not learned it.
     /// </summary>
-    private static List<KeyValuePair<int, int>> GetSkills(HKPlayerState _state)
+    public static List<KeyValuePair<int, int>> GetSkills(HKPlayerState _state)
     {
         List<KeyValuePair<int, int>> list = new List<KeyValuePair<int, int>>();
-        Dictionary<int, int> skills;
-        if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.TurnedData.turnedSkills.TryGetValue(_state, out skills))
+        HKSpellNetData netData = HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance();
+        foreach (int id in DataBaseManager<HKSpellDataManager, table_skill>.GetInstance().GetSpellListByOcc(_state).Keys)
         {
-            list.AddRange(skills);
+            HKSpellItemData learned = netData.GetSpellItemDataById(id);
+            list.Add(new KeyValuePair<int, int>(id, null == learned ? 0 : learned.level));
         }
         list.Sort((a, b) => a.Key.CompareTo(b.Key));
         return list;
     }
 
     /// <summary>
-    /// Fills one button per learned skill and hides the buttons left over.
+    /// Fills one button per skill of the form and hides the buttons left over.
     /// </summary>
     public void SetData(HKPlayerState _state)
     {
