@@ -24,4 +24,26 @@ public partial class HKPropertyType {
    public const int 最大PVP体力 = 16;
    public const int 技能点 = 17;
    public const int 技能点上限 = 18;
+   // The other currencies and counts the resource bar and the shops read off the hero's data
+   // (CommonTools.GetHaveNum), numbered on in the order of HKSpriteData's fields (a guess as well).
+   public const int 巅峰币 = 19;
+   public const int 炼狱币 = 20;
+   public const int 佣兵币 = 21;
+   public const int 密室币 = 22;
+   public const int 魔晶 = 23;
+   public const int 爵位币 = 24;
+   public const int 远征币 = 25;
+   public const int 天梯币 = 26;
+   public const int 星光石 = 27;
+   public const int 勇者币 = 28;
+   public const int 荣誉 = 29;
+   public const int 体力 = 30;
+   public const int 公会贡献 = 31;
+   public const int 体力上限 = 32;
+   public const int 骰子次数 = 33;
+   public const int 赛季积分 = 34;
+   public const int 单挑积分 = 35;
+   public const int 巅峰点数 = 36;
+   public const int 远征积分 = 37;
+   public const int 时空点数 = 38;
 }

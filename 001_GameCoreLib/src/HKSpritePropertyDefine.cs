@@ -51,6 +51,26 @@ public static class HKSpritePropertyDefine
         RegisterProperty(new HKPropertyType(HKPropertyType.最大PVP体力, "最大PVP体力", false, HKTreaSureDefine.TreaSureType.PVPVigor), "maxPVPVigor");
         RegisterProperty(new HKPropertyType(HKPropertyType.技能点, "技能点", false, HKTreaSureDefine.TreaSureType.Skill_Point), "skillPoint");
         RegisterProperty(new HKPropertyType(HKPropertyType.技能点上限, "技能点上限", false, HKTreaSureDefine.TreaSureType.Skill_Point), "skillPoint_Max");
+        RegisterProperty(new HKPropertyType(HKPropertyType.巅峰币, "巅峰币", false, HKTreaSureDefine.TreaSureType.dianfengbi), "coin_dianfeng");
+        RegisterProperty(new HKPropertyType(HKPropertyType.炼狱币, "炼狱币", false, HKTreaSureDefine.TreaSureType.lianyubi), "coin_lianyu");
+        RegisterProperty(new HKPropertyType(HKPropertyType.佣兵币, "佣兵币", false, HKTreaSureDefine.TreaSureType.Mercen), "coin_mercen");
+        RegisterProperty(new HKPropertyType(HKPropertyType.密室币, "密室币", false, HKTreaSureDefine.TreaSureType.MiShiBi), "coin_mishi");
+        RegisterProperty(new HKPropertyType(HKPropertyType.魔晶, "魔晶", false, HKTreaSureDefine.TreaSureType.MoJing), "coin_mojing");
+        RegisterProperty(new HKPropertyType(HKPropertyType.爵位币, "爵位币", false, HKTreaSureDefine.TreaSureType.PeeragMoney), "coin_peerag");
+        RegisterProperty(new HKPropertyType(HKPropertyType.远征币, "远征币", false, HKTreaSureDefine.TreaSureType.yuanzhengbi), "coin_taitanyuanzheng");
+        RegisterProperty(new HKPropertyType(HKPropertyType.天梯币, "天梯币", false, HKTreaSureDefine.TreaSureType.TianTiBi), "coin_tianti");
+        RegisterProperty(new HKPropertyType(HKPropertyType.星光石, "星光石", false, HKTreaSureDefine.TreaSureType.Xingguang), "coin_xingguangshi");
+        RegisterProperty(new HKPropertyType(HKPropertyType.勇者币, "勇者币", false, HKTreaSureDefine.TreaSureType.YongYuBi), "coin_yongzhe");
+        RegisterProperty(new HKPropertyType(HKPropertyType.荣誉, "荣誉", false, HKTreaSureDefine.TreaSureType.Honor), "currHonor");
+        RegisterProperty(new HKPropertyType(HKPropertyType.体力, "体力", false, HKTreaSureDefine.TreaSureType.SP), "energy");
+        RegisterProperty(new HKPropertyType(HKPropertyType.公会贡献, "公会贡献", false, HKTreaSureDefine.TreaSureType.GuildMoney), "guildDonation");
+        RegisterProperty(new HKPropertyType(HKPropertyType.体力上限, "体力上限", false, HKTreaSureDefine.TreaSureType.spMax), "max_energy");
+        RegisterProperty(new HKPropertyType(HKPropertyType.骰子次数, "骰子次数", false, HKTreaSureDefine.TreaSureType.DiceNum), "queromitDiceTimes");
+        RegisterProperty(new HKPropertyType(HKPropertyType.赛季积分, "赛季积分", false, HKTreaSureDefine.TreaSureType.SaijiScore), "score_season");
+        RegisterProperty(new HKPropertyType(HKPropertyType.单挑积分, "单挑积分", false, HKTreaSureDefine.TreaSureType.ValiantIntegral), "socre_1v1");
+        RegisterProperty(new HKPropertyType(HKPropertyType.巅峰点数, "巅峰点数", false, HKTreaSureDefine.TreaSureType.dianfengdianshu), "socre_dianfeng");
+        RegisterProperty(new HKPropertyType(HKPropertyType.远征积分, "远征积分", false, HKTreaSureDefine.TreaSureType.yuanzhengjifen), "socre_taitanyuanzheng");
+        RegisterProperty(new HKPropertyType(HKPropertyType.时空点数, "时空点数", false, HKTreaSureDefine.TreaSureType.shikongdianshu), "socre_timefarm");
     }
 
     /// <summary>

@@ -45,6 +45,10 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
     /// 已激活的汇象组id
     /// </summary>
     private readonly HashSet<int> jihuoHuixiangIds = new HashSet<int>();
+    /// <summary>
+    /// 翅膀某等级的额外属性（服务器给出，C105409/C105410）：翅膀id -> 等级 -> 额外属性
+    /// </summary>
+    private readonly Dictionary<int, Dictionary<int, HKWingExtraProProperty>> wingExtraPros = new Dictionary<int, Dictionary<int, HKWingExtraProProperty>>();
 
     private static readonly HKI18NDefine.TextList<string> proNames = new HKI18NDefine.TextList<string>();
 
@@ -359,6 +363,26 @@ public class HKWingDataManager : HKSingletonMonoBehaviour<HKWingDataManager>
             lines.Add(string.Format(_percent ? "{0} +{1}%" : "{0} +{1}", CommonTools.GetPropertyNameByType(pro.Key), pro.Value));
         }
         return string.Join("\n", lines.ToArray());
+    }
+
+    /// <summary>
+    /// The extra properties of a wing at a level, made empty the first time they are asked for.
+    /// </summary>
+    public HKWingExtraProProperty GetWingExtraProProperty(int _wingId, int _level)
+    {
+        Dictionary<int, HKWingExtraProProperty> levels;
+        if (!wingExtraPros.TryGetValue(_wingId, out levels))
+        {
+            levels = new Dictionary<int, HKWingExtraProProperty>();
+            wingExtraPros[_wingId] = levels;
+        }
+        HKWingExtraProProperty extra;
+        if (!levels.TryGetValue(_level, out extra))
+        {
+            extra = new HKWingExtraProProperty(_wingId, _level);
+            levels[_level] = extra;
+        }
+        return extra;
     }
 
     /// <summary>

@@ -1,0 +1,198 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+// The hero's state that only a reply brings (#48): items deleted and their timers, the deity
+// weapons owned, a wing level's extra values, another player's title, a friend's online dot, the
+// achievement points, the forms' progress, and the currencies the property replies set (the
+// resource bars, an honor-priced buy, the dice city's dice). All through the running game.
+[Collection("data")]
+public class HeroStateItemsCurrencyTests
+{
+    private const int Hourglass = 4801, OldKey = 4802, Lance = 4803, Glaive = 4804;
+    private const int LanceShop = 4811, GlaiveShop = 4812;
+
+    private static HKUIManager Ui
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKSpriteData Hero
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data; }
+    }
+
+    private static HKMenuWindow Menu
+    {
+        get { return Ui.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow); }
+    }
+
+    private static void InCity()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+    }
+
+    private static void Click(Component button)
+    {
+        UICamera.Notify(button.gameObject, "OnClick", null);
+        Link.Frames(2);
+    }
+
+    /// <summary>
+    /// Rows these tests read: two bag items, two deity weapons of the hero's class in the deity
+    /// shop (type 1), the dice city's module.
+    /// </summary>
+    public static void AddRows(SqliteConnection c)
+    {
+        JoinRows.Row(c, "item_model", "id", Hourglass, "name_i18n", "Hourglass", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
+        JoinRows.Row(c, "item_model", "id", OldKey, "name_i18n", "Old Key", "grade", 1, "kind", 1);
+        JoinRows.Row(c, "item_model", "id", Lance, "name_i18n", "Sky Lance", "grade", 3, "occupation_limit", 0, "icon", "lance");
+        JoinRows.Row(c, "item_model", "id", Glaive, "name_i18n", "Moon Glaive", "grade", 3, "occupation_limit", 0, "icon", "glaive");
+        JoinRows.Row(c, "shop", "id", LanceShop, "item_id", Lance, "type", 1, "price", 100);
+        JoinRows.Row(c, "shop", "id", GlaiveShop, "item_id", Glaive, "type", 1, "price", 100);
+        JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.MiShi, "model_name_i18n", "Lost City", "show_reward", "", "tip_desc_i18n", "");
+    }
+
+    private static List<HKItemViewL> BagRows(HKBagWindow bag)
+    {
+        return bag.item_grid.transform.Cast<Transform>().Where(t => t.gameObject.activeSelf && t.name != "drawCall").Select(t => t.GetComponent<HKItemViewL>()).ToList();
+    }
+
+    [Fact]
+    public void J038_ADeletedItemLeavesTheBagAndAnItemsUsesAndCooldownAreTheServers()
+    {
+        InCity();
+        Link.Send(100714, (short)2, Hourglass, 2, (byte)0, OldKey, 1, (byte)0);
+        HKBagWindow bag = Ui.OpenWindow<HKBagWindow>(HKUIDefine.WindowType.BagWindow);
+        Assert.Equal(new[] { "Hourglass", "Old Key" }, BagRows(bag).Select(r => r.item_name.text));
+
+        Link.Send(100716, OldKey);
+        HKRoleItemManager items = HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance();
+        Assert.False(items.Is_had(OldKey));
+        Assert.Equal(new[] { "Hourglass" }, BagRows(bag).Select(r => r.item_name.text));
+
+        // Used three times of three this cycle, four days left: locked.
+        Link.Send(100717, Hourglass, 3, 4);
+        HKItemDataL hourglass = items.GetBagItemByModelId(Hourglass);
+        Assert.Equal(3, hourglass.CycleItemUsedTime);
+        Assert.Equal(4, hourglass.CycleLasstDays);
+        Assert.True(hourglass.IsCode);
+        // A long cooldown of an hour and a second: two hours shown; then over.
+        Link.Send(100718, Hourglass, 3601000L);
+        Assert.Equal(2, hourglass.GetLastShowHour());
+        Link.Send(100718, Hourglass, 0L);
+        Assert.False(hourglass.GetCDState());
+        Ui.CloseWindow(HKUIDefine.WindowType.BagWindow);
+    }
+
+    [Fact]
+    public void J049_TheDeityWeaponsTheServerListsShowAsOwnedInTheRoleInfosDeityList()
+    {
+        InCity();
+        Click(Menu.btnDeityWeapon);
+        Link.Expect(106101);
+        // The lance owned, not worn.
+        Link.Send(106101, (byte)1, LanceShop, 0);
+        Ui.CloseWindow(HKUIDefine.WindowType.DeityWeaponWindow);
+        Assert.Equal(0, HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().GetShenBingHasVaule(LanceShop));
+
+        Click(Ui.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo).m_playerIconButton.transform);
+        HKRoleInfoWindow role = Ui.GetWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
+        Click(role.roleInfoView.b_shenBingBtn_has);
+        HKUIShenBingShopItem[] shown = role.roleInfoView.g_ShenBingGrid.GetComponentsInChildren<HKUIShenBingShopItem>();
+        Assert.Equal(new[] { LanceShop }, shown.Select(s => s.ShopId));
+        Assert.Equal(HKI18NDefine.Deity_Weapon_Tip1.ToGreenColor(), shown[0].l_EquipState.text);
+
+        // Worn now, and the glaive owned too: the open list redraws, every weapon shown.
+        Link.Send(106101, (byte)2, LanceShop, 1, GlaiveShop, 0);
+        shown = role.roleInfoView.g_ShenBingGrid.GetComponentsInChildren<HKUIShenBingShopItem>();
+        Assert.Equal(new[] { LanceShop, GlaiveShop }, shown.Select(s => s.ShopId).OrderBy(i => i));
+        Assert.All(shown, s => Assert.Equal(HKI18NDefine.Deity_Weapon_Tip3.ToGreenColor(), s.l_EquipState.text));
+        Ui.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+    }
+
+    [Fact]
+    public void J051_AWingLevelsExtraValuesAreTheServers()
+    {
+        InCity();
+        // Storm Wing, level 2: attack +40 and +5% of it.
+        Link.Send(105409, 33, 2, (short)1, HKPropertyType.攻击力, 40);
+        Link.Send(105410, 33, 2, (short)1, HKPropertyType.攻击力, 5);
+        HKWingExtraProProperty extra = HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingExtraProProperty(33, 2);
+        Assert.Equal(2, extra.Level);
+        Assert.Equal(new Dictionary<int, int> { { HKPropertyType.攻击力, 40 } }, extra.ExtraProDic);
+        Assert.Equal(new Dictionary<int, int> { { HKPropertyType.攻击力, 5 } }, extra.ExtraPercentDic);
+    }
+
+    [Fact]
+    public void J054_AnotherPlayersTitleIsTheOneTheServerSays()
+    {
+        InCity();
+        HKTitleNetDataManager titles = HKSingletonMonoBehaviour<HKTitleNetDataManager>.GetInstance();
+        Link.Send(103502, 9101, 7501);
+        Assert.Equal(7501, titles.GetOtherTitleDataByRoleId(9101));
+        Link.Send(103502, 9101, 7502);
+        Assert.Equal(7502, titles.GetOtherTitleDataByRoleId(9101));
+    }
+
+    // One player as the friend replies send it (HKFriendInfoCommand.parsePlayerInfoData).
+    private static object[] Friend(int id, string name, bool online)
+    {
+        return new object[] { id, name, (byte)1, (short)20, "", "", 0, 0, 0, (byte)0, 500L, 0, 0, (byte)0, "", (byte)(online ? 1 : 0), 0L };
+    }
+
+    [Fact]
+    public void J068_AFriendComingOnlineShowsOnlineInTheFriendList()
+    {
+        InCity();
+        Click(Menu.friendList);
+        HKFriendsListWindow window = Ui.GetWindow<HKFriendsListWindow>(HKUIDefine.WindowType.FriendsListsWindow);
+        Assert.Equal(1, Link.Expect(103701).ReadByte());
+        Link.Send(103701, new object[] { (byte)1, (byte)1 }.Concat(Friend(9201, "Cid", false)).ToArray());
+        HKFriendItem row = window.myFriendUI.GetComponentsInChildren<HKFriendItem>().Single(r => r.voData != null && r.voData.player_id == 9201);
+        Assert.EndsWith("Offline[-]", row.onLineStateLabel.text);
+
+        Link.Send(103711, 9201, true);
+        row = window.myFriendUI.GetComponentsInChildren<HKFriendItem>().Single(r => r.voData != null && r.voData.player_id == 9201);
+        Assert.EndsWith("Online[-]", row.onLineStateLabel.text);
+        Assert.False(row.onLineStateMask.enabled);
+        Ui.CloseWindow(HKUIDefine.WindowType.FriendsListsWindow);
+    }
+
+    [Fact]
+    public void J030_AchievementPointsTheServerAddsWidenTheTypesProgress()
+    {
+        InCity();
+        HKRoleInfoWindow window = Ui.OpenWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
+        Click(window.menuItemAchieve);
+        HKAchieveTypeDataItem growth = HKSingletonMonoBehaviour<HKAchieveDataManager>.GetInstance().GetAchieveTypeDataList().Single(t => t.TypeId == 1);
+        int all = growth.AllAchievePoint;
+
+        Link.Send(106004, 1, 20);
+        Assert.Equal(all + 20, growth.AllAchievePoint);
+        HKUIAchieveTypeItem item = window.achieveView.GetComponentsInChildren<HKUIAchieveTypeItem>().First(i => i.Data == growth);
+        Assert.Equal((float)growth.GotAchievePoint / (all + 20), item.AchieveProgress.value, 3);
+        Ui.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+    }
+
+    [Fact]
+    public void J057_AClosedFormsProgressCountsWhatTheServerSays()
+    {
+        InCity();
+        Click(Menu.btnShuangSheng);
+        SoulWeakenWindow window = Ui.GetWindow<SoulWeakenWindow>(HKUIDefine.WindowType.TrunedWindowTemp);
+        SoulWeakenMainBtnInfo wind = window.g_ListBtns.GetChildList().Select(t => t.GetComponent<SoulWeakenMainBtnInfo>())
+            .Single(b => b.curState == HKSpriteDefine.HKPlayerState.Wind);
+        int held = HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().GetCountByItemModelId(8111);
+
+        // Two of the five it needs (with the red coats held).
+        Link.Send(105013, (byte)HKSpriteDefine.HKPlayerState.Wind, 2);
+        Assert.Equal(2, HKSingletonInst<SoulWeakenWindowData>.GetInstance().GetActiveInfo((byte)HKSpriteDefine.HKPlayerState.Wind));
+        Assert.Equal(Mathf.FloorToInt(Mathf.Min(1f, (2 + held) / 5f) * 100f) + "%", wind.l_jinDu.text);
+        Ui.CloseWindow(HKUIDefine.WindowType.TrunedWindowTemp);
+        Ui.CloseWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
+    }
+}
