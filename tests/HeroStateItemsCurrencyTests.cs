@@ -47,7 +47,7 @@ public class HeroStateItemsCurrencyTests
     /// </summary>
     public static void AddRows(SqliteConnection c)
     {
-        JoinRows.Row(c, "item_model", "id", Hourglass, "name_i18n", "Hourglass", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
+        JoinRows.Row(c, "item_model", "id", Hourglass, "name_i18n", "Hourglass", "des_i18n", "Turns time", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
         JoinRows.Row(c, "item_model", "id", OldKey, "name_i18n", "Old Key", "grade", 1, "kind", 1);
         JoinRows.Row(c, "item_model", "id", Lance, "name_i18n", "Sky Lance", "grade", 3, "occupation_limit", 0, "icon", "lance");
         JoinRows.Row(c, "item_model", "id", Glaive, "name_i18n", "Moon Glaive", "grade", 3, "occupation_limit", 0, "icon", "glaive");
@@ -194,5 +194,121 @@ public class HeroStateItemsCurrencyTests
         Assert.Equal(Mathf.FloorToInt(Mathf.Min(1f, (2 + held) / 5f) * 100f) + "%", wind.l_jinDu.text);
         Ui.CloseWindow(HKUIDefine.WindowType.TrunedWindowTemp);
         Ui.CloseWindow(HKUIDefine.WindowType.SoulWeakenInfoWindow);
+    }
+
+    [Fact]
+    public void J009_APropertyReplySetsEachCurrencyAndTheHudBarShowsTheEnergy()
+    {
+        InCity();
+        // Each currency and count by its key, with a value of its own.
+        var currencies = new Dictionary<int, HKTreaSureDefine.TreaSureType>
+        {
+            { HKPropertyType.巅峰币, HKTreaSureDefine.TreaSureType.dianfengbi }, { HKPropertyType.炼狱币, HKTreaSureDefine.TreaSureType.lianyubi },
+            { HKPropertyType.佣兵币, HKTreaSureDefine.TreaSureType.Mercen }, { HKPropertyType.密室币, HKTreaSureDefine.TreaSureType.MiShiBi },
+            { HKPropertyType.魔晶, HKTreaSureDefine.TreaSureType.MoJing }, { HKPropertyType.爵位币, HKTreaSureDefine.TreaSureType.PeeragMoney },
+            { HKPropertyType.远征币, HKTreaSureDefine.TreaSureType.yuanzhengbi }, { HKPropertyType.天梯币, HKTreaSureDefine.TreaSureType.TianTiBi },
+            { HKPropertyType.星光石, HKTreaSureDefine.TreaSureType.Xingguang }, { HKPropertyType.勇者币, HKTreaSureDefine.TreaSureType.YongYuBi },
+            { HKPropertyType.荣誉, HKTreaSureDefine.TreaSureType.Honor }, { HKPropertyType.体力, HKTreaSureDefine.TreaSureType.SP },
+            { HKPropertyType.公会贡献, HKTreaSureDefine.TreaSureType.GuildMoney }, { HKPropertyType.骰子次数, HKTreaSureDefine.TreaSureType.DiceNum },
+            { HKPropertyType.赛季积分, HKTreaSureDefine.TreaSureType.SaijiScore }, { HKPropertyType.单挑积分, HKTreaSureDefine.TreaSureType.ValiantIntegral },
+            { HKPropertyType.巅峰点数, HKTreaSureDefine.TreaSureType.dianfengdianshu }, { HKPropertyType.远征积分, HKTreaSureDefine.TreaSureType.yuanzhengjifen },
+            { HKPropertyType.时空点数, HKTreaSureDefine.TreaSureType.shikongdianshu },
+        };
+        List<object> fields = new List<object>();
+        foreach (int key in currencies.Keys)
+        {
+            fields.Add(key);
+            fields.Add(100 + key);
+        }
+        fields.Add(HKPropertyType.体力上限);
+        fields.Add(200);
+        Link.SendHeroProperties(fields.ToArray());
+        foreach (var currency in currencies)
+        {
+            Assert.Equal(100 + currency.Key, CommonTools.GetHaveNum(currency.Value));
+        }
+
+        // The city HUD's bar: the energy of its most.
+        HKTreaSureItem energy = Ui.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo).treaSureManagerWin.GetTreaSureItem(HKTreaSureDefine.TreaSureType.SP);
+        Assert.Equal(HKNumberUtil.CurrencyDisplayRules(100 + HKPropertyType.体力) + "/" + HKNumberUtil.CurrencyDisplayRules(200), energy.valueLabel.text);
+        Link.Send(100142, HKPropertyType.体力, 12);
+        Assert.Equal(HKNumberUtil.CurrencyDisplayRules(12) + "/" + HKNumberUtil.CurrencyDisplayRules(200), energy.valueLabel.text);
+    }
+
+    // One good as the shop list sends it (ShopItemModel's fields): id, item, type, price, guild
+    // price and level, pay type, limit type, left, order, sale state, discount, rune id, level, odds.
+    private static object[] Good(int id, int price, int guildPrice, int payType)
+    {
+        return new object[] { id, Hourglass, 1, price, guildPrice, 0, payType, 2, 5, id, 0, 0, 0, 0, 0 };
+    }
+
+    private static void Buy(HKJingJiChangShopWindow shop, int id)
+    {
+        Click(shop.table.GetComponentsInChildren<HKGuildShopItem>().Single(r => r.currModel.id == id).m_BtnBuy);
+        Link.Frames(1);
+        Click(Ui.GetWindow<HKShopBuyItemTips>(HKUIDefine.WindowType.ShopBuyItemTips).m_BtnBuy);
+    }
+
+    [Fact]
+    public void J078_TheArenaShopShowsTheHonorAndSellsForHonorOrContributionOnlyWhenThereIsEnough()
+    {
+        InCity();
+        Link.SendHeroProperties(HKPropertyType.荣誉, 300, HKPropertyType.公会贡献, 40);
+        Click(Menu.btnTanXian);
+        Click(Ui.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow).btn_Shop);
+        HKJingJiChangShopWindow shop = Ui.GetWindow<HKJingJiChangShopWindow>(HKUIDefine.WindowType.JingJiChangShopWindow);
+        Link.Request ask = Link.Expect(101805);
+        Link.Send(101805, new object[] { ask.ReadByte(), ask.ReadByte(), (short)2 }.Concat(Good(4831, 500, 0, 3)).Concat(Good(4832, 0, 50, 1)).ToArray());
+        HKTreaSureItem honor = shop.treasureManager.GetTreaSureItem(HKTreaSureDefine.TreaSureType.Honor);
+        Assert.Equal(HKNumberUtil.ItemValueFormat_Gold(300, false), honor.valueLabel.text);
+
+        // 300 honor for a good of 500, 40 contribution for one of 50: both refused.
+        Link.Clear();
+        Buy(shop, 4831);
+        Assert.False(Link.Sent(101803));
+        Ui.CloseWindow(HKUIDefine.WindowType.ShopBuyItemTips);
+        Buy(shop, 4832);
+        Assert.StartsWith("[ff0000]", Ui.GetWindow<HKShopBuyItemTips>(HKUIDefine.WindowType.ShopBuyItemTips).m_LabelGuildMoneyPrice.text);
+        Assert.False(Link.Sent(101803));
+        Ui.CloseWindow(HKUIDefine.WindowType.ShopBuyItemTips);
+
+        Link.SendHeroProperties(HKPropertyType.荣誉, 600, HKPropertyType.公会贡献, 50);
+        Assert.Equal(HKNumberUtil.ItemValueFormat_Gold(600, false), honor.valueLabel.text);
+        Buy(shop, 4831);
+        Link.Request buy = Link.Expect(101803);
+        Assert.Equal(3, buy.ReadByte());
+        Assert.Equal(4831, buy.ReadInt());
+        Buy(shop, 4832);
+        buy = Link.Expect(101803);
+        buy.ReadByte();
+        Assert.Equal(4832, buy.ReadInt());
+        Ui.CloseWindow(HKUIDefine.WindowType.JingJiChangShopWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.TanXianWindow);
+    }
+
+    [Fact]
+    public void J097_TheDiceCityShowsTheDiceLeftAndGoesInOnlyWithDiceLeft()
+    {
+        InCity();
+        Link.SendHeroProperties(HKPropertyType.骰子次数, 0);
+        Click(Menu.btnTanXian);
+        HKMiJingTanXianWindow hub = Ui.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
+        UICamera.Notify(hub.elementList[hub.elementModuleList.IndexOf(HKModuleDefine.moduleType.MiShi)], "OnClick", null);
+        Link.Frames(2);
+        HKUIQueRomitCityWindow city = Ui.GetWindow<HKUIQueRomitCityWindow>(HKUIDefine.WindowType.QueromitCityWindow);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.QueromitCityWindow));
+        HKTreaSureItem dice = city.treaSureManagerWin.GetTreaSureItem(HKTreaSureDefine.TreaSureType.DiceNum);
+        Assert.Equal(HKNumberUtil.ItemValueFormat_Gold(0, false), dice.valueLabel.text);
+
+        Link.Clear();
+        Click(city.B_TiaoZhan);
+        Assert.False(Link.Sent(101602));
+
+        Link.SendHeroProperties(HKPropertyType.骰子次数, 3);
+        Assert.Equal(HKNumberUtil.ItemValueFormat_Gold(3, false), dice.valueLabel.text);
+        Click(city.B_TiaoZhan);
+        Link.Expect(101602);
+        Ui.CloseWindow(HKUIDefine.WindowType.QueromitCityWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.TanXianWindow);
     }
 }
