@@ -43,7 +43,9 @@ public class HeroStateItemsCurrencyTests
 
     /// <summary>
     /// Rows these tests read: two bag items, two deity weapons of the hero's class in the deity
-    /// shop (type 1), the dice city's module.
+    /// shop (type 1), the dice city's module, and the guild shop paid in contribution (a row after
+    /// those of the hub and menu tests, which give it a red-dot rule only: the last row of an id
+    /// stands).
     /// </summary>
     public static void AddRows(SqliteConnection c)
     {
@@ -53,6 +55,7 @@ public class HeroStateItemsCurrencyTests
         JoinRows.Row(c, "item_model", "id", Glaive, "name_i18n", "Moon Glaive", "grade", 3, "occupation_limit", 0, "icon", "glaive");
         JoinRows.Row(c, "shop", "id", LanceShop, "item_id", Lance, "type", 1, "price", 100);
         JoinRows.Row(c, "shop", "id", GlaiveShop, "item_id", Glaive, "type", 1, "price", 100);
+        JoinRows.Row(c, "shop_multi_type", "id", (int)HKMallDefine.MallType.Guild, "treasure_icon_id", (int)HKTreaSureDefine.TreaSureType.GuildMoney, "red_point_rule", 1000000);
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.MiShi, "model_name_i18n", "Lost City", "show_reward", "", "tip_desc_i18n", "");
     }
 
@@ -197,7 +200,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J009_APropertyReplySetsEachCurrencyAndTheHudBarShowsTheEnergy()
+    public void J009_APropertyReplySetsEachCurrencyAndTheBarsShowTheEnergyAndTheContribution()
     {
         InCity();
         // Each currency and count by its key, with a value of its own.
@@ -233,6 +236,22 @@ public class HeroStateItemsCurrencyTests
         Assert.Equal(HKNumberUtil.CurrencyDisplayRules(100 + HKPropertyType.体力) + "/" + HKNumberUtil.CurrencyDisplayRules(200), energy.valueLabel.text);
         Link.Send(100142, HKPropertyType.体力, 12);
         Assert.Equal(HKNumberUtil.CurrencyDisplayRules(12) + "/" + HKNumberUtil.CurrencyDisplayRules(200), energy.valueLabel.text);
+
+        // The guild shop's bar: the contribution. The hero joins a guild, opens its main window
+        // (the menu's guild button) and its shop item.
+        Link.Send(102201, 79, 1, 2, "Owls", 0, 10, 1, "Hoot", 0);
+        Click(Menu.btnGuild);
+        HKUIGuildMainWindow main = Ui.GetWindow<HKUIGuildMainWindow>(HKUIDefine.WindowType.GuildMainWindow);
+        Click(main.menuBtns.Single(b => b._moduleType == HKModuleDefine.moduleType.GuildShop));
+        CommonMallChildWindow mall = Ui.GetWindow<CommonMallChildWindow>(HKUIDefine.WindowType.MallChildWindow);
+        Assert.True(Ui.IsOpen(HKUIDefine.WindowType.MallChildWindow));
+        HKTreaSureItem contribution = mall.treaSureManagerWin.GetTreaSureItem(HKTreaSureDefine.TreaSureType.GuildMoney);
+        Assert.Equal(HKNumberUtil.ItemValueFormat_Gold(100 + HKPropertyType.公会贡献, false), contribution.valueLabel.text);
+        Link.Send(100142, HKPropertyType.公会贡献, 7);
+        Assert.Equal(HKNumberUtil.ItemValueFormat_Gold(7, false), contribution.valueLabel.text);
+        Ui.CloseWindow(HKUIDefine.WindowType.MallChildWindow);
+        Link.Send(102205);
+        Assert.False(Ui.IsOpen(HKUIDefine.WindowType.GuildMainWindow));
     }
 
     // One good as the shop list sends it (ShopItemModel's fields): id, item, type, price, guild
