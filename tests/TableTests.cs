@@ -49,6 +49,7 @@ public class DataFileFixture
             ActivityHubTests.AddRows(c);
             MercenFormsTests.AddRows(c);
             LadderPreviewFormsTests.AddRows(c);
+            HeroStateItemsCurrencyTests.AddRows(c);
         }
     }
 
