@@ -29,6 +29,17 @@ public static class WindowLayouts
         ChatPicker();
         Hubs();
         Slots();
+        ScenePrefabs();
+    }
+
+    /// <summary>
+    /// The scene prefabs whose component the code reads: the blood pool a scene skill (5199) places
+    /// carries its pickup (Trap_Com_HPGPAdd_Test), which heals the sprite stepping on it.
+    /// </summary>
+    private static void ScenePrefabs()
+    {
+        const string pool = "DevTestPre/Traps/Evn_Com_HPAdd_Test";
+        Resources.Provide(pool, Resources.Load<Trap_Com_HPGPAdd_Test>(pool).gameObject);
     }
 
     /// <summary>

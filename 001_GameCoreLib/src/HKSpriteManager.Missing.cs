@@ -103,6 +103,19 @@ public partial class HKSpriteManager
         HKMercenL mercen = (HKMercenL)CreateSpriteObject(MercenResourcePath + data.avatarid, "Mercen_" + localId, typeof(HKMercenL));
         Place(mercen, _position, _eulerAngles);
         mercen.Init(data, localId);
+        // Its skills are those its model names ('#'-separated), as a PVP robot's: the server's casts
+        // (NetMessage_PlaySpell) play only installed ones.
+        if (!string.IsNullOrEmpty(data.skill))
+        {
+            foreach (string id in data.skill.Split(new[] { '#' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int spellId;
+                if (int.TryParse(id, out spellId))
+                {
+                    mercen.InstallSpellDataById(spellId);
+                }
+            }
+        }
         return mercen;
     }
 
