@@ -427,6 +427,13 @@ public static class WindowLayouts
         recommend.cacheItemList.Clear();
         recommend.playerItemPrefab = Row<HKFriendItem>().gameObject;
         Prefab<HKUIGuildGetWindow>().applicationWin.m_wrap.item = Row<HKUIGuildApplicationItem>();
+        // The guild altar's three prayers: gold, then the two diamond tiers (the kinds its items name).
+        HKGuildAltarWindow altar = Prefab<HKGuildAltarWindow>();
+        Array.Resize(ref altar.guildAltarDeatilItems, 3);
+        for (int i = 0; i < altar.guildAltarDeatilItems.Length; i++)
+        {
+            altar.guildAltarDeatilItems[i].guildAltarType = i + 1;
+        }
         // The three picture qualities are one group (one of them on at a time); the number is any
         // that no other toggle shares.
         HKUIGameSetting_Quality quality = Prefab<HKUIGameSettingWindow>().m_qualitySetting.GetComponent<HKUIGameSetting_Quality>();

@@ -48,6 +48,7 @@ public class DataFileFixture
             ActivityTests.AddRows(c);
             ActivityHubTests.AddRows(c);
             MercenFormsTests.AddRows(c);
+            HeroStateFacilityTests.AddRows(c);
         }
     }
 
