@@ -180,6 +180,34 @@ public class HeroStateFacilityTests
         Assert.False(Ui.IsOpen(HKUIDefine.WindowType.TishengWindow));
     }
 
+    // Runs frames until the floating tips show this text (they float one at a time).
+    private static bool Floats(string _text)
+    {
+        for (int i = 0; i < 400; i++)
+        {
+            HKMsgTipsWindow tips = Ui.GetWindow<HKMsgTipsWindow>(HKUIDefine.WindowType.Tips);
+            if (tips != null && tips.GetComponentsInChildren<UILabel>().Any(l => l.text == _text))
+            {
+                return true;
+            }
+            Link.Frames(1);
+        }
+        return false;
+    }
+
+    [Fact]
+    public void J026_TheRemindersTellOfAFreeRecruitAndOfTheGuildsOfflineGold()
+    {
+        RunningGame.InCity();
+        // The recruit altar has a free gold draw (no cooldown): the reminder floats.
+        Link.Send(101212, 1, 0L, 0, 3600L);
+        Link.Send(101209, 0, 1);
+        Assert.True(Floats("You have remaining free recruit!"));
+        // Four hours of offline gold (the reminder's threshold) wait in the guild.
+        Link.Send(102219, 4 * 60 * 60);
+        Assert.True(Floats("New military resources sent to guild"));
+    }
+
     [Fact]
     public void J082_TheLimitedTimePackWindowListsThePackTheServerOffersAndDropsItWhenItEnds()
     {
