@@ -50,6 +50,7 @@ public class DataFileFixture
             MercenFormsTests.AddRows(c);
             LadderPreviewFormsTests.AddRows(c);
             HeroStateItemsCurrencyTests.AddRows(c);
+            HeroStateFacilityTests.AddRows(c);
         }
     }
 
