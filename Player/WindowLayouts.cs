@@ -30,6 +30,7 @@ public static class WindowLayouts
         Hubs();
         Slots();
         DailyGift();
+        ScenePrefabs();
     }
 
     /// <summary>
@@ -66,6 +67,16 @@ public static class WindowLayouts
         ((HKUITeamRecharge)panels[2]).m_wrap.item = Row<HKUITeamRechargeItem>();
         ((HKUISuperExchange)panels[3]).m_wrap.item = Row<HKUISuperExchangeItem>();
         Prefab<HKUIHefuSuperExchangeWindow>().m_wrap.item = Row<HKUIHefuSuperExchangeItem>();
+    }
+
+    /// <summary>
+    /// The scene prefabs whose component the code reads: the blood pool a scene skill (5199) places
+    /// carries its pickup (Trap_Com_HPGPAdd_Test), which heals the sprite stepping on it.
+    /// </summary>
+    private static void ScenePrefabs()
+    {
+        const string pool = "DevTestPre/Traps/Evn_Com_HPAdd_Test";
+        Resources.Provide(pool, Resources.Load<Trap_Com_HPGPAdd_Test>(pool).gameObject);
     }
 
     /// <summary>
@@ -464,6 +475,13 @@ public static class WindowLayouts
         recommend.cacheItemList.Clear();
         recommend.playerItemPrefab = Row<HKFriendItem>().gameObject;
         Prefab<HKUIGuildGetWindow>().applicationWin.m_wrap.item = Row<HKUIGuildApplicationItem>();
+        // The guild altar's three prayers: gold, then the two diamond tiers (the kinds its items name).
+        HKGuildAltarWindow altar = Prefab<HKGuildAltarWindow>();
+        Array.Resize(ref altar.guildAltarDeatilItems, 3);
+        for (int i = 0; i < altar.guildAltarDeatilItems.Length; i++)
+        {
+            altar.guildAltarDeatilItems[i].guildAltarType = i + 1;
+        }
         // The three picture qualities are one group (one of them on at a time); the number is any
         // that no other toggle shares.
         HKUIGameSetting_Quality quality = Prefab<HKUIGameSettingWindow>().m_qualitySetting.GetComponent<HKUIGameSetting_Quality>();

@@ -48,6 +48,9 @@ public class DataFileFixture
             ActivityTests.AddRows(c);
             ActivityHubTests.AddRows(c);
             MercenFormsTests.AddRows(c);
+            LadderPreviewFormsTests.AddRows(c);
+            HeroStateItemsCurrencyTests.AddRows(c);
+            HeroStateFacilityTests.AddRows(c);
             RechargeStateTests.AddRows(c);
         }
     }
