@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -266,10 +267,9 @@ public class CombatTests
         try
         {
             // Two pickups placed as the scene's data gives them (A* cells, model path).
-            pickups.AddSceneSpriteBuff(31, 4, 6, "HKSprite/HKSceneItem/Evn_Buff_Red");
-            pickups.AddSceneSpriteBuff(32, 9, 0, "HKSprite/HKSceneItem/Evn_Buff_Blue");
-            HKSceneBuffItem red = GameObject.Find("SceneItemParent").GetComponentsInChildren<HKSceneBuffItem>()[0];
-            Assert.Equal(31, red.id);
+            Link.Send(101406, 31, 4, 6, "HKSprite/HKSceneItem/Evn_Buff_Red");
+            Link.Send(101406, 32, 9, 0, "HKSprite/HKSceneItem/Evn_Buff_Blue");
+            HKSceneBuffItem red = GameObject.Find("SceneItemParent").GetComponentsInChildren<HKSceneBuffItem>().First(b => b.id == 31);
             Assert.Equal(new Vector3(4, 0, 6), red.transform.position);
 
             // Another player walking through takes nothing; the hero's touch asks for the buff once.

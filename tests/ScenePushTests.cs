@@ -48,7 +48,7 @@ public class ScenePushTests
         try
         {
             // A scene buff at its A* cell; the hero's touch asks for it, the server's answer takes it away.
-            Link.Send(101406, 31, 4, 6, "HKSprite/HKSceneItem/Evn_Buff_Red");
+            Link.Send(101406, 31, 4, 6, "HKSprite/HKSceneItem/Evn_Buff_Green");
             HKSceneBuffItem buff = GameObject.Find("SceneItemParent").GetComponentInChildren<HKSceneBuffItem>();
             Assert.Equal(31, buff.id);
             Assert.Equal(new Vector3(4, 0, 6), buff.transform.position);
