@@ -52,6 +52,7 @@ public class DataFileFixture
             HeroStateItemsCurrencyTests.AddRows(c);
             HeroStateFacilityTests.AddRows(c);
             RechargeStateTests.AddRows(c);
+            FightActivityPushTests.AddRows(c);
         }
     }
 
