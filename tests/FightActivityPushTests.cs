@@ -22,7 +22,7 @@ public class FightActivityPushTests
 
     /// <summary>
     /// The table rows these tests read: a rift boss and its scene, the lair's level 3, the trial
-    /// land's mode 2.
+    /// land's mode 1.
     /// </summary>
     public static void AddRows(SqliteConnection c)
     {
@@ -30,7 +30,7 @@ public class FightActivityPushTests
         JoinRows.Row(c, "monster_model", "id", 4913, "avatarid", "M_Hound", "m_name_i18n", "Rift Hound", "hp_max", 900);
         JoinRows.Row(c, "model_open", "model_id", (int)HKModuleDefine.moduleType.Rift, "model_name_i18n", "Rift");
         JoinRows.Row(c, "game_param", "name", "lxlz_level_diff_value", "value", "100");
-        JoinRows.Row(c, "shilian_model", "id", 2);
+        JoinRows.Row(c, "shilian_model", "id", 1, "shilian_name_i18n", "Trial I", "icon", "", "open_level", 1, "show_reward", "9001");
         JoinRows.Row(c, "dungeon_model", "level", 3, "open_room_count", 2);
     }
 
@@ -155,7 +155,7 @@ public class FightActivityPushTests
         Assert.True(boss.Gradedata.IsSuncess);
 
         // Its grade window opens after a five-second countdown with the rewards sent.
-        Link.Send(102904, (byte)2, "Boss slain", 95, (byte)1, (byte)HKTreaSureDefine.TreaSureType.Gold, 800L, (byte)1, 601, 2);
+        Link.Send(102904, (byte)2, "Boss slain", 95, (byte)1, (byte)HKTreaSureDefine.TreaSureType.Gold, 800L, (byte)1, 9001, 2);
         Assert.False(Manager.IsOpen(HKUIDefine.WindowType.GradeWindow));
         Link.Frames(160);
         HKUIGradeWindow grade = Manager.GetWindow<HKUIGradeWindow>(HKUIDefine.WindowType.GradeWindow);
@@ -169,7 +169,8 @@ public class FightActivityPushTests
         HKPlayerL other = Sprites.AddPlayerEnterMap(new HKSpriteData { id = 77, HP = 500, hp_max = 500 }, new Vector3(5, 0, 0), false, false, "77");
         GameObject poolObject = new GameObject("pool");
         Trap_Com_HPGPAdd pool = poolObject.AddComponent<Trap_Com_HPGPAdd>();
-        pool.DeadPre = new GameObject("pool_empty");
+        GameObject empty = new GameObject("pool_empty");
+        pool.DeadPre = empty;
         pool.Init(new TrapConfig { ID = 31 });
         try
         {
@@ -181,6 +182,7 @@ public class FightActivityPushTests
         finally
         {
             HKGuanQiaPlay.RemoveTrap(31, pool);
+            Object.Destroy(empty);
             Sprites.RemoveSpriteL(other, true);
         }
     }
@@ -189,8 +191,8 @@ public class FightActivityPushTests
     public void TheTrialLandAndGuildBossResultsShowInTheirWindows()
     {
         RunningGame.InCity();
-        // The trial land's mode 2 is entered; the result: a fight's exp plus the best group's.
-        Link.Send(101501, (byte)2);
+        // The trial land's mode 1 is entered; the result: a fight's exp plus the best group's.
+        Link.Send(101501, (byte)1);
         Link.Send(101512, 1, 12, 50, 100);
         HKUIGradeWindow grade = Manager.GetWindow<HKUIGradeWindow>(HKUIDefine.WindowType.GradeWindow);
         Assert.True(Manager.IsOpen(HKUIDefine.WindowType.GradeWindow));
