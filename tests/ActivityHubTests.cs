@@ -65,7 +65,7 @@ public class ActivityHubTests
     }
 
     [Fact]
-    public void TheWonderfulActivitiesTabsOpenTheirWindowsAndTheHubClosesWithNoRebateDays()
+    public void TheWonderfulActivitiesTabsOpenTheirWindowsAndTheHubCloses()
     {
         RunningGame.InCity();
         // The server's open-service activities: cumulative recharge (round 1) and consecutive recharge.
@@ -74,8 +74,7 @@ public class ActivityHubTests
         HKWonderfulActivityWindow hub = Ui.GetWindow<HKWonderfulActivityWindow>(HKUIDefine.WindowType.WonderfulActivityWindow);
         Assert.True(Ui.IsOpen(HKUIDefine.WindowType.WALeiChongHaoLiWindow));
 
-        // Every tab shows; the daily rebate's is not clicked: with no rebate days its window has
-        // nothing to list.
+        // Every tab shows; the daily rebate's is not clicked (RechargeStateTests claims its days).
         var windows = new Dictionary<HKModuleDefine.moduleType, HKUIDefine.WindowType>
         {
             { HKModuleDefine.moduleType.WA_LeiChongHaoLi, HKUIDefine.WindowType.WALeiChongHaoLiWindow },
@@ -87,7 +86,7 @@ public class ActivityHubTests
         };
         TabsOpen(hub.rightContent, hub.tabGrid, windows.Keys.Append(HKModuleDefine.moduleType.WA_DailyRebate).ToArray(), windows);
 
-        // Closing checks the menu's dot, the rebate days among it: the table has none.
+        // Closing checks the menu's dot, the rebate days among it.
         string thrown = ReturningPlayerTests.Exceptions(() => Click(hub.closeBtn));
         Assert.Equal(string.Empty, thrown);
         Assert.False(Ui.IsOpen(HKUIDefine.WindowType.WonderfulActivityWindow));
