@@ -13,6 +13,12 @@ public class C103301_ActivityList_Back
 {
     public static void parseData()
     {
+        HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().Init(ReadList());
+    }
+
+    /// <summary>The activity list's layout, which 103304 and 103305 share.</summary>
+    public static List<HKActivityData> ReadList()
+    {
         short _count = HKNetWorkMessageBack.ReadShort();
         List<HKActivityData> _list = new List<HKActivityData>();
         for (int i = 0; i < _count; i++)
@@ -23,6 +29,6 @@ public class C103301_ActivityList_Back
             _data.showTip = HKNetWorkMessageBack.ReadBool();
             _list.Add(_data);
         }
-        HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().Init(_list);
+        return _list;
     }
 }

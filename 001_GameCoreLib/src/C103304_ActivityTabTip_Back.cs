@@ -8,6 +8,6 @@ public class C103304_ActivityTabTip_Back
 {
     public static void parseData()
     {
-        HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().UpdateTabTip(C103305_ActivityProgress_Back.ReadList());
+        HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().UpdateTabTip(C103301_ActivityList_Back.ReadList());
     }
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using VelbeLio;
 
 /// <summary>
@@ -11,22 +10,6 @@ public class C103305_ActivityProgress_Back
 {
     public static void parseData()
     {
-        HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().UpdatePorgress(ReadList());
-    }
-
-    /// <summary>The activity list's layout (103301's).</summary>
-    public static List<HKActivityData> ReadList()
-    {
-        short _count = HKNetWorkMessageBack.ReadShort();
-        List<HKActivityData> _list = new List<HKActivityData>();
-        for (int i = 0; i < _count; i++)
-        {
-            HKActivityData _data = new HKActivityData();
-            _data.welfare_type = HKNetWorkMessageBack.ReadInt();
-            _data.type = HKNetWorkMessageBack.ReadByte();
-            _data.showTip = HKNetWorkMessageBack.ReadBool();
-            _list.Add(_data);
-        }
-        return _list;
+        HKSingletonMonoBehaviour<HKActivityDataManager>.GetInstance().UpdatePorgress(C103301_ActivityList_Back.ReadList());
     }
 }

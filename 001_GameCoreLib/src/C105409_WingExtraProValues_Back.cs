@@ -12,15 +12,25 @@ public class C105409_WingExtraProValues_Back
 {
     public static void parseData()
     {
+        Dictionary<int, int> values;
+        ReadExtra(out values).SaveExtraProValues(values);
+    }
+
+    /// <summary>
+    /// The layout 105409 and 105410 share: the wing and level (whose extra properties it returns),
+    /// then each property's value.
+    /// </summary>
+    public static HKWingExtraProProperty ReadExtra(out Dictionary<int, int> _values)
+    {
         int wingId = HKNetWorkMessageBack.ReadInt();
         int level = HKNetWorkMessageBack.ReadInt();
-        Dictionary<int, int> values = new Dictionary<int, int>();
+        _values = new Dictionary<int, int>();
         short count = HKNetWorkMessageBack.ReadShort();
         for (int i = 0; i < count; i++)
         {
             int type = HKNetWorkMessageBack.ReadInt();
-            values[type] = HKNetWorkMessageBack.ReadInt();
+            _values[type] = HKNetWorkMessageBack.ReadInt();
         }
-        HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingExtraProProperty(wingId, level).SaveExtraProValues(values);
+        return HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingExtraProProperty(wingId, level);
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VelbeLio;
 
 /// <summary>
 /// 翅膀额外属性: a wing level's extra percentages (its add_pro_percent) as the server counts them, kept with
@@ -12,15 +11,7 @@ public class C105410_WingExtraPercentValues_Back
 {
     public static void parseData()
     {
-        int wingId = HKNetWorkMessageBack.ReadInt();
-        int level = HKNetWorkMessageBack.ReadInt();
-        Dictionary<int, int> values = new Dictionary<int, int>();
-        short count = HKNetWorkMessageBack.ReadShort();
-        for (int i = 0; i < count; i++)
-        {
-            int type = HKNetWorkMessageBack.ReadInt();
-            values[type] = HKNetWorkMessageBack.ReadInt();
-        }
-        HKSingletonMonoBehaviour<HKWingDataManager>.GetInstance().GetWingExtraProProperty(wingId, level).SaveExtraPercentValues(values);
+        Dictionary<int, int> values;
+        C105409_WingExtraProValues_Back.ReadExtra(out values).SaveExtraPercentValues(values);
     }
 }
