@@ -107,6 +107,19 @@ public class HKCollectionGoodDataManager : HKSingletonMonoBehaviour<HKCollection
         });
     }
 
+    /// <summary>
+    /// Asks to pick up a good (a click on it), one ask at a time as a flag's: a client-built good
+    /// starts at once, any other is asked of the server (106401, answered by C106401).
+    /// </summary>
+    public void RequestCollection(string _id)
+    {
+        HKCollectionGoodL good = GetCollection(_id);
+        if (good == null || _id == currCollectionGoodLId) return;
+        currCollectionGoodLId = _id;
+        if (good.isClientBuild) CollectionPickUp(_id);
+        else HKRequestCollectionGoodManager.RequestCollection(_id);
+    }
+
     /// <summary>The hero's pick-up of this good stopped.</summary>
     public void CollectionHeroCancelById(string _id)
     {

@@ -54,6 +54,13 @@ public class HKCollectionGoodL:HKSceneSeekGoods
 	{
 		return currData;
 	}
+	/// <summary>
+	/// 点选: a click on the good's collider asks for its pickup.
+	/// </summary>
+	private void OnClick(){
+		HKSingletonMonoBehaviour<HKCollectionGoodDataManager>.GetInstance ().RequestCollection (GetId ());
+	}
+
 	public void SafeDestory(){
 		if (null != ui) {
 			ui.SafeDestory ();

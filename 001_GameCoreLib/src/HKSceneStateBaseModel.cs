@@ -28,9 +28,18 @@ public class HKSceneStateBaseModel
         HKDebug.Log("enter scene state " + GetType().Name + " for " + sceneName, "g", GameConst.LOG_TAG_HKDEBUG);
     }
 
+    /// <summary>
+    /// The scene's objects go with it: its buffs, skills, drops, dynamic traps and flags are cleared,
+    /// so their ids are free for the next scene.
+    /// </summary>
     public virtual void ExitScene()
     {
         AStarNodes.Clear();
+        HKSingletonMonoBehaviour<HKSceneBuffDataManager>.GetInstance().ClearSceneBuffsAll();
+        HKSingletonMonoBehaviour<HKSceneSkillDataManager>.GetInstance().ClearSceneSkillsAll();
+        HKSingletonMonoBehaviour<HKSceneDropItemDataManager>.GetInstance().ClearSceneDropItemsAll();
+        HKSingletonMonoBehaviour<HKDynamicTrapManager>.GetInstance().ClearAllTrap();
+        HKSingletonMonoBehaviour<HKTakeFlagDataManager>.GetInstance().ClearCollectionsAll();
     }
 
     /// <summary>

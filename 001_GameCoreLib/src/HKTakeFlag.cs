@@ -136,4 +136,12 @@ public class HKTakeFlag : HKSceneSeekGoods
             ui = null;
         }
     }
+
+    /// <summary>
+    /// 点选: a click on the flag's collider asks for its pickup.
+    /// </summary>
+    private void OnClick()
+    {
+        HKSingletonMonoBehaviour<HKTakeFlagDataManager>.GetInstance().RequestCollection(GetId());
+    }
 }

@@ -34,6 +34,8 @@ public class C101602_QueRomitMapInfoBack
         map.CurrentIndex = HKNetWorkMessageBack.ReadByte();
         map.NextNumber = HKNetWorkMessageBack.ReadByte();
         map.NextDiamond = HKNetWorkMessageBack.ReadShort();//钻石/次
+        // The board starts from the dice the hero holds (property 骰子次数); the buy reply (101605) sets it after.
+        map.RemainingNumber = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.queromitDiceTimes;
 
         HKSingletonMonoBehaviour<QueRomitManager>.GetInstance().ReSet();
 

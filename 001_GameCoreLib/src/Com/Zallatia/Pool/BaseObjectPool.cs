@@ -22,6 +22,11 @@ namespace Com.Zallatia.Pool
         public T Take()
         {
             T t;
+            // An idle copy destroyed outside the pool (with the scene that held it) is dropped.
+            while (idleObjects.Count > 0 && idleObjects.Peek() is UnityEngine.Object o && o == null)
+            {
+                idleObjects.Pop();
+            }
             if (idleObjects.Count > 0)
             {
                 t = idleObjects.Pop();
