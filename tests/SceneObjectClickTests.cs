@@ -86,11 +86,11 @@ public class SceneObjectClickTests
         }
         finally
         {
+            // Back to the city (event 1123, the server's answer 101105): the fight's objects go.
             HKEventSystem.getInstance().broadcastEvent(1123, null);
-            Link.Expect(101105);
+            Assert.NotNull(Link.Expect(101105));
             Link.Send(101105);
             RunningGame.UntilInCity("Ann");
-            Link.Clear();
         }
         try
         {
