@@ -139,6 +139,8 @@ public class SceneObjectClickTests
         {
             SendMap();
             Assert.False(UI.IsOpen(HKUIDefine.WindowType.QueromitCityWindow));
+            // The piece on the board is the hero.
+            Assert.Same(HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.gameObject, HKSingletonMonoBehaviour<QueRomitManager>.GetInstance().CurrentPiece);
             board = UI.GetWindow<HKUIQueRomitInfoWindow>(HKUIDefine.WindowType.QueRomitWindow);
             Assert.Equal("Dice*3", board.DiceNumLabel.text);
             Link.Clear();
