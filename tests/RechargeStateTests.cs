@@ -28,7 +28,7 @@ public class RechargeStateTests
 
     /// <summary>
     /// Rows of the data file: the daily gift's every-day big gift (shop row 47, goods type 2, with its
-    /// pack of round 0, day 0: the round nothing sets), recharge-day tiers (100 and 300), team-recharge tier
+    /// pack of round 1, day 1), recharge-day tiers (100 and 300), team-recharge tier
     /// (5 players) and super exchange (gold 10, twice, privilege 1) of day 1, round 1; the
     /// merge-server super exchange (day 2, round 1) and consecutive recharge (round 3, 1 to 3 days of
     /// 60 diamonds); the cumulative recharge tiers of round 4 (wonderful 100 and 300, merge-server
@@ -38,7 +38,7 @@ public class RechargeStateTests
     public static void AddRows(Microsoft.Data.Sqlite.SqliteConnection c)
     {
         JoinRows.Row(c, "recharge_shop", "id", 47, "channel_id", "default", "goods_type", 2, "name_i18n", "Big gift", "des_i18n", "", "rmb", 6f, "items", "");
-        JoinRows.Row(c, "recharge_shop_gift_items", "round", 0, "round_day", 0, "gift_id", 47, "items", "9001#1");
+        JoinRows.Row(c, "recharge_shop_gift_items", "round", 1, "round_day", 1, "gift_id", 47, "items", "9001#1");
         JoinRows.Row(c, "recharge_day", "id", 4701, "day", 1, "round", 1, "level", 100, "reward_items", "");
         JoinRows.Row(c, "recharge_day", "id", 4702, "day", 1, "round", 1, "level", 300, "reward_items", "");
         JoinRows.Row(c, "team_recharge", "id", 4711, "day", 1, "round", 1, "num", 5, "recharge_level", 6, "get_recharge", 0, "reward_item", "");
@@ -107,7 +107,8 @@ public class RechargeStateTests
         HKUIEveryDayBigGift gift = (HKUIEveryDayBigGift)window.GetBaseByModuleType(HKModuleDefine.moduleType.EveryDayBigGift);
         Assert.True(gift.gameObject.activeSelf);
         Assert.True(gift.items[0].btnBuy.gameObject.activeSelf);
-        Link.Send(108304, (short)1, 47);
+        // Bought gifts are keyed by round (1), day (1) and shop id (47).
+        Link.Send(108304, (short)1, 10147);
         Assert.True(gift.items[0].AlreadyReceivedObj.activeSelf);
         Assert.False(gift.items[0].btnBuy.gameObject.activeSelf);
 

@@ -26,6 +26,14 @@ public class C105005_TurnedSpellUpgrade_Back
         {
             learned.level = level;
         }
-        C105002_TurnedUpgrade_Back.RefreshActiveWindow();
+        // The open skill tab shows the new level (RefreshActiveWindow would turn the panel to its
+        // star tab).
+        SoulWeakenActiveWindow activeWin = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().GetWindow<SoulWeakenActiveWindow>(HKUIDefine.WindowType.SoulWeakenActiveWindow, false);
+        if (null != activeWin && activeWin.g_UpSkillPanel.activeInHierarchy)
+        {
+            SoulWeakenUpSkillPanel panel = activeWin.g_UpSkillPanel.GetComponent<SoulWeakenUpSkillPanel>();
+            panel.SetData(panel.curState);
+            activeWin.ShutReadPoint();
+        }
     }
 }

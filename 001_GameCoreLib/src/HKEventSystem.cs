@@ -40,6 +40,18 @@ public class HKEventSystem
     }
 
     /// <summary>
+    /// Takes off a listener that addEventListener added; one that isn't there is passed over.
+    /// </summary>
+    public void removeEventListener(int _eventId, Action<object> _listener)
+    {
+        List<Action<object>> list;
+        if (listeners.TryGetValue(_eventId, out list))
+        {
+            list.Remove(_listener);
+        }
+    }
+
+    /// <summary>
     /// An event without an argument: its listeners get null.
     /// </summary>
     public void broadcastEvent(int _eventId)

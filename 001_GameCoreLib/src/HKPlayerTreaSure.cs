@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -13,8 +14,15 @@ public class HKPlayerTreaSure : MonoBehaviour
     private Dictionary<HKTreaSureDefine.TreaSureType, HKTreaSureItem> items = new Dictionary<HKTreaSureDefine.TreaSureType, HKTreaSureItem>();
 
     /// <summary>
+    /// The listener of event 1020 (the resource types whose amounts changed: achievement points,
+    /// guild exp), kept to be taken off again.
+    /// </summary>
+    private Action<object> onTreaSureTypesChange;
+
+    /// <summary>
     /// Hides the template, so only the made items show; the shown amounts are read again whenever
-    /// the hero's resources change (Treasure_Change_Event).
+    /// the hero's resources change (Treasure_Change_Event) or another resource the bar shows does
+    /// (event 1020).
     /// </summary>
     public void Init()
     {
@@ -23,11 +31,14 @@ public class HKPlayerTreaSure : MonoBehaviour
             itemTemplate.gameObject.SetActive(false);
         }
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().AddGlobleEventListener(this, HKDispatcherEventDefine.Treasure_Change_Event, (o) => RefreshShow());
+        onTreaSureTypesChange = (o) => RefreshShow();
+        HKEventSystem.getInstance().addEventListener(1020, onTreaSureTypesChange);
     }
 
     private void OnDestroy()
     {
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().RemoveGlobleEventListener(this, HKDispatcherEventDefine.Treasure_Change_Event);
+        HKEventSystem.getInstance().removeEventListener(1020, onTreaSureTypesChange);
     }
 
     /// <summary>

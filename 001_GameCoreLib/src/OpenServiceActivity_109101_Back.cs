@@ -45,6 +45,13 @@ public class OpenServiceActivity_109101_Back
                 {
                     HKSingletonMonoBehaviour<HKDailyGiftDataManager>.GetInstance().SuperExchangeActivteInit(TemplateId, target, reward, times);
                 }
+                else if (type == HKOpenServiceActivityDefine.type.EveryDayBigGift)
+                {
+                    // A guess: the big gift's day and round come as the other types' do.
+                    HKSingletonMonoBehaviour<HKDailyGiftDataManager>.GetInstance().round_day = TemplateId;
+                    HKSingletonMonoBehaviour<HKDailyGiftDataManager>.GetInstance().round = times;
+                    HKSingletonMonoBehaviour<HKDailyGiftDataManager>.GetInstance().EveryDayBigGiftRefreshAll();
+                }
             }
         }
 

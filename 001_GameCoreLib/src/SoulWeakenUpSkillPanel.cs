@@ -4,7 +4,8 @@ using static HKSpriteDefine;
 
 /// <summary>
 /// 变身技能页: a form's skills, one button each (learned or locked), and the combat power the
-/// learned ones add.
+/// learned ones add. A click on a skill selects it; the upgrade button asks to upgrade the selected
+/// skill (105005) when the hero has learned it.
 /// </summary>
 public class SoulWeakenUpSkillPanel : MonoBehaviour
 {
@@ -12,11 +13,49 @@ public class SoulWeakenUpSkillPanel : MonoBehaviour
 
     public UIGrid skillGrid;
 
+    public UIButton b_UpSkill;
+
+    /// <summary>
+    /// The skill selected, null while none is.
+    /// </summary>
+    [HideInInspector]
+    public SoulWeakenSkillBtnInfo cur_Select_Skill;
+
     /// <summary>
     /// The form shown.
     /// </summary>
     [HideInInspector]
     public HKPlayerState curState = HKPlayerState.None;
+
+    private void Awake()
+    {
+        skillBtnList.ForEach(s => UIEventListener.Get(s.gameObject).onClick += OnSkillBtnClick);
+        EventDelegate.Add(b_UpSkill.onClick, new EventDelegate.Callback(OnUpSkillClick));
+    }
+
+    /// <summary>
+    /// 选中技能: the select mark moves to the skill clicked.
+    /// </summary>
+    private void OnSkillBtnClick(GameObject go)
+    {
+        if (cur_Select_Skill != null)
+        {
+            cur_Select_Skill.s_Selct.gameObject.SetActive(false);
+        }
+        cur_Select_Skill = go.GetComponent<SoulWeakenSkillBtnInfo>();
+        cur_Select_Skill.s_Selct.gameObject.SetActive(true);
+    }
+
+    /// <summary>
+    /// 技能升级: a locked skill (one the hero's spell data doesn't hold) is not asked for.
+    /// </summary>
+    private void OnUpSkillClick()
+    {
+        if (cur_Select_Skill != null && HKSingletonMonoBehaviour<HKSpellNetData>.GetInstance().m_spellData.ContainsKey(cur_Select_Skill.Id))
+        {
+            HKRequestManager.getInstance().reqTurnedSpellUpgrade(cur_Select_Skill.Id);
+        }
+    }
 
     /// <summary>
     /// A form's skills (skill id -> level): the skill table's rows for its state (as
@@ -37,10 +76,15 @@ public class SoulWeakenUpSkillPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Fills one button per skill of the form and hides the buttons left over.
+    /// Fills one button per skill of the form and hides the buttons left over; another form's
+    /// skills start with none selected.
     /// </summary>
     public void SetData(HKPlayerState _state)
     {
+        if (_state != curState)
+        {
+            cur_Select_Skill = null;
+        }
         curState = _state;
         List<KeyValuePair<int, int>> skills = GetSkills(_state);
         for (int i = 0; i < skillBtnList.Count; i++)
@@ -51,6 +95,7 @@ public class SoulWeakenUpSkillPanel : MonoBehaviour
             {
                 skillBtnList[i].SetData(skills[i].Key, skills[i].Value);
             }
+            skillBtnList[i].s_Selct.gameObject.SetActive(skillBtnList[i] == cur_Select_Skill);
         }
         if (skillGrid != null)
         {
