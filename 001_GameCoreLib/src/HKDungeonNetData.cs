@@ -139,8 +139,8 @@ public class HKDungeonNetData : HKSingletonMonoBehaviour<HKDungeonNetData>
         new List<KeyValuePair<int, int>>(); //推送 type -number
 
     /// <summary>
-    /// Once set, DungeonAttackGetAward's delayed callback never sends the award request again.
-    /// Nothing in this class resets it, including DungeonAttack and ClearData.
+    /// Once set, DungeonAttackGetAward's delayed callback never sends the award request again,
+    /// until the next attack (DungeonAttack) resets it; ClearData does not.
     /// </summary>
     public bool m_sendResult = false;
 
@@ -479,6 +479,7 @@ public class HKDungeonNetData : HKSingletonMonoBehaviour<HKDungeonNetData>
         m_attackGetGoldCount = 0;
         m_battleRewardGoldCount = 0; 
         m_coinBoxDic.Clear();//场景金币箱子
+        m_sendResult = false;
 
         HKRequestManager.getInstance().DungeonAttack(_enemyId, _attackType); //攻打地牢 
     }
@@ -623,6 +624,7 @@ public class HKDungeonNetData : HKSingletonMonoBehaviour<HKDungeonNetData>
         // level's row exists.
         if (DefeatRoomNum() == _tableData.open_room_count) //战胜佣兵的波数等于地牢开启的总房间数
         { //战胜波数 == 房间数，即战胜地牢
+            if (!m_coinBoxDic.ContainsKey(_roomNum)) DungeonAttackGetAward(); // a coin box's room claims it once the box dropped
         }
         else
         {
