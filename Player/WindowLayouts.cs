@@ -125,6 +125,7 @@ public static class WindowLayouts
         HKUIRiftKilledLogTip killedLog = Resources.Load<HKUIRiftKilledLogTip>("HKUI/Item/HKUIRiftKilledLogTip");
         killedLog.m_wrap.item = Row<HKUIRiftKilledLogTipItem>();
         Prefab<HKUIRiftWinTip>().killedLogTip = killedLog;
+        Prefab<HKUITimeSpaceGradeWindow>().m_wrap.item = Row<HKUITimeSpaceGradeItem>();
     }
 
     /// <summary>

@@ -164,6 +164,7 @@ public class FightActivityPushTests
         Assert.Equal(CommonTools.GetTimeStr(95), grade.timeLabel.text);
         Assert.Equal(HKTreaSureDefine.TreaSureType.Gold + " +800", grade.attrGrid.GetComponentInChildren<UILabel>().text);
         Manager.CloseWindow(HKUIDefine.WindowType.GradeWindow);
+        Manager.CloseWindow(HKUIDefine.WindowType.TimeSpaceGradeWindow);
 
         // A pool (trap 31) eaten by another player goes from the scene; an unknown pool changes nothing.
         HKPlayerL other = Sprites.AddPlayerEnterMap(new HKSpriteData { id = 77, HP = 500, hp_max = 500 }, new Vector3(5, 0, 0), false, false, "77");

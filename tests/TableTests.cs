@@ -54,6 +54,7 @@ public class DataFileFixture
             RechargeStateTests.AddRows(c);
             FightActivityPushTests.AddRows(c);
             GiftFormsRedrawTests.AddRows(c);
+            ExitGradeTests.AddRows(c);
         }
     }
 

@@ -39,6 +39,7 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
     private void Awake()
     {
         HKEventSystem.getInstance().addEventListener(1123, ReturnCity);
+        HKEventSystem.getInstance().addEventListener(HKUIEventTypeDefine.LeaveSceneImmediately, ReturnCity);
         HKEventSystem.getInstance().addEventListener(1028, EnterInstance);
         sceneStateBaseModels.Clear();
         sceneStateBaseModels.Add("HKScene_ResCheck", new HKScene_Login());
@@ -341,7 +342,8 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
 
     /// <summary>
     /// Back to the main city from a stage or an activity scene (event 1123, with the window to
-    /// open there or null): the server is told (reqinstanceGoCity), its answer loads the city
+    /// open there or null; the exit countdown's end, LeaveSceneImmediately, with none): the server
+    /// is told (reqinstanceGoCity), its answer loads the city
     /// (C101105_InstanceGoCity_Back), and the window opens once the city is entered. The position
     /// sent (the hero's, where it leaves) and the type byte (0) are guesses: the code names neither.
     /// </summary>

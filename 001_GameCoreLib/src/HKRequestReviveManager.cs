@@ -9,9 +9,9 @@ public class HKRequestReviveManager
     public const int REQ_REVIVE = 100924;
 
     /// <summary>
-    /// 退出倒计时（回城）请求的协议号（推测：调用方没给出，取复活的下一号）
+    /// 退出倒计时（回城）请求的协议号（推测：调用方没给出；取复活一组里没有请求或回复用的号，回复同号，C100927_ExitCountdown_Back）
     /// </summary>
-    public const int REQ_EXIT_COUNTDOWN = 100925;
+    public const int REQ_EXIT_COUNTDOWN = 100927;
 
     /// <summary>
     /// 请求复活；_isCost 为 true 时是花钻石原地复活，false 是免费复活
