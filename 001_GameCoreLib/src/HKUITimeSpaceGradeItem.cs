@@ -17,9 +17,7 @@ public class HKUITimeSpaceGradeItem : BaseListItem
     public override void OnSetItemData(int index, object obj)
     {
         base.OnSetItemData(index, obj);
-        HKGradeItem item = obj as HKGradeItem;
-        if (item == null) return;
-
+        HKGradeItem item = (HKGradeItem)obj;
         nameLabel.text = item.Name;
         damRadioLabel.text = item.DamRadio.ToString("P", CultureInfo.InvariantCulture);
 

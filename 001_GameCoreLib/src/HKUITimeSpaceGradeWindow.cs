@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using GameCoreLib;
 using HKWorldBossDefine;
 
@@ -13,9 +12,9 @@ public class HKUITimeSpaceGradeWindow : HKUIWindowBase
     public AdvenceListContent m_wrap;
     public UIButton closeBtn;
 
-    private void Start()
+    private void Awake()
     {
-        if (closeBtn != null) EventDelegate.Add(closeBtn.onClick, () => HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.TimeSpaceGradeWindow, true));
+        EventDelegate.Add(closeBtn.onClick, () => HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(HKUIDefine.WindowType.TimeSpaceGradeWindow, true));
     }
 
     /// <summary>Shows the grade the manager keeps, one row a fighter.</summary>
@@ -23,7 +22,6 @@ public class HKUITimeSpaceGradeWindow : HKUIWindowBase
     {
         base.OnUpdateInfo();
         HKGradeInfo info = HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().Gradedata;
-        if (info == null) return;
         m_wrap.setData(info.GradeItems.ConvertAll(_item => (object)_item));
     }
 }
