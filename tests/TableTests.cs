@@ -55,6 +55,7 @@ public class DataFileFixture
             FightActivityPushTests.AddRows(c);
             GiftFormsRedrawTests.AddRows(c);
             LairRaidTests.AddRows(c);
+            ExitGradeTests.AddRows(c);
         }
     }
 
