@@ -53,6 +53,7 @@ public class DataFileFixture
             HeroStateFacilityTests.AddRows(c);
             RechargeStateTests.AddRows(c);
             FightActivityPushTests.AddRows(c);
+            FightMercenWeaponTests.AddRows(c);
         }
     }
 

@@ -72,6 +72,7 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
 
         SetCamera();
         SetHero();
+        HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().AddMyMercenL();
 
         LoadCurrentSceneAStarInfo("HKScene_WorldBoss02map");
 

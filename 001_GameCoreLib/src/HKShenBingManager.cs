@@ -12,10 +12,16 @@ public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
 
     /// <summary>
     /// Records a wear change: the weapon takes the new state, and when it is put on (1) every other
-    /// owned weapon is taken off, since only one is worn. An id not owned is only logged.
+    /// owned weapon is taken off, since only one is worn. An id not owned is only logged. The role
+    /// info's list (by shop row) takes it too, the row whose item is the weapon's.
     /// </summary>
     public void ShenBingHasListCheageState(int _id, byte _state)
     {
+        table_weapon weapon = DataBaseManager<WeaponManager, table_weapon>.GetInstance().GetDataById(_id);
+        if (null != weapon)
+        {
+            ShenBingHasListSetState(DataBaseManager<HKtable_shopManager, table_shop>.GetInstance().GetItemIDByShopID(weapon.item_id), _state);
+        }
         HKShenBingInfo info;
         if (!ShenBingHasDic.TryGetValue(_id, out info))
         {
@@ -30,6 +36,23 @@ public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
             }
         }
         info.State = _state;
+    }
+
+    /// <summary>
+    /// The role info's deity list (HKUIRoleInfoViewData.ShenBingHasList, by shop row id) takes a wear
+    /// change: the row its state, and when it is put on (1) every other row is taken off (0).
+    /// </summary>
+    public void ShenBingHasListSetState(int _shopId, int _state)
+    {
+        Dictionary<int, int> list = HKSingletonInst<HKUIRoleInfoViewData>.GetInstance().ShenBingHasList;
+        if (_state == 1)
+        {
+            foreach (int shopId in new List<int>(list.Keys))
+            {
+                list[shopId] = 0;
+            }
+        }
+        list[_shopId] = _state;
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ public partial class HKSpriteManager
 
     /// <summary>
     /// 佣兵进场景，跟随 _owner：数据是佣兵模型（_baseData.model，不是精灵数据时用同id的怪物模型）的一份复制，
-    /// 血量、攻防等按 _netData（服务器给的佣兵数据）
+    /// 血量、攻防等与 serverID 按 _netData（服务器给的佣兵数据）
     /// </summary>
     public HKMercenL AddMercenEnterMap(HKPlayerL _owner, HKMercenBaseData _baseData, Vector3 _position, Vector3 _eulerAngles, HKMercenBaseData _netData)
     {
@@ -103,6 +103,7 @@ public partial class HKSpriteManager
         HKMercenL mercen = (HKMercenL)CreateSpriteObject(MercenResourcePath + data.avatarid, "Mercen_" + localId, typeof(HKMercenL));
         Place(mercen, _position, _eulerAngles);
         mercen.Init(data, localId);
+        mercen.serverID = null != _netData ? _netData.id : 0;
         // Its skills are those its model names ('#'-separated), as a PVP robot's: the server's casts
         // (NetMessage_PlaySpell) play only installed ones.
         if (!string.IsNullOrEmpty(data.skill))

@@ -1,0 +1,176 @@
+using System.Linq;
+using Microsoft.Data.Sqlite;
+using UnityEngine;
+using Xunit;
+
+// Issue #54: the fighting mercenary (J065, J019: the fight button's reply 101206, the ladder and
+// world boss fights that place it), the deity weapon's wear on the role info's owned tab (J048:
+// 106104, and 106112's list), and the bag timers of an item that arrives after them (J038).
+[Collection("data")]
+public class FightMercenWeaponTests
+{
+    private const int Lancer = 6541;
+    private const int LancerHalo = 77;
+    private const int MyLancer = 54;
+    // The rival's skill in the ladder fight.
+    private const int Jab = 9541;
+    // The deity shop's two rows (type 1) and their items are HeroStateItemsCurrencyTests': their
+    // list is the hero's whole deity shop, so these weapons are theirs, worn by their items' looks
+    // (the role info marks the worn row by the hero's weapon look against the row's item).
+    private const int LanceShop = 4811, GlaiveShop = 4812, Lance = 4803, Glaive = 4804;
+    private const int LanceWeapon = 5481, GlaiveWeapon = 5482;
+    // Items with timers: a cycle-limited one (3 uses in 7 days), another, and one with a 2-hour
+    // cooldown after it is got.
+    private const int SandGlass = 5491, WaterClock = 5492, Sundial = 5493;
+
+    /// <summary>The table rows these tests read, put in the data file with the others.</summary>
+    public static void AddRows(SqliteConnection c)
+    {
+        JoinRows.Row(c, "mercen_halo", "halo_id", LancerHalo, "halo_level", 1, "halo_name_i18n", "Aura of Spears", "icon", "halo_77");
+        JoinRows.Row(c, "mercen_model", "mercen_id", Lancer, "grade", 0, "mercen_name_i18n", "Lancer", "chip_num", 10, "avatarid", "M_Lancer", "mercen_audio", "", "halo", LancerHalo);
+        JoinRows.Row(c, "skill", "id", Jab, "skill_name_i18n", "Jab", "spell_type", "0", "spell_attack_distance", 2, "cool_time", 4);
+        JoinRows.Row(c, "weapon", "id", LanceWeapon, "item_id", Lance, "item_model_id", Lance);
+        JoinRows.Row(c, "weapon", "id", GlaiveWeapon, "item_id", Glaive, "item_model_id", Glaive);
+        JoinRows.Row(c, "item_model", "id", SandGlass, "name_i18n", "Sand Glass", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
+        JoinRows.Row(c, "item_model", "id", WaterClock, "name_i18n", "Water Clock", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
+        JoinRows.Row(c, "item_model", "id", Sundial, "name_i18n", "Sundial", "grade", 1, "kind", 1, "long_after_limit", 2);
+    }
+
+    private static HKUIManager Ui
+    {
+        get { return HKSingletonMonoBehaviour<HKUIManager>.GetInstance(); }
+    }
+
+    private static HKMenuWindow Menu
+    {
+        get { return Ui.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow); }
+    }
+
+    private static HKHeroL Hero
+    {
+        get { return HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero; }
+    }
+
+    private static void Click(Component _button)
+    {
+        UICamera.Notify(_button.gameObject, "OnClick", null);
+        Link.Frames(2);
+    }
+
+    /// <summary>
+    /// The server's roster: the Lancer, owned (as 101201 carries a mercenary: id, kind, unread, star,
+    /// resonance and its exp, level, halo and its level, loyalty, exps, seven stats, power, no spells).
+    /// </summary>
+    private static void SendRoster()
+    {
+        HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().m_mercenNetData.Clear();
+        Link.Send(101201, (short)1, MyLancer, Lancer, false, 0, 0, 0, 5, LancerHalo, 1, 0, 0, 0, 0, 800, 40, 20, 0, 0, 0, 0, 600, (short)0);
+    }
+
+    /// <summary>Back to the city as the scenes' leave buttons ask for it (1123) and the server answers (101105).</summary>
+    private static void BackToCity()
+    {
+        HKEventSystem.getInstance().broadcastEvent(1123, null);
+        Link.Expect(101105);
+        Link.Send(101105);
+        RunningGame.UntilInCity("Ann");
+        Link.Clear();
+    }
+
+    private static HKMercenL FightingMercen()
+    {
+        return Hero.mercenLs.Values.OfType<HKMercenL>().SingleOrDefault(m => m.serverID == MyLancer);
+    }
+
+    [Fact]
+    public void TheFightButtonsReplyMakesTheMercenaryTheFightingOneWhichALadderFightPlacesBesideTheHero()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+        string thrown = ReturningPlayerTests.Exceptions(() =>
+        {
+            SendRoster();
+            Click(Menu.btnMercen);
+            HKUIMercenWindowManager window = Ui.GetWindow<HKUIMercenWindowManager>(HKUIDefine.WindowType.MercenWindow);
+            Click(window.mercensList.m_wrap.getItemList().OfType<HKUIMercensListItem>().Single(r => r.currModel.mercenData.mercen_id == Lancer));
+            HKUIMercen3dModelUI model = window.mercen3dModelUI;
+            Assert.True(model.btnFigth.gameObject.activeSelf);
+            Click(model.btnFigth);
+            Assert.Equal(MyLancer, Link.Expect(101206).ReadInt());
+            Link.Send(101206, MyLancer);
+            Assert.False(model.btnFigth.gameObject.activeSelf);
+            Assert.True(model.btnFighting.gameObject.activeSelf);
+            Ui.CloseWindow(HKUIDefine.WindowType.MercenWindow);
+        });
+        Assert.Equal(string.Empty, thrown);
+
+        try
+        {
+            // A ladder fight: the exploration hub's Ladder card, the list and a fight button.
+            Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
+            Click(Menu.btnTanXian);
+            HKMiJingTanXianWindow hub = Ui.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
+            Click(hub.elementList[hub.elementModuleList.IndexOf(HKModuleDefine.moduleType.Ladder)].transform);
+            HKLadderWindow ladder = Ui.GetWindow<HKLadderWindow>(HKUIDefine.WindowType.LadderWindow);
+            Link.Expect(102702);
+            long power = Hero.Data.power;
+            Link.Send(102702, 4, 12, 9, (byte)3, 3, true, 0, (short)1,
+                11, false, 502, "Dag", (byte)1, (short)34, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "");
+            Click(ladder.rankingList[0].fightBtn);
+            Link.Expect(102707);
+            Link.Send(102707, 502, "Dag", (byte)1, (short)34, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "",
+                2400L, Jab.ToString(), 120, 60, 5, 3, 2, 1, 2);
+            RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_PveTianTi" && Ui.IsOpen(HKUIDefine.WindowType.LadderSceneUIWindow), "the ladder fight loads");
+            HKMercenL mercen = FightingMercen();
+            Assert.NotNull(mercen);
+            Assert.Equal(800L, mercen.Data.hp_max);
+            Assert.True(Vector3.Distance(Hero.HKTransform.position, mercen.HKTransform.position) <= 1.01f, "the mercenary stands beside the hero");
+            Assert.Equal(HKSpriteDefine.HKSpritePower.Friendly, mercen.power);
+        }
+        finally
+        {
+            BackToCity();
+            // The server's answer that no mercenary fights.
+            Link.Send(101206, 0);
+        }
+    }
+
+    [Fact]
+    public void TheFightingMercenaryEntersTheWorldBossSceneWithTheHeroAndTheServerIsToldOfIt()
+    {
+        RunningGame.InCity();
+        SendRoster();
+        Link.Send(101206, MyLancer);
+        Link.Clear();
+        Link.SendHeroProperties(HKPropertyType.血量, 1000L, HKPropertyType.当前血量, 1000L);
+        Link.Send(107305, (byte)1, 600, (byte)1);
+        Link.Send(107306, 1, (byte)1);
+        try
+        {
+            RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_WorldBoss02" && Ui.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the world boss scene");
+            HKMercenL mercen = FightingMercen();
+            Assert.NotNull(mercen);
+            Assert.Equal(MyLancer.ToString(), mercen.LocalId);
+            Assert.True(Vector3.Distance(Hero.HKTransform.position, mercen.HKTransform.position) <= 3f, "the mercenary stands beside the hero");
+            Assert.NotNull(mercen.Behavior);
+            Assert.Equal(MyLancer, Link.Expect(101213).ReadInt());
+        }
+        finally
+        {
+            BackToCity();
+            Link.Send(101206, 0);
+        }
+        // With none fighting, the hero enters alone.
+        Link.Send(107306, 1, (byte)1);
+        try
+        {
+            RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_WorldBoss02" && Ui.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the world boss scene");
+            Assert.Null(FightingMercen());
+            Assert.False(Link.Sent(101213));
+        }
+        finally
+        {
+            BackToCity();
+        }
+    }
+}
