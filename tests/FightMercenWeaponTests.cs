@@ -173,4 +173,111 @@ public class FightMercenWeaponTests
             BackToCity();
         }
     }
+
+    private static HKUIRoleInfoViewData RoleInfoData
+    {
+        get { return HKSingletonInst<HKUIRoleInfoViewData>.GetInstance(); }
+    }
+
+    private static HKUIShenBingShopItem DeityRow(HKRoleInfoWindow _role, int _shopId)
+    {
+        return _role.roleInfoView.g_ShenBingGrid.GetComponentsInChildren<HKUIShenBingShopItem>().Single(r => r.ShopId == _shopId);
+    }
+
+    [Fact]
+    public void AnOwnedTabWearAndAWearFromTheServerMoveTheWornMarkOnTheOwnedTab()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+        HKRoleInfoWindow role = null;
+        string thrown = ReturningPlayerTests.Exceptions(() =>
+        {
+            // The deity weapons owned: the lance worn, the glaive not.
+            Click(Menu.btnDeityWeapon);
+            Link.Expect(106101);
+            Link.Send(106101, (byte)2, LanceShop, 1, GlaiveShop, 0);
+            Ui.CloseWindow(HKUIDefine.WindowType.DeityWeaponWindow);
+            Click(Ui.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo).m_playerIconButton.transform);
+            role = Ui.GetWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
+            Click(role.roleInfoView.b_shenBingBtn_has);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip2.ToRedColor(), DeityRow(role, LanceShop).l_EquipState.text);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip1.ToGreenColor(), DeityRow(role, GlaiveShop).l_EquipState.text);
+
+            // The glaive's equip button asks to wear it; the reply makes it the worn one.
+            Link.Clear();
+            Click(DeityRow(role, GlaiveShop).b_IsEquip);
+            Link.Request wear = Link.Expect(106104);
+            Assert.Equal(GlaiveShop, wear.ReadInt());
+            Assert.Equal(1, wear.ReadByte());
+            Link.Send(106104, GlaiveShop, (byte)1);
+            Assert.Equal(1, RoleInfoData.GetShenBingHasVaule(GlaiveShop));
+            Assert.Equal(0, RoleInfoData.GetShenBingHasVaule(LanceShop));
+            Click(role.roleInfoView.b_shenBingBtn_has);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip2.ToRedColor(), DeityRow(role, GlaiveShop).l_EquipState.text);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip1.ToGreenColor(), DeityRow(role, LanceShop).l_EquipState.text);
+            // Its button now takes it off.
+            Link.Clear();
+            Click(DeityRow(role, GlaiveShop).b_IsEquip);
+            wear = Link.Expect(106104);
+            Assert.Equal(GlaiveShop, wear.ReadInt());
+            Assert.Equal(0, wear.ReadByte());
+
+            // The lance worn from elsewhere (106112, the hero's wear as the server tells it): the
+            // open owned tab marks it, and the list moves with it.
+            Link.Send(106112, Hero.Data.id, LanceWeapon, (byte)1);
+            Assert.Equal(Lance, Hero.Data.DeityWeapon);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip2.ToRedColor(), DeityRow(role, LanceShop).l_EquipState.text);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip1.ToGreenColor(), DeityRow(role, GlaiveShop).l_EquipState.text);
+            Assert.Equal(1, RoleInfoData.GetShenBingHasVaule(LanceShop));
+            Assert.Equal(0, RoleInfoData.GetShenBingHasVaule(GlaiveShop));
+            Click(role.roleInfoView.b_shenBingBtn_has);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip2.ToRedColor(), DeityRow(role, LanceShop).l_EquipState.text);
+            Assert.Equal(HKI18NDefine.Deity_Weapon_Tip1.ToGreenColor(), DeityRow(role, GlaiveShop).l_EquipState.text);
+            // Taken off (106112 with state 0): none worn.
+            Link.Send(106112, Hero.Data.id, LanceWeapon, (byte)0);
+            Assert.Equal(0, Hero.Data.DeityWeapon);
+            Assert.Equal(0, RoleInfoData.GetShenBingHasVaule(LanceShop));
+        });
+        Ui.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
+        Assert.Equal(string.Empty, thrown);
+    }
+
+    [Fact]
+    public void AnItemsCycleUsesThatCameBeforeItAreAppliedWhenItArrivesAndANewItemStartsItsTimers()
+    {
+        RunningGame.InCity();
+        HKRoleItemManager items = HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance();
+        HKCycleItemUseDataManager cycles = HKSingletonMonoBehaviour<HKCycleItemUseDataManager>.GetInstance();
+        string thrown = ReturningPlayerTests.Exceptions(() =>
+        {
+            // Two of three uses, five days left, told before the sand glass is in the bag.
+            Link.Send(100717, SandGlass, 2, 5);
+            Assert.Null(items.GetBagItemByModelId(SandGlass));
+            Link.Send(100715, (short)3, SandGlass, 1, (byte)0, WaterClock, 1, (byte)0, Sundial, 1, (byte)0);
+            HKItemDataL glass = items.GetBagItemByModelId(SandGlass);
+            Assert.Equal(2, glass.CycleItemUsedTime);
+            Assert.Equal(5, glass.CycleLasstDays);
+            Assert.False(glass.IsCode);
+            // Nothing told of the water clock: a fresh cycle, no uses, its seven days.
+            HKItemDataL clock = items.GetBagItemByModelId(WaterClock);
+            Assert.Equal(0, clock.CycleItemUsedTime);
+            Assert.Equal(7, clock.CycleLasstDays);
+            // The sundial's cooldown of two hours starts as it is got.
+            HKItemDataL sundial = items.GetBagItemByModelId(Sundial);
+            Assert.True(sundial.IsCode);
+            Assert.Equal(2L * 3600, sundial.LongAfterSeconds);
+            Assert.True(sundial.GetCDState());
+
+            // More of an item already held is no new entry: its uses stay the server's.
+            Link.Send(100717, SandGlass, 3, 5);
+            Link.Send(100715, (short)1, SandGlass, 2, (byte)0);
+            Assert.Equal(3, items.GetBagItemByModelId(SandGlass).CycleItemUsedTime);
+            Assert.True(items.GetBagItemByModelId(SandGlass).IsCode);
+        });
+        Link.Send(100715, (short)3, SandGlass, 0, (byte)0, WaterClock, 0, (byte)0, Sundial, 0, (byte)0);
+        cycles.cycleItemTimeCacheDic.Remove(SandGlass);
+        Ui.CloseWindow(HKUIDefine.WindowType.ItemQuickTipWindow);
+        Ui.CloseWindow(HKUIDefine.WindowType.AddItemAnimation_Window);
+        Assert.Equal(string.Empty, thrown);
+    }
 }
