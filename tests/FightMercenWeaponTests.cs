@@ -67,16 +67,6 @@ public class FightMercenWeaponTests
         Link.Send(101201, (short)1, MyLancer, Lancer, false, 0, 0, 0, 5, LancerHalo, 1, 0, 0, 0, 0, 800, 40, 20, 0, 0, 0, 0, 600, (short)0);
     }
 
-    /// <summary>Back to the city as the scenes' leave buttons ask for it (1123) and the server answers (101105).</summary>
-    private static void BackToCity()
-    {
-        HKEventSystem.getInstance().broadcastEvent(1123, null);
-        Link.Expect(101105);
-        Link.Send(101105);
-        RunningGame.UntilInCity("Ann");
-        Link.Clear();
-    }
-
     private static HKMercenL FightingMercen()
     {
         return Hero.mercenLs.Values.OfType<HKMercenL>().SingleOrDefault(m => m.serverID == MyLancer);
@@ -129,7 +119,7 @@ public class FightMercenWeaponTests
         }
         finally
         {
-            BackToCity();
+            SceneFightTests.BackToCity();
             // The server's answer that no mercenary fights.
             Link.Send(101206, 0);
         }
@@ -157,7 +147,7 @@ public class FightMercenWeaponTests
         }
         finally
         {
-            BackToCity();
+            SceneFightTests.BackToCity();
             Link.Send(101206, 0);
         }
         // With none fighting, the hero enters alone.
@@ -170,7 +160,7 @@ public class FightMercenWeaponTests
         }
         finally
         {
-            BackToCity();
+            SceneFightTests.BackToCity();
         }
     }
 
@@ -238,6 +228,12 @@ public class FightMercenWeaponTests
             Assert.Equal(0, Hero.Data.DeityWeapon);
             Assert.Equal(0, RoleInfoData.GetShenBingHasVaule(LanceShop));
         });
+        // The window keeps its tab when closed, and a reopen on the tab it shows doesn't redraw the
+        // equip slots: it is left on another tab, so that the next open starts afresh.
+        if (null != role)
+        {
+            Click(role.menuItemAchieve);
+        }
         Ui.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
         Assert.Equal(string.Empty, thrown);
     }

@@ -58,7 +58,7 @@ public class SceneFightTests
     }
 
     /// <summary>Back to the city as the scenes' leave buttons ask for it (1123) and the server answers (101105).</summary>
-    private static void BackToCity()
+    internal static void BackToCity()
     {
         HKEventSystem.getInstance().broadcastEvent(1123, null);
         Link.Expect(101105);

@@ -17,11 +17,8 @@ public class HKShenBingManager : HKSingletonInst<HKShenBingManager>
     /// </summary>
     public void ShenBingHasListCheageState(int _id, byte _state)
     {
-        table_weapon weapon = DataBaseManager<WeaponManager, table_weapon>.GetInstance().GetDataById(_id);
-        if (null != weapon)
-        {
-            ShenBingHasListSetState(DataBaseManager<HKtable_shopManager, table_shop>.GetInstance().GetItemIDByShopID(weapon.item_id), _state);
-        }
+        int weaponItem = DataBaseManager<WeaponManager, table_weapon>.GetInstance().GetDataById(_id).item_id;
+        ShenBingHasListSetState(DataBaseManager<HKtable_shopManager, table_shop>.GetInstance().GetItemIDByShopID(weaponItem), _state);
         HKShenBingInfo info;
         if (!ShenBingHasDic.TryGetValue(_id, out info))
         {
