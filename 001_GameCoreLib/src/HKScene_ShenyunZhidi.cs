@@ -72,12 +72,12 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
 
         SetCamera();
         SetHero();
-        HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().AddMyMercenL();
 
         LoadCurrentSceneAStarInfo("HKScene_WorldBoss02map");
 
         // Scene-load completion is confirmed only after the camera, hero and path data are set up.
         HKRequestManager.getInstance().reqConfirmSceneLoadComplete();
+        HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().AddMyMercenL();
         HKUIXiHun.isWork = false;
         //发送协议
         HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StartSendAttackMessage();
