@@ -56,6 +56,7 @@ public class DataFileFixture
             GiftFormsRedrawTests.AddRows(c);
             LairRaidTests.AddRows(c);
             ExitGradeTests.AddRows(c);
+            FightMercenWeaponTests.AddRows(c);
         }
     }
 

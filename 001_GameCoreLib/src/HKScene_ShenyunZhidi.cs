@@ -77,6 +77,7 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
 
         // Scene-load completion is confirmed only after the camera, hero and path data are set up.
         HKRequestManager.getInstance().reqConfirmSceneLoadComplete();
+        HKSingletonMonoBehaviour<HKWorldBossManager>.GetInstance().AddMyMercenL();
         HKUIXiHun.isWork = false;
         //发送协议
         HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StartSendAttackMessage();
