@@ -146,11 +146,11 @@ public class FightActivityPushTests
 
         // The server's result: Ann dealt 60% and took the last hit.
         Link.Send(102905, (byte)2,
-            "Ann", (byte)0, 30, 6000, 0.6f, (byte)1, 601, 2, true, 500, 900, 70,
+            "Ann", (byte)0, 30, 6000, 0.6f, (byte)1, 9521, 2, true, 500, 900, 70,
             "Bob", (byte)0, 28, 4000, 0.4f, (byte)0, false, 300, 600, 40,
             true, (byte)1);
         Assert.Equal(new[] { "Ann", "Bob" }, boss.Gradedata.GradeItems.Select(i => i.Name));
-        Assert.Equal(new KeyValuePair<int, int>(601, 2), boss.Gradedata.GradeItems[0].Items.Single());
+        Assert.Equal(new KeyValuePair<int, int>(9521, 2), boss.Gradedata.GradeItems[0].Items.Single());
         Assert.True(boss.Gradedata.GradeItems[0].IsEndKiller);
         Assert.True(boss.Gradedata.IsSuncess);
 

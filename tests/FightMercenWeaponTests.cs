@@ -116,6 +116,9 @@ public class FightMercenWeaponTests
             Assert.Equal(800L, mercen.Data.hp_max);
             Assert.True(Vector3.Distance(Hero.HKTransform.position, mercen.HKTransform.position) <= 1.01f, "the mercenary stands beside the hero");
             Assert.Equal(HKSpriteDefine.HKSpritePower.Friendly, mercen.power);
+            // The fight starts (102709), which runs the monsters' AI again for later scenes.
+            Link.Expect(102709, 300);
+            Link.Send(102709);
         }
         finally
         {
