@@ -48,8 +48,8 @@ public class HKItemBaseCommand
     /// <summary>
     /// Hands item records read from a reply (item change, put on/off, sale, use) to the bag: each
     /// replaces its model's state. A rise of the owned total shows the gained items flying into the
-    /// bag; a new bag entry is offered to the quick-use tip and takes its cycle and cooldown timers
-    /// (HKCycleItemUseDataManager), and a removed one leaves the tip. Then the
+    /// bag; a new bag entry takes its cycle and cooldown timers (HKCycleItemUseDataManager) before it
+    /// is offered to the quick-use tip, whose use check reads them, and a removed one leaves the tip. Then the
     /// windows hear that the goods changed, and that gear went on or off when it did.
     /// </summary>
     public static void updateItems(List<HKItemDataL> items)
@@ -72,9 +72,9 @@ public class HKItemBaseCommand
             }
             else if (changes.Contains(HKCustomDefine.道具变化.背包新增))
             {
-                quickTip.AddItemModel(item.itemModel);
                 HKSingletonMonoBehaviour<HKCycleItemUseDataManager>.GetInstance().UpdateNewItemCycleInfo(item.itemModelId);
                 HKSingletonMonoBehaviour<HKCycleItemUseDataManager>.GetInstance().UpdateLongAfterTimeGetFirst(item.itemModelId);
+                quickTip.AddItemModel(item.itemModel);
             }
             int gained = manager.GetCountByItemModelId(item.itemModelId) - oldCount;
             if (gained > 0)
