@@ -103,6 +103,10 @@ public partial class HKSpriteManager
         HKMercenL mercen = (HKMercenL)CreateSpriteObject(MercenResourcePath + data.avatarid, "Mercen_" + localId, typeof(HKMercenL));
         Place(mercen, _position, _eulerAngles);
         mercen.Init(data, localId);
+        // The scenes carry no ground: its gravity (HKMercenL.Update) stops at the height it was placed at.
+        mercen.moveControl.groundHeight = _position.y;
+        // Its head bar, as the hero's and other players' (HKLadderManager.CreateMercen and the damage numbers read it).
+        mercen.ui = HKSpriteUI.AddSpriteUI(mercen);
         mercen.serverID = null != _netData ? _netData.id : 0;
         // Its skills are those its model names ('#'-separated), as a PVP robot's: the server's casts
         // (NetMessage_PlaySpell) play only installed ones.
