@@ -138,7 +138,7 @@ public class SceneFightTests
     /// The world map module (a menu click's 1019) goes to the newest stage the server recorded
     /// (101102): the server is asked to enter it, and its reply (101101) loads the stage.
     /// </summary>
-    private static void InStage()
+    internal static void InStage()
     {
         RunningGame.InCity();
         Link.Send(101102, (short)StageId, true, (byte)2, 1, 0);

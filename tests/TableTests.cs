@@ -57,6 +57,7 @@ public class DataFileFixture
             LairRaidTests.AddRows(c);
             ExitGradeTests.AddRows(c);
             FightMercenWeaponTests.AddRows(c);
+            SettingsBackCityTests.AddRows(c);
         }
     }
 
