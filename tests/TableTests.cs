@@ -58,6 +58,7 @@ public class DataFileFixture
             ExitGradeTests.AddRows(c);
             FightMercenWeaponTests.AddRows(c);
             BagItemTimerTests.AddRows(c);
+            SettingsBackCityTests.AddRows(c);
         }
     }
 
