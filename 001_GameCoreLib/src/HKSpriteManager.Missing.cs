@@ -54,6 +54,11 @@ public partial class HKSpriteManager
         mercen.MyPlayerL = _owner;
         if (null != _owner)
         {
+            // It takes its owner's side (only the hero himself is Self: his mercenary is Friendly, as the
+            // ladder's and the target bar's mercenary mark have it) and follows him (HKMercenFollowPlayer;
+            // HKMercenL.SafeRecoverEvent takes it off a reused one).
+            mercen.power = HKSpriteDefine.HKSpritePower.Self == _owner.power ? HKSpriteDefine.HKSpritePower.Friendly : _owner.power;
+            mercen.gameObject.AddComponent<HKMercenFollowPlayer>().StartFollowTarget(_owner);
             _owner.mercenLs[mercen.LocalId] = mercen;
             if (_owner != Hero)
             {
