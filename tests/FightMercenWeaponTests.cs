@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // Issue #54: the fighting mercenary (J065, J019: the fight button's reply 101206, the ladder and
-// world boss fights that place it), the deity weapon's wear on the role info's owned tab (J048:
+// world boss fights that place it; issue #58: there it stays up, is on the hero's side with a head
+// bar, and follows him), the deity weapon's wear on the role info's owned tab (J048:
 // 106104, and 106112's list), and the bag timers of an item that arrives after them (J038).
 [Collection("data")]
 public class FightMercenWeaponTests
@@ -147,6 +148,29 @@ public class FightMercenWeaponTests
             Assert.True(Vector3.Distance(Hero.HKTransform.position, mercen.HKTransform.position) <= 3f, "the mercenary stands beside the hero");
             Assert.NotNull(mercen.Behavior);
             Assert.Equal(MyLancer, Link.Expect(101213).ReadInt());
+
+            // Issue #58: on the hero's side, with a head bar drawn for it, and still at the height it
+            // was placed at (0.1 above the hero) 120 frames later: the scenes carry no ground.
+            Assert.Equal(HKSpriteDefine.HKSpritePower.Friendly, mercen.power);
+            Assert.True(HKSpriteManager.IsMatchPower(Hero, mercen, HKSpriteDefine.HKSpritePower.Friendly));
+            Assert.Same(mercen, mercen.ui.XueTiao.data);
+            Assert.Equal("DC_UI_Com_HP_Green", mercen.ui.XueTiao.Blood.spriteName);
+            float placed = Hero.HKTransform.position.y + 0.1f;
+            Link.Frames(120);
+            Assert.Equal(placed, mercen.HKTransform.position.y, 3);
+            // It follows him (HKMercenFollowPlayer): 10 units away it faces him and runs, where it is;
+            Hero.HKTransform.position = mercen.HKTransform.position + new Vector3(10, 0, 0);
+            Link.Frames(3);
+            Vector3 facing = mercen.HKTransform.forward, toHero = Hero.HKTransform.position - mercen.HKTransform.position;
+            facing.y = toHero.y = 0;
+            Assert.True(Vector3.Angle(facing, toHero) < 5f, "it faces the hero");
+            Assert.True(mercen.IsRun());
+            Assert.True(toHero.magnitude > 9f, "it is not put back nearer than 20");
+            // 25 units away it is put back beside him, and there it idles.
+            Hero.HKTransform.position = mercen.HKTransform.position + new Vector3(0, 0, 25);
+            Link.Frames(3);
+            Assert.True(Vector3.Distance(Hero.HKTransform.position, mercen.HKTransform.position) <= 2.5f, "the mercenary is put back beside the hero");
+            Assert.True(mercen.IsIdle());
         }
         finally
         {

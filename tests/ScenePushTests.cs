@@ -196,10 +196,11 @@ public class ScenePushTests
         RunningGame.Until(() => GameCoreLib.Main.currentSceneName == WorldBoss && UI.IsOpen(HKUIDefine.WindowType.FightButton), "the hero is in the world boss scene");
         Link.Frames(2);
         Link.Clear();
-        // The mercenary the server gave the hero follows it into the fight; its model names its skill.
+        // The mercenary the server gave the hero follows it into the fight, beside him (farther away it
+        // would turn to run to him); its model names its skill.
         HKMercenBaseData archer = new HKMercenBaseData { model = new table_mercen_model { mercen_name_i18n = "Archer", avatarid = "Archer", skill = "9021" }, hp = 500 };
-        HKMercenL mercen = Sprites.AddMercenEnterMap(Hero, archer, new Vector3(-1, 0, 0), Vector3.zero, archer);
-        HKSpriteMonsterL ghoul = Sprites.AddMonsterEnterMap(9402, new Vector3(-1, 0, 4), Vector3.zero);
+        HKMercenL mercen = Sprites.AddMercenEnterMap(Hero, archer, Hero.HKTransform.position + new Vector3(-1, 0, 0), Vector3.zero, archer);
+        HKSpriteMonsterL ghoul = Sprites.AddMonsterEnterMap(9402, Hero.HKTransform.position + new Vector3(-1, 0, 4), Vector3.zero);
         try
         {
             HKUISkillAttack attack = UI.GetWindow<HKUISkillControlWindow>(HKUIDefine.WindowType.FightButton).skillsObject[2];

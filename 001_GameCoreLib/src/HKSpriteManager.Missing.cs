@@ -55,9 +55,10 @@ public partial class HKSpriteManager
         if (null != _owner)
         {
             // It takes its owner's side (only the hero himself is Self: his mercenary is Friendly, as the
-            // ladder's and the target bar's mercenary mark have it) and follows him (HKMercenFollowPlayer;
-            // HKMercenL.SafeRecoverEvent takes it off a reused one).
+            // ladder's and the target bar's mercenary mark have it; its head bar is drawn again for that
+            // side) and follows him (HKMercenFollowPlayer; HKMercenL.SafeRecoverEvent takes it off a reused one).
             mercen.power = HKSpriteDefine.HKSpritePower.Self == _owner.power ? HKSpriteDefine.HKSpritePower.Friendly : _owner.power;
+            mercen.ui.Init();
             mercen.gameObject.AddComponent<HKMercenFollowPlayer>().StartFollowTarget(_owner);
             _owner.mercenLs[mercen.LocalId] = mercen;
             if (_owner != Hero)
