@@ -65,9 +65,12 @@ public class BoxColliderAddMesh : MonoBehaviour
                 if (collider != null)
                 {
                     MeshFilter filter = collider.GetComponent<MeshFilter>();
-                    // Mesh colliders are shown as a box of the mesh's bounds; a missing MeshFilter
-                    // here throws.
-                    CreateCube(collider.transform, filter);
+                    // Mesh colliders are shown as a box of the mesh's bounds; objects without a
+                    // MeshFilter are skipped.
+                    if (filter != null)
+                    {
+                        CreateCube(collider.transform, filter);
+                    }
                 }
                 //递归
                 CreateMeshByCollider(_tf);
@@ -104,9 +107,9 @@ public class BoxColliderAddMesh : MonoBehaviour
         GameObject _cube = HKResLoad.GetInstance().Load("Cube", true, AssetBundleType.Prefab, "HKTest", false) as GameObject;
         _cube.transform.parent = m_collider.transform;
 
-        Vector3 _rotation = _tranform.localEulerAngles;
+        Vector3 _rotation = _tranform.eulerAngles;
         _cube.transform.localEulerAngles = _rotation;
-        Vector3 _scale = _tranform.localScale;
+        Vector3 _scale = _tranform.lossyScale;
         Vector3 _position = _tranform.position;
         Vector3 _size = _collider.size;
         Vector3 _center = _collider.center;
