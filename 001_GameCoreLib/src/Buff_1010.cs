@@ -3,7 +3,7 @@ using UnityEngine;
 // 速度增加
 public class Buff_1010 : HKBuffL
 {
-    private int value = 0;
+    private float value = 0;
 
     // Constructor.
     public Buff_1010(table_buff _buffData) : base(_buffData)
@@ -28,15 +28,15 @@ public class Buff_1010 : HKBuffL
             }
         }
 
-        // Truncated to int before adding, so a base of 5.0 at 10 percent gives 0 and no change.
-        value = ( int )(baseSpeed * (float.Parse(data.parmams) / 100f));
+        // Kept as a float so small base speeds still receive the bonus.
+        value = baseSpeed * (float.Parse(data.parmams) / 100f);
         owner.Data.move_speed += value;
     }
 
     // 销毁
     public override void Delete(HKSpriteL _spriteL)
     {
-        // Subtracts the stored int amount added in Execute.
+        // Subtracts the stored amount added in Execute.
         owner.Data.move_speed -= value;
         base.Delete(_spriteL);
     }
