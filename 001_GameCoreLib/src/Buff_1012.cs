@@ -57,9 +57,8 @@ public class Buff_1012 : HKBuffL
     public override void Delete(HKSpriteL _spriteL)
     {
         base.Delete(_spriteL);
-        // Restores initMoveSpeed, not oldMoveSpeed, so removing any slow drops every other speed
-        // change too.
-        _spriteL.Data.move_speed = _spriteL.initMoveSpeed;
+        // Restores oldMoveSpeed, the speed saved when this slow was applied.
+        _spriteL.Data.move_speed = oldMoveSpeed;
         _spriteL.ForceUpdateRunSpeed(_spriteL.Data.move_speed);
     }
 }
