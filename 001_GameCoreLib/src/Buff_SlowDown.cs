@@ -38,17 +38,17 @@ public class Buff_SlowDown : HKBuffL
     }
 
     /// <summary>
-    /// While active, each tick scales move speed and animator speed by slowK (0.5).
+    /// While active, each tick holds move speed and animator speed at slowK (0.5) times the captured originals.
     /// </summary>
     public override void BuffUpdate(float now)
     {
         base.BuffUpdate(now);
         if (null != target && isExecute)
         {
-            target.Data.move_speed *= slowK;
+            target.Data.move_speed = oldMoveSpeed * slowK;
             if (null != target.HKAnimator)
             {
-                target.HKAnimator.speed *= slowK;
+                target.HKAnimator.speed = oldAnimatorSpeed * slowK;
             }
         }
     }
