@@ -188,7 +188,14 @@ namespace GameCoreLib
             if (IsCheckAnimatorVaild())
             {
                 AnimatorStateInfo stateInfo = AnimatorOwner.GetCurrentAnimatorStateInfo(0);
-                return stateInfo.IsTag(_tag);
+                foreach (var tag in _tag.Split(' '))
+                {
+                    if (tag.Length > 0 && stateInfo.IsTag(tag))
+                    {
+                        return true;
+                    }
+                }
+                return false;
             }
             return false;
         }
