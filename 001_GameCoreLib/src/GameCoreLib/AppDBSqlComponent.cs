@@ -37,10 +37,10 @@ namespace GameCoreLib
             object cacheData = DataCaches.Get(_sql);
             // A null result is never cached, so a query that finds nothing goes to the database
             // again on every call.
-            if(null != cacheData)
+            if(cacheData is T)
             {
-                // One cache holds both single rows and lists under the same key. Calling Query and
-                // QueryArray with the same SQL makes this cast throw.
+                // One cache holds both single rows and lists under the same key. An entry of
+                // another type is not used here and the database is queried instead.
                 return (T)cacheData;
             }
 
@@ -50,7 +50,7 @@ namespace GameCoreLib
             }
 
             T rsp = databaseAdapter.GetSingleData<T>(_sql);
-            if(null != rsp)
+            if(null != rsp && null == cacheData)
             {
                 DataCaches.Add(_sql, rsp);
             }
@@ -66,10 +66,10 @@ namespace GameCoreLib
             }
 
             object cacheData = DataCaches.Get(_sql);
-            if (null != cacheData)
+            if (cacheData is List<T>)
             {
-                // Same shared cache as Query. A single row cached under this SQL makes the cast to
-                // List<T> throw.
+                // Same shared cache as Query. A single row cached under this SQL is not used here
+                // and the database is queried instead.
                 return (List<T>)cacheData;
             }
 
@@ -79,7 +79,7 @@ namespace GameCoreLib
             }
 
             List<T> rsp = databaseAdapter.GetDatas<T>(_sql);
-            if (null != rsp)
+            if (null != rsp && null == cacheData)
             {
                 DataCaches.Add(_sql, rsp);
             }
