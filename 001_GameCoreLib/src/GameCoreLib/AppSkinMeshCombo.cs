@@ -145,7 +145,7 @@ namespace GameCoreLib
             }
 
             // Requires InitDefaultSkinMeshRender to have covered this occupation id.
-            if (!defaultSkinMeshRenderers.ContainsKey(_occ))
+            if (!defaultSkinMeshRenderers.ContainsKey(_occ) || null == defaultSkinMeshRenderers[_occ])
             {
                 HKLogger.Error(this, "没有默认Skin配置，无法换装" + _occ);
                 return;
