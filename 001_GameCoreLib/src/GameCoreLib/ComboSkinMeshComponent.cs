@@ -15,7 +15,7 @@ namespace GameCoreLib
         readonly List<int> idsTemp = new List<int>();
         /// <summary>
         /// The key is the position from GetPositionByAvatar, and the list holds every renderer
-        /// added at that position.
+        /// added at that position by the latest merge that used it.
         /// </summary>
         readonly Dictionary<int, List<SkinnedMeshRenderer>> skinMeshRenderers = new Dictionary<int, List<SkinnedMeshRenderer>>();
         public override void OnStart()
@@ -64,7 +64,10 @@ namespace GameCoreLib
             if (null != _itemModelCfg)
             {
                 // kind_param is split into ids, and Combo looks each one up again in item_model.
-                int[] itemIds = App.Make<StringUtil>().SplitIds(_itemModelCfg.kind_param);
+                // A kind_param of "0" merges the model id itself.
+                int[] itemIds = _itemModelCfg.kind_param == "0"
+                    ? new int[] { _fashionCfg.item_model_id }
+                    : App.Make<StringUtil>().SplitIds(_itemModelCfg.kind_param);
                 idsTemp.Clear();
                 for (int i = 0; i < itemIds.Length; ++i)
                 {
@@ -277,6 +280,14 @@ namespace GameCoreLib
             {
                 HKLogger.Error(this, "换装avatar数据不完整，无法换装");
                 return;
+            }
+            // Positions used by the new avatars drop their earlier renderers first.
+            for (int i = 0; i < _avatarArrray.Length; i++)
+            {
+                if (!string.IsNullOrEmpty(_avatarArrray[i]))
+                {
+                    skinMeshRenderers.Remove(App.Make<MainScene>().GetComponent<AppSkinMeshCombo>().GetPositionByAvatar(_avatarArrray[i]));
+                }
             }
             // Avatars are added in order. Later ones append to the list of an earlier one at the
             // same position.
