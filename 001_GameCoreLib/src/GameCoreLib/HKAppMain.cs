@@ -108,7 +108,7 @@ namespace GameCoreLib
             HKHttpRequestComponent httpRequestComponent = new HKHttpRequestComponent();
             // The tag goes out as its integer enum value. The reply is ignored, so nothing waits
             // on it.
-            httpRequestComponent.GetString(string.Format(EnterGameBeforRecordUrl,uid,(int)_type), _s =>
+            httpRequestComponent.GetString(string.Format(EnterGameBeforRecordUrl,Uri.EscapeDataString(uid),(int)_type), _s =>
             {
             });
         }
