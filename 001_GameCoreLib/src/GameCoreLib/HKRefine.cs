@@ -158,10 +158,17 @@ namespace GameCoreLib
             {
                 defaultContainer.SetActive(true);
                 compareContainer.SetActive(false);
+                // SetDefaultAttr unlocks the default rows, and OnLockStateChange passes that on to
+                // the compare rows, so the locks to keep are taken first and set back after.
+                List<bool> locks = propertyElementList.ConvertAll(e => e.GetLockState());
                 SetDefaultAttr(showEffect);
                 // Still runs for the hidden compare rows, because the cost and the GS label are
                 // taken from propertyElementList.
                 SetBeforAttr(showEffect, _resetLockState);
+                for (int i = 0; i < defaultElementList.Count; i++)
+                {
+                    defaultElementList[i].lockToggle.value = !_resetLockState && locks[i];
+                }
             }
         }
 
