@@ -70,9 +70,9 @@ namespace GameCoreLib
             {
                 SetNativeModel(sg.CacheTransform.gameObject, NativeModelType.RoleModel, delegate (GameObject _go)
                {
-                   if (null != spriteCache)
+                   if (null != _spriteEntity)
                    {
-                       CatLib.App.Make<ElnoDex.IEntityFactory>().RemoveEntity(spriteCache);
+                       CatLib.App.Make<ElnoDex.IEntityFactory>().RemoveEntity(_spriteEntity);
                    }
                });
             }
@@ -333,6 +333,8 @@ namespace GameCoreLib
             }
 
 			this.DisposeEventTarget(targetCacheTransform);
+            targetCacheTransform = null;
+            DisposeCallback = null;
         }
 
         /// <summary>
@@ -456,10 +458,14 @@ namespace GameCoreLib
 
             Vector3 currentScale = GetScaleInternal(particleSystem);
 
-            Vector3 originScale = Vector3.one;
+            Vector3 originScale = currentScale;
             if (particleScale.ContainsKey(particleSystem))
             {
                 originScale = particleScale[particleSystem];
+            }
+            else
+            {
+                particleScale[particleSystem] = currentScale;
             }
             
             particleSystem.transform.localScale = originScale * scale;
