@@ -69,7 +69,8 @@ namespace GameHotfix.Framework.HKScript
                 var items = DataBaseManager<HKItemDataManager, table_item_model>.GetInstance().GetItemDataById(item.Value.item_id);
                 if (items == null) continue;
 
-                if (item.Value.is_box_show == 1 && item.Value.lottery_type == HKDestinyDefine.lotteryDiamondType)
+                if (item.Value.is_box_show == 1 && (item.Value.lottery_type == HKDestinyDefine.lotteryGoldType ||
+                                                    item.Value.lottery_type == HKDestinyDefine.lotteryDiamondType))
                 {
                     // && binds tighter than ||: an item open to every class (-1) is shown at any
                     // step; a class-specific item only when it matches the hero and its step is at
