@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 namespace GameHotfix.Framework.HKScript
@@ -56,12 +57,12 @@ namespace GameHotfix.Framework.HKScript
 
             if (_positions != null && _positions.Length == 3)
             {
-                Local_model_position = new Vector3(float.Parse(_positions[0]), float.Parse(_positions[1]), float.Parse(_positions[2]));
+                Local_model_position = new Vector3(float.Parse(_positions[0], CultureInfo.InvariantCulture), float.Parse(_positions[1], CultureInfo.InvariantCulture), float.Parse(_positions[2], CultureInfo.InvariantCulture));
             }
 
             if (_angles != null && _angles.Length == 3)
             {
-                Local_model_angle = new Vector3(float.Parse(_angles[0]), float.Parse(_angles[1]), float.Parse(_angles[2]));
+                Local_model_angle = new Vector3(float.Parse(_angles[0], CultureInfo.InvariantCulture), float.Parse(_angles[1], CultureInfo.InvariantCulture), float.Parse(_angles[2], CultureInfo.InvariantCulture));
             }
 
             // The trap type comes straight from the row id, so trap ids must equal the TrapType
