@@ -130,6 +130,18 @@ public class TaskTests
     }
 
     [Fact]
+    public void AnAchievementTheServerSendsAgainAsDoneAddsItsPointsOnce()
+    {
+        RunningGame.InCity();
+        Link.Send(106001, (short)2, 7001, 1L, 1500000000000L, (byte)1, 7002, 2L, 0L, (byte)0);
+        HKAchieveDataManager achieves = HKSingletonMonoBehaviour<HKAchieveDataManager>.GetInstance();
+        int points = achieves.GetAllAchieveGotPoint();
+        Link.Send(106003, 7001, 1L, 1500000000000L, (byte)2);
+        Link.Send(106003, 7001, 1L, 1500000000000L, (byte)2);
+        Assert.Equal(points + 10, achieves.GetAllAchieveGotPoint());
+    }
+
+    [Fact]
     public void ALivenessBoxAndAnActivitysRewardShowWhatTheirTablesGiveTheHero()
     {
         RunningGame.InCity();

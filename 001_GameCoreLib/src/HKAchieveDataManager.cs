@@ -101,7 +101,12 @@ public class HKAchieveDataManager : HKSingletonMonoBehaviour<HKAchieveDataManage
             { 
                 if(littleCategoryItem.achieveItemsDic.ContainsKey(_item.AchieveId))
                 {
+                    HKAchieveDataItem oldItem = littleCategoryItem.achieveItemsDic[_item.AchieveId];
                     littleCategoryItem.achieveItemsDic[_item.AchieveId] = _item;
+                    if(oldItem != null && oldItem.State == HKAchieveDataItem.AchieveState.Complete)
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -297,7 +302,7 @@ public class HKAchieveDataManager : HKSingletonMonoBehaviour<HKAchieveDataManage
 
             result.Sort((_item1, _item2) =>
             {
-                return _item1.Data.type_index <= _item2.Data.type_index ? -1 : 1;
+                return _item1.Data.type_index.CompareTo(_item2.Data.type_index);
             });
 
             return result;
