@@ -12,8 +12,10 @@ public class HKAchieveTypeDataItemCompare : IComparer<HKAchieveTypeDataItem>
   {
     if (item1.TypeId > item2.TypeId)
       return 1;
-    else
+    else if (item1.TypeId < item2.TypeId)
       return -1;
+    else
+      return 0;
   }
   
 
