@@ -100,12 +100,12 @@ public class HKActivityDataManager : HKSingletonMonoBehaviour<HKActivityDataMana
                 // since timeMark was recorded. For example, progress 100 with timeMark 50 read at
                 // Time.time 80 gives 130.
                 double _temp = _wData.Progress + Time.time - _wData.timeMark;
-                // minTimer is compared against an elapsed time but assigned a remaining time
-                // (value minus elapsed), so the two sides of this test are different quantities.
+                float _remain = (float)_wData.value - (float)_temp;
+                // minTimer holds the smallest positive remaining time (value minus elapsed).
                 // Zero means nothing has been picked yet.
-                if (minTimer == 0 || minTimer > _temp)
+                if (_remain > 0 && (minTimer == 0 || minTimer > _remain))
                 {
-                    minTimer = (float)_wData.value - (float)_temp;
+                    minTimer = _remain;
                 }
             }
         }
