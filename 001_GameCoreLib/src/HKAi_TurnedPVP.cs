@@ -36,10 +36,9 @@ public class HKAi_TurnedPVP : HKAiGroupNode
             if (_spell.Data.SpellTypeList.Contains((int)SpellTypeEnum.主动技) || _spell.Data.SpellTypeList.Contains((int)SpellTypeEnum.主动技_持续性))
             {
                 ownerL.Behavior.ResistanceSkills.Add(_spell);
-                // The loop stops at the first active skill, so later spells are neither flagged
-                // nor counted toward the minimum attack distance, and at most one resistance skill
-                // is added per Enter.
-                break;
+                // Active skills are collected as resistance skills and not counted toward the
+                // minimum attack distance; the loop goes on with the remaining spells.
+                continue;
             }
             if (!_spell.Data.SpellTypeList.Contains((int)SpellTypeEnum.普通攻击))
             {
