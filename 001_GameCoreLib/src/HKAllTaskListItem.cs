@@ -110,8 +110,8 @@ public class HKAllTaskListItem : MonoBehaviour
     {
         HKTaskObjective _taskObjective = m_taskObjectiveData;
 
-        // States outside the three cases, such as FINISHED, keep the previous button text and pass
-        // an empty sprite name.
+        // States outside the three cases, such as FINISHED, clear the button text, pass an empty
+        // sprite name and hide the button.
         string m_buttonSpriteName = string.Empty;
         switch (_taskObjective.m_taskState)
         {
@@ -127,11 +127,14 @@ public class HKAllTaskListItem : MonoBehaviour
                 m_buttonDes.text = "Claim";
                 m_buttonSpriteName = "DC_UI_Com_Button_Orange";
                 break;
+            default:
+                m_buttonDes.text = string.Empty;
+                break;
         }
         HKIconManager.SetImage(m_operationButton, HKAtlasDefine.COMMON_ICON_N, m_buttonSpriteName);
 
 
-        bool _isActive = true;
+        bool _isActive = !string.IsNullOrEmpty(m_buttonSpriteName);
         // Upgrade-level quests never show the button, whatever their state.
         if (_taskObjective.m_taskJsonData.local_target_type == HKTaskDefine.HKTargetType.Player_UpgradeLevel)
         {
