@@ -75,6 +75,19 @@ public class TaskTests
     }
 
     [Fact]
+    public void AMainQuestTurningClaimableWhileItsTabIsOpenLightsTheMainBadge()
+    {
+        RunningGame.InCity();
+        SendTasks(3001, 1, 3);
+        HKAllTaskListWindow window = UI.OpenWindow<HKAllTaskListWindow>(HKUIDefine.WindowType.TaskListWindow);
+        window.OpenMenuItem(0);
+        Link.Frames(2);
+        Link.Send(100804, (short)3001, (byte)2, 4);
+        Assert.True(window.m_menuLit[0].spriteRed.gameObject.activeSelf);
+        UI.CloseWindow(HKUIDefine.WindowType.TaskListWindow);
+    }
+
+    [Fact]
     public void TheBountyBoardShowsTheChapterAndAHuntsRewardIsAskedForWhenItsRewardsClose()
     {
         RunningGame.InCity();

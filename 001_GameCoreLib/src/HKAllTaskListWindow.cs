@@ -89,10 +89,10 @@ public class HKAllTaskListWindow : HKUIWindowBase, HKGuideCommpant
                     if (taskJsonData.local_task_type == m_currentTaskType)//当前任务类型是这个类型时才刷新
                     {
                         RefreshTaskItem(taskID);
-                        RefreshMainTaskRedPoint();
-                        // Order matters: RefreshBranchRedPoint clears the main badge, so after
-                        // this call the main badge is always off.
+                        // Order matters: RefreshBranchRedPoint clears the main badge, so
+                        // RefreshMainTaskRedPoint runs after it.
                         RefreshBranchRedPoint();
+                        RefreshMainTaskRedPoint();
                     }
                 });
 
@@ -227,6 +227,7 @@ public class HKAllTaskListWindow : HKUIWindowBase, HKGuideCommpant
 
         if (_taskItemList == null)
         {
+            m_scrollView.gameObject.SetActive(true);
             return;
         }
 
