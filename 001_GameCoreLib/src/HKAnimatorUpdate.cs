@@ -60,9 +60,11 @@ public class HKAnimatorUpdate : MonoBehaviour
 
         if (animator.IsInTransition(AnimatorLayer_BaseLayer))
         {
-            // Transition events fire only when the current state differs from the one that last
+            // Transition events fire only when the entering state differs from the one that last
             // hit On. Re-entering the same state sends no transition.
-            if (nameHash != lastStateNameHash)
+            var nextState = animator.GetNextAnimatorStateInfo(AnimatorLayer_BaseLayer);
+            HKActionStates nextActions;
+            if (nextState.nameHash != lastStateNameHash && animatorActions.TryGetValue(nextState.nameHash, out nextActions))
             {
 
                 HKActionStates lastActions;
@@ -72,7 +74,7 @@ public class HKAnimatorUpdate : MonoBehaviour
                 }
 
 
-                actions.ReceiverAnimatorTransitionEvent(normalizedTime, AnimatorEvent.Transition_In);
+                nextActions.ReceiverAnimatorTransitionEvent(nextState.normalizedTime, AnimatorEvent.Transition_In);
                 
             }
         }
