@@ -166,10 +166,10 @@ public class HKBuffDataManager : DataBaseManager<HKBuffDataManager, table_buff>
     //根据ID获取最大等级
     public int GetMaxLevelById(int _id)
     {
-        // Gives the row count for the id minus one, so three level rows give 2. An unknown id
+        // Gives the row count for the id, so three level rows give 3. An unknown id
         // gives 0.
         if (buffDatas.TryGetValue(_id, out var buffs))
-            return buffs.Count - 1;
+            return buffs.Count;
         return 0;
     }
 
