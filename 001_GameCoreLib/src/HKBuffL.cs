@@ -165,9 +165,16 @@ public class HKBuffL
                     GameObject obj = HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().HKExecuteEffect(effectItem, _spriteL.gameObject);
                     if (null != obj)
                     {
-                        // Dictionary.Add throws if a second Birth effect is added, so a buff may
-                        // spawn at most one birth effect object.
-                        effectsGameobjects.Add(HKBuffDefine.HKBuffStage.Birth, obj);
+                        // A buff keeps at most one birth effect object; any further one is
+                        // despawned at once.
+                        if (effectsGameobjects.ContainsKey(HKBuffDefine.HKBuffStage.Birth))
+                        {
+                            HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().SafeDespawnEffect(obj);
+                        }
+                        else
+                        {
+                            effectsGameobjects.Add(HKBuffDefine.HKBuffStage.Birth, obj);
+                        }
                     }
 
                 }
@@ -227,7 +234,7 @@ public class HKBuffL
                         if (effobj != null)
                         {
                             effobj.AddComponent<HKBuffSetWordPostion>();
-                            // As with Birth, a second Duration effect would throw on Add.
+                            // A second Duration effect would throw on Add.
                             effectsGameobjects.Add(HKBuffDefine.HKBuffStage.Duration, effobj);
                         }
                     }
