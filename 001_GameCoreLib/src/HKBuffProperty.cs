@@ -11,6 +11,7 @@ public class HKBuffProperty : HKBuffL
     public int valueOrPercent;//1值，2百分比
     public int addOrReduction;//1增加，2减少
     public int value;//属性值
+    private float rawValue;
 
     public HKBuffProperty(table_buff _buffData)
         : base(_buffData)
@@ -30,14 +31,15 @@ public class HKBuffProperty : HKBuffL
         }
         valueOrPercent = Convert.ToInt32(pars[1]);
         addOrReduction = Convert.ToInt32(pars[2]);
-        // Computed once at construction, so a percentage uses the owner's attack at that moment.
+        // Computed when the buff is executed, so a percentage uses the owner's attack at that moment.
         // For example, "7|2|1|0.1" with attack 200 gives +20 attack.
-        value = changeValue(float.Parse(pars[3]));
+        rawValue = float.Parse(pars[3]);
     }
 
     public override void Execute(HKSpriteL _spriteL, HKSpriteL _caster)
     {
         base.Execute(_spriteL, _caster);
+        value = changeValue(rawValue);
         doProperty();
     }
 
