@@ -16,8 +16,9 @@ public class HKChangeSpriteShader : MonoBehaviour
     /// <param name="_duraction"></param>
     public void Execute(HKShaderDefine.HKShaderType _type, float _duraction)
 	{
-        // The restore table is reset, so only materials captured by this call are restored.
-        oldMaterials.Clear();    
+        // Any earlier swap is restored first and the restore table reset, so the recorded
+        // materials are always the originals.
+        Resume();    
         // -1 means the swap stays until Resume or destruction. Any other value destroys this
         // component after that many seconds, and OnDestroy then restores the originals.
         if (_duraction != -1f)
@@ -38,9 +39,9 @@ public class HKChangeSpriteShader : MonoBehaviour
             Material old_mat = item.sharedMaterial;
             if (null != old_mat)
             {
-                // Originals are keyed by the renderer's GameObject name, and Resume restores them
-                // by matching that same name.
-                oldMaterials.Add(item.gameObject.name, old_mat);
+                // Originals are keyed by the renderer's instance id, and Resume restores them
+                // by matching that same id.
+                oldMaterials.Add(item.GetInstanceID().ToString(), old_mat);
                 HKDebug.Log("skinMeshRenderShareMaterial Share Material Name = " + old_mat.name);
                 // 相同材质
                 Material mat = null;
@@ -83,7 +84,7 @@ public class HKChangeSpriteShader : MonoBehaviour
 
                 if (null != old_mat)
                 {
-                    oldMaterials.Add(item.gameObject.name, old_mat);
+                    oldMaterials.Add(item.GetInstanceID().ToString(), old_mat);
                 }
 
                 if (null != old_mat)
@@ -125,9 +126,9 @@ public class HKChangeSpriteShader : MonoBehaviour
 
             // 还原材质
             Material oldMat = null;
-            // Renderers added after Execute, or whose names changed, have no recorded entry and
+            // Renderers added after Execute have no recorded entry and
             // keep their current material.
-            if (oldMaterials.TryGetValue(item.gameObject.name, out oldMat))
+            if (oldMaterials.TryGetValue(item.GetInstanceID().ToString(), out oldMat))
             {
                 item.sharedMaterial = oldMat;
             }
@@ -143,7 +144,7 @@ public class HKChangeSpriteShader : MonoBehaviour
                 }
 
                 Material oldMat = null;
-                if (oldMaterials.TryGetValue(item.gameObject.name, out oldMat))
+                if (oldMaterials.TryGetValue(item.GetInstanceID().ToString(), out oldMat))
                 {
                     item.sharedMaterial = oldMat;
                 }
