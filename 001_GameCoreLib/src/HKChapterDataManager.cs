@@ -258,7 +258,7 @@ public class HKChapterDataManager : HKSingletonMonoBehaviour<HKChapterDataManage
         // limit minus used, e.g. 5 - 2 = 3.
         if (_data.daily_limit == -1) { return 999; }
 
-        int num = _data.daily_limit - _fubenData.enterNum;
+        int num = _data.daily_limit - (_fubenData != null ? _fubenData.enterNum : 0);
         return num;
     }
 
