@@ -292,4 +292,26 @@ public class SocialTests
         Assert.False(Link.Sent(101011));
         Ui.CloseWindow(HKUIDefine.WindowType.ChatWindow);
     }
+
+    [Fact]
+    public void J067_APrivateLineToABlacklistedPlayerIsNotSentButTipped()
+    {
+        InCity();
+        HKChatWindow window = Ui.OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow);
+        window.SelectTab(window.worldChannel);
+        Link.Send(101011, ChatLine(HKSocialDefine.ChatChannel.Private, 7001, "Dee", "psst"));
+        Link.Send(103701, Concat(new object[] { (byte)3, (byte)1 }, Player(7001, "Dee", 20, 500L, true)));
+
+        // As the friend list's chat button does.
+        window.ChatToPlayer("Dee");
+        window.chatArea.msgInput.value = "hello";
+        Link.Clear();
+        Click(window.chatArea.sendBtn);
+        Assert.False(Link.Sent(101011));
+        HKChatVo tip = HKSingletonMonoBehaviour<HKChatDataManager>.GetInstance().privateChatData[7001].ChatList.FindLast(v => v.isSystemTip);
+        Assert.Equal("Unable to send message to blacklisted players", tip.raw_content);
+
+        Link.Send(103701, (byte)3, (byte)0);
+        Ui.CloseWindow(HKUIDefine.WindowType.ChatWindow);
+    }
 }

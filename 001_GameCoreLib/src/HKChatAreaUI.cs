@@ -223,9 +223,9 @@ public class HKChatAreaUI : MonoBehaviour
                 }
                 break;
             case HKSocialDefine.ChatChannel.Private://私聊
-                // voData is set only by Refresh. On this path blocked players get a local system
+                // voData is set by Refresh or ChatToPlayer. On this path blocked players get a local system
                 // tip in the private conversation instead of a send.
-                if (HKSingletonMonoBehaviour<HKFriendsListDataManager>.GetInstance().Exist_Forbidden(voData.player_id))
+                if (voData != null && HKSingletonMonoBehaviour<HKFriendsListDataManager>.GetInstance().Exist_Forbidden(voData.player_id))
                 {
                     HKChatVo vo = new HKChatVo();
                     vo.channel = HKSocialDefine.ChatChannel.Private;
@@ -465,6 +465,7 @@ public class HKChatAreaUI : MonoBehaviour
         {
             var item = HKSingletonMonoBehaviour<HKChatDataManager>.GetInstance().privateChatData[vo.player_id];
             receiveLabel.text = item.player_name;
+            voData = item;
             InstallBubble(item.ChatList);
         }
         else
@@ -477,6 +478,7 @@ public class HKChatAreaUI : MonoBehaviour
             {
                 receiveLabel.text = lastPlayerName;
             }
+            voData = null;
             InstallBubble(null);
         }
         //打开联系人
