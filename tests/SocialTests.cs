@@ -86,6 +86,25 @@ public class SocialTests
         Ui.CloseWindow(HKUIDefine.WindowType.FriendsListsWindow);
     }
 
+    [Fact]
+    public void J067_ThePrivateChatsGuildTabAsksForTheMembersWithNoThrowBeforeTheyCome()
+    {
+        InCity();
+        HKChatWindow window = Ui.OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow);
+        window.AnchorChannel(HKSocialDefine.ChatChannel.Private);
+        Link.Frames(1);
+        Link.Clear();
+        // The guild tab's list is empty until the members come back.
+        string thrown = ReturningPlayerTests.Exceptions(() =>
+        {
+            Click(window.chatArea.contactsUI.guildTab);
+            Link.Frames(2);
+        });
+        Link.Expect(102210);
+        Assert.Equal(string.Empty, thrown);
+        Ui.CloseWindow(HKUIDefine.WindowType.ChatWindow);
+    }
+
     /// <summary>
     /// Rows of the data file the social tests read: guild level 1 holds 30 members.
     /// </summary>

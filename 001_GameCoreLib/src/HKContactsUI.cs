@@ -171,8 +171,9 @@ public class HKContactsUI : MonoBehaviour
         scrollContent.onReady = () =>
         {
             scrollContent.index = oldIndex;
-            if(autoSelect)
-            OnBaseItemClick(scrollContent.GetItem(oldIndex));
+            BaseListItem readyItem = scrollContent.GetItem(oldIndex);
+            if(autoSelect && readyItem != null)
+            OnBaseItemClick(readyItem);
         };
     }
     private void OnBaseItemClick(BaseListItem _baseItem)
