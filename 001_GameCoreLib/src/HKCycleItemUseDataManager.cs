@@ -108,9 +108,8 @@ public class HKCycleItemUseDataManager : HKSingletonMonoBehaviour<HKCycleItemUse
 		if (bagItemByModelId != null && bagItemByModelId.itemModel.long_after_limit > 0)
 		{
 			bagItemByModelId.IsCode = true;
-			// Hours to milliseconds, e.g. 2 hours gives 7,200,000; int arithmetic overflows above
-			// about 596 hours.
-			bagItemByModelId.LongAfterSeconds = bagItemByModelId.itemModel.long_after_limit * 60 * 60 * 1000;
+			// Hours to milliseconds, e.g. 2 hours gives 7,200,000; computed in long arithmetic.
+			bagItemByModelId.LongAfterSeconds = (long)bagItemByModelId.itemModel.long_after_limit * 60 * 60 * 1000;
 			bagItemByModelId.receivedTime = System.DateTime.Now;
 		}
 	}
