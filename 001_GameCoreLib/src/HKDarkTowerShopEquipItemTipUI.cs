@@ -406,6 +406,11 @@ public class HKDarkTowerShopEquipItemTipUI : MonoBehaviour
         var data =
             DataBaseManager<HKEquipPositionShenLianManager, table_equip_postion_shenlian>.GetInstance().GetData(
                 (int)equipPosition.equip_position, equipPosition.shenlian_level);
+        if (data == null)
+        {
+            shenlianPropertyInfo.gameObject.SetActive(false);
+            return;
+        }
 
         var strMaster = "";
         var strMaster2 = "";
