@@ -96,7 +96,7 @@ public class HKDarkTowerSweep : MonoBehaviour
             myTable.Reposition();
 
             // Waits half a second so the table has been laid out before shouldMoveVertically is
-            // read; a list that fits never scrolls and its entries stay unclickable.
+            // read; a list that fits never scrolls and its entries are enabled at once.
             vp_Timer.In(0.5f, () =>
             {
                 if (tempScrollView.shouldMoveVertically)
@@ -108,6 +108,10 @@ public class HKDarkTowerSweep : MonoBehaviour
                     timer = new vp_Timer.Handle();
                     value = 0;
                     Scroll();
+                }
+                else
+                {
+                    SetBackGroundBoxCollider(true);
                 }
             });
         }
