@@ -28,6 +28,7 @@ public class HKDuyuCollider : MonoBehaviour {
             float y = UnityEngine.Random.Range(2.5f, 4f);
             float z = UnityEngine.Random.Range(2.5f, 4f);
             go.transform.localScale = new Vector3(x, y, z);
+            Destroy(go);
             if (null != spelldataL)
             {
                 if (CommonTools.IsInMorePVP())
