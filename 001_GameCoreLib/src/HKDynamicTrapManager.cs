@@ -25,6 +25,7 @@ public class HKDynamicTrapManager : HKSingletonMonoBehaviour<HKDynamicTrapManage
         GameObject _trapGroup = GameObject.Find("动态机关组");
         if (_trapGroup != null) 
         {
+            _trapGroup.name = string.Empty;
             Destroy(_trapGroup);
         }
         traps.Clear();
