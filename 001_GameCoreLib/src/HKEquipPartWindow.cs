@@ -125,8 +125,8 @@ public class HKEquipPartWindow : HKUIWindowBase
             .SetDrag(false);
         }
 
-        // Runs even if loading gave null, so a missing model throws here rather than being
-        // skipped.
+        // Skipped when loading gave null, so a missing model leaves nothing to spin.
+        if (EquipGameObject == null) return;
         HKRotateThis ht = EquipGameObject.GetComponent<HKRotateThis>();
 
         if (ht == null)
