@@ -239,8 +239,8 @@ public class HKFashionEquipPreview : MonoBehaviour
         }
 
         HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RefershEquipmentFX(this.model_3d, null);
-        // Hides the wings first; they are shown again only when no fashion wing is chosen and the
-        // hero has a fashion wing of its own.
+        // Hides the wings first; they are shown again when a fashion wing is chosen, or when none
+        // is chosen and the hero has a fashion wing of its own.
         HKPlayerL.WingShowOrHide(this.model_3d.transform, null,false, true);
 
         if (this.fashionWing == null)
@@ -252,6 +252,10 @@ public class HKFashionEquipPreview : MonoBehaviour
             {
                 HKPlayerL.WingShowOrHide(this.model_3d.transform, HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.WingData, true, true);
             }
+        }
+        else
+        {
+            HKPlayerL.WingShowOrHide(this.model_3d.transform, HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.WingData, true, true);
         }
     }
 
