@@ -378,7 +378,7 @@ public class HKFindTools
 
             //这个查询降低精度！不然HEROPOS寻找回Y轴坐标过高的点
             if (Physics.Raycast(_find, Vector3.down, out _hitInfo, 10, (1 << LayerMask.NameToLayer("HKMeshGround") | 1 << LayerMask.NameToLayer("HKHeroLayer")))
-                && !Physics.Raycast(_find, Vector3.down, out _hitInfo, 10, (1 << LayerMask.NameToLayer("HKWall") | 1 << LayerMask.NameToLayer("HKAirWall") | 1 << LayerMask.NameToLayer("HKFxWall"))))
+                && !Physics.Raycast(_find, Vector3.down, 10, (1 << LayerMask.NameToLayer("HKWall") | 1 << LayerMask.NameToLayer("HKAirWall") | 1 << LayerMask.NameToLayer("HKFxWall"))))
             {
                 // Points more than 5 above or below the source are rejected.
                 if (Math.Abs(_soucePos.y-_hitInfo.point.y) >5)
@@ -428,7 +428,7 @@ public class HKFindTools
                     float _distance = Vector3.Distance(_hitInfo.point, _soucePos);
                     RaycastHit _hitWallInfo;
 
-                    if (Physics.Raycast(_find, _newToSource.normalized, out _hitWallInfo, _distance, (1 << LayerMask.NameToLayer("HKWall") | 1 << LayerMask.NameToLayer("HKAirWall") | 1 << LayerMask.NameToLayer("HKFxWall"))))
+                    if (Physics.Raycast(_soucePos, _newToSource.normalized, out _hitWallInfo, _distance, (1 << LayerMask.NameToLayer("HKWall") | 1 << LayerMask.NameToLayer("HKAirWall") | 1 << LayerMask.NameToLayer("HKFxWall"))))
                     {
                         HKDebug.LogOrange("出墙了", "HKDEBUG");
                         continue;
