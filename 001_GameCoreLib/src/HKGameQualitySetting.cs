@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -7,6 +8,9 @@ public class HKGameQualitySetting : HKSingletonMonoBehaviour<HKGameQualitySettin
 {
     //当前游戏的画质设置
     public GameQualityLevel _currentQualityLevel = GameQualityLevel.None;
+
+    //在低画质下隐藏的 youhua 物体，用于之后重新显示
+    private List<GameObject> _hiddenYouhuaList = new List<GameObject>();
 
     /// <summary>
     /// 设置游戏画质等级
@@ -85,9 +89,20 @@ public class HKGameQualitySetting : HKSingletonMonoBehaviour<HKGameQualitySettin
             }
         }
 
-        // FindGameObjectsWithTag returns only active objects, so objects hidden here are not
-        // returned by a later call.
+        // FindGameObjectsWithTag returns only active objects, so objects hidden here are kept in
+        // a list and shown again from it at a later level above Low.
         GameObject[] _youhuaArr = GameObject.FindGameObjectsWithTag("youhua");
+        if (_level != GameQualityLevel.Low)
+        {
+            for (int i = 0; i < _hiddenYouhuaList.Count; i++)
+            {
+                if (null != _hiddenYouhuaList[i])
+                {
+                    _hiddenYouhuaList[i].SetActive(true);
+                }
+            }
+            _hiddenYouhuaList.Clear();
+        }
         if (_youhuaArr != null)
         {
             for (int i = 0; i < _youhuaArr.Length; i++)
@@ -96,6 +111,10 @@ public class HKGameQualitySetting : HKSingletonMonoBehaviour<HKGameQualitySettin
                 if (null != _child)
                 {
                     _child.SetActive(_level != GameQualityLevel.Low);
+                    if (_level == GameQualityLevel.Low)
+                    {
+                        _hiddenYouhuaList.Add(_child);
+                    }
                 }
             }
         }
