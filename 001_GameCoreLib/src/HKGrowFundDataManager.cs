@@ -96,8 +96,8 @@ public class HKGrowFundDataManager : HKSingletonMonoBehaviour<HKGrowFundDataMana
 
     #region 数据初始化接口
     /// <summary>
-    /// Called once per growth-fund table row. The VIP totals accumulate and ClearData never resets
-    /// them, so reloading the table adds the same rows again.
+    /// Called once per growth-fund table row. The VIP totals accumulate until ClearData resets
+    /// them.
     /// </summary>
     public void LoadGrowFundTableDeal(table_growth_fund _data)
     {
@@ -134,7 +134,7 @@ public class HKGrowFundDataManager : HKSingletonMonoBehaviour<HKGrowFundDataMana
                 growFundWealDic.Add(itemWelfData.Id, itemWelfData);
             }
 
-            // The max only grows here and ClearData does not reset it.
+            // The max only grows here; ClearData resets it.
             if (itemWelfData.Data.buy_role_count > growFundWealMaxPeopleCount)
             {
                 growFundWealMaxPeopleCount = itemWelfData.Data.buy_role_count;
@@ -388,13 +388,16 @@ public class HKGrowFundDataManager : HKSingletonMonoBehaviour<HKGrowFundDataMana
     #endregion
 
     /// <summary>
-    /// Only the init flag and dictionaries are reset. The bought flag, buyer count, VIP diamond
-    /// totals, welfare max and activity times all survive.
+    /// The init flag, dictionaries, VIP diamond totals and welfare max are reset. The bought flag,
+    /// buyer count and activity times all survive.
     /// </summary>
     public void ClearData()
     {
         hasReceivedGrowFundInitData = false;
         growFundDic.Clear();
         growFundWealDic.Clear();
+        vip4GetAllDiamond = 0;
+        vip5GetExtraDiamond = 0;
+        growFundWealMaxPeopleCount = 0;
     }
 }
