@@ -194,7 +194,7 @@ public class HKGuideModelDataManager : DataBaseManager<HKGuideModelDataManager, 
     /// </summary>
     public table_guide_newbie GetBaseModelById(int _id, int _subSeq)
     {
-        if (m_guideModelDic.ContainsKey(_id) && m_guideModelDic[_id].Count >= _subSeq)
+        if (m_guideModelDic.ContainsKey(_id) && m_guideModelDic[_id].Count >= _subSeq && m_guideModelDic[_id].ContainsKey(_subSeq))
         {
             return m_guideModelDic[_id][_subSeq];
         }
