@@ -819,7 +819,11 @@ public class HKGuildNetData : HKSingletonMonoBehaviour<HKGuildNetData>
 	public void RedEnvelopeStateChange(int _id, int _state)
 	{
 		HKGuildRedEnvelopeVo vo = GetRedEnvelopeById(_id);
-		vo.state = HKCustomDefine.公会红包状态.派完;
+		if (vo == null)
+		{
+			return;
+		}
+		vo.state = (HKCustomDefine.公会红包状态)_state;
 	}
 
 	#endregion
