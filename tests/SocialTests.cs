@@ -216,6 +216,14 @@ public class SocialTests
     public void J073_TheGuildsRedEnvelopesAreListedAndOneIsOpened()
     {
         InCity();
+        // Opened with no envelope listed, the list then brings envelope 9 and it is handed out:
+        // the window redraws no row and throws nothing.
+        Link.Send(104901, (byte)0);
+        Ui.OpenWindow<HKGuildRedEnvelopeWindow>(HKUIDefine.WindowType.GuildRedEnvelopeWindow);
+        Link.Send(104901, (byte)1, 9, (short)1, "Cy", 0, (byte)1);
+        Assert.Equal(string.Empty, ReturningPlayerTests.Exceptions(() => Link.Send(104907, 9)));
+        Ui.CloseWindow(HKUIDefine.WindowType.GuildRedEnvelopeWindow);
+
         // Envelope 5 still has diamonds to hand out, envelope 6 is all handed out (state 2).
         Link.Send(104901, (byte)2, 5, (short)1, "Ann", 0, (byte)1, 6, (short)1, "Bo", 0, (byte)2);
         HKGuildRedEnvelopeWindow window = Ui.OpenWindow<HKGuildRedEnvelopeWindow>(HKUIDefine.WindowType.GuildRedEnvelopeWindow);

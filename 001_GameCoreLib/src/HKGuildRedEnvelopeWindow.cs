@@ -108,7 +108,7 @@ public class HKGuildRedEnvelopeWindow : HKUIWindowBase
         for(int i = 0; i < techItemList.Count; i++)
         {
             // Only the first row whose voData id matches is redrawn. Ids with no row are ignored.
-            if(techItemList[i].voData.id == _id)
+            if(techItemList[i].voData != null && techItemList[i].voData.id == _id)
             {
                 techItemList[i].SetData(techItemList[i].voData);
                 break;
