@@ -335,17 +335,13 @@ public class HKGvoiceManager : HKSingletonMonoBehaviour<HKGvoiceManager>
     {
         voiceEngine.OnApplyMessageKeyComplete += delegate(IGCloudVoice.GCloudVoiceCompleteCode code) 
         {
-            // The external handler runs before _mIsObtainedKey is updated, so calls it makes still
-            // see the previous flag.
-            if (OnApplyMessageKeyCompleteHandler != null)
-                OnApplyMessageKeyCompleteHandler(code);
-
             if (code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_MESSAGE_KEY_APPLIED_SUCC) 
             {
                 Debug.Log ("GVoice apply message key success");
                 _mHasLog = true;
                 _mLogStr = "GVoice apply message key success";
                 _mIsObtainedKey = true;
+                MaxLength (MaxMessageLength);
             }
             else 
             {
@@ -354,6 +350,11 @@ public class HKGvoiceManager : HKSingletonMonoBehaviour<HKGvoiceManager>
                 _mLogStr = "GVoice apply message key fail with code " + code;
                 _mIsObtainedKey = false;
             }
+
+            // The external handler runs after _mIsObtainedKey is updated, so calls it makes see the
+            // new flag.
+            if (OnApplyMessageKeyCompleteHandler != null)
+                OnApplyMessageKeyCompleteHandler(code);
         };
 
         voiceEngine.OnUploadReccordFileComplete += delegate(gcloud_voice.IGCloudVoice.GCloudVoiceCompleteCode code, string filepath, string fileid) 
