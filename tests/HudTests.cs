@@ -86,6 +86,16 @@ public class HudTests
     }
 
     [Fact]
+    public void TheHudsExperienceLabelShowsTheExperienceGained()
+    {
+        RunningGame.InCity();
+        HKHeroInfoWindow hud = UI.GetWindow<HKHeroInfoWindow>(HKUIDefine.WindowType.MainHeroInfo);
+        Assert.True(hud.Exp_Label.gameObject.activeInHierarchy);
+        Link.Send(100017, Hero.Data.level, 73, 250);
+        Assert.Equal("[c7e8ef]73[2fdcd6] / [-]250", hud.Exp_Label.text);
+    }
+
+    [Fact]
     public void TheQuestTrackerShowsTheMainQuestAMainQuestWithoutAGiverIsAcceptedAtOnce()
     {
         RunningGame.InCity();

@@ -518,9 +518,8 @@ public class HKHeroInfoWindow : HKUIWindowBase, HKGuideCommpant
 	/// </summary>
 	public void PropertyUpdateExp()
 	{
-		// This returns early while Exp_Label is active, so the label and bar are only filled while
-		// that label is hidden.
-		if (heroData == null || Exp_Label.gameObject.activeInHierarchy)
+		// This returns early only when no hero data is available yet.
+		if (heroData == null)
 		{
 			return;
 		}
