@@ -461,7 +461,16 @@ public class HKHuntKillManager : HKSingletonMonoBehaviour<HKHuntKillManager>
         {
             return;
         }
-        HKInstanceShowPassStarWindow win = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().GetWindow(HKUIDefine.WindowType.InstanceShowPassStarWindow, false).GetComponent<HKInstanceShowPassStarWindow>();
+        var passStarWinObj = HKSingletonMonoBehaviour<HKUIManager>.GetInstance().GetWindow(HKUIDefine.WindowType.InstanceShowPassStarWindow, false);
+        if (passStarWinObj == null)
+        {
+            return;
+        }
+        HKInstanceShowPassStarWindow win = passStarWinObj.GetComponent<HKInstanceShowPassStarWindow>();
+        if (win == null)
+        {
+            return;
+        }
         win.SetLastTime();
     }
     /// <summary>
