@@ -255,7 +255,7 @@ public class HKInlay : HKForgeBaseUI
             HKItemFace _face = null;
 
             // Cells are reused and only created when more are needed. Extra old cells beyond total
-            // are left unchanged.
+            // are cleared and hidden after this loop.
             if (i < gemItemList.Count)
             {
                 _face = gemItemList[i];
@@ -303,6 +303,13 @@ public class HKInlay : HKForgeBaseUI
             }
 
             _face.onItemClick = OnGemItemClick;
+        }
+
+        for (int i = total; i < gemItemList.Count; i++)
+        {
+            gemItemList[i].ClearData();
+
+            gemItemList[i].gameObject.SetActive(false);
         }
 
         gem_grid.repositionNow = true;
