@@ -142,6 +142,7 @@ public class HKInlaySpellLayer : MonoBehaviour
             spellIconSprite.gameObject.SetActive(true);
 
             var spellNameLabel = GetSpelLabelByKey(key);
+            spellNameLabel.gameObject.SetActive(true);
             spellNameLabel.text = m_keyDes[i];
             spellNameLabel.alpha = 1f;
             // The default caption position is for the short key caption; an equipped spell moves
