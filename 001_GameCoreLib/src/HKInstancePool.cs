@@ -124,9 +124,8 @@ public class HKInstancePool : HKSingletonMonoBehaviour<HKInstancePool>
         }
         foreach (var common in commondEffects)
         {
-            // Add throws if a common effect path was already collected from a spell, so common
-            // paths must not also appear in spell data.
-            allSpell.Add(common.Key, common.Value);
+            // A common effect path that was already collected from a spell takes the common count.
+            allSpell[common.Key] = common.Value;
         }
         return allSpell;
     }
