@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using LitJson;
 using CatLib;
 
@@ -99,13 +100,13 @@ public class HKInstancePositionManager : DataBaseManager<HKInstancePositionManag
     /// <returns></returns>
     private Vector3 GetVec3ByStr(string _vecStr)
     {
-        // Expects "x|y" and parses it with the current culture. Z is forced to 0, e.g. "12.5|-3"
+        // Expects "x|y" and parses it with the invariant culture. Z is forced to 0, e.g. "12.5|-3"
         // gives (12.5, -3, 0).
         string[] _vecData = _vecStr.Split('|');
 
         Vector3 _vec = Vector3.zero;
 
-        _vec = new Vector3(float.Parse(_vecData[0]), float.Parse(_vecData[1]), 0);
+        _vec = new Vector3(float.Parse(_vecData[0], CultureInfo.InvariantCulture), float.Parse(_vecData[1], CultureInfo.InvariantCulture), 0);
 
         return _vec;
     }
