@@ -177,7 +177,7 @@ public class HKInstanceStarsBoxNetDataManager : HKSingletonMonoBehaviour<HKInsta
             .GetInstance().GetStarsBoxsByChapterId(_chapterId, 1,_difficulty);
         if (list != null)
         {
-            for (int i = 0; i < list.Count - 1; i++)
+            for (int i = 0; i < list.Count; i++)
             {
                 var starBox = list[i];
                 int iRun = WhetherGetRewardById(starBox.id);
