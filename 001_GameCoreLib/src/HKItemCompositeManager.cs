@@ -145,7 +145,7 @@ public class HKItemCompositeManager : DataBaseManager<HKItemCompositeManager, ta
                             .GetMercenSpellModel(retItemComposite.target_item_id, 1);
                         if (null != mercenModel)
                         {
-                            materialData.Add("-1_" + retItemComposite.materials[0].Key, retItemComposite);
+                            return retItemComposite;
                         }
                     }
                     else
