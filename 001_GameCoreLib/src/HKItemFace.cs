@@ -105,6 +105,11 @@ public partial class HKItemFace : MonoBehaviour {
     /// <param name="_itemModel">道具的数据模型</param>
     /// <param name="_equip_pos">其实位置</param>
     public void SetData(table_item_model _itemModel, HKItemDefine.装备部位 _equip_pos = HKItemDefine.装备部位.无) {
+        this.itemData = null;
+        ApplyData(_itemModel, _equip_pos);
+    }
+
+    private void ApplyData(table_item_model _itemModel, HKItemDefine.装备部位 _equip_pos) {
         // Both fields are set before the null check so that ClearData can use equip_pos to show
         // the empty-slot placeholder icon.
         this.itemModel = _itemModel;
@@ -128,8 +133,8 @@ public partial class HKItemFace : MonoBehaviour {
     public void SetData(HKItemDataL _itemData, HKItemDefine.装备部位 _equip_pos = HKItemDefine.装备部位.无) {
         this.itemData = _itemData;
         // Setting itemData first lets the Install steps see the copy; a null copy clears the slot
-        // through the model overload.
-        SetData(_itemData != null ? _itemData.itemModel : null, _equip_pos);
+        // through the shared path.
+        ApplyData(_itemData != null ? _itemData.itemModel : null, _equip_pos);
     }
 
     //装载道具普通显示部分
@@ -436,6 +441,7 @@ public partial class HKItemFace : MonoBehaviour {
         SetJieLv(0, false);
         SetGrowUpLv(0, false);
         SetJingLianLv(0, false);
+        SetShenLianLv(string.Empty, false);
         SetEquipState(false);
         SetBetterState(false);
         SetQuality(0, false);
