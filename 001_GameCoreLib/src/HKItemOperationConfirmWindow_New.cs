@@ -198,9 +198,10 @@ public class HKItemOperationConfirmWindow_New : HKUIWindowBase
 
     private void EventClick_YesBtn()
     {
-        // Reads the typed text, which SetOtherValueBySliderValue has already rewritten to a
-        // clamped number.
-        int itemNum = int.Parse(SaleNum.text.Trim());
+        // Reads the typed text; unreadable text counts as 0 and the count is kept within the owned number.
+        int itemNum = 0;
+        int.TryParse(SaleNum.text.Trim(), out itemNum);
+        itemNum = Mathf.Min(itemNum, DefaultMaxValue, short.MaxValue);
         if (itemNum > 0)
         {
             if (currOperateType == ItemOperateType.OperateUse)
