@@ -286,8 +286,11 @@ public class HKJingJiChang1V1Manager : HKSingletonMonoBehaviour<HKJingJiChang1V1
     /// </summary>
     public void RankingList_Back()
     {
-        // Expects the arena window to be open when the ranking reply arrives.
-        window.OnOpenRankingWindow_Back();
+        // The ranking window is refreshed only if the arena window is open.
+        if (window != null)
+        {
+            window.OnOpenRankingWindow_Back();
+        }
     }
     #endregion
 
