@@ -106,7 +106,7 @@ public class HKJingJiChangShopWindow : HKUIWindowBase, HKGuideCommpant
 
     public void OnOpenShop0()
     {
-        ShowWin(HKSpriteDefine.HKPlayerState.Human);
+        ShowWin(HKSpriteDefine.HKPlayerState.Magician);
     }
 
     public void OnOpenShop1()
