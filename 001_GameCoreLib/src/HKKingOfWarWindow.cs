@@ -30,6 +30,7 @@ public class HKKingOfWarWindow : HKUIWindowBase, HKGuideCommpant
     public Transform avatarContainer;
     GameObject avatar_model;
     GameObject shenbing_model;
+    HKSpriteDefine.HKPlayerState avatar_occ;
 
     HKSimpleTimer ticks = null;
 
@@ -252,13 +253,19 @@ public class HKKingOfWarWindow : HKUIWindowBase, HKGuideCommpant
     /// </summary>
     public void GetAvatar()
     {
-        // The model loads once and is only reactivated after that. winner_player_occ is read only
-        // on that first load.
-        if (avatar_model != null)
+        // The model is loaded again only when the winner's occupation changes; otherwise it is
+        // reactivated.
+        if (avatar_model != null && avatar_occ == (HKSpriteDefine.HKPlayerState)HKSingletonMonoBehaviour<HKKingOfWarDataManager>.GetInstance().winner_player_occ)
         {
             avatar_model.SetActive(true);
             return;
         }
+        if (avatar_model != null)
+        {
+            avatar_model.SetActive(false);
+            GameObject.Destroy(avatar_model);
+        }
+        avatar_occ = (HKSpriteDefine.HKPlayerState)HKSingletonMonoBehaviour<HKKingOfWarDataManager>.GetInstance().winner_player_occ;
 
         //获取avatar名
         string avatarName = HKSpriteManager.GetAvatarNameByOcc((HKSpriteDefine.HKPlayerState)HKSingletonMonoBehaviour<HKKingOfWarDataManager>.GetInstance().winner_player_occ);
