@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using LitJson;
 using UnityEngine;
@@ -260,7 +261,10 @@ public class HKMapLoad
         {
             if (transf.gameObject.GetComponent<Renderer>() == null)
             {
-
+                if (transf.childCount > 0)
+                {
+                    ReductionMaterial(transf.gameObject, diction);
+                }
                 continue;
             }
             //拼接这个对象的layerpath
@@ -333,15 +337,15 @@ public class HKMapLoad
         JsonData scaleJson = jsonData["scale"];
         // Only the first array element is read, and each value must be a JSON string; a numeric
         // value fails the cast.
-        position.x = float.Parse((string)positionJson[0]["x"]);
-        position.y = float.Parse((string)positionJson[0]["y"]);
-        position.z = float.Parse((string)positionJson[0]["z"]);
-        rotation.x = float.Parse((string)rotationJson[0]["x"]);
-        rotation.y = float.Parse((string)rotationJson[0]["y"]);
-        rotation.z = float.Parse((string)rotationJson[0]["z"]);
-        scale.x = float.Parse((string)scaleJson[0]["x"]);
-        scale.y = float.Parse((string)scaleJson[0]["y"]);
-        scale.z = float.Parse((string)scaleJson[0]["z"]);
+        position.x = float.Parse((string)positionJson[0]["x"], CultureInfo.InvariantCulture);
+        position.y = float.Parse((string)positionJson[0]["y"], CultureInfo.InvariantCulture);
+        position.z = float.Parse((string)positionJson[0]["z"], CultureInfo.InvariantCulture);
+        rotation.x = float.Parse((string)rotationJson[0]["x"], CultureInfo.InvariantCulture);
+        rotation.y = float.Parse((string)rotationJson[0]["y"], CultureInfo.InvariantCulture);
+        rotation.z = float.Parse((string)rotationJson[0]["z"], CultureInfo.InvariantCulture);
+        scale.x = float.Parse((string)scaleJson[0]["x"], CultureInfo.InvariantCulture);
+        scale.y = float.Parse((string)scaleJson[0]["y"], CultureInfo.InvariantCulture);
+        scale.z = float.Parse((string)scaleJson[0]["z"], CultureInfo.InvariantCulture);
         // The array order is position, rotation (Euler angles) and scale, and callers index it
         // that way.
         return new Vector3[] { position, rotation, scale};
