@@ -274,7 +274,7 @@ public class HKMercensDefine
     public static int GetMercenPower(int _mercenId, int _star,int _responanceLevel=1)
     {
         table_mercen_model data = DataBaseManager<HKMercenModelManager, table_mercen_model>.GetInstance().GetMercenSpellModel(_mercenId, _star);
-        return GetMercenPower(data, 1);
+        return GetMercenPower(data, _responanceLevel);
     }
 
     public static int GetMercenPower(table_mercen_model _data,int _responanceLevel=1)
