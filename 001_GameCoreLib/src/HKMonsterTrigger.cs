@@ -27,7 +27,7 @@ public class HKMonsterTrigger
 
     /// <summary>
     /// TriggerManage stays null when the monster, its GameObject or the trigger list is null, and
-    /// Update then fails in StateUpdate.
+    /// Update then finds no event in StateUpdate.
     /// </summary>
     public HKMonsterTrigger(HKMonsterQunPlay _qun,HKSpriteMonsterL _monsterL, List<TriggerConfigBase> _Triggers)
     {
@@ -130,7 +130,7 @@ public class HKMonsterTrigger
         // hasEvent is reset on every tick so that it only reflects the current trigger state.
         hasEvent = false;
 
-        if(TriggerManage.hasEvent())
+        if(TriggerManage != null && TriggerManage.hasEvent())
         {
             hasEvent = true;
         }
