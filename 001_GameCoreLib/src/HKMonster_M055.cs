@@ -10,7 +10,7 @@ public class HKMonster_M055 : HKMonster_WorldBoss
     {
         base.BirthEnd();
         // The companion 1530 uses only the boss's y rotation component.
-        var spMonster1530 = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().AddMonsterEnterMap(1530,HKTransform.position,new Vector3(0f,HKTransform.rotation.y,0f));
+        var spMonster1530 = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().AddMonsterEnterMap(1530,HKTransform.position,new Vector3(0f,HKTransform.eulerAngles.y,0f));
         // The companion link is kept only when the spawn is an HKMonster_1530.
         if (null != spMonster1530 as HKMonster_1530)
         {
