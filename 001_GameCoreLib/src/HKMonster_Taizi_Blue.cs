@@ -20,6 +20,7 @@ public class HKMonster_Taizi_Blue : HKSpriteMonsterL
     public override void Birth()
     {
         base.Birth();
+        warningEffect = null;
         var data = new HKEffectDataBase
         {
             path = "FX/CH/CH_N033/FX_CH_N033_Birth",
@@ -64,6 +65,12 @@ public class HKMonster_Taizi_Blue : HKSpriteMonsterL
             HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().SafeDespawnEffect(idleEffect);
         }
 
+        if (warningEffect != null)
+        {
+            HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().SafeDespawnEffect(warningEffect);
+            warningSkill = null;
+        }
+
         var data = new HKEffectDataBase
         {
             path = "FX/CH/CH_N033/FX_CH_N033_Dead",
@@ -79,7 +86,7 @@ public class HKMonster_Taizi_Blue : HKSpriteMonsterL
         base.Update();
         // The warning effect is created once, on the first Update, when the installed spells are
         // available.
-        if (warningEffect == null)
+        if (warningEffect == null && !IsSpriteDead)
         {
             var data = new HKEffectDataBase
             {
