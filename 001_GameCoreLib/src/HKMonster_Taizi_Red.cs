@@ -55,7 +55,7 @@ public class HKMonster_Taizi_Red : HKSpriteMonsterL
     {
         base.Update();
         // Built lazily on the first Update and kept hidden until the hero comes within range.
-        if (warningEffect == null)
+        if (warningEffect == null && !IsSpriteDead)
         {
             var data = new HKEffectDataBase
             {
@@ -94,5 +94,10 @@ public class HKMonster_Taizi_Red : HKSpriteMonsterL
     {
         base.DeadActionEnd();
         HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().SafeDespawnEffect(deadEffect);
+        if (warningEffect != null)
+        {
+            HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().SafeDespawnEffect(warningEffect);
+            warningSkill = null;
+        }
     }
 }
