@@ -105,6 +105,27 @@ public class SocialTests
         Ui.CloseWindow(HKUIDefine.WindowType.ChatWindow);
     }
 
+    [Fact]
+    public void J068_TheFriendAskedAboutIsTheOneDeletedWhenTheListReordersMeanwhile()
+    {
+        InCity();
+        HKFriendsListWindow window = Ui.OpenWindow<HKFriendsListWindow>(HKUIDefine.WindowType.FriendsListsWindow);
+        // Ann is online and heads the list, so she is the one selected.
+        Link.Send(103701, Concat(new object[] { (byte)1, (byte)2 }, Player(21, "Ann", 20, 500L, true), Player(22, "Bo", 30, 900L, false)));
+        Click(window.myFriendUI.deleteBtn);
+        HKCommonDialogWindow dialog = Ui.GetWindow<HKCommonDialogWindow>(HKUIDefine.WindowType.CommonDialogWindow);
+
+        // Ann goes offline while the player is asked: Bo, of the higher level, now heads the list.
+        Link.Send(103711, 21, false);
+        Link.Clear();
+        Click(dialog.confirmBtn);
+        Link.Request delete = Link.Expect(103705);
+        Assert.Equal(0, delete.ReadByte());
+        Assert.Equal(1, delete.ReadByte());
+        Assert.Equal(21, delete.ReadInt());
+        Ui.CloseWindow(HKUIDefine.WindowType.FriendsListsWindow);
+    }
+
     /// <summary>
     /// Rows of the data file the social tests read: guild level 1 holds 30 members.
     /// </summary>

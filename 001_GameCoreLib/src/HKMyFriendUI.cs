@@ -25,6 +25,7 @@ public class HKMyFriendUI : MonoBehaviour
     public UILabel vipLabel;
 
     private HKFriendItem currentItem;
+    private int pendingDeleteId;
 
     private GameObject model_3d;
     private HKUIAvatarComponent avatarComp;
@@ -106,6 +107,7 @@ public class HKMyFriendUI : MonoBehaviour
                 return;
             }
             HKDebug.Log("删除好友", "g", "HKDEBUG");
+            pendingDeleteId = currentItem.voData.player_id;
             HKSingletonMonoBehaviour<HKDialogTools>.GetInstance().openCommonDialogWindow(DeleteConfirm, "Confirm to unfriend this player?", null, true);
         }
         else if (clickBtn == chatBtn)
@@ -122,12 +124,12 @@ public class HKMyFriendUI : MonoBehaviour
 
     private void DeleteConfirm(bool _result, System.Object _obj)
     {
-        // currentItem is read when the dialog is confirmed, not when it opened, so a refresh in
-        // between targets whatever row is then selected.
+        // The id is taken when the dialog opens, so a refresh in between does not change the
+        // target.
         if (_result)
         {
             List<int> ids = new List<int>();
-            ids.Add(currentItem.voData.player_id);
+            ids.Add(pendingDeleteId);
 
             HKRequestManager.getInstance().ReqDeleteFriendById(ids);
         }
