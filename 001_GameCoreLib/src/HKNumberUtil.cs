@@ -178,7 +178,7 @@ public class HKNumberUtil
                     itemValue = Mathf.FloorToInt(itemValue * 0.0001f + 1f) * 10000;
                 }
 
-                hundredMillion = Mathf.CeilToInt(itemValue / 100000000f);
+                hundredMillion = Mathf.FloorToInt(itemValue / 100000000f);
                 tenthousand = Mathf.CeilToInt(itemValue % 100000000f / 10000f);
             }
             else
@@ -227,7 +227,7 @@ public class HKNumberUtil
                     itemValue = Mathf.FloorToInt(itemValue * 0.0001f + 1f) * 10000;
                 }
 
-                hundredMillion = Mathf.CeilToInt(itemValue / 100000000f);
+                hundredMillion = Mathf.FloorToInt(itemValue / 100000000f);
                 tenthousand = Mathf.CeilToInt(itemValue % 100000000f / 10000f);
             }
             else
