@@ -35,7 +35,7 @@ public class HKOpenSomthingWindow : HKUIWindowBase {
         
 
         HKOpenSomethingData data= new HKOpenSomethingData();
-        data.disable_move = false;
+        data.disable_move = true;
         data.m_showObject = _m_showObject;
         data.somthing = _something;
         data.onComplete = _onComplete;
