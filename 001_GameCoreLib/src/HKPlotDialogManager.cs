@@ -22,7 +22,7 @@ public class HKPlotDialogManager : DataBaseManager<HKPlotDialogManager, table_pl
             var _table = rawDatas[_i];
             if (plotDialogDictionary.ContainsKey(_table.id))
             {
-                plotDialogDictionary.Remove(_table.id);
+                plotDialogDictionary[_table.id] = _table;
             }
             else
             {
