@@ -43,8 +43,12 @@ public class HKPlotNpcAnimatorPlay : MonoBehaviour
 	public void PlayRandom(bool _first = true,string _lastName = "")
 	{
         // Excludes the clip just played so the same one never repeats twice in a row; with only
-        // one clip the list is empty and Next(0) gives 0, so the index throws.
+        // one clip the list is empty, so it falls back to all clips and that clip repeats.
         List<string> names = ClipsDic.Keys.Where(l => l != _lastName).ToList();
+        if (names.Count == 0)
+        {
+            names = ClipsDic.Keys.ToList();
+        }
 		System.Random rng = new System.Random();
 		int index = rng.Next(names.Count);
 		string playName = names[index];
