@@ -116,6 +116,7 @@ public class HKQuantityOptionComponet : MonoBehaviour {
             return;
         }
         nowValue = _value;
+        countInput.value = nowValue.ToString();
         // Writing sliderBar.value can raise the slider's onChange again. This settles because the
         // value maps back to the same nowValue.
         sliderBar.value = ((float)nowValue) / maxValue;
