@@ -13,6 +13,8 @@ public class HeroStateFacilityTests
     private const int MountModel = 4481;
     private const int LimitSkin = 4491;
     private const int LimitSkinType = 449;
+    private const int ShortSkin = 4492;
+    private const int ShortSkinPass = 4493;
     private const int Scout = 621;
     private const int Guard = 622;
     private const int Tech = 48;
@@ -44,6 +46,8 @@ public class HeroStateFacilityTests
     {
         JoinRows.Row(c, "zuoqi_model", "id", MountModel, "stage", 2, "level", 3, "up_level_exp", 120, "hp", 900, "avatar_id", 0);
         JoinRows.Row(c, "zuoqi_skin", "id", LimitSkin, "type", LimitSkinType, "skin_type", 2, "star", 1, "avatar_id", 0, "server_open_day", 9999);
+        JoinRows.Row(c, "zuoqi_skin", "id", ShortSkin, "type", 450, "skin_type", 2, "star", 1, "avatar_id", 0, "server_open_day", 9999, "up_star_item_id", ShortSkinPass, "up_star_item_num", 1);
+        JoinRows.Row(c, "item_model", "id", ShortSkinPass, "name_i18n", "Steed Pass", "grade", 1);
         JoinRows.Row(c, "guild_up", "level", 3, "max_member_number", 50, "next_level_exp", 900, "donate_gold_number", 100, "guild_keji_level_max", 5);
         JoinRows.Row(c, "guild_fuli_up", "id", 1, "next_level_exp", 500);
         for (int level = 0; level <= 3; level++)
@@ -81,6 +85,17 @@ public class HeroStateFacilityTests
         Link.Send(104510, LimitSkin, 0L);
         Assert.False(mounts.speicalStarDic.ContainsKey(LimitSkinType));
         Ui.CloseWindow(HKUIDefine.WindowType.RareMountsWindow);
+    }
+
+    [Fact]
+    public void J052_ATimeLimitedSkinOfOneStarIsActivatedForItsOwnCost()
+    {
+        RunningGame.InCity();
+        Link.Send(100715, (short)1, ShortSkinPass, 1, (byte)0);
+        Link.Clear();
+        HKSingletonMonoBehaviour<HKRareMountsDataManager>.GetInstance().ReqSpeicalUpStar(new HKUIRareMountsSpeicalItemModel(0, ShortSkin), true);
+        Assert.Equal(ShortSkin, Link.Expect(104504).ReadInt());
+        Link.Send(100715, (short)1, ShortSkinPass, 0, (byte)0);
     }
 
     [Fact]

@@ -355,7 +355,7 @@ public class HKRareMountsDataManager : HKSingletonMonoBehaviour<HKRareMountsData
     }
 
     /// <summary>
-    /// skin_type 1 checks the cost of the skin id itself. Other skins check the next star's costs.
+    /// skin_type 1 checks the cost of the skin id itself. Other skins check their own cost to activate and the next star's costs to star up.
     /// Activation checks only the first cost, while star-up also checks the max star and the second
     /// cost.
     /// </summary>
@@ -375,7 +375,7 @@ public class HKRareMountsDataManager : HKSingletonMonoBehaviour<HKRareMountsData
         {
             if (_activate)
             {
-                table_zuoqi_skin zuoqiSkinById = DataBaseManager<HKZuoqiSkinDataManager, table_zuoqi_skin>.GetInstance().GetZuoqiNextSkin(_model.TableZuoqiSKin);
+                table_zuoqi_skin zuoqiSkinById = _model.TableZuoqiSKin;
                 int haveNum = CommonTools.GetHaveNum(zuoqiSkinById.up_star_item_id);
                 if (haveNum < zuoqiSkinById.up_star_item_num)
                 {
