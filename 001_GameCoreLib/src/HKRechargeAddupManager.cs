@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using XLua;
 
 
@@ -141,11 +142,11 @@ public class table_recharge_addup : HKDataModelInterface
     /// </summary>
     public void ParseAvatar()
     {
-        modelScale = float.Parse(model_scale);
+        modelScale = float.Parse(model_scale, CultureInfo.InvariantCulture);
         string[] str_position = model_position.Split('#');
-        modelPos = new Vector3(float.Parse(str_position[0]), float.Parse(str_position[1]), float.Parse(str_position[2]));
+        modelPos = new Vector3(float.Parse(str_position[0], CultureInfo.InvariantCulture), float.Parse(str_position[1], CultureInfo.InvariantCulture), float.Parse(str_position[2], CultureInfo.InvariantCulture));
         string[] str_angle = model_angle.Split('#');
-        modelAngle = new Vector3(float.Parse(str_angle[0]), float.Parse(str_angle[1]), float.Parse(str_angle[2]));
+        modelAngle = new Vector3(float.Parse(str_angle[0], CultureInfo.InvariantCulture), float.Parse(str_angle[1], CultureInfo.InvariantCulture), float.Parse(str_angle[2], CultureInfo.InvariantCulture));
     }
 
     public bool CompatibleLocalFiled(string _filedName, object _fieldValue)
