@@ -348,15 +348,19 @@ public partial class HKRequestManager : IHKRequestManager
         {
             msg.add(skillId.Key);
             Dictionary<int, Dictionary<int, List<HKAttackParams>>> SimpleHurtList = skillId.Value;
-            msg.add((byte)SimpleHurtList.Count);
+            int validSkillCount = 0;
+            foreach (var entry in SimpleHurtList)
+            {
+                if (null != entry.Value && entry.Value.Count > 0) { validSkillCount++; }
+            }
+            msg.add((byte)validSkillCount);
 
             HKDebug.Log("write table_skill count = " + SimpleHurtList.Count);
 
             foreach (var item in SimpleHurtList)
             {
-                // Skills with a null or empty target map are skipped after the outer count byte
-                // has already been written. That count still includes them, so the number of skill
-                // records that follow can be smaller than the count says.
+                // Skills with a null or empty target map are skipped. The count byte written above
+                // leaves them out, so it matches the number of skill records that follow.
                 if (null == item.Value || item.Value.Count <= 0) { continue; }
 
 
@@ -410,8 +414,7 @@ public partial class HKRequestManager : IHKRequestManager
                     int.TryParse(param.target.LocalId, out targetId);
 
                     // Skipped targets were already counted in the target-count byte written for
-                    // this skill, so as with skipped skills, fewer target records can follow than
-                    // the count says.
+                    // this skill, so fewer target records can follow than the count says.
                     if (targetId == -1)
                     {
                         continue;
