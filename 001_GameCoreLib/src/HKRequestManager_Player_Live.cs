@@ -29,9 +29,17 @@ public partial class HKRequestManager : IHKRequestManager
             msg.add(100921);
         }
 
-        // The skill count is written before the loop and counts entries that are skipped below, so
-        // it can exceed the skill blocks actually written. Over 255 skills, it wraps.
-        msg.add((byte)_attackParamsDic.Count);
+        // The skill count is written before the loop and counts only the skill blocks written
+        // below. Over 255 skills, it wraps.
+        int _skillCount = 0;
+        foreach (KeyValuePair<int, Dictionary<int, List<HKAttackParams>>> _kvpS in _attackParamsDic)
+        {
+            if (_kvpS.Value != null && _kvpS.Value.Count > 0)
+            {
+                _skillCount++;
+            }
+        }
+        msg.add((byte)_skillCount);
         HKDebug.Log("write table_skill count = " + _attackParamsDic.Count);
         foreach (KeyValuePair<int, Dictionary<int, List<HKAttackParams>>> _kvp0 in _attackParamsDic)
         {
@@ -42,8 +50,16 @@ public partial class HKRequestManager : IHKRequestManager
 
             HKDebug.Log("table_skill id = " + _kvp0.Key);
             msg.add(_kvp0.Key);
-            // This target count includes targets skipped below for a null param or an unparsed id.
-            msg.add((byte)_kvp0.Value.Count);
+            // This target count excludes targets skipped below for a null param or an unparsed id.
+            int _targetCount = 0;
+            foreach (KeyValuePair<int, List<HKAttackParams>> _kvpT in _kvp0.Value)
+            {
+                if (isTargetWritten(_kvpT.Value))
+                {
+                    _targetCount++;
+                }
+            }
+            msg.add((byte)_targetCount);
             HKDebug.Log("write table_skill id & target count = " + _kvp0.Key + "," + _kvp0.Value.Count);
             foreach (KeyValuePair<int, List<HKAttackParams>> _kvp1 in _kvp0.Value)
             {
@@ -95,6 +111,19 @@ public partial class HKRequestManager : IHKRequestManager
         }
 
         send(msg);
+    }
+
+    // Mirrors the skip checks of the target loop in reqAttackHurtDelaySend.
+    private static bool isTargetWritten(List<HKAttackParams> _list)
+    {
+        HKAttackParams param = _list[0];
+        if (param == null)
+        {
+            return false;
+        }
+        int _targetId = -1;
+        int.TryParse(param.target.LocalId, out _targetId);
+        return _targetId != -1;
     }
 
     /// <summary>
