@@ -98,8 +98,8 @@ public class HKResourceRecoverDataManager : HKSingletonMonoBehaviour<HKResourceR
         foreach (var item in ResourceRecoverDic) {
             HKResourceRecoverDataItem dataItem = item.Value;
 
-            if (null != dataItem) {
-                // Data is dereferenced without a null check, unlike SetRewardStringList.
+            if (null != dataItem && null != dataItem.Data) {
+                // Data is checked for null, as in SetRewardStringList.
                 tempDiamondCount += dataItem.Data.consume_diamond * dataItem.LastFindCount;
             }
         }
@@ -109,7 +109,7 @@ public class HKResourceRecoverDataManager : HKSingletonMonoBehaviour<HKResourceR
             foreach (var item in LivenessRecoverDic) {
                 HKResourceRecoverDataItem dataItem = item.Value;
 
-                if (null != dataItem) {
+                if (null != dataItem && null != dataItem.Data) {
                     tempDiamondCount += dataItem.Data.consume_diamond * dataItem.LastFindCount;
                 }
             }
@@ -125,7 +125,7 @@ public class HKResourceRecoverDataManager : HKSingletonMonoBehaviour<HKResourceR
         foreach (var item in ResourceRecoverDic) {
             HKResourceRecoverDataItem dataItem = item.Value;
 
-            if (null != dataItem) {
+            if (null != dataItem && null != dataItem.Data) {
                 tempGoldCount += dataItem.Data.consume_gold * dataItem.LastFindCount;
             }
         }
@@ -135,7 +135,7 @@ public class HKResourceRecoverDataManager : HKSingletonMonoBehaviour<HKResourceR
             foreach (var item in LivenessRecoverDic) {
                 HKResourceRecoverDataItem dataItem = item.Value;
 
-                if (null != dataItem) {
+                if (null != dataItem && null != dataItem.Data) {
                     tempGoldCount += dataItem.Data.consume_gold * dataItem.LastFindCount;
                 }
             }
