@@ -65,7 +65,7 @@ public class HKRoleItemManager : HKSingletonMonoBehaviour<HKRoleItemManager> {
                 newitemdata.inBag = true;
                 newitemdata.itemModelId = itemdatal.itemModelId;
                 newitemdata.num = itemdatal.num - 1;
-                bagDatas.Add(newitemdata.itemModelId, newitemdata);
+                bagDatas[newitemdata.itemModelId] = newitemdata;
                 AddBagItem(newitemdata);
             }
             HKItemDataL bodyitem = new HKItemDataL();
