@@ -125,7 +125,10 @@ public class HKRongLuPosItem : MonoBehaviour
                     hasLight = hasKeys[i];
                 }
             }
-            add = hasSetData.ChengGongLv[hasLight];
+            if (hasSetData.ChengGongLv.ContainsKey(hasLight))
+            {
+                add = hasSetData.ChengGongLv[hasLight];
+            }
         }
         return add;
     }
