@@ -137,7 +137,6 @@ public class HKSZCZ_StepInfoUI : MonoBehaviour
                 StartCoroutine("DelayShowAvatar");
             }
         }
-        parComp.ShowEffect(_avatar_model.effect);
         if (parComp != null)
         {
             parComp.ShowEffect(_model.effect);
@@ -158,10 +157,6 @@ public class HKSZCZ_StepInfoUI : MonoBehaviour
         // The bar divides by the current grade's bless_value_max, for example 30 luck over a
         // maximum of 120 gives 0.25.
         sliderBar.value = (float)voData.luck_count / model.bless_value_max;
-
-        // This overwrites the power written by SetAttrInfo, because SetData runs SetAttrInfo
-        // before SetUpgradeInfo.
-        gsLabel.text = 0 + "";
 
         SetMaterial();
     }
