@@ -237,6 +237,7 @@ public class ArenaTests
         Assert.Equal(7, data.MyRankNum);
         Assert.Equal("Gold", data.LastStageName);
         Assert.True(data.HasRewardWangzhe);
+        Assert.Equal(60, data.LastTime);
         Manager.CloseWindow(HKUIDefine.WindowType.SaijiWindow);
     }
 

@@ -54,7 +54,7 @@ public class HKSaijiDataManager : HKSingletonMonoBehaviour<HKSaijiDataManager>
         get
         {
             // Never returns a negative value; anything at or below zero comes back as 0.
-            int removeSeconds = lastTime - receivedTime.Second / 60;
+            int removeSeconds = lastTime - (int)(DateTime.Now - receivedTime).TotalMinutes;
             if (removeSeconds <= 0)
             {
                 removeSeconds = 0;
@@ -65,6 +65,7 @@ public class HKSaijiDataManager : HKSingletonMonoBehaviour<HKSaijiDataManager>
         set
         {
             lastTime = value;
+            receivedTime = DateTime.Now;
             // Integer division truncates, so 125 seconds is stored as 2 minutes.
             lastTime = lastTime / 60;
         }
