@@ -10,7 +10,7 @@ public class HKSampleHeartSendManager : HKSingletonMonoBehaviour<HKSampleHeartSe
     /// StartSendHeart and StopSendHeart.
     /// </summary>
     private float sendHeartInterval = 5.0f;
-    private float lastSendTime = Time.time;
+    private float lastSendTime = 0f;
 
     private bool isSendHeartMessage = false;
 
