@@ -46,7 +46,7 @@ public class HKSceneSkillDataManager : HKSingletonMonoBehaviour<HKSceneSkillData
 		}
 
 		HKSceneSkillL skill = sceneSkills[_id];
-		this.RemoveSceneSkillL(skill);
+		this.RemoveSceneSkillL(skill, _isDestroy);
     }
 
     /// <summary>
