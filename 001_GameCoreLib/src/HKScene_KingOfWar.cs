@@ -106,10 +106,12 @@ public class HKScene_KingOfWar : HKSceneStateBaseModel {
         HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StopSendAttackMessage();
         // Pairs with the AddDisableAction in SetHeroPostion, so the hero leaves the arena without
         // that disabled action.
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
-        // A hero that died in the arena is brought back with Birth before the base exit runs.
-        if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
-            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Birth();
+        if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero) {
+            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
+            // A hero that died in the arena is brought back with Birth before the base exit runs.
+            if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
+                HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Birth();
+        }
         base.ExitScene();
     }
 }
