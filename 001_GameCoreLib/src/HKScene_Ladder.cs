@@ -34,8 +34,11 @@ public class HKScene_Ladder : HKSceneStateBaseModel
         //打开竞技场界面
         HKSingletonMonoBehaviour<HKUIManager>.GetInstance().closeAllWindow();
 
-        // heightDamping and rotationDamping are never read from the camera here, so ExitScene
-        // writes their default of 0 back.
+        // heightDamping and rotationDamping are read from the camera here, so ExitScene
+        // writes the original values back.
+        HKSmoothFollow savedFollow = HKSingletonMonoBehaviour<HKCameraManager>.GetInstance().GetSmoothFollow();
+        heightDamping = savedFollow.heightDamping;
+        rotationDamping = savedFollow.rotationDamping;
         setCamera();
 
         //碰撞相关信息
