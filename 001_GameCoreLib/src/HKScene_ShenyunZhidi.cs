@@ -5,6 +5,7 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
 {
   static private HKToolsUtil.DelayExecuteHandle chl;
     public static Vector3 hero_Postion = new Vector3(169.5f, 39.6f, 161);
+    private Action deadAction;
 
     public HKScene_ShenyunZhidi()
     {
@@ -37,7 +38,7 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
         }
         // This death handler is added on every entry to the scene. It captures the price and
         // diamond count from entry.
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.DeadActions.Add(() =>
+        deadAction = () =>
         {
             HKSingletonMonoBehaviour<HKDialogTools>.GetInstance().openCommonDialogWindow((i, j) =>
             {
@@ -61,7 +62,8 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
                     HKEventSystem.getInstance().broadcastEvent(1123, (object)HKUIDefine.WindowType.WorldBossWindow);
                 }
             }, string.Format(HKI18NDefine.ShenyunFuHuoTips, price), null, "Quit", "Revive", NGUIText.Alignment.Center, false, true, isClose);
-        });
+        };
+        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.DeadActions.Add(deadAction);
     }
 
     private void SetScene()
@@ -177,6 +179,11 @@ public class HKScene_ShenyunZhidi : HKSceneStateBaseModel
         if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero)
         {
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.ResumeHuman();
+            if (null != deadAction)
+            {
+                HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.DeadActions.Remove(deadAction);
+                deadAction = null;
+            }
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Behavior.RemoveAllSubNodes();
         }
         // Attack-message sending started in SetScene is stopped here on exit.
