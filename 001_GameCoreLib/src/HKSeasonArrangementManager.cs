@@ -185,7 +185,7 @@ public class HKSeasonArrangementManager : DataBaseManager<HKSeasonArrangementMan
                     }
                     else if(item.sub_stage == 0 && _rankLevel > HKGameParam.season_max_level)
                     {
-                        resultid = mData.id;
+                        resultid = mData != null ? mData.id : item.id;
                     }
                     else
                     {
