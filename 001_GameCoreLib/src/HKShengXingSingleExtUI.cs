@@ -58,6 +58,11 @@ public class HKShengXingSingleExtUI : MonoBehaviour
             item.SetData(dataList[i], equipPosition.starLevel >= dataList[i].level);
         }
 
+        for (int i = dataList.Count; i < cacheItemList.Count; i++)
+        {
+            cacheItemList[i].gameObject.SetActive(false);
+        }
+
         // Rows may have been added or re-enabled, so the grid lays them out again on its next
         // update.
         GetComponent<UIGrid>().repositionNow = true;
