@@ -80,6 +80,12 @@ public class HKShowcase : MonoBehaviour {
         if (dataList.Count == 0)
         {
             ClickLock = false;
+            if (onComplete != null)
+            {
+                System.Action callback = onComplete;
+                onComplete = null;
+                callback();
+            }
             return;
         }
         // Start target is half a page to the right, e.g. cellWidth 100 and viewCount 10 give x
