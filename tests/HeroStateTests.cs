@@ -38,6 +38,12 @@ public class HeroStateTests
         JoinRows.Row(c, "skill", "id", 7401, "skill_name_i18n", "Tide-Surge", "tips_i18n", "Waves", "cool_time", 3);
         JoinRows.Row(c, "skill_upgrade", "id", 7401, "level", 1, "skill_des_i18n", "A wave", "study_level", 1, "study_skill_point", 1, "study_mondy", 100);
         JoinRows.Row(c, "skill_upgrade", "id", 7401, "level", 2, "skill_des_i18n", "Two waves", "study_level", 1, "study_skill_point", 1, "study_mondy", 100);
+        // A skill whose two levels each give a bonus (property 1, +10 then +20), and the percent mark
+        // that a bonus's text may hold.
+        JoinRows.Row(c, "translation_field", "id", 114, "translation_item", "百分比加成", "translation_item_i18n", "{percent}");
+        JoinRows.Row(c, "skill", "id", 7402, "skill_name_i18n", "Stone-Skin", "tips_i18n", "Stone", "cool_time", 3);
+        JoinRows.Row(c, "skill_upgrade", "id", 7402, "level", 1, "skill_des_i18n", "Hard", "effect_i18n", "Attack#10", "study_level", 1, "study_skill_point", 1, "study_mondy", 100, "add_pro_type", 1, "add_pro_value", 10);
+        JoinRows.Row(c, "skill_upgrade", "id", 7402, "level", 2, "skill_des_i18n", "Harder", "effect_i18n", "Attack#20", "study_level", 1, "study_skill_point", 1, "study_mondy", 100, "add_pro_type", 1, "add_pro_value", 20);
         JoinRows.Row(c, "title_name_data", "id", 7501, "title_name_i18n", "Warden", "title_desc_i18n", "Guard the gate", "propertys", "", "property_precents", "");
         JoinRows.Row(c, "title_name_data", "id", 7502, "title_name_i18n", "Hunter", "title_desc_i18n", "Slay ten wolves", "propertys", "", "property_precents", "", "title_type_speed", 10, "title_speed_show", 1);
         JoinRows.Row(c, "activity", "id", 8061, "name_i18n", "Abyss", "activity_model_id", 806, "time_des", "21:00");
@@ -108,6 +114,23 @@ public class HeroStateTests
         Link.Clear();
         UICamera.Notify(layer.m_upgradeButtton, "OnClick", null);
         Assert.Equal(7401, Link.Expect(100303).ReadShort());
+        Ui.CloseWindow(HKUIDefine.WindowType.SkillWindow);
+    }
+
+    [Fact]
+    public void J050_ASkillAtItsLastBonusLevelShowsThatBonusWhenPicked()
+    {
+        InCity();
+        Link.Send(100303, (short)7402, (short)2);
+        Ui.CloseWindow(HKUIDefine.WindowType.SkillOpenWin);
+        Click(Ui.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnSkill);
+        Link.Frames(2);
+        HKSpellLayer layer = Ui.GetWindow<HKSkillLayerWindowManager>(HKUIDefine.WindowType.SkillWindow).m_SpellLayer.GetComponent<HKSpellLayer>();
+        UICamera.Notify(layer.m_spellItemDic[7402].gameObject, "OnClick", null);
+        // Both bonuses reached: the last one, +20, is shown reached.
+        Assert.StartsWith("[1ecd9b]2level", layer.m_propertyLabel1.text);
+        Assert.EndsWith(" +20", layer.m_propertyLabel1.text);
+        Assert.Equal(layer.m_propertyLabel1.text, layer.m_propertyLabel2.text);
         Ui.CloseWindow(HKUIDefine.WindowType.SkillWindow);
     }
 

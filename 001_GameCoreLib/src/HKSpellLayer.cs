@@ -509,8 +509,9 @@ public class HKSpellLayer : MonoBehaviour, HKGuideCommpant
 			if (propertyTwo == null) 
 			{
 				// Used only when no row is above the current level. It takes the row right after
-				// the last reached one, so the list order decides what is shown.
-				propertyTwo = tempList[i+1];
+				// the last reached one, or that row itself when it is the last, so the list order
+				// decides what is shown.
+				propertyTwo = i + 1 < tempList.Count ? tempList[i+1] : propertyOne;
 			}
 
 			
