@@ -8,15 +8,18 @@ using System.Collections.Generic;
 public class HKSpellMother : HKSpellAttackBaseLogic
 {
     /// <summary>
-    /// Never assigned in this class, so KeyFrameNode does nothing unless it is set elsewhere; every
+    /// Taken from the skill owner in KeyFrameNode when it is not already set; every
     /// step below is skipped while it is null.
     /// </summary>
-    private readonly HKSpriteMonsterL monsterMother;
+    private HKSpriteMonsterL monsterMother;
     private List<AttackParamsMother> attackMotherParams;
 
     public override void KeyFrameNode()
     {
         base.KeyFrameNode();
+
+        if (null == monsterMother)
+            monsterMother = parent.Owner as HKSpriteMonsterL;
             
         if (null != monsterMother && null != monsterMother.childFixItem)
         {
