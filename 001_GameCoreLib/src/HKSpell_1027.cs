@@ -108,7 +108,7 @@ public class HKSpell_1027 : HKPlayerSpell
         base.SpellUpdate();
         //修改来自于 Update中的一段代码,为了兼容自动寻路功能
         //控制移动速度
-        if (HKJoystickListener.joystickAngle != 0)
+        if (HKJoystickListener.joystickAngle != 0 && ReferenceEquals(owner, HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero))
         {
             // The joystick angle is relative to the camera, so adding the camera rotation gives
             // the world heading. The caster keeps moving at 2.6 while spinning.
