@@ -74,9 +74,10 @@ public class HKSpell_5233 : HKSpellDataL
 		if (null != effectParent)
 		{
 			// The delayed hits read the marker's transform, so it is destroyed 2 s later.
+			GameObject parentToDestroy = effectParent;
 			HKSingletonMonoBehaviour<HKToolsUtil>.GetInstance().DelayExecute(2f, delegate
 			{
-				Object.Destroy(effectParent);
+				Object.Destroy(parentToDestroy);
 			});
 		}
 	}
