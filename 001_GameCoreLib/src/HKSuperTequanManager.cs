@@ -154,10 +154,10 @@ public class HKUISuperTequanItem : MonoBehaviour
                 specialTips02.text = item02.specialTips;
             }
 
-            if (Data.id == HKSingletonMonoBehaviour<HKSuperTequanDataManager>.GetInstance().TequanIdBaiyin)
+            if (Data.id == HKSingletonMonoBehaviour<HKSuperTequanDataManager>.GetInstance().TequanIdBaiyin
+                && Data.SpecialItemList.Count >= 3)
             {
-                // Index 2 is read although the guard above only ensures two entries, so the Baiyin
-                // row must carry at least three special items or this throws.
+                // Index 2 is read only when the Baiyin row carries at least three special items.
                 TequanSpecialItem item03 = Data.SpecialItemList[2];
                 HKIconManager.SetImage(specialIconIcon, HKAtlasDefine.ITEM_ICON_N,
                     item03.specialIcon);
@@ -260,9 +260,8 @@ public class HKUISuperTequanItem : MonoBehaviour
 
     void SetModelData()
     {
-        // Returns early only when SuperModel is null and the tier is not Huangjin, so a Huangjin
-        // row with no SuperModel continues and will fail when modelPos is read below.
-        if (null == Data.SuperModel && Data.id != HKSingletonMonoBehaviour<HKSuperTequanDataManager>.GetInstance().TequanIdHuangjin)
+        // Returns early whenever SuperModel is null, since modelPos is read from it below.
+        if (null == Data.SuperModel)
         {
             return;
         }
