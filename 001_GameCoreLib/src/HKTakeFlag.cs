@@ -83,6 +83,7 @@ public class HKTakeFlag : HKSceneSeekGoods
         else
         {
             HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().SafeDespawnEffect(effectObj);
+            effectObj = null;
         }
 
         if (_showEffect)
@@ -95,7 +96,7 @@ public class HKTakeFlag : HKSceneSeekGoods
                 effectData.path = effectPath;
                 effectData.effectBindPosType = EffectBindPosType.None;
                 effectData.bindOffset = Vector3.zero;
-                HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().HKExecuteEffect(effectData, gameObject);
+                effectObj = HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().HKExecuteEffect(effectData, gameObject);
             }
         }
     }
