@@ -15,6 +15,7 @@ public static class HudRows
         JoinRows.Row(c, "task", "id", 3002, "task_type", 2, "name_i18n", "Find Ed", "target_type", 0, "begin_npc_id", 8, "end_npc_id", 8, "add_diamond", 3);
         JoinRows.Row(c, "task", "id", 3003, "task_type", 2, "name_i18n", "Find Una", "target_type", 0, "begin_npc_id", 9, "end_npc_id", 9, "add_gold", 40, "add_diamond", 2);
         JoinRows.Row(c, "task", "id", 3004, "task_type", 1, "name_i18n", "Walk on", "target_type", 0, "begin_npc_id", 0, "end_npc_id", 0);
+        JoinRows.Row(c, "task", "id", 3011, "task_type", 1, "name_i18n", "Report back", "target_type", 0, "begin_npc_id", 7, "end_npc_id", 8);
         // Bounty chapter 1: its story quest (target_type 1) and two hunts.
         JoinRows.Row(c, "task_xuanshang", "id", 501, "chapter_id", 1, "target_type", 1, "chapter_desc_i18n", "Wolves at the gate", "target_name_i18n", "Clear the gate", "reward", "1311#100#-1", "chapter_reward_model", "Wolf#-1");
         JoinRows.Row(c, "task_xuanshang", "id", 502, "chapter_id", 1, "target_type", 2, "target_name_i18n", "Kill ten wolves", "reward", "1311#50#-1&1312#2#-1");

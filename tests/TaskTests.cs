@@ -174,6 +174,21 @@ public class TaskTests
     }
 
     [Fact]
+    public void TheTrackerSendsTheHeroToTheReceiverOfAMainQuestDueForHandIn()
+    {
+        RunningGame.InCity();
+        // Report back: given by character 7, handed in to character 8.
+        SendTasks(3011, 2, 0);
+        object route = null;
+        System.Action<object> seen = o => route = o;
+        HKEventSystem.getInstance().addEventListener(1093, seen);
+        Click(UI.GetWindow<HKTaskProgressWindow>(HKUIDefine.WindowType.TaskProgressWindow).m_taskButton.transform);
+        HKEventSystem.getInstance().removeEventListener(1093, seen);
+        Assert.Equal(new[] { 8, 1 }, (int[])route);
+        SendTasks();
+    }
+
+    [Fact]
     public void AQuestRecordKeepsOnlyTableQuestsAQuestDueForHandInIsFullAndAFinishedMainQuestIsRemembered()
     {
         RunningGame.InCity();

@@ -104,7 +104,7 @@ public class HKTaskManager : HKSingletonMonoBehaviour<HKTaskManager>
 	{
 		HKDebug.LogBlue("发送任务 id = " + m_currentTaskId + " 目标id = " + _taskTargetId);
 		// target_conditions must be "target#count"; any other shape is skipped. Only one submit is
-		// sent, and it uses m_currentTaskId rather than the quest that matched.
+		// sent, and it uses the quest that matched.
 		foreach (HKTaskObjective value in m_taskDic.Values)
 		{
 			string[] array = value.m_taskJsonData.target_conditions.Split('#');
@@ -115,7 +115,7 @@ public class HKTaskManager : HKSingletonMonoBehaviour<HKTaskManager>
 			int num = int.Parse(array[0]);
 			if (num == _taskTargetId)
 			{
-				HKRequestManager.getInstance().TaskProgressSubmit(m_currentTaskId);
+				HKRequestManager.getInstance().TaskProgressSubmit(value.m_taskId);
 				break;
 			}
 		}
@@ -375,13 +375,12 @@ public class HKTaskManager : HKSingletonMonoBehaviour<HKTaskManager>
 			QuickTask(hKTaskObjective);
 			break;
 		case HKTaskDefine.HKTaskState.NoSubmit:
-			// The hand-in event carries begin_npc_id, not end_npc_id, even though it is guarded on
-			// end_npc_id.
+			// The hand-in event carries end_npc_id, the character that receives the quest.
 			if (end_npc_id > 0)
 			{
 				int[] _param = new int[2]
 				{
-					begin_npc_id,
+					end_npc_id,
 					1
 				};
 				HKEventSystem.getInstance().broadcastEvent(1093, _param);
@@ -450,6 +449,7 @@ public class HKTaskManager : HKSingletonMonoBehaviour<HKTaskManager>
 			{
 				return;
 			}
+			m_currentTaskId = temp_tempObjective.m_taskId;
 			if (m_taskIdWithNpc == 0)
 			{
 				m_taskIdWithNpc = temp_tempObjective.m_taskId;
