@@ -111,6 +111,8 @@ public class HKTitleNetDataManager : HKSingletonMonoBehaviour<HKTitleNetDataMana
     public int GetGuideItemId()
     {
         int[] keys = System.Linq.Enumerable.ToArray(m_titleDataDic.Keys);
+        if (keys.Length == 0)
+            return -1;
         for (int i = 0; i < keys.Length; i++)
         {
             HKTitleBaseData temp_titleBase = HKSingletonMonoBehaviour<HKTitleNetDataManager>.GetInstance().GetTitleBaseData(keys[i]);
