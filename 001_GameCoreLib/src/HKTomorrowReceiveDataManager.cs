@@ -539,6 +539,7 @@ public class HKUITomorrowReceiveWindow : HKUIWindowBase, HKGuideCommpant
 			// The following branch is therefore always taken.
 			if (null != equipModelResource)
 			{
+				UnityEngine.Object.Destroy(equipModelResource);
 				equipModelResource = null;
 			}
 			if (null == equipModelResource)
