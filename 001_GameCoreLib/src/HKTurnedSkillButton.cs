@@ -144,7 +144,7 @@ public class HKTurnedSkillButton : HKUIWindowBase
 
             int maxLevel = DataBaseManager<HKSkillUpgradeDataManager, table_skill_upgrade>.GetInstance().GetSkillMaxLevel(data.id);
             //升满级情况
-            if (data.study_level >= maxLevel || 
+            if (data.level >= maxLevel || 
                 !HKSingletonMonoBehaviour<HKModuleOpenDataManager>.GetInstance().IsOpen(HKModuleDefine.moduleType.BianShenSkillUpgrade))
             {
                 UpgradeUiSprite.gameObject.SetActive(false);
