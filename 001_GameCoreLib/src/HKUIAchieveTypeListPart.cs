@@ -24,6 +24,7 @@ public class HKUIAchieveTypeListPart : HKUIAchievePartBase
 		// Rebuilds the reuse pool from the grid's current children, so rows made on earlier
 		// refreshes are reused.
 		ClearListItems2Cache();
+		typeItemInList.Clear();
 		List<HKAchieveTypeDataItem> achieveTypeDataList = HKSingletonMonoBehaviour<HKAchieveDataManager>.GetInstance().GetAchieveTypeDataList();
 		for (int i = 0; i < achieveTypeDataList.Count; i++)
 		{
@@ -45,8 +46,7 @@ public class HKUIAchieveTypeListPart : HKUIAchievePartBase
 			hKUIAchieveTypeItem.name = i.ToString();
 			hKUIAchieveTypeItem.SetData(achieveTypeDataList[i]);
 			hKUIAchieveTypeItem.mClick = TypeItemClick;
-			// typeItemInList is never cleared here, so each refresh appends the rebuilt rows
-			// again.
+			// typeItemInList is cleared above, so it holds only the rows of this refresh.
 			typeItemInList.Add(hKUIAchieveTypeItem);
 		}
 		// Pooled rows beyond the data count are hidden, not destroyed, so they stay available for
