@@ -194,6 +194,7 @@ public class HKUIButton : MonoBehaviour
     {
         if (isWork == false)
         {
+            isPress = false;
             return;
         }
         isPress = _isPress;
