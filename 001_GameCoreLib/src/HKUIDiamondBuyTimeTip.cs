@@ -451,6 +451,7 @@ public class HKUIDiamondBuyTimeTip : HKUIWindowBase
     public GameObject closeObj;
     public HKUIDiamondBuyTimeBase[] tips;
     public HKBuySpConfirmUI.styleTypeDefine currType;
+    private int currParam;
     
     public void Awake()
     {
@@ -475,11 +476,10 @@ public class HKUIDiamondBuyTimeTip : HKUIWindowBase
         base.OnOpen();
         // Hides every variant so that only the one chosen by the next SetData is shown.
         ResetState();
-        // A VIP level change rebuilds the model with the stored type but param 0, so cailiao loses
-        // its activity id.
+        // A VIP level change rebuilds the model with the stored type and param.
         HKSingletonMonoBehaviour<HKEventController>.GetInstance().AddGlobleEventListener<int>(this, HKDispatcherEventDefine.Global_vip_level_change,delegate(int obj)
         {
-            SetData(currType);
+            SetData(currType, currParam);
         });
     }
 
@@ -492,6 +492,7 @@ public class HKUIDiamondBuyTimeTip : HKUIWindowBase
     public void SetData(HKBuySpConfirmUI.styleTypeDefine _type, int _param = 0)
     {
         currType = _type;
+        currParam = _param;
 
         HKUIDiamondBuyTimeModel model = new HKUIDiamondBuyTimeModel(_type, _param);
         // showType indexes tips directly, so the array order has to match the showType values 0 to
