@@ -98,6 +98,22 @@ public class GiftFormsRedrawTests
     }
 
     [Fact]
+    public void J081_ABoughtBigGiftIsMarkedWithNoThrowFromTheEmptySlots()
+    {
+        RunningGame.InCity();
+        SendBigGift(true, 3, 2);
+        Click(ActivityHubTests.Menu.btnDailyGift);
+        HKUIDailyGiftWindow window = UI.GetWindow<HKUIDailyGiftWindow>(HKUIDefine.WindowType.DailyGiftWindow);
+        HKUIEveryDayBigGift gift = (HKUIEveryDayBigGift)window.GetBaseByModuleType(HKModuleDefine.moduleType.EveryDayBigGift);
+        // The buy's reply names the pack bought on round 2, day 3; the slots past the packs hold none.
+        Assert.Equal("", ReturningPlayerTests.Exceptions(() => Link.Send(108301, 20347)));
+        Assert.True(gift.items[0].AlreadyReceivedObj.activeSelf);
+        Link.Send(108304, (short)0);
+        UI.CloseWindow(HKUIDefine.WindowType.DailyGiftWindow);
+        SendBigGift(false, 0, 0);
+    }
+
+    [Fact]
     public void J057_ALearnedFormSkillsUpgradeSendsItsIdAndShowsTheNewLevelWhileALockedOneSendsNothing()
     {
         RunningGame.InCity();

@@ -84,6 +84,8 @@ public class HKUIEveryDayBigGiftItem : MonoBehaviour
     public void SetBtnState()
     {
        
+        if (currData == null)
+            return;
         // The state key packs round, day and id as round*10000 + round_day*100 + id. For example,
         // round 3, day 5, id 12 gives 30512. This keeps keys distinct only while round_day and id
         // stay below 100.
