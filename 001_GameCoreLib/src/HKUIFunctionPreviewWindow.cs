@@ -86,7 +86,7 @@ public class HKUIFunctionPreviewWindow : HKUIWindowBase, HKGuideCommpant
                         // Only this branch uses avatarComp, which ChangeClothe assigns just
                         // before; ChangeClothe can leave it null when GetAvatarComponent returns
                         // null.
-                        avatarComp.ShuaKu();
+                        if (avatarComp != null) avatarComp.ShuaKu();
                         break;
                     case 3:
                         SetShenBingModel(model);
