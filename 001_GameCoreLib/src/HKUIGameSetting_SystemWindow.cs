@@ -126,9 +126,8 @@ public class HKUIGameSetting_SystemWindow : HKUIWindowBase
 
 	public void BanOtherPlayer()
 	{
-		// Because of the value check, unticking this toggle never writes false, so the setting can
-		// only be switched on here.
-		if (Enable && UIToggle.current.value)
+		// The toggle's current state is written, so the setting can be switched on or off here.
+		if (Enable)
 		{
 			HKCommondSetting.BanOtherPlayer = UIToggle.current.value;
 		}
@@ -136,7 +135,7 @@ public class HKUIGameSetting_SystemWindow : HKUIWindowBase
 
 	public void BanXuetiao()
 	{
-		if (Enable && UIToggle.current.value)
+		if (Enable)
 		{
 			HKCommondSetting.IsHideXueTiao = UIToggle.current.value;
 		}
@@ -144,7 +143,7 @@ public class HKUIGameSetting_SystemWindow : HKUIWindowBase
 
 	public void BanAttackNum()
 	{
-		if (Enable && UIToggle.current.value)
+		if (Enable)
 		{
 			HKCommondSetting.IsHideBloodNum = UIToggle.current.value;
 		}
