@@ -67,12 +67,13 @@ public class HKUIGuildBossDetailTip : MonoBehaviour
         if (btn == btnTeam)
         {
             // The entry count is checked before the stage. Only state 2 creates a team, and other
-            // states besides 3 and 4 do nothing. currItem must already be set by OnReady.
+            // states besides 3 and 4 do nothing. Nothing happens while no row is selected.
             if (!HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance().GuildBossCanEnter)
             {
                 HKSingletonMonoBehaviour<HKMsgTipsTools>.GetInstance().sendRoleMsg("No chance left");
                 return;
             }
+            if (currItem == null) return;
             table_guild_boss_config config = currItem.GetCurrData().data;
             int state = HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance().GetGuildBossProgress(config.chapter_id, config.level_id);
             if (state == 3)
