@@ -66,7 +66,7 @@ public class HKUIHuntKillRoomWindow : HKUIWindowBase
 		{
 			HKHuntKillRoomItem hkhuntKillRoomItem = this.roomItems[i];
 			// Only the first portrait with this hero id is marked.
-			if (hkhuntKillRoomItem.currRoomItemModel.heroId == _roleId)
+			if (hkhuntKillRoomItem.currRoomItemModel != null && hkhuntKillRoomItem.currRoomItemModel.heroId == _roleId)
 			{
 				hkhuntKillRoomItem.SetRoleDead(true);
 				break;
