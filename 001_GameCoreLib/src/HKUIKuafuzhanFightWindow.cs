@@ -47,6 +47,15 @@ public class HKUIKuafuzhanFightWindow : HKUIWindowBase
 			ChangeCenterState(!currCenterState);
 			return;
 		}
+
+		for (int i = 0; i < btnTabs.Length; i++)
+		{
+			if (button == btnTabs[i])
+			{
+				ChangeShowItem(i);
+				return;
+			}
+		}
 	}
 
 	public override void OnOpen()
@@ -55,7 +64,7 @@ public class HKUIKuafuzhanFightWindow : HKUIWindowBase
 
 		InitWinAll();
 		ChangeCenterState(true);
-		ChangeShowItem(0, false);
+		ChangeShowItem(0, true);
 	}
 
 	public override void OnClose()
