@@ -334,18 +334,28 @@ public class HKUIMallNornal : MonoBehaviour
         {
             //判断是否包含该物品
             List<object> items = m_wrap.GetDataList();
-            HKUIMallNornalListItem item = null;
+            HKUIMallNornalListItemModel item = null;
             for (int i = 0, len = items.Count; i < len; i++)
             {
-                item = items[i] as HKUIMallNornalListItem;
+                item = items[i] as HKUIMallNornalListItemModel;
                 // Stops at the first row holding this good id.
-                if (item.BuyBack(_id, _alreadyBuyNum))
+                if (item != null && (BuyBackModel(item.model1, _id, _alreadyBuyNum) || BuyBackModel(item.model2, _id, _alreadyBuyNum) || BuyBackModel(item.model3, _id, _alreadyBuyNum)))
                 {
                     m_wrap.RefReshItem(item);
                     break;
                 }
             }
         }
+    }
+
+    private static bool BuyBackModel(HKUIMallNornalModel _model, int _id, int _alreadyBuyNum)
+    {
+        if (_model == null || _model.id != _id)
+        {
+            return false;
+        }
+        _model.alreadyBuyNum = _alreadyBuyNum;
+        return true;
     }
 
     /// <summary>
