@@ -97,7 +97,8 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
             {
                 // The result is cached only when it is non-null, so a missing light is searched
                 // for again on every access.
-                sceneLigth = GameObject.FindWithTag(HKApplicationDefine.MianCityLightTag).GetComponent<Light>();
+                GameObject lightObj = GameObject.FindWithTag(HKApplicationDefine.MianCityLightTag);
+                sceneLigth = null == lightObj ? null : lightObj.GetComponent<Light>();
 
             }
             return sceneLigth;
@@ -345,9 +346,8 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
     /// </summary>
     public bool HasOpenModelWindow()
     {
-        // The query result is discarded; the method always returns false.
-        CatLib.App.Make<GameCoreLib.UI>().HasTypeWindow(WindowLayerType.ModalWindow);
-        return false;
+        // Reports whether a window on the modal layer is open.
+        return CatLib.App.Make<GameCoreLib.UI>().HasTypeWindow(WindowLayerType.ModalWindow);
     }
 
     /// <summary>
@@ -355,9 +355,8 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
     /// </summary>
     public bool HasMaxWindow()
     {
-        // The query result is discarded; the method always returns false.
-        CatLib.App.Make<GameCoreLib.UI>().HasTypeWindow(WindowLayerType.PrimaryWindow);
-        return false;
+        // Reports whether a window on the primary layer is open.
+        return CatLib.App.Make<GameCoreLib.UI>().HasTypeWindow(WindowLayerType.PrimaryWindow);
     }
 
     /// <summary>
@@ -663,8 +662,7 @@ public partial class HKUIManager : HKSingletonMonoBehaviour<HKUIManager>
         // open/close pair for an unlisted window never touches the light or the open-window count.
         if (!this.ChangeLigthUIs.Contains(_winType)) return;
         // SceneLigth looks the light up by tag on first use and caches it. If no object carries
-        // the tag, FindWithTag returns null and the GetComponent call throws before this check is
-        // reached.
+        // the tag, SceneLigth is null and this check returns.
         if (null == this.SceneLigth) return;
         if (_openWin)
         {
