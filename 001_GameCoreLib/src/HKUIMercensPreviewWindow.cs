@@ -109,8 +109,9 @@ public class HKUIMercensPreviewWindow : HKUIWindowBase
         //生成英雄模型
         HKMercenL mercenLBase =
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().AddMercenObjToUI(mercenModel.id, 1, "UI");
-        // This call precedes the null check below, so a null mercenLBase fails here first.
-        mercenLBase.SetProjector(false);
+        // This call precedes the null check below, so it guards against a null mercenLBase itself.
+        if (null != mercenLBase)
+            mercenLBase.SetProjector(false);
         if (null != mercenLBase && null != show3dModel)
         {
             show3dModel.SetNativeModel(mercenLBase.gameObject, NativeModelType.RoleModel, obj =>
