@@ -122,6 +122,7 @@ public partial class HKUIParticleComponent : HKUINativeComponent
             return;
         }
 
+        targetGo.SetActive(true);
         gameObject.SetActive(_isShow);
         Init();
 
@@ -137,7 +138,7 @@ public partial class HKUIParticleComponent : HKUINativeComponent
             }
             else
             {
-                HKEffectManager.GetInstance().ChangeShader(par);
+                HKEffectManager.GetInstance().ChangeShader(targetGo);
             }
         }
     }
