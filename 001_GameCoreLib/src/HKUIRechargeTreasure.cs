@@ -63,6 +63,11 @@ public class HKUIRechargeTreasure : HKUIDailyRechargeBase
         labelNum.text = string.Format("[{1}] currently has participated [{2}]{0}[-] ppl", allNum,
             HKFontColorDefine.H_99ADE5, HKFontColorDefine.H_C7E9EF);
 
+        if (list == null || list.Count == 0)
+        {
+            SetGrid(new List<table_recharge_duobao>());
+            return;
+        }
         SetItemDuoBao(list[0]);
         SetItemUse(list[0]);
         SetGrid(list);
