@@ -211,6 +211,7 @@ public class HKUIRiftRewardWindow : HKUIWindowBase
             if (itemList.Count > i + _startIndex)
             {
                 item = itemList[i + _startIndex];
+                item.transform.SetParent(_grid.transform, false);
             }
             else
             {
