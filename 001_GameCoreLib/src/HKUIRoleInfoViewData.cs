@@ -103,7 +103,7 @@ public class HKUIRoleInfoViewData : HKSingletonInst<HKUIRoleInfoViewData>
     public List<table_shop> GetShenBingShopList()
     {
         // Filled once and then cached; the hero's occupation at first call decides the list until
-        // the process ends, and an empty result is rebuilt on every call.
+        // ClearData runs, and an empty result is rebuilt on every call.
         if (ShopList_ShenBing.Count <= 0)
         {
             var allshop = DataBaseManager<HKtable_shopManager, table_shop>.GetInstance().GetShopList(1);
@@ -137,5 +137,6 @@ public class HKUIRoleInfoViewData : HKSingletonInst<HKUIRoleInfoViewData>
     public void ClearData()
     {
         ShenBingHasList.Clear();
+        ShopList_ShenBing.Clear();
     }
 }
