@@ -35,7 +35,10 @@ public class RowLayoutTests
         // A fragment the furnace smelts: 5% a slot at the middle's stage, its lock paid in diamonds (1).
         JoinRows.Row(c, "item_model", "id", Cinder, "name_i18n", "Cinder", "kind", 3);
         JoinRows.Row(c, "ronglu_model", "id", CinderSmelt, "ronglu_type", 1, "item_model_id", Cinder, "item_model_stage", 1,
-            "vip_lock_item_id", 1, "vip_lock_item_num", 1, "stage_odds", "0#5", "gold_odds", "");
+            "random_goods_id", CinderSmelt, "vip_lock_item_id", 1, "vip_lock_item_num", 1, "stage_odds", "0#5", "gold_odds", "");
+        // Its rewards, the first of which the lock can hold: an essence or two cinders.
+        JoinRows.Row(c, "random_goods_client", "id", CinderSmelt, "occ", 0, "good1", "1 7380*1", "good2", "1 7381*2", "good3", "",
+            "good4", "", "good5", "", "good6", "", "good7", "", "good8", "", "good9", "", "good10", "");
     }
 
     private static HKUIManager Manager
@@ -155,6 +158,39 @@ public class RowLayoutTests
         Manager.CloseWindow(HKUIDefine.WindowType.RongLuWindow);
         Manager.CloseWindow(HKUIDefine.WindowType.MenuWindowOtherTip);
         Link.Send(100715, (short)1, Cinder, 0, (byte)0);
+    }
+
+    [Fact]
+    public void TheFurnaceSmeltAsksForTheLockedRewardNotTheOneClickedAfter()
+    {
+        RunningGame.InCity();
+        Link.Send(100715, (short)1, Cinder, 5, (byte)0);
+        // The lock's price, one of item 1312, in the bag.
+        Link.Send(100715, (short)1, 1312, 1, (byte)0);
+        Manager.OpenWindow(HKUIDefine.WindowType.RongLuWindow);
+        HKUIRongLuWindow window = Manager.GetWindow<HKUIRongLuWindow>(HKUIDefine.WindowType.RongLuWindow, false);
+        Click(window.leftGrid.GetComponentsInChildren<HKRongLuLeftItem>().First(i => i.nowData != null));
+        foreach (HKRongLuPosItem slot in window.suipianPosList)
+        {
+            Click(slot);
+        }
+        Click(window.suipianPosList.First(s => s.isMidPos));
+        Link.Frames(10);
+
+        // The essence is locked, then the cinders clicked: the smelt still asks for the essence.
+        HKRongLuLeftItem[] rewards = window.rightGrid.GetComponentsInChildren<HKRongLuLeftItem>();
+        Click(rewards[0]);
+        Click(window.VipLockBtn);
+        Click(rewards[1]);
+        Click(window.TiaoGuoBtn);
+        Link.Clear();
+        Click(window.lianzhiBtn);
+        Link.Request smelt = Link.Expect(107501);
+        smelt.ReadByte();
+        Assert.Equal(new[] { Essence, 1 }, Enumerable.Range(0, 7).Select(i => smelt.ReadInt()).ToArray()[5..]);
+
+        Manager.CloseWindow(HKUIDefine.WindowType.RongLuWindow);
+        Link.Send(100715, (short)2, Cinder, 0, (byte)0, 1312, 0, (byte)0);
     }
 
     [Fact]

@@ -178,17 +178,17 @@ public class HKUIRongLuWindow : HKUIWindowBase
                                 vp_Timer.In(3f, delegate ()
                                 {
                                     HKSingletonMonoBehaviour<HKUIManager>.GetInstance().PlayUIEffect(lianzhiPar, false);
-                                    // A wanted reward is sent only when one is selected and the
+                                    // A wanted reward is sent only when one is locked and the
                                     // lock is active; otherwise item id and count are sent as 0.
-                                    if (HKSingletonInst<HKRongLuManager>.GetInstance().SelectedRightReward != null && VipIsLock)
+                                    if (LockReward != null && VipIsLock)
                                     {
                                         HKRequestManager.getInstance().RongLuSuiPianLianzhi
                                 (
                                     (byte)HKSingletonInst<HKRongLuManager>.GetInstance().nowType,
                                     HKSingletonInst<HKRongLuManager>.GetInstance().MidPosInfo.id,
                                     ids,
-                                    (int)HKSingletonInst<HKRongLuManager>.GetInstance().SelectedRightReward.itemId,
-                                    HKSingletonInst<HKRongLuManager>.GetInstance().SelectedRightReward.num,
+                                    (int)LockReward.itemId,
+                                    LockReward.num,
                                     nowSuccessRate
                                 );
                                     }
@@ -234,15 +234,15 @@ public class HKUIRongLuWindow : HKUIWindowBase
                                     }
                                 }
                             }
-                            if (HKSingletonInst<HKRongLuManager>.GetInstance().SelectedRightReward != null && VipIsLock)
+                            if (LockReward != null && VipIsLock)
                             {
                                 HKRequestManager.getInstance().RongLuSuiPianLianzhi
                             (
                                 (byte)HKSingletonInst<HKRongLuManager>.GetInstance().nowType,
                                 HKSingletonInst<HKRongLuManager>.GetInstance().MidPosInfo.id,
                                 ids,
-                                (int)HKSingletonInst<HKRongLuManager>.GetInstance().SelectedRightReward.itemId,
-                                HKSingletonInst<HKRongLuManager>.GetInstance().SelectedRightReward.num,
+                                (int)LockReward.itemId,
+                                LockReward.num,
                                 nowSuccessRate
                             );
                             }
