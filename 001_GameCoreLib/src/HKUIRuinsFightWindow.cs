@@ -54,9 +54,10 @@ public class HKUIRuinsFightWindow : HKUIWindowBase
     {
         base.OnClose();
         // The countdown and the broadcast fade-out timer are both stopped so neither keeps
-        // touching labels after close.
+        // touching labels after close; the broadcast is hidden, as its fade-out no longer runs.
         CancelInvoke("UpdatePassTime");
         CloseVpTimeOpenTimeObj();
+        openTimeObj.gameObject.SetActive(false);
     }
 
     private void OnBtnClick()
@@ -243,6 +244,7 @@ public class HKUIRuinsFightWindow : HKUIWindowBase
         // deactivate the object when it finishes.
         openTimeObj.onFinished.Clear();
         // After 4 seconds the notice fades back out.
+        vpTimeOpenTimeObj = new vp_Timer.Handle();
         vp_Timer.In(4f, delegate { CloseOpenTimeObj(); }, vpTimeOpenTimeObj);
     }
 
