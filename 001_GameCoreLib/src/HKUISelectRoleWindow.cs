@@ -365,7 +365,7 @@ public class HKUISelectRoleWindow : HKUIWindowBase {
 	/// </summary>
 	private HKSpriteDefine.HKPlayerState GetSelectedHeroDataOcc(){
 		foreach (HKHeroData tdata in roledatas) {
-			if(tdata.isLastLogin == 1){
+			if(tdata != null && tdata.isLastLogin == 1){
 				HKSpriteManager.selectedHeroOcc = (HKSpriteDefine.HKPlayerState)tdata.occupation;
 				return HKSpriteManager.selectedHeroOcc;
 			}
