@@ -201,6 +201,23 @@ public class WelfareTests
         Manager.CloseWindow(HKUIDefine.WindowType.SevenDayTargetWindow);
     }
 
+    [Fact]
+    public void TheSevenDayTargetLimitShopWithOneOfferCentresItWithNeitherArrow()
+    {
+        InCity();
+        HKSingletonMonoBehaviour<HKSevenDayTargetDataManager>.GetInstance().LoadShopSevenDayDataDeal(
+            new table_shop_sevenday { id = 8851, round = 7, day_create = 1, item_id = 9001, item_count = 1, price_original = 10, price_discount = 5 });
+        // Round 7, day 1: its limit shop holds one offer, which is centred with no arrow to show.
+        Link.Send(106804, 7, (byte)1, 600, (short)0);
+        HKUISevenDayTargetWindow window = Manager.OpenWindow<HKUISevenDayTargetWindow>(HKUIDefine.WindowType.SevenDayTargetWindow);
+        Link.Frames(1);
+        UICamera.Notify(window.topTabList[3].gameObject, "OnClick", null);
+        Link.Frames(10);
+        Assert.False(window.limitShopView.preBtn.gameObject.activeSelf);
+        Assert.False(window.limitShopView.nextBtn.gameObject.activeSelf);
+        Manager.CloseWindow(HKUIDefine.WindowType.SevenDayTargetWindow);
+    }
+
     private static GameCoreLib.HKUIGrowFundRewardBackItem FundRow(GameCoreLib.HKUIGrowFundWindow window, int index)
     {
         return window.firstView.growFundGrid.transform.Find(index.ToString()).GetComponent<GameCoreLib.HKUIGrowFundRewardBackItem>();

@@ -88,8 +88,14 @@ public class HKUISevenDayTargetLimitShopView : HKUISevenDayTargetViewBase
 			vp_Timer.In(0.2f, () =>
 			{
 				scrollBar.value = 0;
-				// Starts on the second item, named "2", which hides the previous button.
-				centerShopItem = shopItemInList[1];
+				if (shopItemInList.Count == 0)
+				{
+					preBtn.gameObject.SetActive(false);
+					nextBtn.gameObject.SetActive(false);
+					return;
+				}
+				// Starts on the second item, named "2", when there is one, which hides the previous button.
+				centerShopItem = shopItemInList[Mathf.Min(1, shopItemInList.Count - 1)];
 				RefershPreBackBtnShow();
 			});
 		}
