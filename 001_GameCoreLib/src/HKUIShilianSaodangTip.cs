@@ -63,7 +63,7 @@ public class HKUIShilianSaodangTip : HKUIWindowBase
             i++;
             HKUIItem commonItem=null;
             // Item views are reused by position and new ones are made only when the list grows.
-            // Views beyond the current count are not hidden here.
+            // Views beyond the current count are hidden after the loop.
             if (i> items.Count)
             {
                 GameObject go = GameObject.Instantiate(this.itemPrefab) as GameObject;
@@ -81,6 +81,10 @@ public class HKUIShilianSaodangTip : HKUIWindowBase
             // Names run "1", "2" and so on, which fixes the grid order when sorting by name.
             commonItem.name = string.Empty + i;
             commonItem.SetData(int.Parse(item.Key), CommonTools.HKUIItemType.ShowItemInfomation, HKUIDefine.WindowType.ShiLianZhiDiWindow).SetItemCountAlone(int.Parse(item.Value),false);
+        }
+        for (int j = i; j < items.Count; j++)
+        {
+            items[j].gameObject.SetActive(false);
         }
         this.gridItems.Reposition();
     }
