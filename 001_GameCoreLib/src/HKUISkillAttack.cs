@@ -57,14 +57,15 @@ public class HKUISkillAttack : MonoBehaviour
             if (_stage == HKSpellDefine.SpellStageType.Spell_Starting)
             {
                 ShowOrHideCDRing(false);
-                // Lets press fire the second stage while the ring shows cooldown; nothing here
-                // resets it.
+                // Lets press fire the second stage while the ring shows cooldown; cleared when
+                // the swap ends.
                 isChangeIconIng = true;
                 //技能变身
                 HKIconManager.SetImage(icon, HKAtlasDefine.SKILL_ICON_New, skillGroup[1].Data.skill_icon, false);
             }
             else if (_stage == HKSpellDefine.SpellStageType.Spell_End)
             {
+                isChangeIconIng = false;
 
                 HKIconManager.SetImage(icon, HKAtlasDefine.SKILL_ICON_New, skillGroup[0].Data.skill_icon, false);
                 ShowOrHideCDRing(true);
@@ -75,6 +76,7 @@ public class HKUISkillAttack : MonoBehaviour
             if (_stage == HKSpellDefine.SpellStageType.Spell_Starting)
             {
                 //技能变身
+                isChangeIconIng = false;
 
                 HKIconManager.SetImage(icon, HKAtlasDefine.SKILL_ICON_New, skillGroup[0].Data.skill_icon, false);
                 ShowOrHideCDRing(true);
