@@ -69,9 +69,12 @@ public class HKUITeamRecharge : HKUIDailyGiftBase
             item.SetRed();
         }
 
-        // SetList reads currItem, so this assumes SetTab has already selected a tab; with no tiers
+        // SetList reads currItem, so it only runs once SetTab has selected a tab; with no tiers
         // currItem stays null.
-        this.SetList();
+        if(null != this.currItem)
+        {
+            this.SetList();
+        }
     }
    
     public override void SetData()
