@@ -79,7 +79,7 @@ public class HKUITeamSceneRiftRankRewardTip : HKUIWindowBase
         this.modelList.Clear();
         table_liexi_boss_rank_reward rankReward;
         HKUITeamSceneRiftRankRewardTipItemModel model1;
-        for (i = 0; i < rankRewards.Count; i++)
+        for (i = 0; null != rankRewards && i < rankRewards.Count; i++)
         {
             rankReward = rankRewards[i];
             model1 = new HKUITeamSceneRiftRankRewardTipItemModel();
@@ -91,9 +91,9 @@ public class HKUITeamSceneRiftRankRewardTip : HKUIWindowBase
             // that rank. Otherwise it shows the placeholder.
             if (rankReward.rank < 1)
             {
-                if (model1.isMyTeam && this.dic.ContainsKey(rankReward.rank))
+                if (model1.isMyTeam && this.dic.ContainsKey(_rank))
                 {
-                    model1.teamName = this.dic[rankReward.rank];
+                    model1.teamName = this.dic[_rank];
                 }
                 else
                 {
