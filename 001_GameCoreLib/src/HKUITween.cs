@@ -44,9 +44,12 @@ public class HKUITween : MonoBehaviour
         }
     }
     /// <summary>
-    /// Unity does not call this name automatically, so OnStart tweens run only when it is called
-    /// explicitly.
+    /// Called from Start, so OnStart tweens run when the component starts.
     /// </summary>
+    void Start()
+    {
+        Statr();
+    }
     public virtual void Statr()
     {
         if (!Disable && execute == TweenExecute.OnStart)
@@ -85,14 +88,10 @@ public class HKUITween : MonoBehaviour
                 }
                 if (onFinished != null && onFinished.Count > 0)
                 {
-                    // The whole onFinished list runs once per entry, so n delegates each fire n
-                    // times; current points at this tween while they run.
-                    for (int i = 0; i < onFinished.Count; i++)
-                    {
-                        current = this;
-                        EventDelegate.Execute(onFinished);
-                        current = null;
-                    }
+                    // The onFinished list runs once; current points at this tween while it runs.
+                    current = this;
+                    EventDelegate.Execute(onFinished);
+                    current = null;
                 }
             }
         );
