@@ -15,8 +15,7 @@ public class HKUITweenAlpha : HKUITween
         // Set alpha to the start value before animating so a repeated run begins from "from", not
         // from wherever the last run stopped.
         UI.alpha = from;
-        tween = transform.DOScale(to, duration);
-        DOTween.To(() => from
+        tween = DOTween.To(() => from
             , _x => UI.alpha = _x
             , to, duration).SetDelay(delay).SetEase(method);        
         base.ExecuteTween();
