@@ -73,10 +73,10 @@ public class HKUIWingPicGridPart : HKUIWingPartBase
             if (_datas[i].Data.server_open_day <= HKSingletonInst<HKHolyManager>.GetInstance().nowKaifuDay)
             {
                 HKUIWingPicItem _picItem;
-                // The cache is indexed by the data index i, not by the count of shown items.
-                if (this.cacheWingPicItemsList.Count > i)
+                // The cache is indexed by the count of shown items, not by the data index i.
+                if (this.cacheWingPicItemsList.Count > this.wingPicItemInList.Count)
                 {
-                    _picItem = this.cacheWingPicItemsList[i];
+                    _picItem = this.cacheWingPicItemsList[this.wingPicItemInList.Count];
                 }
                 else
                 {
@@ -99,7 +99,7 @@ public class HKUIWingPicGridPart : HKUIWingPartBase
                 this.wingPicItemInList.Add(_picItem);
             }
         }
-        for (int i = _datas.Count; i < cacheWingPicItemsList.Count; i++)
+        for (int i = this.wingPicItemInList.Count; i < cacheWingPicItemsList.Count; i++)
         {
             cacheWingPicItemsList[i].gameObject.SetActive(false);
         }
