@@ -131,6 +131,7 @@ public class HKUIXianshiLibaoWindow : HKUIWindowBase
         // clicked.
         lastSeconds = currTypeItem.Data.TrueLastSeconds;
         last_tick = Time.time;
+        isGoUpdate = true;
         SetUpdateLabel();
     }
 
