@@ -281,6 +281,20 @@ public class CommerceTests
     }
 
     [Fact]
+    public void J082_TheSpecialsWindowReopenedAsksAgainForTheFirstCategorysGoods()
+    {
+        InCity();
+        Link.Send(104401, (byte)1, 51, 3600L);
+        Ui.OpenWindow<HKUIXianshitehuiWindow>(HKUIDefine.WindowType.XianshitehuiWindow);
+        Assert.Equal(51, Link.Expect(104402).ReadInt());
+        Ui.CloseWindow(HKUIDefine.WindowType.XianshitehuiWindow);
+        Link.Clear();
+        Ui.OpenWindow<HKUIXianshitehuiWindow>(HKUIDefine.WindowType.XianshitehuiWindow);
+        Assert.Equal(51, Link.Expect(104402).ReadInt());
+        Ui.CloseWindow(HKUIDefine.WindowType.XianshitehuiWindow);
+    }
+
+    [Fact]
     public void J082_TheDiscountPackShowsItsThreeItemsAndABoughtPackIsClaimed()
     {
         InCity();

@@ -168,6 +168,11 @@ public class HKUIXianshitehuiWindow : HKUIWindowBase
 		leftSlider.value=0;
 		// _showItem cannot be null here, because the empty-list case returned early. The first
 		// category is selected on open.
+		if (null!=currTypeItem)
+		{
+			currTypeItem.ChangeSelected(false);
+			currTypeItem=null;
+		}
 		OnLeftItemClick(_showItem.gameObject);
 	}
 
