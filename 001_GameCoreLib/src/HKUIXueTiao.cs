@@ -105,6 +105,7 @@ public class HKUIXueTiao : UnityEngine.MonoBehaviour
 		// While SpriteUIBan is set the bar stays hidden and neither value nor back bar is updated.
 		if (HKSingletonMonoBehaviour<HKUIManager>.GetInstance().SpriteUIBan)
 		{
+			i = 0;
 			slider.backgroundWidget.enabled = false;
 			slider.foregroundWidget.enabled = false;
 			if (sliderForegback != null)
