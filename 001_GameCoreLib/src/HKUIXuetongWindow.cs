@@ -79,8 +79,16 @@ public class HKUIXuetongWindow : HKUIWindowBase, HKGuideCommpant
         base.OnOpen();
         base.CheckModuleOpen();
         // Every open starts on the Renlei tab; if it is already currTabItem from a previous open,
-        // the early return skips the refresh.
-        this.OnTabButtonClick(this.menuItemRenlei);
+        // the views are refreshed directly since the tab click would return early.
+        if (this.currTabItem == this.menuItemRenlei)
+        {
+            SetWhiciViewShow();
+            this.RefershViewData();
+        }
+        else
+        {
+            this.OnTabButtonClick(this.menuItemRenlei);
+        }
     }
 
     /// <summary>
