@@ -182,11 +182,17 @@ public class HKUIZhuLiShopView : HKUIDailyGiftBase
         if (_reposition)
         {
             // The delay lets the grid reposition first. The second entry becomes the centered
-            // card, so this path needs at least two cards.
+            // card, or the only one when there is just one; with no cards both buttons are hidden.
             vp_Timer.In(0.2f, () =>
             {
                 scrollBar.value = 0;
-                centerShopItem = shopItemInList[1];
+                if (shopItemInList.Count == 0)
+                {
+                    preBtn.gameObject.SetActive(false);
+                    nextBtn.gameObject.SetActive(false);
+                    return;
+                }
+                centerShopItem = shopItemInList[Mathf.Min(1, shopItemInList.Count - 1)];
                 RefershPreBackBtnShow();
             });
         }
