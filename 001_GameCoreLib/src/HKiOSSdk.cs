@@ -605,10 +605,10 @@ public class HKiOSSdk : MonoBehaviour
 
 		// Only 0 or 1 change IsShowFiveStar. Other values keep the previous setting, which is
 		// static and so survives across calls.
-		if (_fbBtnLight == 0) {
+		if (_fiveStarShowInt == 0) {
 			IsShowFiveStar = false;
 
-		} else if (_fbBtnLight == 1) {
+		} else if (_fiveStarShowInt == 1) {
 			IsShowFiveStar = true;
 		}
 		// The game is notified only after the button and five-star state are updated, so it reads
