@@ -104,6 +104,7 @@ public class HeFuLeiChongWindow : HKUIWindowBase
 			if (i < itemList.Count)
 			{
 				item = itemList[i];
+				item.gameObject.SetActive(true);
 			}
 			else if (i == 0)
 			{
