@@ -359,6 +359,7 @@ public class MercenGoFightItem : MonoBehaviour
         {
             m_3dMercenLModel.SetProjector(true);
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().RecoverMercenl(m_3dMercenLModel);
+            m_3dMercenLModel = null;
         }
         if (xuanzhuan3D.model_3d != null)
         {
