@@ -77,8 +77,8 @@ public class MercenSimpleItem : MonoBehaviour
                 var width = 0f;
                 // Level label is placed 20 units right of the name's right edge. With a Left pivot
                 // and a 120-wide name that is x + 140; with Center it is x + 80; other pivots use
-                // the name's own x. This reads nameLabel even when it is null.
-                switch (nameLabel.pivot)
+                // the name's own x. The label is only moved when nameLabel is assigned.
+                if (nameLabel != null) switch (nameLabel.pivot)
                 {
                     case UIWidget.Pivot.Left:
                         width = nameLabel.width;
@@ -90,7 +90,7 @@ public class MercenSimpleItem : MonoBehaviour
                         width = 0;
                         break;
                 }
-                lvLabel.transform.localPosition = new Vector3(nameLabel.transform.localPosition.x + width + 20, lvLabel.transform.localPosition.y, lvLabel.transform.localPosition.z);
+                if (nameLabel != null) lvLabel.transform.localPosition = new Vector3(nameLabel.transform.localPosition.x + width + 20, lvLabel.transform.localPosition.y, lvLabel.transform.localPosition.z);
                 lvLabel.text = string.Format("{0}{1}", showLvTitle ? "Lv. " : string.Empty, data.level.ToString());
             }
             // The frame sprite uses the grade as a byte, so grades above 255 wrap.
