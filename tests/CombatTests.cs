@@ -195,6 +195,29 @@ public class CombatTests
     }
 
     [Fact]
+    public void AFreezeTheServerLiftsAtOnceLeavesTheHerosAnimationRunning()
+    {
+        InRift();
+        try
+        {
+            int hero = Hero.Data.id;
+            // The freeze (9103 level 1) and its removal come together, within the freeze's 0.3 s delay.
+            byte[] freeze = { 1, (byte)(hero >> 24), (byte)(hero >> 16), (byte)(hero >> 8), (byte)hero, 0, 0, 0x23, 0x8F, 1 };
+            RunningGame.Server.Send(101401, freeze.Concat(new byte[] { 0, 0 }).ToArray());
+            RunningGame.Server.Send(101402, freeze);
+            Link.Frames(30);
+
+            Assert.Empty(Hero.spriteServerBackBuff.buffList);
+            Assert.Equal(1f, Hero.HKAnimator.speed);
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKBuffServerDataManager>.GetInstance().ClearHeroBuffServers();
+            BackToCity();
+        }
+    }
+
+    [Fact]
     public void ADamageZoneHurtsTheHeroStandingInItOncePerOpeningAndAgainAfterItsSpan()
     {
         InRift();

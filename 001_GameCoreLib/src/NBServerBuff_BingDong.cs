@@ -6,6 +6,8 @@ using UnityEngine;
 public class NBServerBuff_BingDong : ServerBackBaseBuff
 {
 
+	private vp_Timer.Handle m_FreezeTimer = new vp_Timer.Handle();
+
 	public NBServerBuff_BingDong(table_buff _buffData) : base(_buffData)
 	{
 
@@ -44,7 +46,7 @@ public class NBServerBuff_BingDong : ServerBackBaseBuff
 		vp_Timer.In(0.3f, delegate
 		{
 			_spriteL.HKAnimator.speed = 0;
-		});
+		}, m_FreezeTimer);
 		_spriteL.ForceUpdateRunSpeed(0);
 		base.Execute(_spriteL);
 	}
@@ -52,8 +54,8 @@ public class NBServerBuff_BingDong : ServerBackBaseBuff
 	public override void Delete(HKSpriteL _spriteL)
 	{
 		base.Delete(_spriteL);
-		// Restores the speed frozen by the timer, but a timer that fires after removal would
-		// freeze it again.
+		m_FreezeTimer.Cancel();
+		// Restores the speed frozen by the timer; a timer still pending is cancelled first.
 		_spriteL.HKAnimator.speed = 1;
 		HKDebug.Log("服务器通知冰冻BUFF解除");
 	}
