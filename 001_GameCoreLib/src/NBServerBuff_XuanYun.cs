@@ -46,7 +46,7 @@ public class NBServerBuff_XuanYun : ServerBackBaseBuff
 
 	public override void Delete(HKSpriteL _spriteL)
 	{
-		if (null != _spriteL)
+		if (null != _spriteL && null != _spriteL.HKAnimator)
 		{
 			// Setting the flag lets the animator leave the stun state.
 			_spriteL.HKAnimator.SetBool("P_STUN_END", true);
