@@ -109,7 +109,10 @@ public class NBuff_MeiHuo : HKBuffL
             isFixedBodyTIme = true;
             // Speed 0 freezes the animation; the timer below sets it back to 1.0, not to any
             // earlier speed.
-            _spriteL.HKAnimator.speed = 0;
+            if (null != _spriteL.HKAnimator)
+            {
+                _spriteL.HKAnimator.speed = 0;
+            }
 
             // The timer is not tied to Delete, so it may fire after the buff is gone; the null
             // checks guard against a sprite that has since been removed.
