@@ -60,10 +60,10 @@ public class NBuff_XuanYun : HKBuffL
     public override void Delete(HKSpriteL _spriteL)
     {
         base.Delete(_spriteL);
-        if (null != _spriteL)
+        if (null != _spriteL && null != _spriteL.HKAnimator)
         {
-            // Setting the flag lets the animator leave the stun state; this assumes HKAnimator is
-            // not null.
+            // Setting the flag lets the animator leave the stun state; it is skipped when HKAnimator
+            // is null.
             _spriteL.HKAnimator.SetBool("P_STUN_END", true);
         }
     }
