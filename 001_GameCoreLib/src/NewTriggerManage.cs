@@ -32,12 +32,12 @@ public partial class NewTriggerManage
             // A condition that answers later never counts on this pass.
             bool has = false;
 
-            if (!eve.Trigger.isLoop && eve.hasTimes >= eve.Trigger.ExcuteTimes) break;
+            if (!eve.Trigger.isLoop && eve.hasTimes >= eve.Trigger.ExcuteTimes) continue;
 
             // Seconds since this trigger last ran. With ExcuteSpin 2 and a last run 1.5 s ago, the
             // trigger is still cooling down this pass.
             TimeSpan spin = DateTime.Now - eve.LastTime;
-            if (spin.TotalSeconds < eve.Trigger.ExcuteSpin) break;
+            if (spin.TotalSeconds < eve.Trigger.ExcuteSpin) continue;
             eve._Con.Executed(Target, (_ishas) =>
             {
                 has = _ishas;
