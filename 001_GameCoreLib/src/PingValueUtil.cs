@@ -106,9 +106,8 @@ public class PingValueUtil
         if (!this.init)
             return false;
         //获取当前时间的时间戳
-        System.DateTime time = System.DateTime.Now;
-        // Local DateTime.Now ticks are compared with lastSendTime, while getPingValue uses UtcNow
-        // ticks.
+        System.DateTime time = System.DateTime.UtcNow;
+        // UtcNow ticks are compared with lastSendTime, as in getPingValue.
         if ((time.Ticks - lastSendTime) > InterValTime && reviceTime != 0)
         {
             return true;
