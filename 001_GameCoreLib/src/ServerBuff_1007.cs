@@ -2,6 +2,8 @@ using ElnoDex;
 
 public class ServerBuff_1007 : ServerBackBaseBuff
 {
+	private vp_Timer.Handle m_FreezeTimer = new vp_Timer.Handle();
+
 	public ServerBuff_1007(table_buff _buffData) : base(_buffData)
 	{
 	}
@@ -20,7 +22,7 @@ public class ServerBuff_1007 : ServerBackBaseBuff
 		vp_Timer.In(0.3f, delegate()
 		{
 			_spriteL.HKAnimator.speed = 0f;
-		}, null);
+		}, m_FreezeTimer);
 		// Move speed drops to zero at once, while the animator stops only after the delay.
 		_spriteL.ForceUpdateRunSpeed(0f);
 		base.Execute(_spriteL);
@@ -57,8 +59,9 @@ public class ServerBuff_1007 : ServerBackBaseBuff
 	public override void Delete(HKSpriteL _spriteL)
 	{
 		base.Delete(_spriteL);
+		m_FreezeTimer.Cancel();
 		// Resets the animator speed to 1 rather than to any earlier value. If Delete runs within
-		// 0.3 s of Execute, the pending timer still sets the speed to 0.
+		// 0.3 s of Execute, the pending timer is cancelled.
 		_spriteL.HKAnimator.speed = 1f;
 		HKDebug.Log("服务器通知冰冻BUFF解除", "g", "HKDEBUG");
 	}
