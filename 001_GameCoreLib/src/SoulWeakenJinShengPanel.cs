@@ -293,7 +293,10 @@ public class SoulWeakenJinShengPanel : MonoBehaviour
         {
             // The difference is found by parsing the text that was built above, so each value line
             // must stay a plain integer.
-            int temp_int = int.Parse(str_2[i]) - int.Parse(str[i]);
+            int next_int = 0, cur_int = 0;
+            if (i < str_2.Length) int.TryParse(str_2[i], out next_int);
+            if (i < str.Length) int.TryParse(str[i], out cur_int);
+            int temp_int = next_int - cur_int;
             string temp_str = string.Format("+"+ temp_int.ToString());
             tempInfo += temp_str + "\n";
         }
