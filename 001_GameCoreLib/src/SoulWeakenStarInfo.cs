@@ -79,6 +79,10 @@ public class SoulWeakenStarInfo : MonoBehaviour
         }
         return;
         }
+        if (_count <= 0)
+        {
+            return;
+        }
         GameObject starFxNoPlayer = GameObject.Instantiate(ps_Star);
         Transform _star = g_Grid.GetChild(_count - 1);
         if (_star != null)
