@@ -17,11 +17,10 @@ namespace VelbeLio {
         private static Type unityDebug = null;
 
         //日志输出对象
-        private static System.Collections.Generic.IList<StreamWriter> appenders;
+        private static System.Collections.Generic.IList<StreamWriter> appenders = new List<StreamWriter>();
 
         /// <summary>
-        /// Takes the first type named Debug in the UnityEngine assembly and returns at once, so
-        /// appenders is only created when no such type is found.
+        /// Takes the first type named Debug in the UnityEngine assembly and returns at once.
         /// </summary>
         static HKLogger() {
 
@@ -43,7 +42,7 @@ namespace VelbeLio {
 
 
         /// <summary>
-        /// Writes into appenders, which exists only when the constructor did not find Unity's Debug
+        /// Writes into appenders, which exists whether or not the constructor found Unity's Debug
         /// type.
         /// </summary>
         public static void AddAppender(Stream stream) {
