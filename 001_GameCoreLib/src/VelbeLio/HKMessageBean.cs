@@ -203,8 +203,9 @@ namespace VelbeLio
             else //此协议不含有参数
             {
                 var ns = new MemoryStream();
-                // Only the writer is swapped: _stream still holds the old bytes, and later add
-                // calls go to the new MemoryStream, which getbuff never returns.
+                // The stream and writer are both swapped, so later add calls go to the new
+                // MemoryStream, which getbuff returns.
+                this._stream = ns;
                 this._buffer = new BinaryWriter(ns, Encoding.UTF8);
             }
 
@@ -230,19 +231,19 @@ namespace VelbeLio
                     break;
                 case TypeCode.UInt16:
                 case TypeCode.Int16:
-                    // Signed and unsigned values are converted through the unsigned type; a
-                    // negative Int16, Int32 or Int64 throws OverflowException here instead of
-                    // being written.
-                    this.add((short) Convert.ToUInt16(_o));
+                    // Signed values are written as they are; unsigned values are converted
+                    // through the unsigned type.
+                    this.add(_o is short ? (short) _o : (short) Convert.ToUInt16(_o));
                     break;
                 case TypeCode.UInt32:
                 case TypeCode.Int32:
-                    this.add((int) Convert.ToUInt32(_o));
+                    this.add(_o is int ? (int) _o : (int) Convert.ToUInt32(_o));
                     break;
                 case TypeCode.UInt64:
                 case TypeCode.Int64:
-                    this.add((long) Convert.ToUInt64(_o));
+                    this.add(_o is long ? (long) _o : (long) Convert.ToUInt64(_o));
                     break;
+                case TypeCode.Single:
                 case TypeCode.Double:
                     // Doubles are narrowed to a 4-byte float on the wire, so precision past float
                     // range is lost.
@@ -252,7 +253,7 @@ namespace VelbeLio
                     this.add(_o.ToString());
                     break;
                 default:
-                    // Any other type, such as Single, Boolean or Decimal, writes nothing and only
+                    // Any other type, such as Boolean or Decimal, writes nothing and only
                     // logs, so the payload silently lacks that field.
                     HKDebug.Error("严重：协议中未定义的数据类型被转换", "HKDEBUG");
                     break;
