@@ -145,6 +145,25 @@ public class NetTests : IDisposable
     }
 
     [Fact]
+    public void APacketAfterAHeaderWithAWrongBeginTagStillReachesItsHandler()
+    {
+        NetworkStream s = Connect();
+        HKRandom.Init(7);
+
+        // A lone header with a wrong begin tag, then a whole packet.
+        short wrongTag = (short)(HKMsgCodeDefine.BEGINTAG_MSG + 1);
+        byte[] wrong = { (byte)(wrongTag >> 8), (byte)wrongTag, 0, 4 };
+        s.Write(wrong, 0, wrong.Length);
+        byte[] packet = ServerPacket(HKMsgCodeDefine.BEGINTAG_MSG, 100013, StringField("1300123abcdef"));
+        s.Write(packet, 0, packet.Length);
+        Frames(50);
+
+        short fromMessage = HKRandom.NextShort();
+        HKRandom.Init(123);
+        Assert.Equal(HKRandom.NextShort(), fromMessage);
+    }
+
+    [Fact]
     public void UnknownCommandIdIsDroppedAndTheSessionStaysUp()
     {
         NetworkStream s = Connect();

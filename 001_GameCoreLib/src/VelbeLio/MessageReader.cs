@@ -103,6 +103,8 @@ namespace VelbeLio
                 if (flag != HKMsgCodeDefine.BEGINTAG_MSG)
                 {
                     HKDebug.Log("session ==error is message! = " + flag, "g", "HKDEBUG");
+                    if (remaining == 0)
+                        Reset(RecvPhase.MessageSize, HKNetManager.SOCKET_HEADER_SIZE);
                     return null;
                 }
                 if (remaining == 0)
