@@ -191,7 +191,14 @@ namespace VelbeLio
 			byte[] data = buf.GetBuffer();
 			// 计划发送的字节数
 			while (currentByteOffset > 0) {
-				bytesTx = SocketSend(session.Socket, data, offset, currentByteOffset);
+				try {
+					bytesTx = SocketSend(session.Socket, data, offset, currentByteOffset);
+				} catch (SocketException ex) {
+					if (ex.NativeErrorCode != 10035) { throw; }
+					// 10035: 发送缓冲区满，等待可写后继续发送剩余部分
+					session.Socket.Poll(-1, SelectMode.SelectWrite);
+					continue;
+				}
 				if (bytesTx <= 0) {
 					return false;
 				}
