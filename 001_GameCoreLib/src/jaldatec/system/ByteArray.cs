@@ -244,7 +244,7 @@ namespace jaldatec.system
             byte g = (byte)(v.g * 255f);
             byte b = (byte)(v.b * 255f);
             byte a = (byte)(v.a * 255f);
-            Write((float)(uint)((uint)r << 24 | (uint)g << 16 | (uint)b << 8 | (uint)a));
+            WriteInt32((uint)r << 24 | (uint)g << 16 | (uint)b << 8 | (uint)a);
         }
 
         public void WriteARGB(Color v)
@@ -253,7 +253,7 @@ namespace jaldatec.system
             byte g = (byte)(v.g * 255f);
             byte b = (byte)(v.b * 255f);
             byte a = (byte)(v.a * 255f);
-            Write((float)(uint)((uint)a << 24 | (uint)r << 16 | (uint)g << 8 | (uint)b));
+            WriteInt32((uint)a << 24 | (uint)r << 16 | (uint)g << 8 | (uint)b);
         }
 
         public void WriteTexture(Texture2D p_texture)
@@ -322,22 +322,22 @@ namespace jaldatec.system
 
         public short ReadInt16(uint p_offset = 0)
         {
-            return BitConverter.ToInt16(m_data, (int)(position + p_offset));
+            return (short)((m_data[position + p_offset] << 8) | m_data[position + p_offset + 1]);
         }
 
         public ushort ReadUInt16(uint p_offset = 0)
         {
-            return BitConverter.ToUInt16(m_data, (int)(position + p_offset));
+            return (ushort)((m_data[position + p_offset] << 8) | m_data[position + p_offset + 1]);
         }
 
         public int ReadInt32(uint p_offset = 0)
         {
-            return BitConverter.ToInt32(m_data, (int)(position + p_offset));
+            return (m_data[position + p_offset] << 24) | (m_data[position + p_offset + 1] << 16) | (m_data[position + p_offset + 2] << 8) | m_data[position + p_offset + 3];
         }
 
         public uint ReadUInt32(uint p_offset = 0)
         {
-            return BitConverter.ToUInt32(m_data, (int)(position + p_offset));
+            return ((uint)m_data[position + p_offset] << 24) | ((uint)m_data[position + p_offset + 1] << 16) | ((uint)m_data[position + p_offset + 2] << 8) | (uint)m_data[position + p_offset + 3];
         }
 
         public int ReadInt24(uint p_offset = 0)
@@ -399,9 +399,9 @@ namespace jaldatec.system
         public Color ReadRGB(uint p_offset = 0)
         {
             uint l_value = ReadUInt24(p_offset);
-            float r = (float)(l_value >> 16) / 255f;
-            float g = (float)(l_value >> 8) / 255f;
-            float b = (float)(l_value) / 255f;
+            float r = (float)((l_value >> 16) & 0xff) / 255f;
+            float g = (float)((l_value >> 8) & 0xff) / 255f;
+            float b = (float)(l_value & 0xff) / 255f;
             // The 24-bit form has no alpha channel, so alpha is fixed at 1.
             return new Color(r, g, b, 1);
         }
@@ -410,9 +410,9 @@ namespace jaldatec.system
         {
             uint l_value = ReadUInt32(p_offset);
             float a = (float)(l_value >> 24) / 255f;
-            float r = (float)(l_value >> 16) / 255f;
-            float g = (float)(l_value >> 8) / 255f;
-            float b = (float)(l_value) / 255f;
+            float r = (float)((l_value >> 16) & 0xff) / 255f;
+            float g = (float)((l_value >> 8) & 0xff) / 255f;
+            float b = (float)(l_value & 0xff) / 255f;
             return new Color(r, g, b, a);
         }
 
@@ -420,9 +420,9 @@ namespace jaldatec.system
         {
             uint l_value = ReadUInt32(p_offset);
             float r = (float)(l_value >> 24) / 255f;
-            float g = (float)(l_value >> 16) / 255f;
-            float b = (float)(l_value >> 8) / 255f;
-            float a = (float)(l_value) / 255f;
+            float g = (float)((l_value >> 16) & 0xff) / 255f;
+            float b = (float)((l_value >> 8) & 0xff) / 255f;
+            float a = (float)(l_value & 0xff) / 255f;
             return new Color(r, g, b, a);
         }
 
