@@ -11,9 +11,9 @@ namespace jaldatec.system {
   /// </summary>
   [System.Serializable]
   public class InvokeData {
-    internal GameObject Target;
-    internal string Script;
-    internal string Method;
+    [UnityEngine.SerializeField] internal GameObject Target;
+    [UnityEngine.SerializeField] internal string Script;
+    [UnityEngine.SerializeField] internal string Method;
     [UnityEngine.SerializeField] private List < string > m_argumentOrder;
     [UnityEngine.SerializeField] private List < InvokeData.BoolArg > m_bool;
     [UnityEngine.SerializeField] private List < InvokeData.ColorArg > m_color;
@@ -372,7 +372,17 @@ namespace jaldatec.system {
         this.EnumTypeName = p_type.FullName;
         this.EnumType = p_type;
       }
-      public override Type Type { get { return EnumType; } }
+      public override Type Type {
+        get {
+          if (EnumType == null && !string.IsNullOrEmpty (EnumTypeName)) {
+            foreach (var ass in System.AppDomain.CurrentDomain.GetAssemblies ()) {
+              EnumType = ass.GetType (EnumTypeName);
+              if (EnumType != null) { break; }
+            }
+          }
+          return EnumType;
+        }
+      }
       public override object RawValue { get { return this.Value; } }
     }
   }
