@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// One task_xuanshang row. Rewards and local_add_goods are filled by the manager at load, not read
@@ -58,7 +59,7 @@ public class table_task_xuanshang : HKDataModelInterface
 
     /// <summary>
     /// model_position holds "x#y#z#occ" entries joined by '&amp;'. The first entry for the hero's
-    /// occupation or -1 wins. Returns the zero vector if none match. Parsing uses the current
+    /// occupation or -1 wins. Returns the zero vector if none match. Parsing uses the invariant
     /// culture.
     /// </summary>
     public Vector3 GetModelPosition()
@@ -75,9 +76,9 @@ public class table_task_xuanshang : HKDataModelInterface
                 int _occ = int.Parse(ps[3]);
                 if (_occ == -1 || _occ == _curOcc)
                 {
-                    float _p1 = float.Parse(ps[0]);
-                    float _p2 = float.Parse(ps[1]);
-                    float _p3 = float.Parse(ps[2]);
+                    float _p1 = float.Parse(ps[0], CultureInfo.InvariantCulture);
+                    float _p2 = float.Parse(ps[1], CultureInfo.InvariantCulture);
+                    float _p3 = float.Parse(ps[2], CultureInfo.InvariantCulture);
                     result = new Vector3(_p1, _p2, _p3);
                     break;
                 }
@@ -95,9 +96,9 @@ public class table_task_xuanshang : HKDataModelInterface
         string[] angles = model_angle.Split('#');
         if (angles.Length == 3)
         {
-            float _a1 = float.Parse(angles[0]);
-            float _a2 = float.Parse(angles[1]);
-            float _a3 = float.Parse(angles[2]);
+            float _a1 = float.Parse(angles[0], CultureInfo.InvariantCulture);
+            float _a2 = float.Parse(angles[1], CultureInfo.InvariantCulture);
+            float _a3 = float.Parse(angles[2], CultureInfo.InvariantCulture);
             result = new Vector3(_a1, _a2, _a3);
         }
         return result;
