@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -30,7 +31,7 @@ public class table_title_name_data : HKDataModelInterface
 
     /// <summary>
     /// Parses "x#y#z", e.g. "0#1.5#0" gives (0, 1.5, 0); any other part count returns Vector3.zero.
-    /// float.Parse uses the current culture.
+    /// float.Parse uses the invariant culture.
     /// </summary>
     public Vector3 GetEffectPosition()
     {
@@ -45,7 +46,7 @@ public class table_title_name_data : HKDataModelInterface
             return Vector3.zero;
         }
 
-        var positionV3 = new Vector3(float.Parse(stringArray[0]),float.Parse(stringArray[1]),float.Parse(stringArray[2]));
+        var positionV3 = new Vector3(float.Parse(stringArray[0], CultureInfo.InvariantCulture),float.Parse(stringArray[1], CultureInfo.InvariantCulture),float.Parse(stringArray[2], CultureInfo.InvariantCulture));
 
         return positionV3;
     }
