@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -52,15 +53,15 @@ public class table_instance_model : HKDataModelInterface
         Vector3 vec = Vector3.zero;
 
         // Expects "x#y#z", e.g. "1.5#0#-2" gives (1.5, 0, -2). Any other part count gives
-        // Vector3.zero. float.Parse uses the current culture and throws on non-numeric parts.
+        // Vector3.zero. float.Parse uses the invariant culture and throws on non-numeric parts.
         // model_position must be non-null.
         string[] posintions = model_position.Split('#');
 
         if (posintions.Length == 3)
         {
-            float x = float.Parse(posintions[0]);
-            float y = float.Parse(posintions[1]);
-            float z = float.Parse(posintions[2]);
+            float x = float.Parse(posintions[0], CultureInfo.InvariantCulture);
+            float y = float.Parse(posintions[1], CultureInfo.InvariantCulture);
+            float z = float.Parse(posintions[2], CultureInfo.InvariantCulture);
             vec = new Vector3(x, y, z);
         }
 
@@ -80,9 +81,9 @@ public class table_instance_model : HKDataModelInterface
         string[] angle = model_angle.Split('#');
         if (angle.Length == 3)
         {
-            float x = float.Parse(angle[0]);
-            float y = float.Parse(angle[1]);
-            float z = float.Parse(angle[2]);
+            float x = float.Parse(angle[0], CultureInfo.InvariantCulture);
+            float y = float.Parse(angle[1], CultureInfo.InvariantCulture);
+            float z = float.Parse(angle[2], CultureInfo.InvariantCulture);
             vec = new Vector3(x, y, z);
         }
         return vec;
