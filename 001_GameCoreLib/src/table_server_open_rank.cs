@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -102,7 +103,7 @@ public class table_server_open_rank : HKDataModelInterface
         var hero_id =HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.occupation;
         var value = model_scale;
         // A null string throws here. Entries with the wrong number of parts are skipped, but a
-        // malformed number throws from Parse. float.Parse follows the current culture's decimal
+        // malformed number throws from Parse. float.Parse uses the invariant culture's decimal
         // separator.
         var param = value.Split('&');
         foreach (var item in param)
@@ -113,7 +114,7 @@ public class table_server_open_rank : HKDataModelInterface
                 var id = int.Parse(infos[1]);
                 if (hero_id == id || id == -1)
                 {
-                    return float.Parse(infos[0]);
+                    return float.Parse(infos[0], CultureInfo.InvariantCulture);
                 }
             }
         }
@@ -139,7 +140,7 @@ public class table_server_open_rank : HKDataModelInterface
                 if (hero_id == id || id == -1)
                 {
                     return new Vector3(
-                        float.Parse(infos[0]), float.Parse(infos[1]), float.Parse(infos[2]));
+                        float.Parse(infos[0], CultureInfo.InvariantCulture), float.Parse(infos[1], CultureInfo.InvariantCulture), float.Parse(infos[2], CultureInfo.InvariantCulture));
                 }
             }
         }
@@ -164,7 +165,7 @@ public class table_server_open_rank : HKDataModelInterface
                 if (hero_id == id || id == -1)
                 {
                     return new Vector3(
-                        float.Parse(infos[0]), float.Parse(infos[1]), float.Parse(infos[2]));
+                        float.Parse(infos[0], CultureInfo.InvariantCulture), float.Parse(infos[1], CultureInfo.InvariantCulture), float.Parse(infos[2], CultureInfo.InvariantCulture));
                 }
             }
         }
