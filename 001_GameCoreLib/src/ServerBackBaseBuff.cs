@@ -79,10 +79,16 @@ public class ServerBackBaseBuff
 								GameObject gameObject = HKSingletonMonoBehaviour<HKEffectManager>.GetInstance().HKExecuteEffect(hkeffectDataBase, _spriteL.gameObject);
 								if (null != gameObject)
 								{
-									// Dictionary.Add throws if a second Birth effect object is
-									// created, so at most one Birth effect per buff may return an
-									// object.
-									this.effectsGameobjects.Add(HKBuffDefine.HKBuffStage.Birth, gameObject);
+									// A buff keeps at most one Birth effect object; any further
+									// one is destroyed at once.
+									if (this.effectsGameobjects.ContainsKey(HKBuffDefine.HKBuffStage.Birth))
+									{
+										UnityEngine.Object.Destroy(gameObject);
+									}
+									else
+									{
+										this.effectsGameobjects.Add(HKBuffDefine.HKBuffStage.Birth, gameObject);
+									}
 								}
 							}
 						}
