@@ -366,7 +366,12 @@ public partial class HKRequestManager : IHKRequestManager
 
                 HKDebug.Log("table_skill id = " + item.Key);
                 msg.add(item.Key);//skillId 写入
-                msg.add((byte)item.Value.Count);
+                int targetCount = 0;
+                foreach (var target in item.Value)
+                {
+                    if (isTargetWritten(target.Value)) { targetCount++; }
+                }
+                msg.add((byte)targetCount);
                 HKDebug.Log("write table_skill id & target count = " + item.Key + "," + item.Value.Count);
                 foreach (var target in item.Value)
                 {
@@ -413,8 +418,8 @@ public partial class HKRequestManager : IHKRequestManager
                     int targetId = -1;
                     int.TryParse(param.target.LocalId, out targetId);
 
-                    // Skipped targets were already counted in the target-count byte written for
-                    // this skill, so fewer target records can follow than the count says.
+                    // Skipped targets are left out of the target-count byte written for this
+                    // skill, so it matches the target records that follow.
                     if (targetId == -1)
                     {
                         continue;
