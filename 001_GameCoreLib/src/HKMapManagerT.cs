@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using LitJson;
 using UnityEngine;
 
@@ -33,7 +34,7 @@ public class HKMapManagerT : HKSingletonMonoBehaviour<HKMapManagerT>
             var strPoins = (string)item["borth_points"];
             // The text is "x:y:z", e.g. "1.5:0:-3" gives (1.5, 0, -3).
             var split = strPoins.Split(':');
-            mapinfo.borthPoints = new Vector3(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]));
+            mapinfo.borthPoints = new Vector3(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture));
             // A repeated map_id throws here, and so does calling Init a second time, because
             // mapList is never cleared.
             mapList.Add(mapinfo.id, mapinfo);
