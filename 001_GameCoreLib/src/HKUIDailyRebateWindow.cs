@@ -84,7 +84,7 @@ public class HKUIDailyRebateWindow: HKUIWindowBase {
             show3dModel.SetNativeModel(roleModel, NativeModelType.RoleModel,
                                             (GameObject o) => {
                                                 GameObject.Destroy(o);
-                                            }).SetLocalScale(float.Parse(CommonTools.ParseStrForOcc(nextExtRewardData.ui_scale)))
+                                            }).SetLocalScale(float.Parse(CommonTools.ParseStrForOcc(nextExtRewardData.ui_scale), System.Globalization.CultureInfo.InvariantCulture))
                                             .SetLocalPos(pos)
                                             .SetLocalEulerAngles(CommonTools.parseParamVector3(CommonTools.ParseStrForOcc(nextExtRewardData.ui_angle), '#'))
                                             .SetDrag(false);
