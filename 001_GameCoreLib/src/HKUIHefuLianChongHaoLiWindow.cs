@@ -70,7 +70,7 @@ public class HKUIHefuLianChongHaoLiWindow : HKUIWindowBase {
         if (null != go)
         {
             show3dModel.SetNativeModel(go, NativeModelType.RoleModel, o => Destroy(o))
-                    .SetLocalScale(float.Parse(CommonTools.ParseStrForOcc(_data.ui_scale)))
+                    .SetLocalScale(float.Parse(CommonTools.ParseStrForOcc(_data.ui_scale), System.Globalization.CultureInfo.InvariantCulture))
                     .SetLocalPos(posV3)
                     .SetLocalEulerAngles(CommonTools.parseParamVector3(CommonTools.ParseStrForOcc(_data.ui_angle), '#'))
                     .SetDrag(false);
