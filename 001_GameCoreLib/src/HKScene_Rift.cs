@@ -93,20 +93,22 @@ public class HKScene_Rift : HKSceneStateBaseModel
 
     public override void ExitScene()
     {
-        // Hero is null-checked only here; the calls below use it unchecked.
         if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero)
         {
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.ResumeHuman();
         }
         HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StopSendAttackMessage();
-        // Undoes the disable action added in SetHeroPostion; without it the hero keeps it in later
-        // scenes.
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
-        // A hero that died here is reborn on exit so the next scene does not start with a dead
-        // hero.
-        if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
+        if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero)
         {
-            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Birth();
+            // Undoes the disable action added in SetHeroPostion; without it the hero keeps it in later
+            // scenes.
+            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
+            // A hero that died here is reborn on exit so the next scene does not start with a dead
+            // hero.
+            if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
+            {
+                HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Birth();
+            }
         }
         base.ExitScene();
     }
