@@ -95,19 +95,20 @@ public class HKScene_RiftNoble : HKSceneStateBaseModel
 
     public override void ExitScene()
     {
-        // ResumeHuman is guarded by a null check, but the calls that follow use the hero without
-        // one.
         if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero)
         {
             HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.ResumeHuman();
         }
         HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StopSendAttackMessage();
-        HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
-        if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
+        if (null != HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero)
         {
-            // A hero that died here is respawned on exit so it does not carry a dead state into
-            // the next scene.
-            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Birth();
+            HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.RemoveDisableAction(HKSpriteStateDisableActionDefine.SpellStart_DisableHIT_ACTION);
+            if (HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.IsDead())
+            {
+                // A hero that died here is respawned on exit so it does not carry a dead state into
+                // the next scene.
+                HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Birth();
+            }
         }
         base.ExitScene();
     }
