@@ -24,6 +24,7 @@ public class HKUIAchievesListPart : HKUIAchievePartBase
 		{
 			return;
 		}
+		achievesInList.Clear();
 		List<HKAchieveDataItem> achievesDataByType = HKSingletonMonoBehaviour<HKAchieveDataManager>.GetInstance().GetAchievesDataByType(parentWin.achieveTypeList.currTypeItem.Data.TypeId);
 		for (int i = 0; i < achievesDataByType.Count; i++)
 		{
@@ -44,7 +45,7 @@ public class HKUIAchievesListPart : HKUIAchievePartBase
 			hKUIAchieveItem.gameObject.SetActive(true);
 			hKUIAchieveItem.name = i.ToString();
 			hKUIAchieveItem.SetData(achievesDataByType[i]);
-			// achievesInList is only appended to, so it grows with every refresh.
+			// achievesInList is cleared above, so it holds only the rows of this refresh.
 			achievesInList.Add(hKUIAchieveItem);
 		}
 		// Rows left over from a longer category are hidden rather than destroyed.
