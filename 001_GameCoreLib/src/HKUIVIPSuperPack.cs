@@ -333,7 +333,7 @@ public class HKUIVIPSuperPack : HKUIVIPBase
             case 2:
                 // Type 2 previews the outfit and then calls ShuaKu on the avatar component.
                 ChangeClothe(data);
-                avatarComp.ShuaKu();
+                if (avatarComp != null) avatarComp.ShuaKu();
                 break;
             case 3:
                 SetShenBingModel(data);
