@@ -161,7 +161,8 @@ public class HKUIMercen3dModelUI : MonoBehaviour
         }
 
         HKMercenL _mercenL = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().AddMercenObjToUI(_model.id, 1);
-        _mercenL.SetProjector(false);
+        if (null != _mercenL)
+            _mercenL.SetProjector(false);
         if (null != _mercenL
             && null != show3dModel)
         {
