@@ -45,9 +45,12 @@ public class HKUISuperTequanWindow : HKUIWindowBase
 
         RefershViewData();
 
-        // The base tab logic may keep currTabItem from an earlier opening, in which case the early
-        // return in OnTabButtonClick skips reopening the child view.
-        OnTabButtonClick(menuItemSuperTequan);
+        // The base tab logic may keep currTabItem from an earlier opening; the tab click would then
+        // return early, so the child view is reopened directly.
+        if (currTabItem == menuItemSuperTequan)
+            ShowSuperTequanView();
+        else
+            OnTabButtonClick(menuItemSuperTequan);
     }
 
 
