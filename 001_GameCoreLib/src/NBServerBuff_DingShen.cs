@@ -6,6 +6,8 @@ using UnityEngine;
 public class NBServerBuff_DingShen : ServerBackBaseBuff
 {
 
+	private vp_Timer.Handle m_FreezeTimer = new vp_Timer.Handle();
+
 	public NBServerBuff_DingShen(table_buff _buffData) : base(_buffData)
 	{
 
@@ -45,7 +47,7 @@ public class NBServerBuff_DingShen : ServerBackBaseBuff
 		vp_Timer.In(0.3f, delegate
 		{
 			_spriteL.HKAnimator.speed = 0;
-		});
+		}, m_FreezeTimer);
 		_spriteL.ForceUpdateRunSpeed(0);
 		base.Execute(_spriteL);
 	}
@@ -53,7 +55,8 @@ public class NBServerBuff_DingShen : ServerBackBaseBuff
 	public override void Delete(HKSpriteL _spriteL)
 	{
 		base.Delete(_spriteL);
-		// Restores normal speed; a pending timer that fires after this still sets speed back to 0.
+		m_FreezeTimer.Cancel();
+		// Restores normal speed; a timer still pending is cancelled first.
 		_spriteL.HKAnimator.speed = 1;
 		HKDebug.Log("服务器通知冰冻BUFF解除");
 	}
