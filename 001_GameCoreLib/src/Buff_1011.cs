@@ -47,10 +47,10 @@ public class Buff_1011 : HKBuffL
     {
         base.Delete(_spriteL);
 
-        if (null != _spriteL)
+        if (null != _spriteL && null != _spriteL.HKAnimator)
         {
-            // Set after base.Delete so the stun state exits once the buff is gone; assumes
-            // HKAnimator is not null.
+            // Set after base.Delete so the stun state exits once the buff is gone; skipped when
+            // HKAnimator is null.
             _spriteL.HKAnimator.SetBool("P_STUN_END", true);
         }
     }
