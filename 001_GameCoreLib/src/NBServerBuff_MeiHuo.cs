@@ -58,7 +58,10 @@ public class NBServerBuff_MeiHuo : ServerBackBaseBuff
 		if (fixedBodyTime > 0.0f) //拥有定身时间
 		{
 			isFixedBodyTIme = true;
-			_spriteL.HKAnimator.speed = 0;  //暂停人物动画	
+			if (null != _spriteL.HKAnimator)
+			{
+				_spriteL.HKAnimator.speed = 0;  //暂停人物动画	
+			}
 			// The timer is not cancelled by Delete, so it can still fire after the buff has been
 			// removed.
 			vp_Timer.In(fixedBodyTime, delegate ()
