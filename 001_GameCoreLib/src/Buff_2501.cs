@@ -81,7 +81,10 @@ public class Buff_2501 : HKBuffL
         if (fixedBodyTime > 0)
         {
             isFixedBodyTIme = true;
-            _spriteL.HKAnimator.speed = 0;
+            if (null != _spriteL.HKAnimator)
+            {
+                _spriteL.HKAnimator.speed = 0;
+            }
             vp_Timer.In(fixedBodyTime, () =>
             {
                 isFixedBodyTIme = false;
