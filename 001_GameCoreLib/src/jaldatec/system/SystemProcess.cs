@@ -15,6 +15,7 @@ namespace jaldatec.system
         private List<Activity> m_list;
         private List<Activity> m_garbage;
         private Thread m_thread;
+        private readonly object m_lock = new object();
 
         internal SystemProcess() : this(false)
         {
@@ -144,17 +145,20 @@ namespace jaldatec.system
         {
             // Adding an activity that is queued for removal cancels the removal; a second Add of a
             // listed activity does nothing.
-            if (m_garbage.Contains(p_activity))
+            lock (m_lock)
             {
-                m_garbage.Remove(p_activity);
-            }
+                if (m_garbage.Contains(p_activity))
+                {
+                    m_garbage.Remove(p_activity);
+                }
 
-            if (m_list.Contains(p_activity))
-            {
-                return;
-            }
+                if (m_list.Contains(p_activity))
+                {
+                    return;
+                }
 
-            m_list.Add(p_activity);
+                m_list.Add(p_activity);
+            }
         }
 
         /// <summary>
@@ -163,29 +167,35 @@ namespace jaldatec.system
         /// </summary>
         internal void Remove(Activity p_activity)
         {
-            if (!m_list.Contains(p_activity))
+            lock (m_lock)
             {
-                return;
-            }
+                if (!m_list.Contains(p_activity))
+                {
+                    return;
+                }
 
-            if (m_garbage.Contains(p_activity))
-            {
-                return;
-            }
+                if (m_garbage.Contains(p_activity))
+                {
+                    return;
+                }
 
-            m_garbage.Add(p_activity);
+                m_garbage.Add(p_activity);
+            }
         }
 
         internal void Clear()
         {
-            if (m_list != null)
+            lock (m_lock)
             {
-                m_list.Clear();
-            }
+                if (m_list != null)
+                {
+                    m_list.Clear();
+                }
 
-            if (m_garbage != null)
-            {
-                m_garbage.Clear();
+                if (m_garbage != null)
+                {
+                    m_garbage.Clear();
+                }
             }
 
             if (m_thread != null)
@@ -212,29 +222,38 @@ namespace jaldatec.system
             // Removals are queued in m_garbage and applied after the loop, so m_list is not
             // resized while it is indexed. Activities already inactive are skipped but stay
             // listed; only those that go inactive during their own Update are queued.
-            for (int i = 0; i < m_list.Count; i++)
+            Activity[] list;
+            lock (m_lock)
             {
-                if (!m_list[i].IsActive)
+                list = m_list.ToArray();
+            }
+
+            for (int i = 0; i < list.Length; i++)
+            {
+                if (!list[i].IsActive)
                 {
                     continue;
                 }
 
-                m_list[i].Update();
+                list[i].Update();
 
-                if (!m_list[i].IsActive)
+                if (!list[i].IsActive)
                 {
-                    this.Remove(m_list[i]);
+                    this.Remove(list[i]);
                 }
             }
 
-            if (m_garbage.Count >= 0)
+            lock (m_lock)
             {
-                for (int i = 0; i < m_garbage.Count; i++)
+                if (m_garbage.Count >= 0)
                 {
-                    m_list.Remove(m_garbage[i]);
-                }
+                    for (int i = 0; i < m_garbage.Count; i++)
+                    {
+                        m_list.Remove(m_garbage[i]);
+                    }
 
-                m_garbage.Clear();
+                    m_garbage.Clear();
+                }
             }
         }
 
