@@ -80,13 +80,16 @@ public class table_instance_config : HKDataModelInterface
     public string add_goods_first;
 
     /// <summary>
-    /// Gets and sets the same backing list as Local_add_goods.
+    /// Gets and sets the backing list for the first-clear rewards.
     /// </summary>
     public List<KeyValuePair<int, int>> Local_add_goods_first
     {
-        get { return local_add_goods; }
-        set { local_add_goods = value; }
+        get { return local_add_goods_first; }
+        set { local_add_goods_first = value; }
     }
+
+    [NonSerialized]
+    private List<KeyValuePair<int, int>> local_add_goods_first = new List<KeyValuePair<int, int>>();
 
     [NonSerialized]
     private List<KeyValuePair<int, int>> local_add_goods = new List<KeyValuePair<int, int>>();
@@ -182,7 +185,7 @@ public class table_instance_config : HKDataModelInterface
             }
         }
 
-        return Local_add_goods;
+        return Local_add_goods_first;
     }
 
     public int GetRandomRewardBoxId()
@@ -225,20 +228,23 @@ public class table_instance_config : HKDataModelInterface
         }
 
         int result = -1;
+        if (local_box_ids.Count == 0)
+        {
+            return result;
+        }
         int max = local_box_ids[local_box_ids.Count - 1].Value;
-        // Range with int arguments excludes its upper bound, so adding 1 makes the roll run from 0
-        // up to the total inclusive.
-        int randomNum = UnityEngine.Random.Range(0, max+1);
-        // Keeps the last box whose running total is not above the roll.
+        // Range with int arguments excludes its upper bound, so the roll runs from 0 up to the
+        // total exclusive.
+        int randomNum = UnityEngine.Random.Range(0, max);
+        // Picks the first box whose running total is above the roll.
         for (int i = 0; i < local_box_ids.Count; i++)
         {
             int percent = local_box_ids[i].Value;
             if (percent > randomNum)
             {
+                result = local_box_ids[i].Key;
                 break;
             }
-
-            result = local_box_ids[i].Key;
         }
 
         return result;
