@@ -16,6 +16,10 @@ namespace ElnoDex
 
         private IUpdate updateEntity;
 
+        //当前tick遍历到的下标与本帧遍历的数量
+        private int updateIndex = -1;
+        private int updateMax = 0;
+
         public EntityFactory()
         {
 
@@ -104,7 +108,16 @@ namespace ElnoDex
 
             if (_entity is IUpdate && updateEntities.Contains((IUpdate)_entity))
             {
-                updateEntities.Remove((IUpdate)_entity);
+                int index = updateEntities.IndexOf((IUpdate)_entity);
+                updateEntities.RemoveAt(index);
+                if (index < updateMax)
+                {
+                    updateMax--;
+                }
+                if (index <= updateIndex)
+                {
+                    updateIndex--;
+                }
             }
 
             // Recycled only after leaving both collections, so a pooled instance is never ticked
@@ -118,15 +131,18 @@ namespace ElnoDex
             {
                 // The count is read once per tick, so entities added during this loop are first
                 // updated on the next frame.
-                for (int i = 0, max = updateEntities.Count; i < max; i++)
+                updateMax = updateEntities.Count;
+                for (updateIndex = 0; updateIndex < updateMax; updateIndex++)
                 {
-                    updateEntity = updateEntities[i];
+                    updateEntity = updateEntities[updateIndex];
                     if (updateEntity == null)
                     {
                         continue;
                     }
                     updateEntity.Update();
                 }
+                updateIndex = -1;
+                updateMax = 0;
             }
         }
     }
