@@ -17,9 +17,9 @@ public static class FormatHelper
 
     public static float ToFolot(this string _value)
     {
-        int num = 0;
-        // Text containing a decimal point, or beyond int range, fails to parse and yields 0.
-        int.TryParse(_value, out num);
+        float num = 0;
+        // Text that fails to parse yields 0.
+        float.TryParse(_value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num);
         return num;
     }
 }
