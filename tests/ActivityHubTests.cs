@@ -123,7 +123,7 @@ public class ActivityHubTests
     }
 
     [Fact]
-    public void J067_AfterAPrivateChatTheWorldChannelStillShowsItsLines()
+    public void AfterAPrivateChatTheWorldChannelStillShowsItsLines()
     {
         RunningGame.InCity();
         Link.Clear();

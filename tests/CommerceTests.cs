@@ -48,7 +48,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J078_ALimitedShopGoodIsBoughtOnTheServerAndTheShopShowsWhatIsLeft()
+    public void ALimitedShopGoodIsBoughtOnTheServerAndTheShopShowsWhatIsLeft()
     {
         InCity();
         ShopItemModel good = new ShopItemModel { id = 31, item_id = 9001, limit_type = 2, limit_LastNum = 5 };
@@ -82,7 +82,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J080_ThePrivilegeWindowAsksForThePrivilegesAndTheServerSaysWhichAreHeld()
+    public void ThePrivilegeWindowAsksForThePrivilegesAndTheServerSaysWhichAreHeld()
     {
         InCity();
         Ui.OpenWindow(HKUIDefine.WindowType.SuperTequanWindow);
@@ -130,7 +130,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J079_AnOfferIsPaidThroughTheChannelAndOnlyTheServersReplyCreditsIt()
+    public void AnOfferIsPaidThroughTheChannelAndOnlyTheServersReplyCreditsIt()
     {
         InCity();
         HKUIRechargeManager recharge = HKSingletonMonoBehaviour<HKUIRechargeManager>.GetInstance();
@@ -172,7 +172,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J081_TheDailyRechargeRepliesSetWhatCanBeClaimed()
+    public void TheDailyRechargeRepliesSetWhatCanBeClaimed()
     {
         InCity();
         HKDailyRechargeDataManager daily = HKSingletonMonoBehaviour<HKDailyRechargeDataManager>.GetInstance();
@@ -195,7 +195,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J083_AMergeServerRechargeTierIsClaimedAndShownClaimed()
+    public void AMergeServerRechargeTierIsClaimedAndShownClaimed()
     {
         InCity();
         // The merge-server activities: cumulative recharge (type 3) open, round 2.
@@ -222,7 +222,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J084_TheOpenServiceListCreatesTheRechargeTiersAndAReachedOneIsClaimed()
+    public void TheOpenServiceListCreatesTheRechargeTiersAndAReachedOneIsClaimed()
     {
         InCity();
         // The open-service activities: cumulative recharge (type 1) open, round 3; the lucky draw (4) closed.
@@ -256,7 +256,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J082_TheSpecialsListOpensItsCategoriesAndTheSelectedOneShowsItsGoodsAndWhatWasBought()
+    public void TheSpecialsListOpensItsCategoriesAndTheSelectedOneShowsItsGoodsAndWhatWasBought()
     {
         InCity();
         // Category 51 open for an hour, 52 already over: only 51 is listed.
@@ -281,7 +281,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J082_TheSpecialsWindowReopenedAsksAgainForTheFirstCategorysGoods()
+    public void TheSpecialsWindowReopenedAsksAgainForTheFirstCategorysGoods()
     {
         InCity();
         Link.Send(104401, (byte)1, 51, 3600L);
@@ -295,7 +295,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J082_TheDiscountPackShowsItsThreeItemsAndABoughtPackIsClaimed()
+    public void TheDiscountPackShowsItsThreeItemsAndABoughtPackIsClaimed()
     {
         InCity();
         // Bought (state 1), sold as offer 601, three items.
@@ -322,7 +322,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J077_AHotGoodIsBoughtWithDiamondsUpToWhatTheHeroHas()
+    public void AHotGoodIsBoughtWithDiamondsUpToWhatTheHeroHas()
     {
         InCity();
         // The hero's diamonds, as the server's hero data gives them.
@@ -382,7 +382,7 @@ public class CommerceTests
     }
 
     [Fact]
-    public void J085_StaminaIsBoughtWithDiamondsAndTheTipCountsThePurchase()
+    public void StaminaIsBoughtWithDiamondsAndTheTipCountsThePurchase()
     {
         InCity();
         HKUIDiamondBuyTimeTip tip = Ui.OpenWindow<HKUIDiamondBuyTimeTip>(HKUIDefine.WindowType.DiamondBuyTimeTip);

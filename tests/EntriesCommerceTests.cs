@@ -122,7 +122,7 @@ public class EntriesCommerceTests
     }
 
     [Fact]
-    public void J069_TheMailButtonOpensTheMailsAndAPickedMailShowsItsDetail()
+    public void TheMailButtonOpensTheMailsAndAPickedMailShowsItsDetail()
     {
         InCity();
         Link.Send(100701, new object[] { (short)1 }.Concat(Mail(511, false, "Reward")).Concat(new object[] { (byte)1 }).ToArray());
@@ -143,7 +143,7 @@ public class EntriesCommerceTests
     }
 
     [Fact]
-    public void J086_TheSignInTabShowsTheMonthsDaysSignedAndSignsTodayIn()
+    public void TheSignInTabShowsTheMonthsDaysSignedAndSignsTodayIn()
     {
         InCity();
         MenuClick(Menu.btnWeal);
@@ -179,7 +179,7 @@ public class EntriesCommerceTests
     }
 
     [Fact]
-    public void J078_TheExplorationHubsShopListsTheServersGoodsAndABuyAsksTheServer()
+    public void TheExplorationHubsShopListsTheServersGoodsAndABuyAsksTheServer()
     {
         InCity();
         MenuClick(Menu.btnTanXian);

@@ -54,7 +54,7 @@ public class GiftFormsRedrawTests
     }
 
     [Fact]
-    public void J030_AClaimedAchievementsPointsShowInTheRoleInfosBar()
+    public void AClaimedAchievementsPointsShowInTheRoleInfosBar()
     {
         RunningGame.InCity();
         // First steps (10 points) claimable.
@@ -75,7 +75,7 @@ public class GiftFormsRedrawTests
     }
 
     [Fact]
-    public void J081_TheBigGiftShowsThePackOfTheServersRoundAndDayAndItsBoughtMark()
+    public void TheBigGiftShowsThePackOfTheServersRoundAndDayAndItsBoughtMark()
     {
         RunningGame.InCity();
         SendBigGift(true, 3, 2);
@@ -98,7 +98,7 @@ public class GiftFormsRedrawTests
     }
 
     [Fact]
-    public void J081_ABoughtBigGiftIsMarkedWithNoThrowFromTheEmptySlots()
+    public void ABoughtBigGiftIsMarkedWithNoThrowFromTheEmptySlots()
     {
         RunningGame.InCity();
         SendBigGift(true, 3, 2);
@@ -114,7 +114,7 @@ public class GiftFormsRedrawTests
     }
 
     [Fact]
-    public void J057_ALearnedFormSkillsUpgradeSendsItsIdAndShowsTheNewLevelWhileALockedOneSendsNothing()
+    public void ALearnedFormSkillsUpgradeSendsItsIdAndShowsTheNewLevelWhileALockedOneSendsNothing()
     {
         RunningGame.InCity();
         // The hero enters the city again: a new hero object, its forms as they start.

@@ -61,7 +61,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J052_TheMountWindowShowsTheMountAndExpTheServerSentAndTheChipsAndSkinsFollowIt()
+    public void TheMountWindowShowsTheMountAndExpTheServerSentAndTheChipsAndSkinsFollowIt()
     {
         RunningGame.InCity();
         HKRareMountsDataManager mounts = HKSingletonMonoBehaviour<HKRareMountsDataManager>.GetInstance();
@@ -88,7 +88,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J052_ATimeLimitedSkinOfOneStarIsActivatedForItsOwnCost()
+    public void ATimeLimitedSkinOfOneStarIsActivatedForItsOwnCost()
     {
         RunningGame.InCity();
         Link.Send(100715, (short)1, ShortSkinPass, 1, (byte)0);
@@ -99,7 +99,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J065_TheBondTabsRedDotFollowsTheBondSetsTheServerSends()
+    public void TheBondTabsRedDotFollowsTheBondSetsTheServerSends()
     {
         RunningGame.InCity();
         HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().m_mercenNetData.Clear();
@@ -124,7 +124,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J072_TheGuildsAltarTechLogAndOfflineGoldShowWhatTheServerSent()
+    public void TheGuildsAltarTechLogAndOfflineGoldShowWhatTheServerSent()
     {
         RunningGame.InCity();
         Link.SendHeroProperties(HKPropertyType.金币, 500);
@@ -182,7 +182,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J026_TheFastLevelListStaysOpenWithAModuleTheServerMarksReady()
+    public void TheFastLevelListStaysOpenWithAModuleTheServerMarksReady()
     {
         RunningGame.InCity();
         Link.Send(100018, (int)HKModuleDefine.moduleType.Faguan, true);
@@ -211,7 +211,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J026_TheRemindersTellOfAFreeRecruitAndOfTheGuildsOfflineGold()
+    public void TheRemindersTellOfAFreeRecruitAndOfTheGuildsOfflineGold()
     {
         RunningGame.InCity();
         // The recruit altar has a free gold draw (no cooldown): the reminder floats.
@@ -224,7 +224,7 @@ public class HeroStateFacilityTests
     }
 
     [Fact]
-    public void J082_TheLimitedTimePackWindowListsThePackTheServerOffersAndDropsItWhenItEnds()
+    public void TheLimitedTimePackWindowListsThePackTheServerOffersAndDropsItWhenItEnds()
     {
         RunningGame.InCity();
         Link.Send(104405, Pack, 1, 3600);

@@ -65,7 +65,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J038_ADeletedItemLeavesTheBagAndAnItemsUsesAndCooldownAreTheServers()
+    public void ADeletedItemLeavesTheBagAndAnItemsUsesAndCooldownAreTheServers()
     {
         InCity();
         Link.Send(100714, (short)2, Hourglass, 2, (byte)0, OldKey, 1, (byte)0);
@@ -92,7 +92,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J049_TheDeityWeaponsTheServerListsShowAsOwnedInTheRoleInfosDeityList()
+    public void TheDeityWeaponsTheServerListsShowAsOwnedInTheRoleInfosDeityList()
     {
         InCity();
         Click(Menu.btnDeityWeapon);
@@ -118,7 +118,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J051_AWingLevelsExtraValuesAreTheServers()
+    public void AWingLevelsExtraValuesAreTheServers()
     {
         InCity();
         // Storm Wing, level 2: attack +40 and +5% of it.
@@ -131,7 +131,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J054_AnotherPlayersTitleIsTheOneTheServerSays()
+    public void AnotherPlayersTitleIsTheOneTheServerSays()
     {
         InCity();
         HKTitleNetDataManager titles = HKSingletonMonoBehaviour<HKTitleNetDataManager>.GetInstance();
@@ -148,7 +148,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J068_AFriendComingOnlineShowsOnlineInTheFriendList()
+    public void AFriendComingOnlineShowsOnlineInTheFriendList()
     {
         InCity();
         Click(Menu.friendList);
@@ -166,7 +166,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J030_AchievementPointsTheServerAddsWidenTheTypesProgress()
+    public void AchievementPointsTheServerAddsWidenTheTypesProgress()
     {
         InCity();
         HKRoleInfoWindow window = Ui.OpenWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
@@ -182,7 +182,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J057_AClosedFormsProgressCountsWhatTheServerSays()
+    public void AClosedFormsProgressCountsWhatTheServerSays()
     {
         InCity();
         Click(Menu.btnShuangSheng);
@@ -200,7 +200,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J009_APropertyReplySetsEachCurrencyAndTheBarsShowTheEnergyAndTheContribution()
+    public void APropertyReplySetsEachCurrencyAndTheBarsShowTheEnergyAndTheContribution()
     {
         InCity();
         // Each currency and count by its key, with a value of its own.
@@ -269,7 +269,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J078_TheArenaShopShowsTheHonorAndSellsForHonorOrContributionOnlyWhenThereIsEnough()
+    public void TheArenaShopShowsTheHonorAndSellsForHonorOrContributionOnlyWhenThereIsEnough()
     {
         InCity();
         Link.SendHeroProperties(HKPropertyType.荣誉, 300, HKPropertyType.公会贡献, 40);
@@ -306,7 +306,7 @@ public class HeroStateItemsCurrencyTests
     }
 
     [Fact]
-    public void J097_TheDiceCityShowsTheDiceLeftAndGoesInOnlyWithDiceLeft()
+    public void TheDiceCityShowsTheDiceLeftAndGoesInOnlyWithDiceLeft()
     {
         InCity();
         Link.SendHeroProperties(HKPropertyType.骰子次数, 0);

@@ -58,7 +58,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J009_J077_ThePropertyReplySetsTheHerosCurrenciesAndTheMallsBarShowsThem()
+    public void ThePropertyReplySetsTheHerosCurrenciesAndTheMallsBarShowsThem()
     {
         InCity();
         Link.Send(100139, Properties(HKPropertyType.血量, 2000L, HKPropertyType.当前血量, 1500L, HKPropertyType.金币, 900,
@@ -93,7 +93,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J050_TheSkillWindowListsTheSkillsTheServerGaveAndTheirPointsUpgradeOne()
+    public void TheSkillWindowListsTheSkillsTheServerGaveAndTheirPointsUpgradeOne()
     {
         InCity();
         Link.Send(100303, (short)7401, (short)1);
@@ -118,7 +118,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J050_ASkillAtItsLastBonusLevelShowsThatBonusWhenPicked()
+    public void ASkillAtItsLastBonusLevelShowsThatBonusWhenPicked()
     {
         InCity();
         Link.Send(100303, (short)7402, (short)2);
@@ -135,7 +135,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J054_TheTitleListShowsTheTitlesTheServerSaysTheHeroHolds()
+    public void TheTitleListShowsTheTitlesTheServerSaysTheHeroHolds()
     {
         InCity();
         HKRoleInfoWindow role = Ui.OpenWindow<HKRoleInfoWindow>(HKUIDefine.WindowType.RoleInfoWindow);
@@ -161,7 +161,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J120_TheAbyssQuickJoinIsRefusedUntilTheServerReportsTheActivityRunning()
+    public void TheAbyssQuickJoinIsRefusedUntilTheServerReportsTheActivityRunning()
     {
         InCity();
         HKBattleOfAbyssWindow window = Ui.OpenWindow<HKBattleOfAbyssWindow>(HKUIDefine.WindowType.BattleOfAbyssWindow);
@@ -177,7 +177,7 @@ public class HeroStateTests
     }
 
     [Fact]
-    public void J008_ALinkTheServerDropsShowsTheReconnectPromptWhoseOkConnectsAgain()
+    public void ALinkTheServerDropsShowsTheReconnectPromptWhoseOkConnectsAgain()
     {
         InCity();
         HKUIReconnectDialogWindow dialog = HKGuidePopUpManager.GetInstance().reconnectDialogWin;

@@ -17,7 +17,7 @@ public class PlayerRunTests
     }
 
     [Fact]
-    public void J025_TheMenusMallButtonOpensTheMall()
+    public void TheMenusMallButtonOpensTheMall()
     {
         RunningGame.InCity();
         HKMenuWindow menu = UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow);
@@ -45,7 +45,7 @@ public class PlayerRunTests
     }
 
     [Fact]
-    public void J023_ASecondLoginListsTheRoleAndTheAddSlotCreatesOneOfTheSecondClassWithARandomName()
+    public void ASecondLoginListsTheRoleAndTheAddSlotCreatesOneOfTheSecondClassWithARandomName()
     {
         RunningGame.InCity();
         HKUISelectRoleWindow roles = SecondLogin();
@@ -80,7 +80,7 @@ public class PlayerRunTests
     }
 
     [Fact]
-    public void J012_InTheBattlefieldTheMenuLeadsToATapOnTheNormalAttackCasts()
+    public void InTheBattlefieldTheMenuLeadsToATapOnTheNormalAttackCasts()
     {
         RunningGame.InCity();
         // The join reply gives no HP: the server's property reply gives it. The server gives the

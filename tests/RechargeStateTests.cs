@@ -90,7 +90,7 @@ public class RechargeStateTests
     }
 
     [Fact]
-    public void J081_TheDailyGiftTabsShowTheServersTiersAndTheirClaimsAndExchangesAreMarked()
+    public void TheDailyGiftTabsShowTheServersTiersAndTheirClaimsAndExchangesAreMarked()
     {
         RunningGame.InCity();
         Link.Clear();
@@ -156,7 +156,7 @@ public class RechargeStateTests
     }
 
     [Fact]
-    public void J083_TheMergeServerExchangeConsecutiveRechargeAndSevenDaysShowTheServersState()
+    public void TheMergeServerExchangeConsecutiveRechargeAndSevenDaysShowTheServersState()
     {
         RunningGame.InCity();
         Link.Clear();
@@ -204,7 +204,7 @@ public class RechargeStateTests
     }
 
     [Fact]
-    public void J084_ACumulativeRechargeTierReportedReachedShowsItsClaimInBothHubs()
+    public void ACumulativeRechargeTierReportedReachedShowsItsClaimInBothHubs()
     {
         RunningGame.InCity();
         Link.Clear();
@@ -237,7 +237,7 @@ public class RechargeStateTests
     }
 
     [Fact]
-    public void J084_ARebateDayReportedReachedIsClaimedWithItsOwnRequestAndTheConsecutiveTiersFollowTheServer()
+    public void ARebateDayReportedReachedIsClaimedWithItsOwnRequestAndTheConsecutiveTiersFollowTheServer()
     {
         RunningGame.InCity();
         Link.Clear();

@@ -40,7 +40,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J069_MailWindowListsTheMailsAndClaimAllMarksThemRead()
+    public void MailWindowListsTheMailsAndClaimAllMarksThemRead()
     {
         InCity();
         Link.Send(100701, Concat(new object[] { (short)2 }, Mail(501, "Welcome", 1000L), Mail(502, "Gift", 2000L), new object[] { (byte)1 }));
@@ -64,7 +64,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J068_FriendsWindowAsksForTheFriendListAndCountsTheFriends()
+    public void FriendsWindowAsksForTheFriendListAndCountsTheFriends()
     {
         InCity();
         HKFriendsListWindow window = Ui.OpenWindow<HKFriendsListWindow>(HKUIDefine.WindowType.FriendsListsWindow);
@@ -87,7 +87,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J067_ThePrivateChatsGuildTabAsksForTheMembersWithNoThrowBeforeTheyCome()
+    public void ThePrivateChatsGuildTabAsksForTheMembersWithNoThrowBeforeTheyCome()
     {
         InCity();
         HKChatWindow window = Ui.OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow);
@@ -106,7 +106,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J068_TheFriendAskedAboutIsTheOneDeletedWhenTheListReordersMeanwhile()
+    public void TheFriendAskedAboutIsTheOneDeletedWhenTheListReordersMeanwhile()
     {
         InCity();
         HKFriendsListWindow window = Ui.OpenWindow<HKFriendsListWindow>(HKUIDefine.WindowType.FriendsListsWindow);
@@ -137,7 +137,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J070_J067_ThePlayerMenuAsksForThePlayerAndSendsAFriendRequest()
+    public void ThePlayerMenuAsksForThePlayerAndSendsAFriendRequest()
     {
         InCity();
         HKLockTargetMenuWindow menu = Ui.OpenWindow<HKLockTargetMenuWindow>(HKUIDefine.WindowType.LockTargetMenuWindow);
@@ -161,7 +161,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J071_AGuildIsCreatedFromTheGetWindowAndItsMembersAreListed()
+    public void AGuildIsCreatedFromTheGetWindowAndItsMembersAreListed()
     {
         InCity();
         HKGuildNetData guild = HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance();
@@ -204,7 +204,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J076_ASoulIsDonatedOnlyOnceTheHeroHoldsIt()
+    public void ASoulIsDonatedOnlyOnceTheHeroHoldsIt()
     {
         InCity();
         HKGuildMercenDonationWindow window = Ui.OpenWindow<HKGuildMercenDonationWindow>(HKUIDefine.WindowType.GuildMercenDonationWindow);
@@ -234,7 +234,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J073_TheGuildsRedEnvelopesAreListedAndOneIsOpened()
+    public void TheGuildsRedEnvelopesAreListedAndOneIsOpened()
     {
         InCity();
         // Opened with no envelope listed, the list then brings envelope 9 and it is handed out:
@@ -276,7 +276,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J074_J075_TheGuildBossAndGuildWarWindowsAskForTheirState()
+    public void TheGuildBossAndGuildWarWindowsAskForTheirState()
     {
         InCity();
         Ui.OpenWindow(HKUIDefine.WindowType.GuildBossWindow);
@@ -288,7 +288,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J071_TheGuildMembersAreListedAndARemovedOneLeavesTheCount()
+    public void TheGuildMembersAreListedAndARemovedOneLeavesTheCount()
     {
         InCity();
         Link.Send(102201, 78, 1, 0, "Lions", 0, 0, 1, "", 0);
@@ -313,7 +313,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J067_WorldChatShowsTheServersLinesAndSendsWhatIsTyped()
+    public void WorldChatShowsTheServersLinesAndSendsWhatIsTyped()
     {
         InCity();
         HKChatWindow window = Ui.OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow);
@@ -342,7 +342,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void J067_APrivateLineToABlacklistedPlayerIsNotSentButTipped()
+    public void APrivateLineToABlacklistedPlayerIsNotSentButTipped()
     {
         InCity();
         HKChatWindow window = Ui.OpenWindow<HKChatWindow>(HKUIDefine.WindowType.ChatWindow);
