@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
-// The way back from the abyss battle (J120) and the liveness entry of the recovery list (J031),
+// The way back from the abyss battle and the liveness entry of the recovery list,
 // through the running game.
 [Collection("data")]
 public class AbyssRecoveryTests

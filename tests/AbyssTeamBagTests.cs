@@ -4,8 +4,8 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The abyss battle's scene and fight screen (J120), the team window's invite list (J116) and a
-// universal fragment's Use in the bag (J042), through the running game.
+// The abyss battle's scene and fight screen, the team window's invite list and a
+// universal fragment's Use in the bag, through the running game.
 [Collection("data")]
 public class AbyssTeamBagTests
 {

@@ -3,8 +3,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The wonderful activities' and the merge-server event's hubs (J083, J084, J090, J092) and the chat
-// picker (J067), through the running game (issue #43): the menu's buttons, the hubs' tabs and the
+// The wonderful activities' and the merge-server event's hubs and the chat
+// picker, through the running game: the menu's buttons, the hubs' tabs and the
 // chat's channels, each clicked as the host clicks.
 [Collection("data")]
 public class ActivityHubTests

@@ -4,7 +4,7 @@ using UnityEngine;
 using XLuaTest;
 using Xunit;
 
-// The event jobs (J090-J100) through the running game: a window opened by its type, its button
+// The event jobs through the running game: a window opened by its type, its button
 // clicked as the host does, the request read at the server end and the reply sent back.
 [Collection("data")]
 public class ActivityTests

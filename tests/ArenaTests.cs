@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The PvP and ranking jobs (J101-J109) through the running game, the hero in the city: a window
+// The PvP and ranking jobs through the running game, the hero in the city: a window
 // opened by its type, its buttons clicked as the host does, the request read at the server end
 // and the reply sent back; then the rules those jobs rest on.
 [Collection("data")]

@@ -2,8 +2,8 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #59: a new bag item takes the timers that came before it, then is offered to the quick
-// tip (J038), whose use check reads them.
+// A new bag item takes the timers that came before it, then is offered to the quick
+// tip, whose use check reads them.
 [Collection("data")]
 public class BagItemTimerTests
 {

@@ -4,7 +4,7 @@ using GameCoreLib;
 using UnityEngine;
 using Xunit;
 
-// J007: characters and effects are entities built by the EntityFactory from components the
+// Characters and effects are entities built by the EntityFactory from components the
 // container makes (bound as HKBinder.Binder binds them), their models loaded through HKResLoad.
 [Collection("Engine")]
 public class CharacterModelTests

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Combat (P06) through the running game: the hero in the city learns through the server's
+// Combat through the running game: the hero in the city learns through the server's
 // replies, then fights in the Rift (HKScene_ShiKongLieXi), whose scene state opens the fight HUD,
 // the transform button and the joystick and starts the hit reports. Each test returns the hero to
 // the city.

@@ -3,7 +3,7 @@ using GameCoreLib;
 using UnityEngine;
 using Xunit;
 
-// The mall, shop, recharge and VIP jobs (J077-J085) through the running game: windows opened by
+// The mall, shop, recharge and VIP jobs through the running game: windows opened by
 // their type or their hub's tab, buttons clicked as the host does, requests read and replies sent
 // at the server end.
 [Collection("data")]

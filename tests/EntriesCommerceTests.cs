@@ -4,7 +4,7 @@ using GameCoreLib;
 using UnityEngine;
 using Xunit;
 
-// The ways into the social, commerce, event, PvP and instance windows (P11-P16) through the
+// The ways into the social, commerce, event, PvP and instance windows through the
 // running game: a menu button's click (the host's), the module a hub card sends (the event 1019 a
 // menu click sends), or the parent window's button; then what the window asks the server and shows
 // from its reply.

@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The ways into the item, role growth and mercenary windows (J024-J065) through the running game:
+// The ways into the item, role growth and mercenary windows through the running game:
 // the HUD's head icon, the buttons of the function menu and its Other menu (the host's clicks), the
 // module a button with no field of its own sends (event 1019, as the menus send it), the parent
 // window's button; then the window's own steps, the requests read at the server end and the replies

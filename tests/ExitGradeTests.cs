@@ -3,10 +3,10 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Leaving a fight and the world boss's grade (issue 52), through the running game: the fight
+// Leaving a fight and the world boss's grade, through the running game: the fight
 // window's return button asks for the exit countdown (100927, a guessed id), whose reply opens it
-// and whose end takes the hero back to the city (101105), unless a revive comes first (J111, J118);
-// the world boss's result (102905) opens its grade window (J121).
+// and whose end takes the hero back to the city (101105), unless a revive comes first;
+// the world boss's result (102905) opens its grade window.
 [Collection("data")]
 public class ExitGradeTests
 {

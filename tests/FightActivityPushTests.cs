@@ -4,9 +4,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// What the server pushes in fights and activities (issue 49): the lair's kills (J115), the rift's
-// entry (J118), the world boss's score, rewards, pools and results (J121), the grade windows (J111)
-// and the activities' tabs (J090), through the running game.
+// What the server pushes in fights and activities: the lair's kills, the rift's
+// entry, the world boss's score, rewards, pools and results, the grade windows
+// and the activities' tabs, through the running game.
 [Collection("data")]
 public class FightActivityPushTests
 {

@@ -3,10 +3,10 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #54: the fighting mercenary (J065, J019: the fight button's reply 101206, the ladder and
-// world boss fights that place it; issue #58: there it stays up, is on the hero's side with a head
-// bar, and follows him), the deity weapon's wear on the role info's owned tab (J048:
-// 106104, and 106112's list), and the bag timers of an item that arrives after them (J038).
+// The fighting mercenary (the fight button's reply 101206, the ladder and world boss fights that
+// place it; there it stays up, is on the hero's side with a head bar, and follows him), the deity
+// weapon's wear on the role info's owned tab (106104, and 106112's list), and the bag timers of an
+// item that arrives after them.
 [Collection("data")]
 public class FightMercenWeaponTests
 {
@@ -149,7 +149,7 @@ public class FightMercenWeaponTests
             Assert.NotNull(mercen.Behavior);
             Assert.Equal(MyLancer, Link.Expect(101213).ReadInt());
 
-            // Issue #58: on the hero's side, with a head bar drawn for it, and still at the height it
+            // On the hero's side, with a head bar drawn for it, and still at the height it
             // was placed at (0.1 above the hero) 120 frames later: the scenes carry no ground.
             Assert.Equal(HKSpriteDefine.HKSpritePower.Friendly, mercen.power);
             Assert.True(HKSpriteManager.IsMatchPower(Hero, mercen, HKSpriteDefine.HKSpritePower.Friendly));

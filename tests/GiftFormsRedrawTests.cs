@@ -3,10 +3,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #54, in part: the role info's resource bar redraws on event 1020 (J030's achievement
-// points), the daily big gift's packs are those of the round and day the activity list (109101)
-// sends (J081), and the forms window's skill tab selects a skill and asks to upgrade it (105005,
-// J057).
+// The role info's resource bar redraws on event 1020 (the achievements' points), the daily big
+// gift's packs are those of the round and day the activity list (109101) sends, and the forms
+// window's skill tab selects a skill and asks to upgrade it (105005).
 [Collection("data")]
 public class GiftFormsRedrawTests
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The role growth jobs (J049-J062) through the running game: a window opened by its type, its
+// The role growth jobs through the running game: a window opened by its type, its
 // button clicked as the host does, the request read at the server end and the reply sent back.
 [Collection("data")]
 public class GrowthTests

@@ -4,9 +4,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #48 (part): the hero's state that only a reply brings, each through the running game as a
-// player reaches it: the mount (J052), the mercenary bond sets (J065), the guild's altar, tech, log
-// and offline gold (J072), the fast-level list (J026) and the limited-time packs (J082).
+// The hero's state that only a reply brings, each through the running game as a
+// player reaches it: the mount, the mercenary bond sets, the guild's altar, tech, log
+// and offline gold, the fast-level list and the limited-time packs.
 [Collection("data")]
 public class HeroStateFacilityTests
 {

@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The hero's state that only a reply brings (#48): items deleted and their timers, the deity
+// The hero's state that only a reply brings: items deleted and their timers, the deity
 // weapons owned, a wing level's extra values, another player's title, a friend's online dot, the
 // achievement points, the forms' progress, and the currencies the property replies set (the
 // resource bars, an honor-priced buy, the dice city's dice). All through the running game.

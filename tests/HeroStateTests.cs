@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The hero's state as the server gives it (#29): the property replies (currencies, HP, VIP,
+// The hero's state as the server gives it: the property replies (currencies, HP, VIP,
 // peerage, skill points), the skills, the titles, the running activities, and the connection
 // watch. Everything the jobs check comes from a reply sent through the game server stand-in.
 [Collection("data")]
@@ -76,7 +76,7 @@ public class HeroStateTests
         HKTreaSureItem bar = window.treasureManager.GetTreaSureItem(HKTreaSureDefine.TreaSureType.Diamond);
         Assert.Equal("120", bar.valueLabel.text);
 
-        // The server takes diamonds (a buy, CommerceTests.J077): the open bar shows what is left.
+        // The server takes diamonds (a buy, as in CommerceTests): the open bar shows what is left.
         Link.Send(100142, HKPropertyType.钻石, 20);
         Assert.Equal(20, Hero.Diamond);
         Assert.Equal("20", bar.valueLabel.text);

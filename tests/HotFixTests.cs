@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// J010, the Lua hot-fix: the first scene's object (HKAppBootstrap) loads lua_main from the run's
+// The Lua hot-fix: the first scene's object (HKAppBootstrap) loads lua_main from the run's
 // XLuaHotfix folder when it wakes. The running game has started once already, so a test puts its
 // lua_main in place and wakes another first-scene object, as the next load of that scene would; it
 // takes the object away before it starts, since a later start sends the game back to the login state.

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The hubs, tabs and dialog buttons the Player's layouts carry (issue #38), reached as a player
+// The hubs, tabs and dialog buttons the Player's layouts carry, reached as a player
 // reaches them: a HUD or menu button, then the hub's card, the window's tab or item, the dialog's
 // button, each clicked as the host clicks.
 [Collection("data")]

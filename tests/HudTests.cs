@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The city HUD and system jobs (J024-J037) through the running game: a window opened by its type
+// The city HUD and system jobs through the running game: a window opened by its type
 // or by the step that opens it, its button clicked as the host does, the request read at the server
 // end and the reply sent back.
 [Collection("data")]

@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The solo instance jobs (J110-J115) through the running game, the hero in the city: a window
+// The solo instance jobs through the running game, the hero in the city: a window
 // opened by its type (or the stage step the game takes), its buttons clicked as the host does, the
 // request read at the server end and the reply sent back; then the rules those jobs rest on.
 [Collection("data")]

@@ -3,9 +3,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #46: the ladder rival fights (J018, J102): its HP, skills, facing and name from the fight
-// reply; the forms window's skill tab lists the open form's skills from the skill table (J057).
-// The function preview's part (J026) is in ModuleOpenTests, beside the preview test it extends.
+// The ladder rival fights: its HP, skills, facing and name from the fight
+// reply; the forms window's skill tab lists the open form's skills from the skill table.
+// The function preview's part is in ModuleOpenTests, beside the preview test it extends.
 [Collection("data")]
 public class LadderPreviewFormsTests
 {

@@ -3,7 +3,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The raid on another player's lair (J115, issue 53) through the running game: the lair's menu
+// The raid on another player's lair through the running game: the lair's menu
 // entry, the match, the attack; the raided lair's models in HKScene_Dungeon, their kills room by
 // room, the result and the win window.
 [Collection("data")]

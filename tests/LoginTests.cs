@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// J022/J023: from the login panel to the main city, through the game server stand-in; the role
+// From the login panel to the main city, through the game server stand-in; the role
 // list; the resource check before the login.
 [Collection("data")]
 public class LoginTests

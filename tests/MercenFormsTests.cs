@@ -3,9 +3,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #42: the mercenary resonance tab and its cap from the tables (J063, J065), the
-// MercenSkillUpgrade jump to the mercenary window's tab (J065), and the forms window with the
-// hero's six forms (J057), each reached as a player reaches it.
+// The mercenary resonance tab and its cap from the tables, the
+// MercenSkillUpgrade jump to the mercenary window's tab, and the forms window with the
+// hero's six forms, each reached as a player reaches it.
 [Collection("data")]
 public class MercenFormsTests
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// The mercenary jobs (J063-J066) through the running game: the roster the server sends, the
+// The mercenary jobs through the running game: the roster the server sends, the
 // recruit altar, bond sets and skills, and the mercenary souls.
 [Collection("data")]
 public class MercenaryTests

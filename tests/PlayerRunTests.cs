@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// A Player run as a player takes it (J023, J025, J012): the windows the Player hands in, reached by
+// A Player run as a player takes it: the windows the Player hands in, reached by
 // the host's clicks through the running game.
 [Collection("data")]
 public class PlayerRunTests

@@ -3,9 +3,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The recharge activities' state from the server (issue #47), through the running game: the daily
-// gift window (J081), the merge-server hub (J083) and the wonderful hub's recharge tiers and daily
-// rebate (J084, J090), each reached from its menu button and tab, its state sent as the server's
+// The recharge activities' state from the server, through the running game: the daily
+// gift window, the merge-server hub and the wonderful hub's recharge tiers and daily
+// rebate, each reached from its menu button and tab, its state sent as the server's
 // replies, its claims read at the server end.
 [Collection("data")]
 public class RechargeStateTests

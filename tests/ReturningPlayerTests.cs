@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// A returning player (issue 36), with the classes and default parts the Player's table file ships:
+// A returning player, with the classes and default parts the Player's table file ships:
 // the second login's role list and the city, the create window's class names, the piece a hero
 // puts on after scene loads worn beside the others, and a skill button's cooldown.
 [Collection("data")]

@@ -2,9 +2,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Issue #42: the ladder rival's head bar and AI (J018, J102), the hero dressed in what he wears
-// when he enters the city (J007), and a skill learned after the fight HUD first opened shown on it
-// in a later fight (J012).
+// The ladder rival's head bar and AI, the hero dressed in what he wears
+// when he enters the city, and a skill learned after the fight HUD first opened shown on it
+// in a later fight.
 [Collection("data")]
 public class RivalLookSkillTests
 {

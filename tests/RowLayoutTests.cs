@@ -4,7 +4,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The rows and slots the Player hands in (#38) through the running game: the window reached as a
+// The rows and slots the Player hands in through the running game: the window reached as a
 // player reaches it, a row or slot clicked as the host clicks, the request read at the server end
 // and the reply sent back.
 [Collection("data")]

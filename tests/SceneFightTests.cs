@@ -3,7 +3,7 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// Combat and scenes through the running game (issue 30): the hero dressed in the gear it puts on,
+// Combat and scenes through the running game: the hero dressed in the gear it puts on,
 // the world boss scene the server's reply loads, the city after a fight, a stage entered from the
 // world map module, and the hero's death and revive in it. Each test returns the hero to the city.
 [Collection("data")]

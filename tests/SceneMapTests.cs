@@ -4,7 +4,7 @@ using GameCoreLib;
 using UnityEngine;
 using Xunit;
 
-// J006: once resources are in, the main scene's resource map (Config/ResourcesMap) turns a
+// Once resources are in, the main scene's resource map (Config/ResourcesMap) turns a
 // resource's name into its path; the follow camera keeps behind its target.
 [Collection("Engine")]
 public class SceneMapTests

@@ -1,9 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-// Scene objects (issue 55): a click on a pushed flag asks for its pickup (J096); a scene's objects
-// go with it, so the next scene's pushes of the same ids and models show (J020, J096); the dice
-// board opens on entering and starts from the hero's dice (J097).
+// Scene objects: a click on a pushed flag asks for its pickup; a scene's objects
+// go with it, so the next scene's pushes of the same ids and models show; the dice
+// board opens on entering and starts from the hero's dice.
 [Collection("data")]
 public class SceneObjectClickTests
 {

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// What the server pushes into a scene (issue 49): scene buffs, scene skills and drops (J020), a
-// dynamic trap (J017), a flag (J096) and the mercenary's cast (J019), each placed where the reply
+// What the server pushes into a scene: scene buffs, scene skills and drops, a
+// dynamic trap, a flag and the mercenary's cast, each placed where the reply
 // says, acting on the hero as its code says and gone when the server removes it. Contact is
 // sent as the engine sends it to a trigger (no physics in the stand-in).
 [Collection("data")]

@@ -3,9 +3,9 @@ using Microsoft.Data.Sqlite;
 using UnityEngine;
 using Xunit;
 
-// The settings window's way back to the city (J032, issue 59), through the running game: the hero
+// The settings window's way back to the city, through the running game: the hero
 // info's settings button, the settings' back-to-city button and its confirm dialog, the go-city
-// request (101105) and its reply, in a stage and in the lair after a raid's result (J115).
+// request (101105) and its reply, in a stage and in the lair after a raid's result.
 [Collection("data")]
 public class SettingsBackCityTests
 {

@@ -3,7 +3,7 @@ using GameCoreLib;
 using UnityEngine;
 using Xunit;
 
-// The social and guild jobs (J067-J076) through the running game: windows opened by their type,
+// The social and guild jobs through the running game: windows opened by their type,
 // buttons clicked as the host does, requests read and replies sent at the server end (Link).
 [Collection("data")]
 public class SocialTests

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Faults of the stand-ins that stopped first-commit code running as written (#33): DOTween's Kill on
+// Faults of the stand-ins that stopped first-commit code running as written: DOTween's Kill on
 // a tween never made (a placeholder's serialized arrays: CombatTests' crate). Through the running game.
 [Collection("data")]
 public class StandInFaultTests

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The quest jobs (J028-J031) through the running game: the quest list, the bounty board, the
+// The quest jobs through the running game: the quest list, the bounty board, the
 // achievements and the liveness rewards, their requests read at the server end and the replies sent.
 [Collection("data")]
 public class TaskTests

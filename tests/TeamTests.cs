@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The team instance jobs (J116-J122) through the running game: a window opened by its type, its
+// The team instance jobs through the running game: a window opened by its type, its
 // button clicked as the host does, the request read at the server end and the reply sent back.
 [Collection("data")]
 public class TeamTests

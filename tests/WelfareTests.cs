@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The welfare jobs (J086-J089) through the running game: a window opened by its type, its
+// The welfare jobs through the running game: a window opened by its type, its
 // button clicked as the host does, the request read at the server end and the reply sent back.
 [Collection("data")]
 public class WelfareTests
