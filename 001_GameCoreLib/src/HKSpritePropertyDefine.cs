@@ -31,7 +31,7 @@ public static class HKSpritePropertyDefine
 
     static HKSpritePropertyDefine()
     {
-        // Only the properties the callers name are registered here (keys guessed, see HKPropertyType.Missing.cs).
+        // Only the properties the callers name are registered here (keys guessed, see HKPropertyType.Keys.cs).
         RegisterProperty(new HKPropertyType(HKPropertyType.血量, "血量", HKPropertyType.ValueType.Long_Type), "hp_max");
         RegisterProperty(new HKPropertyType(HKPropertyType.攻击力, "攻击力"), "attack");
         RegisterProperty(new HKPropertyType(HKPropertyType.防御力, "防御力"), "defence");
@@ -39,7 +39,7 @@ public static class HKSpritePropertyDefine
         RegisterProperty(new HKPropertyType(HKPropertyType.暴击抗性, "暴击抗性"), "critical_break");
         RegisterProperty(new HKPropertyType(HKPropertyType.增伤百分比, "增伤百分比"), "hurt_add");
         RegisterProperty(new HKPropertyType(HKPropertyType.减伤百分比, "减伤百分比"), "hurt_red");
-        // The hero's own values (currencies with their resource-bar type); keys guessed, see HKPropertyType.Missing.cs.
+        // The hero's own values (currencies with their resource-bar type); keys guessed, see HKPropertyType.Keys.cs.
         RegisterProperty(new HKPropertyType(HKPropertyType.当前血量, "当前血量", HKPropertyType.ValueType.Long_Type), "HP");
         RegisterProperty(new HKPropertyType(HKPropertyType.VIP等级, "VIP等级"), "VipLevel");
         RegisterProperty(new HKPropertyType(HKPropertyType.军衔等级, "军衔等级"), "PeeragLevel");

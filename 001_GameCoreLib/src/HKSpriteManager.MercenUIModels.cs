@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// 精灵管理器的其余部分：场景物件与佣兵进场，界面里展示用的怪物/佣兵模型，当前对话的NPC，
+/// 精灵管理器：场景物件与佣兵进场，界面里展示用的怪物/佣兵模型，当前对话的NPC，
 /// 其它玩家头顶称号的显隐
 /// </summary>
 public partial class HKSpriteManager

@@ -1,5 +1,5 @@
 /// <summary>
-/// Members that callers use on HKTurnManager but the class doesn't hold.
+/// The views of the turned (transformation) window.
 /// </summary>
 public partial class HKTurnManager
 {

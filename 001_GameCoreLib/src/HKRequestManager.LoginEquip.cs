@@ -4,7 +4,7 @@ using UnityEngine;
 using VelbeLio;
 
 /// <summary>
-/// The requests that callers make and no other piece of HKRequestManager holds. Each is built like
+/// Login, role, scene, task, item, equipment-position and ranking requests. Each is built like
 /// its neighbours: the message for the command id, the id again as the first field, the
 /// arguments in the order the caller gives them, then send. The ids are in HKMSGCODEDEFINE (all
 /// guesses, see there).

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// CommonTools helpers the windows call that the other pieces don't hold.
+/// CommonTools helpers for using items, description tips, element resistance, avatar models and
+/// fashion, and the targets of other players' bullets in PVP.
 /// </summary>
 public static partial class CommonTools
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Members that callers use on HKGuildDefine but the class doesn't hold.
+/// The ways a guild takes new members.
 /// </summary>
 public partial class HKGuildDefine
 {

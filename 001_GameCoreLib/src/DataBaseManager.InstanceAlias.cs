@@ -1,5 +1,5 @@
 /// <summary>
-/// Members that callers use on DataBaseManager but the class doesn't hold.
+/// The manager's instance under the name _instance.
 /// </summary>
 public abstract partial class DataBaseManager<ManagerType, TableType>
 {
