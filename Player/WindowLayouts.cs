@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// What the windows on a player's way read from their prefabs and a blank placeholder can't carry,
 /// handed in by the host as it hands in HKFramework: each prefab is the engine's placeholder of that
-/// name with only these fields set (the fight HUD is built whole, as the tests built it before).
+/// name with only these fields set (the fight HUD is built whole).
 /// </summary>
 public static class WindowLayouts
 {

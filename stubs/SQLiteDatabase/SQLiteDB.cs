@@ -9,7 +9,7 @@ namespace SQLiteDatabase
 {
     public class SQLiteDB : IDisposable
     {
-        // Named only in the generated hot-fix bridge's signatures; no first-commit line uses their members.
+        // Named only in the generated hot-fix bridge's signatures; no other line of the game uses their members.
         public enum DB_DataType
         {
         }
