@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(bool);
             }
-            byte bits = (byte)(hiddenValue ^ currentCryptoKey);
-            return bits != 0;
+            return (hiddenValue ^ currentCryptoKey) != 0;
         }
 
         public static implicit operator ObscuredBool(bool value)

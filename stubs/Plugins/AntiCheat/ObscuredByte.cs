@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(byte);
             }
-            byte bits = (byte)(hiddenValue ^ currentCryptoKey);
-            return bits;
+            return (byte)(hiddenValue ^ currentCryptoKey);
         }
 
         public static implicit operator ObscuredByte(byte value)

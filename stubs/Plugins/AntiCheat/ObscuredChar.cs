@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(char);
             }
-            char bits = (char)(hiddenValue ^ currentCryptoKey);
-            return bits;
+            return (char)(hiddenValue ^ currentCryptoKey);
         }
 
         public static implicit operator ObscuredChar(char value)

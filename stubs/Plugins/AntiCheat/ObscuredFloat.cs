@@ -15,7 +15,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         private ObscuredFloat(float value)
         {
             currentCryptoKey = cryptoKey;
-            hiddenValue = (int)(BitConverter.SingleToInt32Bits(value) ^ cryptoKey);
+            hiddenValue = BitConverter.SingleToInt32Bits(value) ^ cryptoKey;
             inited = true;
         }
 
@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(float);
             }
-            int bits = (int)(hiddenValue ^ currentCryptoKey);
-            return BitConverter.Int32BitsToSingle(bits);
+            return BitConverter.Int32BitsToSingle(hiddenValue ^ currentCryptoKey);
         }
 
         public static implicit operator ObscuredFloat(float value)

@@ -15,7 +15,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         private ObscuredInt(int value)
         {
             currentCryptoKey = cryptoKey;
-            hiddenValue = (int)(value ^ cryptoKey);
+            hiddenValue = value ^ cryptoKey;
             inited = true;
         }
 
@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(int);
             }
-            int bits = (int)(hiddenValue ^ currentCryptoKey);
-            return bits;
+            return hiddenValue ^ currentCryptoKey;
         }
 
         public static implicit operator ObscuredInt(int value)

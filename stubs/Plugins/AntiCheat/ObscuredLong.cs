@@ -15,7 +15,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         private ObscuredLong(long value)
         {
             currentCryptoKey = cryptoKey;
-            hiddenValue = (long)(value ^ cryptoKey);
+            hiddenValue = value ^ cryptoKey;
             inited = true;
         }
 
@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(long);
             }
-            long bits = (long)(hiddenValue ^ currentCryptoKey);
-            return bits;
+            return hiddenValue ^ currentCryptoKey;
         }
 
         public static implicit operator ObscuredLong(long value)

@@ -15,7 +15,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         private ObscuredULong(ulong value)
         {
             currentCryptoKey = cryptoKey;
-            hiddenValue = (ulong)(value ^ cryptoKey);
+            hiddenValue = value ^ cryptoKey;
             inited = true;
         }
 
@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(ulong);
             }
-            ulong bits = (ulong)(hiddenValue ^ currentCryptoKey);
-            return bits;
+            return hiddenValue ^ currentCryptoKey;
         }
 
         public static implicit operator ObscuredULong(ulong value)

@@ -26,8 +26,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             {
                 return default(ushort);
             }
-            ushort bits = (ushort)(hiddenValue ^ currentCryptoKey);
-            return bits;
+            return (ushort)(hiddenValue ^ currentCryptoKey);
         }
 
         public static implicit operator ObscuredUShort(ushort value)
