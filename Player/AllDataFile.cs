@@ -28,11 +28,11 @@ public static class AllDataFile
         new object[] { "occupation", "id", 0, "sex", 1, "name_i18n", "Knight", "profile_i18n", "Sword and shield" },
         new object[] { "occupation", "id", 100, "sex", 0, "name_i18n", "Shadow", "profile_i18n", "Daggers" },
         new object[] { "occupation", "id", 101, "sex", 1, "name_i18n", "Wizard", "profile_i18n", "Spells" },
-        new object[] { "item_model", "id", 1101, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+        new object[] { "item_model", "id", 1101, "name_i18n", "Tunic", "kind", (int)HKItemDefine.ItemKind.装备类型, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
             "occupation_limit", 0, "step", 0, "grade", 1, "avatar", "CH_H001_Default/Tunic" },
-        new object[] { "item_model", "id", 1102, "name_i18n", "Tunic", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+        new object[] { "item_model", "id", 1102, "name_i18n", "Tunic", "kind", (int)HKItemDefine.ItemKind.装备类型, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
             "occupation_limit", 100, "step", 0, "grade", 1, "avatar", "CH_H002_Default/Tunic" },
-        new object[] { "item_model", "id", 1103, "name_i18n", "Robe", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
+        new object[] { "item_model", "id", 1103, "name_i18n", "Robe", "kind", (int)HKItemDefine.ItemKind.装备类型, "equipment_position", (int)HKItemDefine.装备部位.胸甲,
             "occupation_limit", 101, "step", 0, "grade", 1, "avatar", "CH_H003_Default/Robe" },
     };
 
