@@ -50,7 +50,7 @@ public class HKFindPosRobot : MonoBehaviour
         this.gameObject.layer = LayerMask.NameToLayer("HKHeroLayer");
 
         InitTime = Time.time;
-        TTTTTTT.CheckTime = "开始找点";
+        DebugCheckpoint.CheckTime = "开始找点";
 
         HKDebug.Log("找点机器人开始工作,需要找到" + Num + "个坐标点.原坐标："+_soucePos, "g", "HKDEBUG");
     }
