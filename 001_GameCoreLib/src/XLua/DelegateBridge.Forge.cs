@@ -6,7 +6,7 @@ namespace XLua
 {
     /// <summary>
     /// The adapters of HKForgeExtBaseUI's three customising delegates and HKForgeExtProgressUI's
-    /// avatar-preview delegate, which DelegateBridge.33.cs hands out.
+    /// avatar-preview delegate, which GetDelegateByType hands out.
     /// </summary>
     public partial class DelegateBridge : DelegateBridgeBase
     {

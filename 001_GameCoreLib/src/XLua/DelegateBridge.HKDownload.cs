@@ -4,7 +4,7 @@ using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua
 {
     /// <summary>
-    /// The adapters of HKLoadRequest's three callbacks, which DelegateBridge.33.cs hands out.
+    /// The adapters of HKLoadRequest's three callbacks, which GetDelegateByType hands out.
     /// </summary>
     public partial class DelegateBridge : DelegateBridgeBase
     {
