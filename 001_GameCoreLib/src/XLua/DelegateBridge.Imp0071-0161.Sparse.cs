@@ -1,4 +1,4 @@
-// The Lua-bridge adapters that DelegateBridge.33.cs names and no other piece holds, written like the
+// Ten Lua-bridge adapters between Imp71 and Imp161 that GetDelegateByType hands out, written like the
 // generated ones (push the arguments, call the Lua function, read the result, restore the stack).
 using System;
 using LuaAPI = XLua.LuaDLL.Lua;
