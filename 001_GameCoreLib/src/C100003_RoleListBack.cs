@@ -4,7 +4,7 @@ using VelbeLio;
 /// <summary>
 /// 角色列表返回: the account's roles on this server. The login panel closes and the role scene
 /// (HKScene_CH_Show) loads, whose state shows them, or the create window when there is none.
-/// Field order guessed (no first-commit line names it): the count (short), then each role as
+/// Field order guessed (no code names it): the count (short), then each role as
 /// ReadRole reads it, then its isLastLogin (int), in the order of HKHeroData's fields.
 /// </summary>
 public class C100003_RoleListBack

@@ -2,7 +2,7 @@ using VelbeLio;
 
 /// <summary>
 /// 接取任务返回 (TaskAccept): the accepted quest's new state, handed to HKTaskManager.UpdateTaskObjective.
-/// Field order guessed (no first-commit line names it), in the order of UpdateTaskObjective's
+/// Field order guessed (no code names it), in the order of UpdateTaskObjective's
 /// parameters: the quest id (short, as the quest requests send it), its state (byte, HKTaskState)
 /// and its progress (int). The progress (100804) and finish (100805) replies and the quest list read
 /// the same record.

@@ -3,8 +3,8 @@ using VelbeLio;
 
 /// <summary>
 /// 每日必做领取宝箱奖励返回 (LiveNessGetReward): the liveness box taken; its rewards from the box
-/// table (HKLiveNessBoxDataManager) show in the reward window. Field order guessed (no first-commit
-/// line names it): the box id (byte, as the request sends it).
+/// table (HKLiveNessBoxDataManager) show in the reward window. Field order guessed (no code
+/// names it): the box id (byte, as the request sends it).
 /// </summary>
 public class C100843_LiveNessBoxReward_Back
 {

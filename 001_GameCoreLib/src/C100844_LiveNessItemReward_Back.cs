@@ -5,7 +5,7 @@ using VelbeLio;
 /// 每日必做领取模块奖励返回 (LiveNessItemReward): the reward of one liveness activity taken; the
 /// reward row of that activity at the hero's level (HKLivenessRewardDataManager.
 /// GetDataByActiveIDAndLevel) shows in the reward window, its items for the hero's occupation or for
-/// every one (occ -1). Field order guessed (no first-commit line names it): the liveness id (int, as
+/// every one (occ -1). Field order guessed (no code names it): the liveness id (int, as
 /// the request sends it).
 /// </summary>
 public class C100844_LiveNessItemReward_Back

@@ -5,8 +5,8 @@ using VelbeLio;
 /// A shop's goods (HKShopManager.GetShopItemListByState asks for the PvP shop's): the shop type (the
 /// byte a purchase of it sends, 101803), the player state the list is for (the PvP shop's tab; 0 for
 /// other shops), the count, then each good with ShopItemModel's fields in their order, all ints.
-/// The command id (the shop group of the buy 101803, the first id the mall leaves free) and this layout are a guess: no first-commit
-/// file names them.
+/// The command id (the shop group of the buy 101803, the first id the mall leaves free) and this layout are a guess: no code
+/// names them.
 /// </summary>
 public class C101805_ShopItemList_Back
 {

@@ -3,7 +3,7 @@ using VelbeLio;
 /// <summary>
 /// 成就领取奖励返回 (RequestAchieveReward): the achievement's record after its reward was taken; it
 /// replaces the one the achievement data holds and the open achievement view redraws its type
-/// (EventUpdate_AchieveData). Field order guessed (no first-commit line names it), in the order of
+/// (EventUpdate_AchieveData). Field order guessed (no code names it), in the order of
 /// HKAchieveDataItem's fields: the achievement id (int), its progress (long), its completion time
 /// (long, Java milliseconds, 0 when not done) and its state (byte, the server's code that
 /// HKAchieveDataItem.SetState maps). The list (106001) and progress (106002) replies read the same.

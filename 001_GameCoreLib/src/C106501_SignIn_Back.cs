@@ -5,7 +5,7 @@ using VelbeLio;
 /// The sign-in state (the answer to HKUISignInWindow's 106501 and to its sign-in 106502): Short the
 /// count of days signed, an Int each (the day of the month); Short the count of the accumulated
 /// boxes claimed, an Int each (the box id); Byte today signed (1). The command id and this layout,
-/// HKSignInDataManager's fields in their order, are a guess: no first-commit file names them.
+/// HKSignInDataManager's fields in their order, are a guess: no code names them.
 /// </summary>
 public class C106501_SignIn_Back
 {

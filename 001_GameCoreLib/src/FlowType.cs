@@ -1,5 +1,5 @@
 /// <summary>
-/// A kind of flow, passed to the script bridge. No first-commit file uses a member, so none is
+/// A kind of flow, passed to the script bridge. No code uses a member, so none is
 /// written.
 /// </summary>
 public enum FlowType

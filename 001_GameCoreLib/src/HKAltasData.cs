@@ -1,5 +1,5 @@
 /// <summary>
-/// The data of one UI atlas. Only the script bridge names it: no first-commit file reads a
+/// The data of one UI atlas. Only the script bridge names it: no code reads a
 /// member, so it carries none yet.
 /// </summary>
 public class HKAltasData

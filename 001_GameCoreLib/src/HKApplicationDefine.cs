@@ -9,7 +9,7 @@ public class HKApplicationDefine
     public static string MianCityLightTag = "MainCityLight";
 
     /// <summary>
-    /// The npc the world boss is opened from. The first commit does not give its id.
+    /// The npc the world boss is opened from. No code gives its id.
     /// </summary>
     public static int OpenWorldBossForNpcId = 0;
 

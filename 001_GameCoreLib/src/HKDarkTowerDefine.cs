@@ -12,7 +12,7 @@ public class HKDarkTowerDefine
         TaiWan,
     }
 
-    // The three kinds below are only named by the hot-fix delegate bridge; no first-commit line
+    // The three kinds below are only named by the hot-fix delegate bridge; no code
     // uses a member of them.
     public enum DarkTowerPattern
     {

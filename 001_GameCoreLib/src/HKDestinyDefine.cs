@@ -3,7 +3,7 @@
 /// </summary>
 public class HKDestinyDefine
 {
-    // Compared with the byte lottery_type of the lottery tables. No first-commit file fixes the
+    // Compared with the byte lottery_type of the lottery tables. No code fixes the
     // numbers; HKWingLotteryManager keeps only type 2 among gold and diamond rows, so 1, 2, 3 in
     // the order gold, diamond, VIP is a guess.
     public const int lotteryGoldType = 1;

@@ -1,7 +1,7 @@
 /// <summary>
 /// Ids of the global events sent through IEventComponent / HKEventController and HKEventSystem.
 /// They are ints: listeners take them as ints and HKEventSystem broadcasts them cast to int.
-/// No first-commit file fixes a number to a name; they are numbered in name order from 1 (a
+/// No code fixes a number to a name; they are numbered in name order from 1 (a
 /// guess). HKEventSystem is also sent bare numbers (1016 to 1153) that are not among these, but
 /// Global_Critical_Scene_Result_Close_Event is 1123, the number every other result window sends
 /// and HKLoadSceneManager hears (ReturnCity).

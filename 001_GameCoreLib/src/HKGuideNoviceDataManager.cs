@@ -4,7 +4,7 @@
 [DataManager("guide_novice")]
 public class HKGuideNoviceDataManager : DataBaseManager<HKGuideNoviceDataManager, table_guide_novice>
 {
-    // The first commit gives no ids for these guides; they follow HKGuideModelDataManager's
+    // No code gives the ids for these guides; they follow HKGuideModelDataManager's
     // auto-fight guide (a guess).
     public int m_autoFightId = 106;
 

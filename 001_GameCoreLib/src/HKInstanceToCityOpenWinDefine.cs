@@ -4,7 +4,7 @@
 /// </summary>
 public class HKInstanceToCityOpenWinDefine
 {
-    // No first-commit line names a member; only the type is used.
+    // No code names a member; only the type is used.
     public enum type
     {
     }

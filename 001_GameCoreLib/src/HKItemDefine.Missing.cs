@@ -1,6 +1,6 @@
 /// <summary>
 /// Item kinds (table_item_model.kind) that callers name. Only the members used; the numbers come
-/// from the first-commit code that tests the same kinds by number.
+/// from the code that tests the same kinds by number.
 /// </summary>
 public partial class HKItemDefine
 {

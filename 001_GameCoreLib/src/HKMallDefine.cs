@@ -7,7 +7,7 @@ public partial class HKMallDefine
 {
     /// <summary>
     /// A shop is a row of the shop table (table_shop_multi_type, looked up by (int)type) and is
-    /// read from the server as a number. No first-commit file fixes the numbers, so the order is a
+    /// read from the server as a number. No code fixes the numbers, so the order is a
     /// guess: hot first, then the order HKMallRedManager lists them.
     /// </summary>
     public enum MallType

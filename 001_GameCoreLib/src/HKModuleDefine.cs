@@ -5,7 +5,7 @@ public class HKModuleDefine
 {
     /// <summary>
     /// Module ids are read from tables and the server (model_id, module_id) and cast to this type,
-    /// but no first-commit file fixes a number to a name: None is 0 (the "no module" value tabs
+    /// but no code fixes a number to a name: None is 0 (the "no module" value tabs
     /// are compared with) and the rest follow in name order. The numbers are a guess and must match
     /// the module-open table.
     /// </summary>

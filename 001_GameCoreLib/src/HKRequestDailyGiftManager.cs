@@ -2,7 +2,7 @@ using XLua;
 
 /// <summary>
 /// 每日礼包(每日大礼、超值兑换、组队充值)和合服超值兑换的请求与返回。
-/// The request ids are a guess: no first-commit file names them.
+/// The request ids are a guess: no code names them.
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]

@@ -2,7 +2,7 @@ using XLua;
 
 /// <summary>
 /// 每日返利的请求。
-/// The request ids are a guess: no first-commit file names them (109109/109110, ids no other
+/// The request ids are a guess: no code names them (109109/109110, ids no other
 /// request or parser uses; 109201/109202 are the wing inlay requests').
 /// </summary>
 [Hotfix]

@@ -2,7 +2,7 @@ using XLua;
 
 /// <summary>
 /// 跨服战(Kuafuzhan)的请求。
-/// The request ids are a guess: no first-commit file names them.
+/// The request ids are a guess: no code names them.
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]

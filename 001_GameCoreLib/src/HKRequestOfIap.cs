@@ -7,7 +7,7 @@ public class HKRequestOfIap
     /// The product string is "<goods id>_<count>" (HKShopBuyItemTips); the goods are bought from
     /// the shop the buy tip was opened for (HKShopManager.shopType) and paid on the server, which
     /// answers with the goods' remaining count (C101803_ShopBuyProduct_Back). The command id 101803
-    /// and the field order (shop type, goods id, count) are a guess: no first-commit file names them.
+    /// and the field order (shop type, goods id, count) are a guess: no code names them.
     /// </summary>
     public static void RequestBuyProduct(string _productStr)
     {

@@ -2,7 +2,7 @@ using XLua;
 
 /// <summary>
 /// 合服连充豪礼的请求与返回。
-/// The request id is a guess: no first-commit file names it.
+/// The request id is a guess: no code names it.
 /// </summary>
 [Hotfix]
 [LuaCallCSharp]

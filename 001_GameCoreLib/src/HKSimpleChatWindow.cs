@@ -10,7 +10,7 @@ public class HKSimpleChatWindow : HKUIWindowBase
 {
     /// <summary>
     /// Called when the chat window is opened from here; the hot-fix bridge builds it too. No
-    /// first-commit line fixes its parameters.
+    /// code fixes its parameters.
     /// </summary>
     public delegate void OpenChatWinCallBackDelegate();
 

@@ -4,7 +4,7 @@
 public class HKSocialDefine
 {
     /// <summary>
-    /// Sent to and read from the server as a byte; no first-commit file fixes the numbers, so the
+    /// Sent to and read from the server as a byte; no code fixes the numbers, so the
     /// order is a guess (None first).
     /// </summary>
     public enum ChatChannel

@@ -4,7 +4,7 @@
 public class HKTaskDefine
 {
     /// <summary>
-    /// Cast from table_task.target_type; no first-commit file fixes a number to a name, so the
+    /// Cast from table_task.target_type; no code fixes a number to a name, so the
     /// order here is a guess.
     /// </summary>
     public enum HKTargetType

@@ -5,7 +5,7 @@ public partial class HKTeamDefine
 {
     /// <summary>
     /// Sent to and read from the server as a byte and written as a number into chat links; no
-    /// first-commit file fixes the numbers, so the order is a guess.
+    /// code fixes the numbers, so the order is a guess.
     /// </summary>
     public enum TeamType
     {
@@ -26,7 +26,7 @@ public partial class HKTeamDefine
     /// </summary>
     public static bool kuafu = false;
 
-    // The first commit gives no per-kind cap; its team list reads a cap of 3 ("With cap 3 and 2
+    // No code gives a per-kind cap; the team list reads a cap of 3 ("With cap 3 and 2
     // members, slots 0 and 1 are filled, slot 2 is empty").
     private const int TeamPlayerMaxNum = 3;
 

@@ -4,7 +4,7 @@
 public class HKTreaSureDefine
 {
     /// <summary>
-    /// Cast from table ids (treasure_icon_id); no first-commit file fixes a number to a name:
+    /// Cast from table ids (treasure_icon_id); no code fixes a number to a name:
     /// None is 0 and the rest follow in name order (a guess).
     /// </summary>
     public enum TreaSureType

@@ -7,8 +7,8 @@ public class HKUIDefine
 {
     /// <summary>
     /// Every window the game opens. Window types are stored as ints in the window path table
-    /// (WindowModel.ASSIST_KEY) and in table columns such as model_window_id, but no first-commit
-    /// file fixes a number to a name: None is 0 (the unset default of WindowModel) and the rest
+    /// (WindowModel.ASSIST_KEY) and in table columns such as model_window_id, but no code
+    /// fixes a number to a name: None is 0 (the unset default of WindowModel) and the rest
     /// follow in name order. The numbers are a guess and must match the tables they are read from.
     /// </summary>
     public enum WindowType
@@ -352,10 +352,10 @@ public class HKUIDefine
     /// <summary>
     /// Seconds the main city panels take to slide in and out.
     /// </summary>
-    public static float tweenDuration_CityMain = 0.3f; // the first commit gives no value: a guess
+    public static float tweenDuration_CityMain = 0.3f; // no code gives the value: a guess
 
     /// <summary>
-    /// NGUI colour markup put before an element name, one an element. The first commit names no
+    /// NGUI colour markup put before an element name, one an element. No code names the
     /// element colours: these are picked from HKFontColorDefine (a guess).
     /// </summary>
     public static Dictionary<HKSpriteDefine.HKElementDefine, string> ElementsFontColor = new Dictionary<HKSpriteDefine.HKElementDefine, string>()

@@ -18,7 +18,7 @@ public class HKUIDynamicAtlas : MonoBehaviour
     /// </summary>
     public class UITexturePacker
     {
-        // No first-commit line names a member; only the type is used.
+        // No code names a member; only the type is used.
         public enum FreeRectChoiceHeuristic
         {
         }

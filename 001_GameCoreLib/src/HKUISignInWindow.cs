@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// Child view opened by the welfare window when the sign-in tab is selected (WindowType.SignInWindow,
-/// which no first-commit class carries): one item a day of this month, the days signed marked as
+/// which no other class carries): one item a day of this month, the days signed marked as
 /// the server's sign-in state (HKSignInDataManager, C106501_SignIn_Back) has them, and the button
 /// that signs today in. Opening asks for the state (106501); the button sends the sign-in (106502)
 /// while today is not signed. Both command ids are a guess (the welfare group of 106505), and so

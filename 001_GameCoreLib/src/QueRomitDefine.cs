@@ -11,7 +11,7 @@ public class QueRomitDefine
         None,
     }
 
-    // Only named by the hot-fix delegate bridge; no first-commit line uses a member of them.
+    // Only named by the hot-fix delegate bridge; no code uses a member of them.
     public enum QRColorType
     {
     }

@@ -2,7 +2,7 @@ using System;
 
 /// <summary>
 /// One game parameter: the HKGameParam field it sets (name) and its value as text. The table's
-/// name (game_param) and its two columns are a guess: no first-commit file names them.
+/// name (game_param) and its two columns are a guess: no code names them.
 /// </summary>
 [Serializable]
 public class table_game_param : HKDataModelInterface

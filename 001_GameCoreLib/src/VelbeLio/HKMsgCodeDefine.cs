@@ -4,8 +4,8 @@
 public class HKMsgCodeDefine
 {
     /// <summary>
-    /// First two bytes of every packet; MessageReader drops a packet that starts otherwise. The
-    /// first commit names no value: this one is chosen, and client and server only need to agree.
+    /// First two bytes of every packet; MessageReader drops a packet that starts otherwise. No
+    /// code names the value: this one is chosen, and client and server only need to agree.
     /// </summary>
     public const short BEGINTAG_MSG = 0x4B48;
 

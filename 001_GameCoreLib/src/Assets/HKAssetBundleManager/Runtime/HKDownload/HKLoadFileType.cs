@@ -2,7 +2,7 @@ namespace Assets.HKAssetBundleManager.Runtime.HKDownload
 {
     /// <summary>
     /// The kind of file a download fetches. Only the script bridge names it (passed to the load
-    /// manager); no first-commit file uses a member, so none is written.
+    /// manager); no code uses a member, so none is written.
     /// </summary>
     public enum HKLoadFileType
     {

@@ -1,8 +1,8 @@
 namespace Assets.HKAssetBundleManager.Runtime.HKDownload
 {
     /// <summary>
-    /// The manager of the asset bundle downloads. Only the script bridge names it: no first-commit
-    /// file calls a member, so it carries none yet.
+    /// The manager of the asset bundle downloads. Only the script bridge names it: no code
+    /// calls a member, so it carries none yet.
     /// </summary>
     public class HKLoadManager
     {
