@@ -12,6 +12,6 @@ public class C102708_LadderFightResult_Back
         HKLadderDataManager data = HKSingletonMonoBehaviour<HKLadderDataManager>.GetInstance();
         data.myRank = HKNetWorkMessageBack.ReadInt();
         data.maxRank = HKNetWorkMessageBack.ReadInt();
-        HKEventSystem.getInstance().broadcastEvent(1123, HKUIDefine.WindowType.LadderWindow);
+        HKEventSystem.getInstance().broadcastEvent(HKDispatcherEventDefine.Global_Critical_Scene_Result_Close_Event, HKUIDefine.WindowType.LadderWindow);
     }
 }

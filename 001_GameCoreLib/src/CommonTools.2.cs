@@ -98,7 +98,7 @@ public static partial class CommonTools
                 return (int)data.coin_xingguangshi;
             case HKTreaSureDefine.TreaSureType.SaoDangQuan:
                 // The sweep ticket is item 2502 (as HKTreaSureItem counts it).
-                return GetHaveNum(2502);
+                return GetHaveNum(HKItemDefine.SaoDanJuan_Id);
         }
         return 0;
     }

@@ -38,7 +38,7 @@ public class HKLoadSceneManager : HKSingletonMonoBehaviour<HKLoadSceneManager>
     /// </summary>
     private void Awake()
     {
-        HKEventSystem.getInstance().addEventListener(1123, ReturnCity);
+        HKEventSystem.getInstance().addEventListener(GameEvent.Back_To_City, ReturnCity);
         HKEventSystem.getInstance().addEventListener(HKUIEventTypeDefine.LeaveSceneImmediately, ReturnCity);
         HKEventSystem.getInstance().addEventListener(1028, EnterInstance);
         sceneStateBaseModels.Clear();
