@@ -45,57 +45,57 @@ public static partial class CommonTools
         {
             case HKTreaSureDefine.TreaSureType.SP:
             case HKTreaSureDefine.TreaSureType.spMax:
-                return (int)data.energy;
+                return data.energy;
             case HKTreaSureDefine.TreaSureType.Gold:
-                return (int)data.gold;
+                return data.gold;
             case HKTreaSureDefine.TreaSureType.Diamond:
-                return (int)data.Diamond;
+                return data.Diamond;
             case HKTreaSureDefine.TreaSureType.GuildMoney:
-                return (int)data.guildDonation;
+                return data.guildDonation;
             case HKTreaSureDefine.TreaSureType.Honor:
-                return (int)data.currHonor;
+                return data.currHonor;
             case HKTreaSureDefine.TreaSureType.PVPVigor:
-                return (int)data.currPVPVigor;
+                return data.currPVPVigor;
             case HKTreaSureDefine.TreaSureType.Integral:
-                return (int)data.currTitleIntegral;
+                return data.currTitleIntegral;
             case HKTreaSureDefine.TreaSureType.GuildExp:
-                return (int)HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance().currExp;
+                return HKSingletonMonoBehaviour<HKGuildNetData>.GetInstance().currExp;
             case HKTreaSureDefine.TreaSureType.DiceNum:
-                return (int)data.queromitDiceTimes;
+                return data.queromitDiceTimes;
             case HKTreaSureDefine.TreaSureType.MoJing:
-                return (int)data.coin_mojing;
+                return data.coin_mojing;
             case HKTreaSureDefine.TreaSureType.ValiantIntegral:
-                return (int)data.socre_1v1;
+                return data.socre_1v1;
             case HKTreaSureDefine.TreaSureType.fenzuan:
-                return (int)data.BindDiamond;
+                return data.BindDiamond;
             case HKTreaSureDefine.TreaSureType.dianfengbi:
-                return (int)data.coin_dianfeng;
+                return data.coin_dianfeng;
             case HKTreaSureDefine.TreaSureType.dianfengdianshu:
-                return (int)data.socre_dianfeng;
+                return data.socre_dianfeng;
             case HKTreaSureDefine.TreaSureType.lianyubi:
-                return (int)data.coin_lianyu;
+                return data.coin_lianyu;
             case HKTreaSureDefine.TreaSureType.yuanzhengbi:
-                return (int)data.coin_taitanyuanzheng;
+                return data.coin_taitanyuanzheng;
             case HKTreaSureDefine.TreaSureType.yuanzhengjifen:
-                return (int)data.socre_taitanyuanzheng;
+                return data.socre_taitanyuanzheng;
             case HKTreaSureDefine.TreaSureType.shikongdianshu:
-                return (int)data.socre_timefarm;
+                return data.socre_timefarm;
             case HKTreaSureDefine.TreaSureType.PeeragMoney:
-                return (int)data.coin_peerag;
+                return data.coin_peerag;
             case HKTreaSureDefine.TreaSureType.MiShiBi:
-                return (int)data.coin_mishi;
+                return data.coin_mishi;
             case HKTreaSureDefine.TreaSureType.Mercen:
-                return (int)data.coin_mercen;
+                return data.coin_mercen;
             case HKTreaSureDefine.TreaSureType.YongYuBi:
-                return (int)data.coin_yongzhe;
+                return data.coin_yongzhe;
             case HKTreaSureDefine.TreaSureType.Skill_Point:
-                return (int)data.skillPoint;
+                return data.skillPoint;
             case HKTreaSureDefine.TreaSureType.SaijiScore:
-                return (int)data.score_season;
+                return data.score_season;
             case HKTreaSureDefine.TreaSureType.TianTiBi:
-                return (int)data.coin_tianti;
+                return data.coin_tianti;
             case HKTreaSureDefine.TreaSureType.Xingguang:
-                return (int)data.coin_xingguangshi;
+                return data.coin_xingguangshi;
             case HKTreaSureDefine.TreaSureType.SaoDangQuan:
                 // The sweep ticket is item 2502 (as HKTreaSureItem counts it).
                 return GetHaveNum(HKItemDefine.SaoDanJuan_Id);
@@ -411,17 +411,17 @@ public static partial class CommonTools
         switch ((HKSpriteDefine.HKElementDefine)_element)
         {
             case HKSpriteDefine.HKElementDefine.FIRE:
-                return (int)data.element_fire_add;
+                return data.element_fire_add;
             case HKSpriteDefine.HKElementDefine.THUNDER:
-                return (int)data.element_thunder_add;
+                return data.element_thunder_add;
             case HKSpriteDefine.HKElementDefine.POISON:
-                return (int)data.element_poison_add;
+                return data.element_poison_add;
             case HKSpriteDefine.HKElementDefine.LIGHT:
-                return (int)data.element_light_add;
+                return data.element_light_add;
             case HKSpriteDefine.HKElementDefine.ICE:
-                return (int)data.element_ice_add;
+                return data.element_ice_add;
             case HKSpriteDefine.HKElementDefine.WIND:
-                return (int)data.element_wind_add;
+                return data.element_wind_add;
         }
         return 0;
     }

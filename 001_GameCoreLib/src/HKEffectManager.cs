@@ -25,7 +25,7 @@ public class HKEffectManager : HKSingletonMonoBehaviour<HKEffectManager>
     private GameObject CreateEffect(string _path)
     {
         GameObject prefab = LoadEffectPrefab(_path);
-        GameObject effect = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject(_path);
+        GameObject effect = prefab != null ? Object.Instantiate(prefab) : new GameObject(_path);
         effect.name = _path.Substring(_path.LastIndexOf('/') + 1);
         return effect;
     }

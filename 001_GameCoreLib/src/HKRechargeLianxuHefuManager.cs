@@ -29,7 +29,6 @@ public class HKRechargeLianxuHefuManager : DataBaseManager<HKRechargeLianxuHefuM
     /// </summary>
     public table_recharge_lianxu_hefu GetNextDataByDay(int _openRound, int _day)
     {
-        var list = GetDataByType(_openRound);
-        return list.Find(l => l.days > _day);
+        return GetDataByType(_openRound).Find(l => l.days > _day);
     }
 }

@@ -32,7 +32,7 @@ public class HKRewardItemManager : MonoBehaviour
             }
             else
             {
-                GameObject go = GameObject.Instantiate(rewardItemPrefab) as GameObject;
+                GameObject go = GameObject.Instantiate(rewardItemPrefab);
                 go.transform.parent = grid.transform;
                 go.transform.localPosition = Vector3.zero;
                 go.transform.localScale = Vector3.one;

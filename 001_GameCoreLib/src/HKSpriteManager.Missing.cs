@@ -141,8 +141,7 @@ public partial class HKSpriteManager
             return null;
         }
         GameObject prefab = string.IsNullOrEmpty(data.avatarid) ? null : Resources.Load<GameObject>(MonsterResourcePath + data.avatarid);
-        GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject("UIMonster_" + _monsterModelId);
-        return go;
+        return null != prefab ? UnityEngine.Object.Instantiate(prefab) : new GameObject("UIMonster_" + _monsterModelId);
     }
 
     /// <summary>
@@ -161,7 +160,7 @@ public partial class HKSpriteManager
         HKSpriteData data = DataBaseManager<HKSpriteBaseModelManager, table_monster_model>.GetInstance().GetMonsterDataById(_mercenId);
         string avatar = null != data ? data.avatarid : null;
         GameObject prefab = string.IsNullOrEmpty(avatar) ? null : Resources.Load<GameObject>(MercenResourcePath + avatar);
-        GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject("UIMercen_" + _mercenId);
+        GameObject go = null != prefab ? UnityEngine.Object.Instantiate(prefab) : new GameObject("UIMercen_" + _mercenId);
         HKMercenL mercen = go.GetComponent<HKMercenL>() ?? go.AddComponent<HKMercenL>();
         mercen.enabled = false;
         if (null != data)

@@ -83,7 +83,7 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
     private HKSpriteL CreateSpriteObject(string _path, string _name, Type _spriteType)
     {
         GameObject prefab = string.IsNullOrEmpty(_path) ? null : Resources.Load<GameObject>(_path);
-        GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
+        GameObject go = null != prefab ? UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
         go.name = _name;
         // The sprite the model carries, if any (GetComponents asks only what it carries: a blank
         // model answers GetComponent with a new, empty sprite).
@@ -218,7 +218,7 @@ public partial class HKSpriteManager : HKSingletonMonoBehaviour<HKSpriteManager>
         }
         string path = string.IsNullOrEmpty(_folder) ? _name : _folder + "/" + _name;
         GameObject prefab = Resources.Load<GameObject>(path);
-        GameObject go = null != prefab ? (GameObject)UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
+        GameObject go = null != prefab ? UnityEngine.Object.Instantiate(prefab) : new GameObject(_name);
         go.name = _name;
         go.transform.position = _position;
         return go;

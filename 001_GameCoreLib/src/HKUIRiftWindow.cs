@@ -69,9 +69,7 @@ public class HKUIRiftWindow : HKUIWindowBase
         var modelList = new List<HKUIRiftTypeItemModel>();
         for (int i = 0; i < list.Count; i++)
         {
-            var data = list[i];
-            var model = new HKUIRiftTypeItemModel(data);
-            modelList.Add(model);
+            modelList.Add(new HKUIRiftTypeItemModel(list[i]));
         }
         HKUIRiftTypeItem defaultShowItem = null;
         HKUIRiftTypeItem firstItem = null;
@@ -87,7 +85,7 @@ public class HKUIRiftWindow : HKUIWindowBase
             }
             else
             {
-                GameObject go = GameObject.Instantiate(itemPrefab) as GameObject;
+                GameObject go = GameObject.Instantiate(itemPrefab);
                 go.transform.parent = grid.transform;
                 go.transform.localScale = Vector3.one;
                 go.transform.localPosition = Vector3.zero;

@@ -25,7 +25,7 @@ public class HKUISevenDayTargetRewardView : HKUISevenDayTargetViewBase
             }
             else
             {
-                GameObject _clone = (GameObject)Object.Instantiate(rewardItemClone);
+                GameObject _clone = Object.Instantiate(rewardItemClone);
                 _clone.transform.parent = rewardGrid.transform;
                 _clone.transform.localPosition = Vector3.zero;
                 _clone.transform.localScale = Vector3.one;

@@ -197,7 +197,7 @@ public class HKVipDataManager : DataBaseManager<HKVipDataManager, table_vip>
     public static int HeroOccupation()
     {
         var hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
-        return hero == null || hero.Data == null ? 0 : (int)hero.Data.occupation;
+        return hero == null || hero.Data == null ? 0 : hero.Data.occupation;
     }
 
     /// <summary>The entry of a '|'-separated per-occupation list for the hero's occupation.</summary>

@@ -26,7 +26,7 @@ public class SoulWeakenAddDataShow : MonoBehaviour
         {
             // stage_pro: "powerConfigId#amount" entries joined by '&'; name_i18n: "...#label".
             List<string> allStr = new List<string>(z.stage_pro.Split('&'));
-            Template_lable_two obj = (Template_lable_two)Instantiate(l_DataInfo);
+            Template_lable_two obj = Instantiate(l_DataInfo);
             string[] nameParts = z.name_i18n.Split('#');
             string proper = (nameParts.Length > 1 ? nameParts[1] : nameParts[0]).ToBlueColor();
             string minfo = string.Empty;
