@@ -183,7 +183,7 @@ namespace GameServer
                     }
                     break;
                 case Heart:
-                    // The client reads no reply to its beat (no parser names Heart): taken, not answered.
+                    // The client reads no reply to its beat (no parser names 100007): taken, not answered.
                     break;
                 default:
                     lock (unanswered)
