@@ -42,7 +42,7 @@ public class MecanimStates : MonoBehaviour
 
     /// <summary>
     /// Each machine's queued nextFunctions are copied into the shared nextTimeCall buffer and run
-    /// before the next machine that has a state ticks. They are copied before Clear so the queue
+    /// under that machine just before its state ticks. They are copied before Clear so the queue
     /// can be emptied without losing them. More than 1000 queued throws in CopyTo.
     /// </summary>
     void HandleOnAnimatorTick(MecanimEvents.AnimationPacket obj) {
@@ -52,11 +52,11 @@ public class MecanimStates : MonoBehaviour
         // own machine.
         StateDefinition.machine = m;
         if (m.state != null) {
-            CallFunctions(nextTimeCall, numberToCall);
             m.nextFunctions.CopyTo(nextTimeCall);
             numberToCall = m.nextFunctions.Count;
             if (numberToCall > 0)
                 m.nextFunctions.Clear();
+            CallFunctions(nextTimeCall, numberToCall);
             m.state.DoTick();
         }
     }
