@@ -140,4 +140,42 @@ public class LoginTests
             Directory.Delete(remote, true);
         }
     }
+
+    [Fact]
+    public void AFailedResourceLeavesTheOldVersionFileSoItIsFetchedAgain()
+    {
+        Assert.Contains("HKAppLoginState", RunningGame.Log);
+        string remote = Path.Combine(Path.GetTempPath(), "res-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(remote);
+        // c.txt is listed but the server hasn't got it.
+        File.WriteAllText(Path.Combine(remote, "res_version.json"), "{\"RECORDS\":[{\"version\":2.0,\"path\":\"a.txt\"},{\"version\":2.0,\"path\":\"c.txt\"}]}");
+        File.WriteAllText(Path.Combine(remote, "a.txt"), "A2");
+        string local = GameResources.LocalPathURL;
+        Directory.CreateDirectory(local);
+        string old = "{\"RECORDS\":[{\"version\":1.0,\"path\":\"a.txt\"},{\"version\":1.0,\"path\":\"c.txt\"}]}";
+        File.WriteAllText(local + "res_version.json", old);
+        string url = HKResouseVersionCheck.resServerUrl;
+        HKResouseVersionCheck.resServerUrl = new Uri(remote).AbsoluteUri + "/";
+        try
+        {
+            HKResouseVersionCheck check = new HKResouseVersionCheck();
+            check.Start();
+            for (int i = 0; i < 200 && check.stepFlag == 1; i++)
+            {
+                Link.Frames(1);
+                check.Update();
+            }
+
+            Assert.Equal(2, check.stepFlag);
+            Assert.Equal("A2", File.ReadAllText(local + "a.txt"));
+            Assert.Equal(old, File.ReadAllText(local + "res_version.json"));
+        }
+        finally
+        {
+            HKResouseVersionCheck.resServerUrl = url;
+            File.Delete(local + "a.txt");
+            File.Delete(local + "res_version.json");
+            Directory.Delete(remote, true);
+        }
+    }
 }

@@ -111,7 +111,8 @@ public class HKResouseVersionCheck
     }
     public void Update()
     {
-        if (updateRes.Count != 0)
+        // The version file, last in the list, goes once every resource has come: it marks them current.
+        if (updateRes.Count > 1 || (updateRes.Count == 1 && downLoadingList.Count == 0))
         {
             string file = updateRes[0];
             downLoadingList.Add(new WWW(resServerUrl + file));
@@ -165,6 +166,7 @@ public class HKResouseVersionCheck
                     else
                     {
                         Debug.LogError(cFile + " download faild");
+                        updateRes.Remove(resVersionFile);
                     }
                     
                 }
@@ -173,6 +175,7 @@ public class HKResouseVersionCheck
                     string net_File = downLoadingList[i].url + " download faild" + downLoadingList[i].error;
                     downLoadingList[i].threadPriority = ThreadPriority.Low;
                     HKDebug.Log("下载不到 : " + net_File, "g", "HKDEBUG");
+                    updateRes.Remove(resVersionFile);
                 }
                 targetFileDownloaded++;
                 downLoadingList[i].Dispose();
