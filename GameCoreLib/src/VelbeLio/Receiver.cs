@@ -80,11 +80,11 @@ namespace VelbeLio
                         session.onReceiverException(new Exception("与服务器断开连接"));
                     }
                 } catch (SocketException exception) {
-                    // Error code 10035 ends the loop without being reported to the session.
+                    // Error code 10035 (would block: nothing to read yet) is no error; the loop reads on.
                     if (exception.NativeErrorCode != 10035) {
                         session.onReceiverException(exception);
+                        break;
                     }
-                    break;
                 } catch (Exception exception) {
                     session.onReceiverException(exception);
                     break;
