@@ -59,13 +59,13 @@ public class C106112_DeityWeaponInfo_Back
                 if (m_shopItemModel.item_model_id > 0 && State == 1)
                 {
                     targetPlayer.Data.DeityWeapon = m_shopItemModel.item_model_id;
-                    HKClothManager.ChangeCloth(targetPlayer.gameObject, HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().getAllViewBodyEquip(true).ToArray(), targetPlayer.Data);
+                    HKClothManager.ChangeCloth(targetPlayer.gameObject, HKPlayerAvatarCommand.GetPlayerAvatarVoByHKPlayerl(targetPlayer).GetEquips().ToArray(), targetPlayer.Data);
 
                 }
                 else
                 {
                     targetPlayer.Data.DeityWeapon = 0;
-                    HKClothManager.ChangeCloth(targetPlayer.gameObject, HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().getAllViewBodyEquip(true).ToArray(), targetPlayer.Data);
+                    HKClothManager.ChangeCloth(targetPlayer.gameObject, HKPlayerAvatarCommand.GetPlayerAvatarVoByHKPlayerl(targetPlayer).GetEquips().ToArray(), targetPlayer.Data);
                 }
             }
         }));

@@ -69,7 +69,7 @@ public class C106114_DeityWeaponInfo_Back
                 if (m_shopItemModel.item_model_id > 0 && targetPlayer.Data.DeityWeapon == m_shopItemModel.item_model_id)
                 {
                     targetPlayer.Data.DeityWeapon = 0;
-                    HKClothManager.ChangeCloth(targetPlayer.gameObject, HKSingletonMonoBehaviour<HKRoleItemManager>.GetInstance().getAllViewBodyEquip(true).ToArray(), targetPlayer.Data);
+                    HKClothManager.ChangeCloth(targetPlayer.gameObject, HKPlayerAvatarCommand.GetPlayerAvatarVoByHKPlayerl(targetPlayer).GetEquips().ToArray(), targetPlayer.Data);
 
                 }
             }
