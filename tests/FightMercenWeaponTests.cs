@@ -23,6 +23,8 @@ public class FightMercenWeaponTests
     // Items with timers: a cycle-limited one (3 uses in 7 days), another, and one with a 2-hour
     // cooldown after it is got.
     private const int SandGlass = 5491, WaterClock = 5492, Sundial = 5493;
+    // A visor the hero wears and greaves another player wears, their parts in a model the test gives.
+    private const int Visor = 5494, Greaves = 5495;
 
     /// <summary>The table rows these tests read, put in the data file with the others.</summary>
     public static void AddRows(SqliteConnection c)
@@ -35,6 +37,10 @@ public class FightMercenWeaponTests
         JoinRows.Row(c, "item_model", "id", SandGlass, "name_i18n", "Sand Glass", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
         JoinRows.Row(c, "item_model", "id", WaterClock, "name_i18n", "Water Clock", "grade", 1, "kind", 1, "use_cycle_limit", 7, "use_cycle_count_limit", 3);
         JoinRows.Row(c, "item_model", "id", Sundial, "name_i18n", "Sundial", "grade", 1, "kind", 1, "long_after_limit", 2);
+        JoinRows.Row(c, "item_model", "id", Visor, "name_i18n", "Visor", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.头盔,
+            "occupation_limit", 0, "step", 1, "grade", 2, "avatar", "FW_Gear/Visor01");
+        JoinRows.Row(c, "item_model", "id", Greaves, "name_i18n", "Greaves", "kind", 10, "equipment_position", (int)HKItemDefine.装备部位.腿甲,
+            "occupation_limit", 0, "step", 1, "grade", 2, "avatar", "FW_Gear/Greaves01");
     }
 
     private static HKUIManager Ui
@@ -263,6 +269,50 @@ public class FightMercenWeaponTests
         }
         Ui.CloseWindow(HKUIDefine.WindowType.RoleInfoWindow);
         Assert.Equal(string.Empty, thrown);
+    }
+
+    // A part of a source model: a skinned mesh of one triangle with this corner.
+    private static void Part(GameObject _source, string _name, Vector3 _corner)
+    {
+        GameObject part = new GameObject(_name);
+        part.transform.parent = _source.transform;
+        part.AddComponent<SkinnedMeshRenderer>().sharedMesh = new Mesh { vertices = new[] { Vector3.zero, Vector3.up, _corner }, triangles = new[] { 0, 1, 2 } };
+    }
+
+    [Fact]
+    public void AnotherPlayersDeityWeaponWornAndExpiredKeepsThatPlayersOwnGearAndTheHerosWeapons()
+    {
+        RunningGame.InCity();
+        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
+        GameObject source = new GameObject("FW_Gear");
+        Part(source, "Visor01", Vector3.forward);
+        Part(source, "Greaves01", Vector3.back);
+        source.SetActive(false);
+        Resources.Provide("FW_Gear", source);
+        // The hero wears the visor and owns a lance; the other player wears the greaves.
+        Link.Send(100714, (short)1, Visor, 1, (byte)1);
+        Link.Send(106111, (byte)1, LanceWeapon, (short)1, (byte)0, 3600000L, LanceWeapon, 3600000L, 0f);
+        HKPlayerL other = sprites.AddPlayerEnterMap(new HKSpriteData { id = 9311, occupation = Hero.Data.occupation, avatarid = Greaves.ToString(), fashion = "" },
+            new Vector3(5, 0, 0), false, false, "9311");
+        try
+        {
+            // The other player puts on a lance, then it expires: he is dressed in his own greaves.
+            Link.Send(106112, 9311, LanceWeapon, (byte)1);
+            Assert.Equal(Lance, other.Data.DeityWeapon);
+            Assert.Equal(new[] { Vector3.zero, Vector3.up, Vector3.back }, other.GetComponent<SkinnedMeshRenderer>().sharedMesh.vertices);
+            other.GetComponent<SkinnedMeshRenderer>().sharedMesh = null;
+            Link.Send(106114, 9311, LanceWeapon);
+            Assert.Equal(0, other.Data.DeityWeapon);
+            Assert.Equal(new[] { Vector3.zero, Vector3.up, Vector3.back }, other.GetComponent<SkinnedMeshRenderer>().sharedMesh.vertices);
+            // The hero's own lance stays his.
+            Assert.True(HKSingletonInst<HKShenBingManager>.GetInstance().ShenBingHasDic.ContainsKey(LanceWeapon));
+        }
+        finally
+        {
+            sprites.RemoveSpriteL(other, true);
+            Link.Send(100715, (short)1, Visor, 0, (byte)0);
+            Link.Send(106111, (byte)0, 0, 0L, 0f);
+        }
     }
 
     [Fact]

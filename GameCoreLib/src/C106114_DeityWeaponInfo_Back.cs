@@ -9,8 +9,8 @@ using System.Linq;
 public class C106114_DeityWeaponInfo_Back
 {
     /// <summary>
-    /// On expiry, removes the weapon from the owned list. Then clears it from the role's looks, but
-    /// only if that role shows this weapon's model.
+    /// On the hero's own expiry, removes the weapon from his owned list. Then clears it from the
+    /// role's looks, but only if that role shows this weapon's model.
     /// </summary>
     public static void parseData()
     {
@@ -21,12 +21,15 @@ public class C106114_DeityWeaponInfo_Back
 
         //出背包
         Dictionary<int, HKShenBingInfo> hasGoodDic = HKSingletonInst<HKShenBingManager>.GetInstance().ShenBingHasDic;
-        // An id that is not owned is only logged, and the looks are still checked below.
-        if (hasGoodDic.Keys.Contains(shenbingID))
+        // Only the hero's own expiry leaves his owned list; another role's leaves it as it is. An
+        // id that is not owned is only logged, and the looks are still checked below.
+        HKHeroL hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero;
+        bool own = hero != null && hero.Data.id == roleId;
+        if (own && hasGoodDic.Keys.Contains(shenbingID))
         {
             hasGoodDic.Remove(shenbingID);
         }
-        else
+        else if (own)
         {
             HKDebug.Error(" 未拥有的神兵到期了  id为：" + shenbingID);
         }
