@@ -923,9 +923,8 @@ public class HKRoleItemManager : HKSingletonMonoBehaviour<HKRoleItemManager> {
     /// <returns></returns>
     public int GetBodyEquipMinStep()
     {
-        // Starts at 1, so the result is never above 1 even when every worn step is higher. With
-        // nothing worn it is 1.
-        int step = 1;
+        // Starts above every step, so the lowest worn one is found. With nothing worn it is 1.
+        int step = this.bodyDatas.Count > 0 ? int.MaxValue : 1;
         table_item_model itemModel = null;
         foreach(var keyValue in this.bodyDatas)
         {
