@@ -82,6 +82,54 @@ public class CommerceTests
     }
 
     [Fact]
+    public void AGoodSoldFromAVipLevelIsHeldBackBelowThatVipLevel()
+    {
+        InCity();
+        HKSpriteData hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
+        int vip = hero.VipLevel;
+        Link.SendHeroProperties(HKPropertyType.VIP等级, 0);
+        try
+        {
+            // Sold from VIP 1 (type 7) to a hero of VIP 0, whatever his level.
+            Assert.True(hero.level >= 1);
+            HKLimitTimeShopWindow shop = Ui.OpenWindow<HKLimitTimeShopWindow>(HKUIDefine.WindowType.LimitTimeShopWindow);
+            shop.SetData(new List<ShopItemModel> { new ShopItemModel { id = 33, item_id = 9001, type = 7, guildLevel = 1, price = 10, pay_type = 2 } });
+            Click(shop.item_grid.transform.GetChild(0).GetComponent<HKShopItem>().m_BtnBuy);
+
+            HKShopBuyItemTips tip = Ui.GetWindow<HKShopBuyItemTips>(HKUIDefine.WindowType.ShopBuyItemTips);
+            Assert.False(tip.m_BtnBuy.gameObject.activeSelf);
+            Assert.Equal("1Lv. Sell", tip.m_LabelBuyOver.text);
+        }
+        finally
+        {
+            Ui.CloseWindow(HKUIDefine.WindowType.ShopBuyItemTips);
+            Ui.CloseWindow(HKUIDefine.WindowType.LimitTimeShopWindow);
+            Link.SendHeroProperties(HKPropertyType.VIP等级, vip);
+        }
+    }
+
+    [Fact]
+    public void AGoodPaidInHonorShowsItsPriceAffordableToAHeroWithEnoughHonor()
+    {
+        InCity();
+        HKSpriteData hero = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data;
+        int honor = hero.currHonor;
+        Link.SendHeroProperties(HKPropertyType.荣誉, 500);
+        try
+        {
+            HKLimitTimeShopWindow shop = Ui.OpenWindow<HKLimitTimeShopWindow>(HKUIDefine.WindowType.LimitTimeShopWindow);
+            shop.SetData(new List<ShopItemModel> { new ShopItemModel { id = 34, item_id = 9001, price = 100, pay_type = 3 }, new ShopItemModel { id = 35, item_id = 9001, price = 900, pay_type = 3 } });
+            Assert.Equal("[c7e8ef]100", shop.item_grid.transform.GetChild(0).GetComponent<HKShopItem>().m_LabelGoldNum.text);
+            Assert.Equal("[ff0000]900", shop.item_grid.transform.GetChild(1).GetComponent<HKShopItem>().m_LabelGoldNum.text);
+        }
+        finally
+        {
+            Ui.CloseWindow(HKUIDefine.WindowType.LimitTimeShopWindow);
+            Link.SendHeroProperties(HKPropertyType.荣誉, honor);
+        }
+    }
+
+    [Fact]
     public void ThePrivilegeWindowAsksForThePrivilegesAndTheServerSaysWhichAreHeld()
     {
         InCity();

@@ -388,7 +388,7 @@ public class HKShopBuyItemTips : HKUIWindowBase, HKGuideCommpant
                     _currLimitLevelValue = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.level;
                     break;
                 case 7:         //表示vip等级
-                    _currLimitLevelValue = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.level;
+                    _currLimitLevelValue = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.VipLevel;
                     break;
                 default:
                     break;

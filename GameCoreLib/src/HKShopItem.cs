@@ -284,13 +284,17 @@ public class HKShopItem : MonoBehaviour {
         int herodata = 0;
         if (currModel.pay_type == 1)
         {
-            // Only diamonds (1) and gold (2) are checked against the hero's balance. For other
-            // currencies the balance stays 0, so any price above 0 shows red.
+            // Diamonds (1), gold (2) and honor (3, as the buy tips pay it) are checked against the
+            // hero's balance. For other currencies the balance stays 0, so any price above 0 shows red.
             herodata = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.GetAllDiamond();
         }
         else if (currModel.pay_type == 2)
         {
             herodata = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.gold;
+        }
+        else if (currModel.pay_type == 3)
+        {
+            herodata = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().Hero.Data.currHonor;
         }
         string color;
         if (herodata < price)
