@@ -88,6 +88,41 @@ public class RivalLookSkillTests
     }
 
     [Fact]
+    public void ALadderFightLoadsWithNoThrowWhenTheFightingMercenaryCannotBePlaced()
+    {
+        RunningGame.InCity();
+        // The server names a fighting mercenary (101206) that the roster does not hold.
+        HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().m_mercenNetData.Clear();
+        Link.Send(101206, 99);
+        Link.Clear();
+        try
+        {
+            string thrown = ReturningPlayerTests.Exceptions(() =>
+            {
+                Click(UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnTanXian.gameObject);
+                HKMiJingTanXianWindow hub = UI.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
+                Click(hub.elementList[hub.elementModuleList.IndexOf(HKModuleDefine.moduleType.Ladder)]);
+                HKLadderWindow window = UI.GetWindow<HKLadderWindow>(HKUIDefine.WindowType.LadderWindow);
+                Link.Expect(102702);
+                long power = Hero.Data.power;
+                Link.Send(102702, 4, 12, 9, (byte)3, 3, true, 0, (short)1,
+                    11, false, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "");
+                Click(window.rankingList[0].fightBtn.gameObject);
+                Link.Expect(102707);
+                Link.Send(102707, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "", 500L, "", 0, 0, 0, 0, 0, 0, 2);
+                RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_PveTianTi", "the ladder fight loads");
+                Link.Frames(2);
+            });
+            Assert.Equal(string.Empty, thrown);
+        }
+        finally
+        {
+            Link.Send(101206, 0);
+            BackToCity();
+        }
+    }
+
+    [Fact]
     public void TheHeroWhoReentersTheCityWearsWhatHePutOn()
     {
         RunningGame.InCity();

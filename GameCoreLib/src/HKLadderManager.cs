@@ -60,13 +60,13 @@ public class HKLadderManager : HKSingletonMonoBehaviour<HKLadderManager>
 			mercenBaseData = HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().GetMercenBaseDataById(HKSingletonMonoBehaviour<HKMercenNetData>.GetInstance().mercenFightId);
 			HKMercenL mercenL = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance().
 				AddMercenEnterMap(myHero, mercenBaseData, myHero.HKTransform.position + Vector3.left, Vector3.zero, mercenBaseData);
-			mercenL.MoveEffect();
-			mercenL.power = HKSpriteDefine.HKSpritePower.Friendly;
 			if (mercenL == null)
 			{
 				HKDebug.Error(" 佣兵添加错误");
 				return;
 			}
+			mercenL.MoveEffect();
+			mercenL.power = HKSpriteDefine.HKSpritePower.Friendly;
 			// The mercenary's AI only enters one second after it is placed.
 			mercenL.Behavior = new HKAi_Behavior(mercenL);
 			HKSingletonMonoBehaviour<HKToolsUtil>.GetInstance().DelayExecute(1f, delegate
@@ -121,13 +121,13 @@ public class HKLadderManager : HKSingletonMonoBehaviour<HKLadderManager>
 		{
 			HKMercenL mercenL = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance()
 				.AddMercenEnterMap(rivalHero, mercenData, rivalHero.HKTransform.position + Vector3.left, Vector3.zero, mercenData);
-			mercenL.power = HKSpriteDefine.HKSpritePower.Enemy;
-			mercenL.MoveEffect();
 			if (mercenL == null)
 			{
 				HKDebug.Error(" 佣兵添加错误");
 				return;
 			}
+			mercenL.power = HKSpriteDefine.HKSpritePower.Enemy;
+			mercenL.MoveEffect();
 			mercenL.Behavior = new HKAi_Behavior(mercenL);
 			HKSingletonMonoBehaviour<HKToolsUtil>.GetInstance().DelayExecute(1f, delegate
 			{
