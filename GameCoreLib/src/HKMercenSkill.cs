@@ -58,6 +58,7 @@ public class HKMercenSkill : MonoBehaviour
                 HKSingletonMonoBehaviour<HKMsgTipsTools>.GetInstance().sendRoleMsg("Skill level cannot exceed merc skill");
                 return;
             }
+            HKRequestManager.getInstance().MercenUpdateSpell(mercenId, currId, 0);
         }
         else if(btn == m_btnReel)
         {
