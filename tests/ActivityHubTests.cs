@@ -116,6 +116,20 @@ public class ActivityHubTests
         Assert.False(Ui.IsOpen(HKUIDefine.WindowType.HefuLianChongHaoLiWindow));
     }
 
+    [Fact]
+    public void TheMergeServerExchangeTabFollowsTheExchangeEvent()
+    {
+        RunningGame.InCity();
+        // The super exchange open (day 1, round 1), the consecutive recharge closed.
+        Link.Send(109102, (byte)2, 1, (byte)1, 1, "", "", 1, 2, (byte)0);
+        Click(Menu.hefuBtn);
+        HKHeFuHuoDongWindow hub = Ui.GetWindow<HKHeFuHuoDongWindow>(HKUIDefine.WindowType.HeFuHuoDongWindow);
+        HKUIMenuItem[] tabs = hub.tabGrid.GetComponentsInChildren<HKUIMenuItem>(true);
+        Assert.True(tabs.Single(t => t.moduleType == HKModuleDefine.moduleType.HeFu_DuiHuan).gameObject.activeSelf);
+        Assert.False(tabs.Single(t => t.moduleType == HKModuleDefine.moduleType.HeFu_LianChong).gameObject.activeSelf);
+        Click(hub.closeBtn);
+    }
+
     // One chat message as C101011_Chat_Back reads it: a plain text in a channel.
     private static object[] ChatLine(HKSocialDefine.ChatChannel channel, int senderId, string sender, string text)
     {

@@ -195,7 +195,7 @@ public class HKHeFuHuoDongWindow : HKUIWindowBase
 			hefuType = HKOpenServiceActivityDefine.HefuType.Lianchonghaoli;
 			break;
 		case HKModuleDefine.moduleType.HeFu_DuiHuan:
-			hefuType = HKOpenServiceActivityDefine.HefuType.Lianchonghaoli;
+			hefuType = HKOpenServiceActivityDefine.HefuType.SuperExchange;
 			break;
 		}
 		
