@@ -70,8 +70,8 @@ public class HKUIWingHuixiangItem : MonoBehaviour
         }
 
         this.huixiangItemData = _data;
-        this.SetProStr();
         this.SetWingListData(_currWingId, true);
+        this.SetProStr();
     }
 
     /// <summary>
@@ -167,8 +167,8 @@ public class HKUIWingHuixiangItem : MonoBehaviour
                 this.proFx.SetActive(false);
             }
 
-            // The bonus text and its effect are cleared on each pass. In the delayed path,
-            // SetProStr refills them later.
+            // The bonus text and its effect are cleared on each pass. SetProStr refills them: after
+            // this loop in the immediate path, later in the delayed one.
             this.propertyLabel.text = string.Empty;
             if (_showFx)
             {
