@@ -199,6 +199,28 @@ public class SpriteCombatTests : IDisposable
     }
 
     [Fact]
+    public void AFlatAttackBuffAddsItsAmountOnceAndTakesItBackWhenItEnds()
+    {
+        HKPlayerL player = AddPlayer(1, 30, 0, 500, Vector3.zero);
+        var buff = new HKBuffProperty(new table_buff { id = 9201, name_i18n = "Might", parmams = "7|1|1|10", time_type = 3, continued_time = 3, interval_time = 0.5f });
+        buff.Execute(player, null);
+        player.SpriteBuff.buffContinueList.Add(buff);
+
+        for (int i = 0; i < 20; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Equal(40, player.Data.attack);
+
+        for (int i = 0; i < 20; i++)
+        {
+            PlayerLoop.Frame(0.1f);
+        }
+        Assert.Empty(player.SpriteBuff.buffContinueList);
+        Assert.Equal(30, player.Data.attack);
+    }
+
+    [Fact]
     public void ADropLandsAndIsPickedUpOnlyWhenTheHeroComesNear()
     {
         HKSingletonMonoBehaviour<HKSpriteDataManager>.GetInstance().AddSpirteData(new HKSpriteData { id = 9, HP = 500, hp_max = 500 });

@@ -118,6 +118,21 @@ public class HKBuffProperty : HKBuffL
     public override void BuffUpdate(float updateTime)
     {
         base.BuffUpdate(updateTime);
-        doProperty();
+        // Only HP (id 2) changes again on each tick; the other stats keep the amount set in Execute.
+        if (propertyId == 2)
+        {
+            doProperty();
+        }
+    }
+
+    public override void Delete(HKSpriteL _spriteL)
+    {
+        // Takes back the stat change made in Execute; HP already gained or lost stays.
+        if (propertyId != 2)
+        {
+            value = -value;
+            doProperty();
+        }
+        base.Delete(_spriteL);
     }
 }
