@@ -437,4 +437,28 @@ public class CombatTests
             BackToCity();
         }
     }
+
+    [Fact]
+    public void AnAttackBuffCastAgainRefreshesTheOneKeptInsteadOfStackingASecond()
+    {
+        RunningGame.InCity();
+        HKPlayerL robot = Sprites.AddPVPRobot(new HKSpriteData { id = 62, attack = 500, ServerAttack = 500, HP = 100, hp_max = 100 }, Vector3.zero, "CH_H002", "1001", "robot_62");
+        try
+        {
+            // 9104 raises attack by 20% for 10 s; cast again 1 s later, it starts anew and keeps the 9 s left.
+            robot.AddBuff(9104, 1);
+            int raised = robot.Data.attack;
+            Link.Frames(30);
+            robot.AddBuff(9104, 1);
+
+            HKBuffL kept = Assert.Single(robot.SpriteBuff.buffContinueList);
+            Assert.True(raised > 500);
+            Assert.Equal(raised, robot.Data.attack);
+            Assert.Equal(19f, kept.liveTime, 0);
+        }
+        finally
+        {
+            Sprites.RemoveSpriteL(robot, true);
+        }
+    }
 }

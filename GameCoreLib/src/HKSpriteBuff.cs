@@ -79,7 +79,9 @@ public class HKSpriteBuff
             }
         }
 
-        HKBuffL t_buff = HKBuffDataManager.CreateBuff(t_data);
+        // A kept buff with the same id is replaced, extended, joined or kept alone by its overlay type.
+        HKBuffL t_alreadyBuff = CheckReplace(_buffId);
+        HKBuffL t_buff = t_alreadyBuff != null ? OverlayExecute(t_alreadyBuff, t_data) : HKBuffDataManager.CreateBuff(t_data);
 
         int casterId = -1;
         if (null != _caster)
@@ -99,11 +101,13 @@ public class HKSpriteBuff
 
         if (t_buff != null)
         {
+            // Execute starts the buff's time afresh; the time an overlay carried over is added back.
+            float t_carriedTime = t_buff.liveTime;
             t_buff.dam = hurtNum;
             t_buff.Execute(spriteL, _caster);
+            t_buff.liveTime += t_carriedTime;
 
-            // Only time type 3 buffs are kept and ticked; other types act once in Execute. Earlier
-            // buffs that passed the checks are not removed, so several can be active together.
+            // Only time type 3 buffs are kept and ticked; other types act once in Execute.
             if (t_data.time_type == 3)
             {
                 buffContinueList.Add(t_buff);
