@@ -46,12 +46,9 @@ public class RivalLookSkillTests
         Link.Clear();
     }
 
-    [Fact]
-    public void TheLadderRivalHasItsHeadBarHiddenAndFightsOnceTheServerStartsTheFight()
+    // The menu's exploration hub, its Ladder card, then the ladder's list and a fight button.
+    private static void FightTheLadderRival()
     {
-        RunningGame.InCity();
-        Link.Clear();
-        // The menu's exploration hub, its Ladder card, then the ladder's list and a fight button.
         Click(UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnTanXian.gameObject);
         HKMiJingTanXianWindow hub = UI.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
         Click(hub.elementList[hub.elementModuleList.IndexOf(HKModuleDefine.moduleType.Ladder)]);
@@ -66,6 +63,14 @@ public class RivalLookSkillTests
         // The rival's record (id, name, class, level, parts, fashion, weapon, gems, wings, grid,
         // power, title, peerage, vip, guild), then 2 free fights left.
         Link.Send(102707, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "", 500L, "", 0, 0, 0, 0, 0, 0, 2);
+    }
+
+    [Fact]
+    public void TheLadderRivalHasItsHeadBarHiddenAndFightsOnceTheServerStartsTheFight()
+    {
+        RunningGame.InCity();
+        Link.Clear();
+        FightTheLadderRival();
         HKLadderManager ladder = HKSingletonMonoBehaviour<HKLadderManager>.GetInstance();
         RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_PveTianTi" && UI.IsOpen(HKUIDefine.WindowType.LadderSceneUIWindow), "the ladder fight loads");
         try
@@ -99,17 +104,7 @@ public class RivalLookSkillTests
         {
             string thrown = ReturningPlayerTests.Exceptions(() =>
             {
-                Click(UI.GetWindow<HKMenuWindow>(HKUIDefine.WindowType.MenuWindow).btnTanXian.gameObject);
-                HKMiJingTanXianWindow hub = UI.GetWindow<HKMiJingTanXianWindow>(HKUIDefine.WindowType.TanXianWindow);
-                Click(hub.elementList[hub.elementModuleList.IndexOf(HKModuleDefine.moduleType.Ladder)]);
-                HKLadderWindow window = UI.GetWindow<HKLadderWindow>(HKUIDefine.WindowType.LadderWindow);
-                Link.Expect(102702);
-                long power = Hero.Data.power;
-                Link.Send(102702, 4, 12, 9, (byte)3, 3, true, 0, (short)1,
-                    11, false, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "");
-                Click(window.rankingList[0].fightBtn.gameObject);
-                Link.Expect(102707);
-                Link.Send(102707, 501, "Cid", (byte)1, (short)33, "", "", 0, 0, 0, (byte)0, power, 0, 0, (byte)0, "", 500L, "", 0, 0, 0, 0, 0, 0, 2);
+                FightTheLadderRival();
                 RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_PveTianTi", "the ladder fight loads");
                 Link.Frames(2);
             });
