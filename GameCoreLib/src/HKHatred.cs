@@ -36,9 +36,9 @@ public class HKHatred
 
     public void Init(HKSpriteL _owner)
     {
-        // Drops a stale null entry before registering, so repeated Init calls never add this
-        // instance twice.
-        AllHatredList.Remove(null);
+        // Drops the trackers whose owner has been destroyed before registering; repeated Init
+        // calls never add this instance twice.
+        AllHatredList.RemoveAll(item => item.owner == null);
         if (AllHatredList.Contains(this) == false)
         {
             AllHatredList.Add(this);
@@ -92,7 +92,8 @@ public class HKHatred
         if (_target == null || _target.Behavior == null)
         {
             // A null target, or one without Behavior, removes the owner from every registered
-            // hatred list, which can fire exit callbacks elsewhere.
+            // hatred list whose owner still lives, which can fire exit callbacks elsewhere.
+            AllHatredList.RemoveAll(item => item.owner == null);
             foreach (var item in AllHatredList)
             {
                 item.Remove(owner);

@@ -52,8 +52,9 @@ public class HKMonster_Dice : HKMonster_Door
         }
     }
 
-    void Update()
+    public override void Update()
     {
+        base.Update();
         // Once a second passes with no hit, the next map number is written to "dice", which ends
         // the roll; DiceStop is called only while numbers remain.
         if (null != animator 

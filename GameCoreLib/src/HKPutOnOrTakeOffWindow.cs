@@ -407,7 +407,8 @@ public class HKPutOnOrTakeOffWindow : HKUIWindowBase {
 		{
 			Destroy(component,0);
 		}
-
+		// Closing through the manager runs OnClose, which brings the equipment window back.
+		HKSingletonMonoBehaviour<HKUIManager>.GetInstance().CloseWindow(WindowType);
 	}
 
 	/// <summary>

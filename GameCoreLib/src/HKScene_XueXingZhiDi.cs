@@ -80,6 +80,8 @@ public class HKScene_XueXingZhiDi : HKSceneStateBaseModel
     /// </summary>
     public override void ExitScene()
     {
+        HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StopSendAttackMessage();
+        HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance().IsCanSendPostion = false;
         base.ExitScene();
     }
 

@@ -113,7 +113,7 @@ public class HKUIWingInfoPart : HKUIWingPartBase
         }
 
         //是否穿戴
-        if (HKWingItemData.WingGotState.Weared == data.GotState)
+        if (HKWingItemData.WingGotState.WearingState == data.GotState)
         {
             wearingFlag.gameObject.SetActive(true);
         }

@@ -101,9 +101,10 @@ namespace VelbeLio
         public virtual void Clear()
         {
             this.commandId = 0;
-            // Unlike removeData, the stream position stays put, so the next add appends after any
-            // old bytes.
             this._packageSize = 0;
+            // Emptying the stream also moves its position back to 0, so the next add starts a new
+            // payload.
+            this._stream.SetLength(0);
         }
 
 
