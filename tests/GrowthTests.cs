@@ -83,6 +83,11 @@ public class GrowthTests
         Link.Send(105405, 32);
         Assert.Equal(HKWingItemData.WingGotState.GotState, wings.GetWingItemById(31).GotState);
         Assert.Equal(HKWingItemData.WingGotState.WearingState, wings.GetWingItemById(32).GotState);
+        // The info part beside the wing list flags the worn wing only.
+        Click(window.mainView.GetWingPicItemById(31));
+        Assert.False(window.mainView.wingInfoPart.wearingFlag.gameObject.activeSelf);
+        Click(window.mainView.GetWingPicItemById(32));
+        Assert.True(window.mainView.wingInfoPart.wearingFlag.gameObject.activeSelf);
 
         Link.Send(105403, 32, 5);
         Assert.Equal(5, wings.GetWingItemById(32).Level);
