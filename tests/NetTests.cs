@@ -189,6 +189,16 @@ public class NetTests : IDisposable
     }
 
     [Fact]
+    public void ParametersAddedAfterClearAreTheBeansWholePayload()
+    {
+        HKMessageBean bean = HKMessageBean.Instance(102000);
+        bean.add(1);
+        bean.Clear();
+        bean.add(2);
+        Assert.Equal(new byte[] { 0, 0, 0, 2 }, ((MemoryStream)bean.getbuff()).ToArray());
+    }
+
+    [Fact]
     public void ConnectToAClosedPortFailsWithAnErrorCode()
     {
         int port = ((IPEndPoint)server.LocalEndpoint).Port;
