@@ -226,6 +226,35 @@ public class ArenaTests
     }
 
     [Fact]
+    public void LeavingTheBloodyLandStopsSendingTheHerosAttacksAndPosition()
+    {
+        RunningGame.InCity();
+        HKHuntKillManager manager = HKSingletonMonoBehaviour<HKHuntKillManager>.GetInstance();
+        // Entered as the chamber's countdown does, then left for the city.
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_XueXingZhiDi");
+        RunningGame.Until(() => GameCoreLib.Main.currentSceneName == "HKScene_XueXingZhiDi", "the hero is in the bloody land");
+        Assert.True(manager.IsCanSendPostion);
+        HKSingletonMonoBehaviour<HKLoadSceneManager>.GetInstance().LoadSceneAsyncByName("HKScene_MainCity");
+        RunningGame.UntilInCity("Ann");
+        Link.Clear();
+        try
+        {
+            Assert.False(manager.IsCanSendPostion);
+            // A hit queued in the city is not flushed to the server by the bloody land's timer.
+            Hero.heroAttackPackageList[9011] = new Dictionary<int, List<HKAttackParams>> { { Hero.Data.id, new List<HKAttackParams> { new HKAttackParams { source = Hero, target = Hero } } } };
+            Link.Frames(40);
+            Assert.False(Link.Sent(100920));
+        }
+        finally
+        {
+            HKSingletonMonoBehaviour<HKAttackMessageSendManager>.GetInstance().StopSendAttackMessage();
+            manager.IsCanSendPostion = false;
+            Manager.CloseWindow(HKUIDefine.WindowType.HuntKillRoomWindow);
+            Link.Clear();
+        }
+    }
+
+    [Fact]
     public void TheSeasonWindowAsksForTheSeasonAndShowsIt()
     {
         RunningGame.InCity();
