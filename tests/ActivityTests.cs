@@ -27,6 +27,7 @@ public class ActivityTests
     {
         JoinRows.Row(c, "lottery_lucky", "id", 9201, "lottery_count", 1, "diamond", 10, "icon", "");
         JoinRows.Row(c, "lottery_lucky", "id", 9202, "lottery_count", 1, "diamond", 20, "icon", "");
+        JoinRows.Row(c, "monster_model", "id", 9411, "avatarid", "Dice", "m_name_i18n", "Dice", "hp_max", 1);
     }
 
     [Fact]
@@ -195,6 +196,30 @@ public class ActivityTests
         Assert.Equal(1, manager.Map.RemainingNumber);
         Assert.Equal(3, manager.Map.CurrentIndex);
         manager.Map = null;
+    }
+
+    [Fact]
+    public void TheDiceMonstersBuffRunsOutAsFramesPassWhileItShowsTheNextNumber()
+    {
+        InCity();
+        HKSpriteManager sprites = HKSingletonMonoBehaviour<HKSpriteManager>.GetInstance();
+        QueRomitManager manager = HKSingletonMonoBehaviour<QueRomitManager>.GetInstance();
+        manager.Map = new QueRomitMapInfo { RemainingNumber = 0, NextNumber = 4 };
+        HKSpriteMonsterL dice = sprites.AddMonsterEnterMap(9411, Vector3.zero, Vector3.zero);
+        try
+        {
+            Assert.IsType<HKMonster_Dice>(dice);
+            // War Cry (9104) lasts 10 s; 11 s of frames later it is gone, and the die shows the map's number.
+            dice.AddBuff(9104, 1);
+            Link.Frames(330);
+            Assert.Empty(dice.SpriteBuff.buffContinueList);
+            Assert.Equal(4, dice.GetComponent<Animator>().GetInteger("dice"));
+        }
+        finally
+        {
+            sprites.RemoveSpriteL(dice, true);
+            manager.Map = null;
+        }
     }
 
     [Fact]
